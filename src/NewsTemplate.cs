@@ -1,0 +1,60 @@
+public sealed class NewsTemplate {
+    private FootballLeague.Enums.NewsMessageType messageType;
+
+    private System.Collections.Generic.List<FootballLeague.Enums.Position> positions;
+
+    private string text;
+
+    /// <summary>
+    /// A missing attribute throws NullReferenceException. A name not in the enum makes Enum.Parse
+    /// throw ArgumentException.
+    /// </summary>
+    public NewsTemplate(System.Xml.XmlNode node) {
+        SetMessageType((FootballLeague.Enums.NewsMessageType)System.Enum.Parse(typeof(FootballLeague.Enums.NewsMessageType), node.Attributes[StringTable.efe(805535368)].Value));
+        SetPositions(new System.Collections.Generic.List<FootballLeague.Enums.Position>());
+        string positionList = node.Attributes[StringTable.efe(805449401)].Value.Trim();
+        // A blank list makes the template apply to every offensive and defensive position.
+        if (string.IsNullOrEmpty(positionList)) {
+            GetPositions().AddRange(GameDataUtilities.OffensivePositions);
+            GetPositions().AddRange(GameDataUtilities.DefensivePositions);
+        } else if (positionList.Contains(StringTable.efe(805527853))) {
+            // Entries are split on commas and trimmed. An empty entry, as from a trailing comma,
+            // makes Enum.Parse throw.
+            string[] array = positionList.Split(',');
+            foreach (string value in array) {
+                FootballLeague.Enums.Position item = (FootballLeague.Enums.Position)System.Enum.Parse(typeof(FootballLeague.Enums.Position), value.Trim());
+                GetPositions().Add(item);
+            }
+        } else {
+            FootballLeague.Enums.Position item2 = (FootballLeague.Enums.Position)System.Enum.Parse(typeof(FootballLeague.Enums.Position), positionList);
+            GetPositions().Add(item2);
+        }
+        // Only newline characters are trimmed from the ends, so leading spaces or tabs stay in the
+        // text.
+        SetText(node.InnerText.Trim(System.Environment.NewLine.ToCharArray()));
+    }
+
+    public FootballLeague.Enums.NewsMessageType GetMessageType() {
+        return messageType;
+    }
+
+    public void SetMessageType(FootballLeague.Enums.NewsMessageType value) {
+        messageType = value;
+    }
+
+    public System.Collections.Generic.List<FootballLeague.Enums.Position> GetPositions() {
+        return positions;
+    }
+
+    public void SetPositions(System.Collections.Generic.List<FootballLeague.Enums.Position> value) {
+        positions = value;
+    }
+
+    public string GetText() {
+        return text;
+    }
+
+    public void SetText(string value) {
+        text = value;
+    }
+}

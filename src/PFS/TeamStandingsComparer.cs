@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+
+using PFS.Enums;
+
+namespace PFS
+{
+	/// <summary>
+	/// To sort a collection of Team objects by their win pct
+	/// </summary>
+	public sealed class TeamStandingsComparer : IComparer<Team>
+	{
+		#region IComparer Members
+
+		/// <summary>
+		/// Sorts ascending, so the weaker team comes first; order is win percentage, then
+		/// head-to-head wins, division wins, conference wins, points for.
+		/// </summary>
+		public int Compare(Team x, Team y)
+		{
+			// The same team always compares equal, before any tie-break runs.
+			if (x.TeamID == y.TeamID) return 0;
+			// compare win pct
+			if (GameDataUtilities.IsApproximately(x.WinPct, y.WinPct))
+			{
+				// head to head
+				if (x.WinsAgainst(y) == y.WinsAgainst(x))
+				{
+					// record within division
+					if (x.WinsAgainstDivision == y.WinsAgainstDivision)
+					{
+						// record within conference
+						if (x.WinsAgainstConference == y.WinsAgainstConference)
+						{
+							// total points for
+							if (x.PointsFor == y.PointsFor)
+								return GameDataUtilities.NextIntBetween(0, 100) <= 50 ? 1 : 0;
+							else
+								return x.PointsFor.CompareTo(y.PointsFor);
+						}
+						else return x.WinsAgainstConference.CompareTo(y.WinsAgainstConference);
+					}
+					else return x.WinsAgainstDivision.CompareTo(y.WinsAgainstDivision);
+				}
+				else return (x.WinsAgainst(y).CompareTo(y.WinsAgainst(x)));
+			}
+			else return x.WinPct.CompareTo(y.WinPct);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,862 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Text;
+using PFS;
+using PFS.Enums;
+
+/// <summary>
+/// Match engine for Professional Football Simulator
+/// </summary>
+public static partial class PlaySimulator
+{
+    /// <summary>
+    /// Static match state shared by every call: only one game can be simulated at a time, and each
+    /// period overwrites these values.
+    /// </summary>
+    private static int BallPosition = 60;
+    private static int Down = 1;
+    private static int ClockSnapshot = 900;
+    private static int SecondsRemaining = 900;
+    private static int FirstDownLine;
+    private static bool ClockStopped;
+    private static int quarter;
+    private static bool overtimeDecided;
+    /// <summary>
+    /// Starts true so the first overtime possession is treated as still open. Both modified
+    /// sudden-death branches set it back to true before their loop, because a previous game may
+    /// have left it false.
+    /// </summary>
+    private static bool overtimeFirstPossession = true;
+    /// <summary>
+    /// True while the team that received the overtime kickoff is answering a 3-point lead. Its next
+    /// possession decides the game if the score is no longer tied.
+    /// </summary>
+    private static bool OvertimeWindowOpen;
+    private static int overtimeFirstTeamId;
+    public static readonly List<Player> DefensivePlayers = new List<Player>();
+    public static readonly List<Player> OffensivePlayers = new List<Player>();
+
+    /// <summary>
+    /// Determines whether play continues in the current period of the specified game.
+    /// </summary>
+    /// <param name="a">The game.</param>
+    /// <returns></returns>
+    public static bool ShouldContinueGame(Game a)
+    {
+        // Periods 1 to 4 always continue, and so does any period while the score is tied. The
+        // format checks below only matter in overtime with one team ahead.
+        if (quarter < 5 || a.HomeScore == a.AwayScore)
+        {
+            return true;
+        }
+
+        var isPlayoffs = a.GameType == GameType.Playoffs;
+        // Playoff and non-playoff games read their overtime format from two separate league
+        // settings.
+        var format = isPlayoffs ? SessionState.CurrentLeague.jbt() : SessionState.CurrentLeague.jao();
+
+        if (format == OvertimeFormat.SuddenDeath)
+        {
+            return false;
+        }
+
+        // Only the non-playoff one-extra-quarter format ends on the first lead. A playoff game set
+        // to that format falls through to the final return and keeps playing.
+        if (!isPlayoffs && format == OvertimeFormat.OneExtraQuarter)
+        {
+            return false;
+        }
+
+        if (format == OvertimeFormat.ModifiedSuddenDeath)
+        {
+            var margin = Math.Abs(a.HomeScore - a.AwayScore);
+            // A lead of more than 3 ends modified sudden death at once. For example, a touchdown
+            // to take a 27-20 lead gives a margin of 7.
+            if (margin > 3)
+            {
+                return false;
+            }
+
+            // Once the first possession is over and no answering window is open, any lead at all
+            // wins.
+            if (!overtimeFirstPossession && !OvertimeWindowOpen && margin > 0)
+            {
+                return false;
+            }
+
+            // The window closes when the ball returns to the team that received the overtime
+            // kickoff. The game ends there with whatever lead remains.
+            if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// Starts the game
+    /// </summary>
+    /// <param name="a">The game.</param>
+    public static void SimulateGame(Game a)
+    {
+        var isPlayoffs = a.GameType == GameType.Playoffs;
+
+        // With auto-pick off and three or more entries in jbd(), the game does not run. Only a
+        // message is shown.
+        if (!SessionState.AutoPick && SessionState.CurrentLeague != null && SessionState.CurrentLeague.jbd().Count >= 3)
+        {
+            MessageBox.Show(StringTable.efe(805551799));
+        }
+        else if (SessionState.CurrentLeague != null)
+        {
+            if (SessionState.CurrentLeague.giv())
+            {
+                SessionState.CurrentLeague.ghz(Guid.NewGuid());
+            }
+
+            // Game type default(GameType) is handled here like regular-season and playoff games,
+            // but it is left out of the roster and salary checks below.
+            if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs ||
+                a.GameType == default(GameType))
+            {
+                SessionState.CurrentLeague.gia(a.HomeTeam, false);
+                SessionState.CurrentLeague.gia(a.AwayTeam, false);
+                SessionState.CurrentLeague.gib(a.HomeTeam, false);
+                SessionState.CurrentLeague.gib(a.AwayTeam, false);
+            }
+
+            if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs)
+            {
+                // Roster and depth checks apply only to teams not run by the CPU, and each check
+                // stops at the first failing team. Nothing has been reset yet at this point, so an
+                // early return leaves players and stats untouched.
+                if (!a.HomeTeam.CPURun && a.HomeTeam.Players.Count > SessionState.CurrentLeague.jcx())
+                {
+                    MessageBox.Show(a.HomeTeam.Mascot + StringTable.efe(805551751));
+                    return;
+                }
+
+                if (!a.AwayTeam.CPURun && a.AwayTeam.Players.Count > SessionState.CurrentLeague.jcx())
+                {
+                    MessageBox.Show(a.AwayTeam.Mascot + StringTable.efe(805551751));
+                    return;
+                }
+            }
+
+            // A team with fewer players at any position than the draft target cannot start. The
+            // message names the first short position found.
+            foreach (var position in GameDataUtilities.AllPositions)
+            {
+                if (!a.HomeTeam.CPURun && a.HomeTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
+                {
+                    MessageBox.Show(string.Concat(a.HomeTeam.Mascot, StringTable.efe(805551818), position));
+                    return;
+                }
+
+                if (!a.AwayTeam.CPURun && a.AwayTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
+                {
+                    MessageBox.Show(string.Concat(a.AwayTeam.Mascot, StringTable.efe(805551818), position));
+                    return;
+                }
+            }
+
+            if (SessionState.CurrentLeague.git() && (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs))
+            {
+                // A team with a negative remaining salary is blocked only when git() is set and
+                // only in regular-season and playoff games.
+                if (!a.HomeTeam.CPURun && a.HomeTeam.SalaryRemaining < 0.0)
+                {
+                    MessageBox.Show(a.HomeTeam.Mascot + StringTable.efe(805551648));
+                    return;
+                }
+
+                if (!a.AwayTeam.CPURun && a.AwayTeam.SalaryRemaining < 0.0)
+                {
+                    MessageBox.Show(a.AwayTeam.Mascot + StringTable.efe(805551648));
+                    return;
+                }
+            }
+
+            // Depth charts are repaired before starters are chosen below. PlayerList is set to
+            // null, so the two Clear calls after it never run.
+            a.HomeTeam.ResetInvalidDepthCharts();
+            a.AwayTeam.ResetInvalidDepthCharts();
+            a.HomeTeam.PlayerList = null;
+            a.AwayTeam.PlayerList = null;
+
+            if (a.HomeTeam.PlayerList != null)
+            {
+                a.HomeTeam.PlayerList.Clear();
+            }
+
+            if (a.AwayTeam.PlayerList != null)
+            {
+                a.AwayTeam.PlayerList.Clear();
+            }
+
+            foreach (Player player in a.HomeTeam.Players)
+            {
+                player.ResetForGame();
+                // A severity of 100 is never reduced here; lower severities heal by 0 to 3 per
+                // game. Math.Max keeps the reduction from going negative, but the severity itself
+                // is not clamped at 0.
+                if (player.InjurySeverity > 0 && player.InjurySeverity != 100)
+                {
+                    player.InjurySeverity -= Math.Max(GameDataUtilities.NextIntBetween(0, 3), 0);
+                }
+            }
+
+            foreach (Player player2 in a.AwayTeam.Players)
+            {
+                player2.ResetForGame();
+                if (player2.InjurySeverity > 0 && player2.InjurySeverity != 100)
+                {
+                    player2.InjurySeverity -= Math.Max(GameDataUtilities.NextIntBetween(0, 3), 0);
+                }
+            }
+
+            SessionState.ImportFolder = string.Empty;
+            SessionState.ExportFolder = string.Empty;
+            // Game stats are cleared before starters are set. Any player still without a GameStats
+            // record gets a new one below.
+            a.ClearStats();
+            SetStartersForGame(a.HomeTeam);
+            SetStartersForGame(a.AwayTeam);
+            // Home players are filtered with IsWithoutGameStats and away players with
+            // IsWithoutStats, so the two teams may be filtered differently.
+            foreach (Player player3 in
+                from players in a.HomeTeam.Players
+                where IsWithoutGameStats(players)
+                select players)
+            {
+                switch (a.GameType)
+                {
+                    case GameType.Exhibition:
+                        // Exhibition stats are filed under jfq() + 2, Pro Bowl stats under jfq() +
+                        // 1, and every other game type under jfs(). This keeps those games' stats
+                        // apart from the main record.
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 2, player3.PlayerID)
+                        {
+                            Team = a.HomeTeamID
+                        };
+                        break;
+                    case GameType.ProBowl:
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 1, player3.PlayerID)
+                        {
+                            Team = a.HomeTeamID
+                        };
+                        break;
+                    default:
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfs(), player3.PlayerID)
+                        {
+                            Team = a.HomeTeamID
+                        };
+                        break;
+                }
+            }
+
+            foreach (Player player4 in
+                from alof in a.AwayTeam.Players
+                where IsWithoutStats(alof)
+                select alof)
+            {
+                switch (a.GameType)
+                {
+                    case GameType.Exhibition:
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 2, player4.PlayerID)
+                        {
+                            Team = a.AwayTeamID
+                        };
+                        break;
+                    case GameType.ProBowl:
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 1, player4.PlayerID)
+                        {
+                            Team = a.AwayTeamID
+                        };
+                        break;
+                    default:
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfs(), player4.PlayerID)
+                        {
+                            Team = a.AwayTeamID
+                        };
+                        break;
+                }
+            }
+
+            // Stored play-calling preferences are cleared only for CPU-run teams, so each game
+            // starts with a fresh set for them. Preferences of human-run teams are kept.
+            if (a.HomeTeam.CPURun)
+            {
+                a.HomeTeam.DefensivePlaycallingPreferences.Clear();
+            }
+
+            if (a.HomeTeam.CPURun)
+            {
+                a.HomeTeam.OffensivePlaycallingPreferences.Clear();
+            }
+
+            if (a.AwayTeam.CPURun)
+            {
+                a.AwayTeam.DefensivePlaycallingPreferences.Clear();
+            }
+
+            if (a.AwayTeam.CPURun)
+            {
+                a.AwayTeam.OffensivePlaycallingPreferences.Clear();
+            }
+
+            a.TmpPlayByPlay = new StringBuilder();
+            a.TmpPlayByPlayData = new StringBuilder();
+            var num = 1;
+            while (num <= 4)
+            {
+                // Each quarter lasts 900 seconds (15 minutes). The clock starts stopped so the
+                // opening snap does not run time.
+                SecondsRemaining = 900;
+                ClockSnapshot = 900;
+                ClockStopped = true;
+                quarter = num;
+                var playData = new PlayData();
+                a.GamePlayData.Add(playData);
+                switch (quarter)
+                {
+                    case 1:
+                        FillPlayData(a, StringTable.efe(805551739), true, playData, 0);
+                        break;
+                    case 2:
+                        FillPlayData(a, StringTable.efe(805551719), true, playData, 0);
+                        break;
+                    case 3:
+                        FillPlayData(a, StringTable.efe(805551682), true, playData, 0);
+                        break;
+                    case 4:
+                        FillPlayData(a, StringTable.efe(805550510), true, playData, 0);
+                        break;
+                }
+
+                // Energy is restored only at the start of each half (quarters 1 and 3), to 100
+                // minus injury severity. For example, a severity of 30 gives energy 70, and a
+                // severity of 100 gives 0.
+                if (num == 1)
+                {
+                    foreach (Player player5 in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                    {
+                        player5.Energy = Math.Min(100, 100 - player5.InjurySeverity);
+                    }
+
+                    // The home team takes the ball on the opening kickoff and the away team in the
+                    // second half. Quarters 2 and 4 carry on the possession, ball position and
+                    // down from the quarter before.
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                    ResolveKickoff(a);
+                }
+                else if (num == 3)
+                {
+                    foreach (Player player6 in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                    {
+                        player6.Energy = Math.Min(100, 100 - player6.InjurySeverity);
+                    }
+
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                    ResolveKickoff(a);
+                }
+
+                while (SecondsRemaining > 0)
+                {
+                    // Time is taken off before each play. A play that starts with a few seconds
+                    // left is still run even if the clock reaches zero during it.
+                    ConsumeClockForPlay(a);
+                    // Two choices are made per snap, and only the first one's Type selects how the
+                    // play is resolved. A null or unknown type makes no play, and the loop simply
+                    // runs the clock again.
+                    var action = ChoosePlay(a, StringTable.efe(805526682));
+                    var action2 = ChoosePlay(a, StringTable.efe(805521609));
+                    var type = action.Type;
+                    if (type != null)
+                    {
+                        if (type == StringTable.efe(805550477))
+                        {
+                            ResolvePlay(a, action, action2);
+                            ProcessInjuries(a);
+                        }
+                        else if (type == StringTable.efe(805550470))
+                        {
+                            ResolveAlternatePlay(a, action, action2);
+                            ProcessInjuries(a);
+                        }
+                        else if (type == StringTable.efe(805551158))
+                        {
+                            // Punts and field goals always stop the clock. A change of possession
+                            // follows, and the next snap should not run time.
+                            ResolvePunt(a);
+                            ClockStopped = true;
+                        }
+                        else if (type == StringTable.efe(805551297))
+                        {
+                            ResolveFieldGoal(a);
+                            ClockStopped = true;
+                        }
+                    }
+                }
+
+                num++;
+            }
+
+            // Overtime starts only if the game is tied after four quarters. Playoff games use
+            // jbt() and all other games use jao().
+            if (a.HomeScore == a.AwayScore)
+            {
+                if (isPlayoffs)
+                {
+                    switch (SessionState.CurrentLeague.jbt())
+                    {
+                        case OvertimeFormat.SuddenDeath:
+                            // Playoff sudden death repeats 15-minute periods until someone scores.
+                            // The inner loop stops on the first score, so each new period only
+                            // begins after one ends scoreless.
+                            while (a.HomeScore == a.AwayScore)
+                            {
+                                SecondsRemaining = 900;
+                                ClockSnapshot = 900;
+                                ClockStopped = true;
+                                quarter = 5;
+                                a.Overtime = true;
+                                var playData2 = new PlayData();
+                                a.GamePlayData.Add(playData2);
+                                FillPlayData(a, StringTable.efe(805550576), true, playData2, 0);
+                                ResolveKickoff(a);
+                                while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                                {
+                                    ConsumeClockForPlay(a);
+                                    var action3 = ChoosePlay(a, StringTable.efe(805526682));
+                                    var action4 = ChoosePlay(a, StringTable.efe(805521609));
+                                    var type = action3.Type;
+                                    if (type != null)
+                                    {
+                                        if (type == StringTable.efe(805550477))
+                                        {
+                                            ResolvePlay(a, action3, action4);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805550470))
+                                        {
+                                            ResolveAlternatePlay(a, action3, action4);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805551158))
+                                        {
+                                            ResolvePunt(a);
+                                            ClockStopped = true;
+                                        }
+                                        else if (type == StringTable.efe(805551297))
+                                        {
+                                            ResolveFieldGoal(a);
+                                            ClockStopped = true;
+                                        }
+                                    }
+                                }
+                            }
+
+                            break;
+                        case OvertimeFormat.ModifiedSuddenDeath:
+                            // These three flags are reset before every modified sudden-death
+                            // overtime so that state from an earlier game cannot carry over.
+                            overtimeDecided = false;
+                            overtimeFirstPossession = true;
+                            OvertimeWindowOpen = false;
+                            while (!overtimeDecided)
+                            {
+                                SecondsRemaining = 900;
+                                ClockSnapshot = 900;
+                                ClockStopped = true;
+                                quarter = 5;
+                                a.Overtime = true;
+                                var playData3 = new PlayData();
+                                a.GamePlayData.Add(playData3);
+                                FillPlayData(a, StringTable.efe(805550576), true, playData3, 0);
+                                ResolveKickoff(a);
+                                // A score during the overtime kickoff ends the game right away.
+                                // The team that takes possession after the kickoff becomes the
+                                // team tracked as the first to possess.
+                                overtimeDecided = a.HomeScore != a.AwayScore;
+                                overtimeFirstTeamId = a.OffensiveTeam.TeamID;
+                                while (SecondsRemaining > 0 && !overtimeDecided)
+                                {
+                                    // These checks run before each snap, so they see the score
+                                    // after the previous play. The order matters: a lead of more
+                                    // than 3 ends the game first, then any lead once the first
+                                    // possession is over.
+                                    if (Math.Abs(a.HomeScore - a.AwayScore) > 3)
+                                    {
+                                        overtimeDecided = true;
+                                        break;
+                                    }
+
+                                    if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                                    {
+                                        overtimeDecided = true;
+                                        break;
+                                    }
+
+                                    if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore != a.AwayScore)
+                                    {
+                                        overtimeDecided = true;
+                                        break;
+                                    }
+
+                                    // The answering team tied the game and the ball went back to
+                                    // the original team. The game is now open sudden death.
+                                    if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                                    {
+                                        overtimeFirstPossession = false;
+                                        OvertimeWindowOpen = false;
+                                    }
+
+                                    // The ball changed hands while the score was tied, for example
+                                    // after a punt or a turnover. From now on, the next score
+                                    // wins.
+                                    if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                                    {
+                                        overtimeFirstPossession = false;
+                                        OvertimeWindowOpen = false;
+                                    }
+
+                                    // The first team kicked a field goal, so the second team gets
+                                    // one possession to answer. A touchdown lead would already
+                                    // have ended the game at the first check.
+                                    if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(a.HomeScore - a.AwayScore) == 3)
+                                    {
+                                        overtimeFirstPossession = false;
+                                        OvertimeWindowOpen = true;
+                                    }
+
+                                    ConsumeClockForPlay(a);
+                                    var action5 = ChoosePlay(a, StringTable.efe(805526682));
+                                    var action6 = ChoosePlay(a, StringTable.efe(805521609));
+                                    var type = action5.Type;
+                                    if (type != null)
+                                    {
+                                        if (type == StringTable.efe(805550477))
+                                        {
+                                            ResolvePlay(a, action5, action6);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805550470))
+                                        {
+                                            ResolveAlternatePlay(a, action5, action6);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805551158))
+                                        {
+                                            ResolvePunt(a);
+                                            ClockStopped = true;
+                                        }
+                                        else if (type == StringTable.efe(805551297))
+                                        {
+                                            ResolveFieldGoal(a);
+                                            ClockStopped = true;
+                                        }
+                                    }
+                                }
+                            }
+
+                            break;
+                        // Unlimited extra quarters always plays out full 15-minute periods. The
+                        // score is checked only between periods, so a lead taken mid-period does
+                        // not stop play.
+                        case OvertimeFormat.UnlimitedExtraQuarters:
+                            while (a.HomeScore == a.AwayScore)
+                            {
+                                SecondsRemaining = 900;
+                                ClockSnapshot = 900;
+                                ClockStopped = true;
+                                quarter = 5;
+                                a.Overtime = true;
+                                var playData4 = new PlayData();
+                                a.GamePlayData.Add(playData4);
+                                FillPlayData(a, StringTable.efe(805550576), true, playData4, 0);
+                                ResolveKickoff(a);
+                                while (SecondsRemaining > 0)
+                                {
+                                    ConsumeClockForPlay(a);
+                                    var action7 = ChoosePlay(a, StringTable.efe(805526682));
+                                    var action8 = ChoosePlay(a, StringTable.efe(805521609));
+                                    var type = action7.Type;
+                                    if (type != null)
+                                    {
+                                        if (type == StringTable.efe(805550477))
+                                        {
+                                            ResolvePlay(a, action7, action8);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805550470))
+                                        {
+                                            ResolveAlternatePlay(a, action7, action8);
+                                            ProcessInjuries(a);
+                                        }
+                                        else if (type == StringTable.efe(805551158))
+                                        {
+                                            ResolvePunt(a);
+                                            ClockStopped = true;
+                                        }
+                                        else if (type == StringTable.efe(805551297))
+                                        {
+                                            ResolveFieldGoal(a);
+                                            ClockStopped = true;
+                                        }
+                                    }
+                                }
+                            }
+
+                            break;
+                    }
+                }
+            }
+
+            // A playoff game must not end tied. Reaching this point means the playoff setting is
+            // not one of the three overtime formats handled above.
+            if (a.HomeScore == a.AwayScore && isPlayoffs)
+            {
+                throw new Exception(StringTable.efe(805550553));
+            }
+
+            // The one-extra-quarter format plays a single 15-minute period that stops at the first
+            // score. If no one scores, the game stays tied.
+            if (a.HomeScore == a.AwayScore && !isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.OneExtraQuarter &&
+                a.HomeScore == a.AwayScore)
+            {
+                SecondsRemaining = 900;
+                ClockSnapshot = 900;
+                ClockStopped = true;
+                quarter = 5;
+                a.Overtime = true;
+                var playData5 = new PlayData();
+                a.GamePlayData.Add(playData5);
+                FillPlayData(a, StringTable.efe(805550576), true, playData5, 0);
+                ResolveKickoff(a);
+                while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                {
+                    ConsumeClockForPlay(a);
+                    var action9 = ChoosePlay(a, StringTable.efe(805526682));
+                    var action10 = ChoosePlay(a, StringTable.efe(805521609));
+                    var type = action9.Type;
+                    if (type != null)
+                    {
+                        if (type == StringTable.efe(805550477))
+                        {
+                            ResolvePlay(a, action9, action10);
+                            ProcessInjuries(a);
+                        }
+                        else if (type == StringTable.efe(805550470))
+                        {
+                            ResolveAlternatePlay(a, action9, action10);
+                            ProcessInjuries(a);
+                        }
+                        else if (type == StringTable.efe(805551158))
+                        {
+                            ResolvePunt(a);
+                            ClockStopped = true;
+                        }
+                        else if (type == StringTable.efe(805551297))
+                        {
+                            ResolveFieldGoal(a);
+                            ClockStopped = true;
+                        }
+                    }
+                }
+            }
+
+            // The non-playoff sudden-death, modified sudden-death and extra-quarter blocks below
+            // mirror the playoff versions but read jao(). Each runs only while the game is still
+            // tied.
+            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.SuddenDeath && a.HomeScore == a.AwayScore)
+            {
+                while (a.HomeScore == a.AwayScore)
+                {
+                    SecondsRemaining = 900;
+                    ClockSnapshot = 900;
+                    ClockStopped = true;
+                    quarter = 5;
+                    a.Overtime = true;
+                    var playData6 = new PlayData();
+                    a.GamePlayData.Add(playData6);
+                    FillPlayData(a, StringTable.efe(805550576), true, playData6, 0);
+                    ResolveKickoff(a);
+                    while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                    {
+                        ConsumeClockForPlay(a);
+                        var action11 = ChoosePlay(a, StringTable.efe(805526682));
+                        var action12 = ChoosePlay(a, StringTable.efe(805521609));
+                        var type = action11.Type;
+                        if (type != null)
+                        {
+                            if (type == StringTable.efe(805550477))
+                            {
+                                ResolvePlay(a, action11, action12);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805550470))
+                            {
+                                ResolveAlternatePlay(a, action11, action12);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805551158))
+                            {
+                                ResolvePunt(a);
+                                ClockStopped = true;
+                            }
+                            else if (type == StringTable.efe(805551297))
+                            {
+                                ResolveFieldGoal(a);
+                                ClockStopped = true;
+                            }
+                        }
+                    }
+                }
+            }
+
+            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.ModifiedSuddenDeath && a.HomeScore == a.AwayScore)
+            {
+                overtimeDecided = false;
+                overtimeFirstPossession = true;
+                OvertimeWindowOpen = false;
+                while (!overtimeDecided)
+                {
+                    SecondsRemaining = 900;
+                    ClockSnapshot = 900;
+                    ClockStopped = true;
+                    quarter = 5;
+                    a.Overtime = true;
+                    var playData7 = new PlayData();
+                    a.GamePlayData.Add(playData7);
+                    FillPlayData(a, StringTable.efe(805550576), true, playData7, 0);
+                    ResolveKickoff(a);
+                    overtimeDecided = a.HomeScore != a.AwayScore;
+                    overtimeFirstTeamId = a.OffensiveTeam.TeamID;
+                    while (SecondsRemaining > 0 && !overtimeDecided)
+                    {
+                        if (Math.Abs(a.HomeScore - a.AwayScore) > 3)
+                        {
+                            overtimeDecided = true;
+                            break;
+                        }
+
+                        if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                        {
+                            overtimeDecided = true;
+                            break;
+                        }
+
+                        if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore != a.AwayScore)
+                        {
+                            overtimeDecided = true;
+                            break;
+                        }
+
+                        if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                        {
+                            overtimeFirstPossession = false;
+                            OvertimeWindowOpen = false;
+                        }
+
+                        if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                        {
+                            overtimeFirstPossession = false;
+                            OvertimeWindowOpen = false;
+                        }
+
+                        if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(a.HomeScore - a.AwayScore) == 3)
+                        {
+                            overtimeFirstPossession = false;
+                            OvertimeWindowOpen = true;
+                        }
+
+                        ConsumeClockForPlay(a);
+                        var action13 = ChoosePlay(a, StringTable.efe(805526682));
+                        var action14 = ChoosePlay(a, StringTable.efe(805521609));
+                        var type = action13.Type;
+                        if (type != null)
+                        {
+                            if (type == StringTable.efe(805550477))
+                            {
+                                ResolvePlay(a, action13, action14);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805550470))
+                            {
+                                ResolveAlternatePlay(a, action13, action14);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805551158))
+                            {
+                                ResolvePunt(a);
+                                ClockStopped = true;
+                            }
+                            else if (type == StringTable.efe(805551297))
+                            {
+                                ResolveFieldGoal(a);
+                                ClockStopped = true;
+                            }
+                        }
+                    }
+                }
+            }
+
+            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.UnlimitedExtraQuarters && a.HomeScore == a.AwayScore)
+            {
+                while (a.HomeScore == a.AwayScore)
+                {
+                    SecondsRemaining = 900;
+                    ClockSnapshot = 900;
+                    ClockStopped = true;
+                    quarter = 5;
+                    a.Overtime = true;
+                    var playData8 = new PlayData();
+                    a.GamePlayData.Add(playData8);
+                    FillPlayData(a, StringTable.efe(805550576), true, playData8, 0);
+                    ResolveKickoff(a);
+                    while (SecondsRemaining > 0)
+                    {
+                        ConsumeClockForPlay(a);
+                        var action15 = ChoosePlay(a, StringTable.efe(805526682));
+                        var action16 = ChoosePlay(a, StringTable.efe(805521609));
+                        var type = action15.Type;
+                        if (type != null)
+                        {
+                            if (type == StringTable.efe(805550477))
+                            {
+                                ResolvePlay(a, action15, action16);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805550470))
+                            {
+                                ResolveAlternatePlay(a, action15, action16);
+                                ProcessInjuries(a);
+                            }
+                            else if (type == StringTable.efe(805551158))
+                            {
+                                ResolvePunt(a);
+                                ClockStopped = true;
+                            }
+                            else if (type == StringTable.efe(805551297))
+                            {
+                                ResolveFieldGoal(a);
+                                ClockStopped = true;
+                            }
+                        }
+                    }
+                }
+            }
+
+            // The result is recorded only after regulation and any overtime are done. Every early
+            // return above skips this, so a blocked game is never recorded.
+            ApplyGameOutcome(a);
+        }
+    }
+}
