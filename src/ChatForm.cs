@@ -6,7 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using PFS;
-using Microsoft.AspNet.SignalR.Client.Hubs;
+using Microsoft.AspNet.SignalR.Client;
 using System.Linq;
 
 /// <summary>
@@ -41,9 +41,9 @@ public sealed class ChatForm : DraggableForm
 		chkBeep.Checked = true;
 		txtMessage.Enabled = false;
 		cmdSend.Enabled = false;
-		_hubUserId = SessionState.CurrentLeague.UserGuid.ToString();
+		_hubUserId = SessionState.CurrentLeague.GetLeagueKey().ToString();
 		// First throws if no team is logged in, so the form cannot load without one.
-		var userTeam = SessionState.CurrentLeague.Teams.First(x => x.LoggedIn);
+		var userTeam = SessionState.CurrentLeague.GetTeams().First(x => x.LoggedIn);
 		_hubUserCountryCode = userTeam.Mascot + " (Coach)";
 		// Captured on the UI thread so hub callbacks, which arrive on other threads, run their
 		// control updates on it.
@@ -103,7 +103,7 @@ public sealed class ChatForm : DraggableForm
 		// no call can reach it.
 		_chatHubProxy.Invoke("Disconnect", _hubUserId, _hubUserCountryCode).Wait();
 		
-		_hubHubConnection.Disconnect();
+		_hubHubConnection.Stop();
 	}
 	#endregion
 
@@ -172,74 +172,74 @@ public sealed class ChatForm : DraggableForm
 		// 
 		// pnlChat
 		// 
-		pnlChat.OuterColor = System.Drawing.Color.Transparent;
-		pnlChat.GradientStartColor = System.Drawing.Color.LightSteelBlue;
-		pnlChat.Shape = BorderedPanel.CardShape.Rounded;
-		pnlChat.GradientEndColor = System.Drawing.Color.White;
-		pnlChat.BorderWidth = 1F;
+		pnlChat.SetBackgroundColor(System.Drawing.Color.Transparent);
+		pnlChat.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+		pnlChat.SetCardShape(BorderedPanel.CardShape.Rounded);
+		pnlChat.SetBorderHighlightColor(System.Drawing.Color.White);
+		pnlChat.SetBorderWidth(1F);
 		pnlChat.Controls.Add(txtChat);
-		pnlChat.BorderColor = System.Drawing.Color.White;
+		pnlChat.SetFillColor(System.Drawing.Color.White);
 		pnlChat.Font = new System.Drawing.Font("Tahoma", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		pnlChat.ForeColor = System.Drawing.Color.Black;
-		pnlChat.CaptionImage = null;
-		pnlChat.CaptionText = "Chat";
+		pnlChat.SetHeaderImage(null);
+		pnlChat.SetHeaderText("Chat");
 		pnlChat.Location = new System.Drawing.Point(12, 12);
 		pnlChat.Name = "pnlChat";
 		pnlChat.Padding = new System.Windows.Forms.Padding(20);
-		pnlChat.ShowCaption = true;
-		pnlChat.ShadowOffset = 5;
-		pnlChat.ShadowColor = System.Drawing.Color.DarkGray;
-		pnlChat.ShowShadow = false;
-		pnlChat.CornerRadius = 3;
+		pnlChat.SetRoundedCorners(true);
+		pnlChat.SetShadowOffset(5);
+		pnlChat.SetShadowColor(System.Drawing.Color.DarkGray);
+		pnlChat.SetShadowEnabled(false);
+		pnlChat.SetCornerRadius(3);
 		pnlChat.Size = new System.Drawing.Size(573, 407);
 		pnlChat.TabIndex = 7;
 		// 
 		// pnlUsers
 		// 
-		pnlUsers.OuterColor = System.Drawing.Color.Transparent;
-		pnlUsers.GradientStartColor = System.Drawing.Color.LightSteelBlue;
-		pnlUsers.Shape = BorderedPanel.CardShape.Rounded;
-		pnlUsers.GradientEndColor = System.Drawing.Color.White;
-		pnlUsers.BorderWidth = 1F;
+		pnlUsers.SetBackgroundColor(System.Drawing.Color.Transparent);
+		pnlUsers.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+		pnlUsers.SetCardShape(BorderedPanel.CardShape.Rounded);
+		pnlUsers.SetBorderHighlightColor(System.Drawing.Color.White);
+		pnlUsers.SetBorderWidth(1F);
 		pnlUsers.Controls.Add(lbxUsers);
-		pnlUsers.BorderColor = System.Drawing.Color.White;
+		pnlUsers.SetFillColor(System.Drawing.Color.White);
 		pnlUsers.Font = new System.Drawing.Font("Tahoma", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		pnlUsers.ForeColor = System.Drawing.Color.Black;
-		pnlUsers.CaptionImage = null;
-		pnlUsers.CaptionText = "Users";
+		pnlUsers.SetHeaderImage(null);
+		pnlUsers.SetHeaderText("Users");
 		pnlUsers.Location = new System.Drawing.Point(591, 12);
 		pnlUsers.Name = "pnlUsers";
 		pnlUsers.Padding = new System.Windows.Forms.Padding(20);
-		pnlUsers.ShowCaption = true;
-		pnlUsers.ShadowOffset = 5;
-		pnlUsers.ShadowColor = System.Drawing.Color.DarkGray;
-		pnlUsers.ShowShadow = false;
-		pnlUsers.CornerRadius = 3;
+		pnlUsers.SetRoundedCorners(true);
+		pnlUsers.SetShadowOffset(5);
+		pnlUsers.SetShadowColor(System.Drawing.Color.DarkGray);
+		pnlUsers.SetShadowEnabled(false);
+		pnlUsers.SetCornerRadius(3);
 		pnlUsers.Size = new System.Drawing.Size(211, 407);
 		pnlUsers.TabIndex = 8;
 		// 
 		// pnlMessage
 		// 
-		pnlMessage.OuterColor = System.Drawing.Color.Transparent;
-		pnlMessage.GradientStartColor = System.Drawing.Color.LightSteelBlue;
-		pnlMessage.Shape = BorderedPanel.CardShape.Rounded;
-		pnlMessage.GradientEndColor = System.Drawing.Color.White;
-		pnlMessage.BorderWidth = 1F;
+		pnlMessage.SetBackgroundColor(System.Drawing.Color.Transparent);
+		pnlMessage.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+		pnlMessage.SetCardShape(BorderedPanel.CardShape.Rounded);
+		pnlMessage.SetBorderHighlightColor(System.Drawing.Color.White);
+		pnlMessage.SetBorderWidth(1F);
 		pnlMessage.Controls.Add(txtMessage);
 		pnlMessage.Controls.Add(cmdSend);
-		pnlMessage.BorderColor = System.Drawing.Color.White;
+		pnlMessage.SetFillColor(System.Drawing.Color.White);
 		pnlMessage.Font = new System.Drawing.Font("Tahoma", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		pnlMessage.ForeColor = System.Drawing.Color.Black;
-		pnlMessage.CaptionImage = null;
-		pnlMessage.CaptionText = "Message";
+		pnlMessage.SetHeaderImage(null);
+		pnlMessage.SetHeaderText("Message");
 		pnlMessage.Location = new System.Drawing.Point(12, 425);
 		pnlMessage.Name = "pnlMessage";
 		pnlMessage.Padding = new System.Windows.Forms.Padding(20);
-		pnlMessage.ShowCaption = true;
-		pnlMessage.ShadowOffset = 5;
-		pnlMessage.ShadowColor = System.Drawing.Color.DarkGray;
-		pnlMessage.ShowShadow = false;
-		pnlMessage.CornerRadius = 3;
+		pnlMessage.SetRoundedCorners(true);
+		pnlMessage.SetShadowOffset(5);
+		pnlMessage.SetShadowColor(System.Drawing.Color.DarkGray);
+		pnlMessage.SetShadowEnabled(false);
+		pnlMessage.SetCornerRadius(3);
 		pnlMessage.Size = new System.Drawing.Size(790, 56);
 		pnlMessage.TabIndex = 9;
 		// 

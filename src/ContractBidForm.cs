@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FootballLeague;
+using PFS;
 
 public sealed class ContractBidForm : DraggableForm
 {
@@ -57,8 +57,8 @@ private System.Windows.Forms.Button clearButton;
 private System.Windows.Forms.Button resetButton;
 private System.Windows.Forms.Button resetLimitsButton;
 private System.Windows.Forms.Button rangesButton;
-private readonly FootballLeague.Team team;
-public ContractBidForm(FootballLeague.Team team){
+private readonly PFS.Team team;
+public ContractBidForm(PFS.Team team){
     this.InitializeComponent();
     this.team = team;
     this.Text = this.Text + " - " + this.team.TeamName;
@@ -418,14 +418,14 @@ void InitializeComponent(){
     this.playerName.DataPropertyName = "FullName";
     this.playerName.FillWeight = 88.87221f;
     this.playerName.HeaderText = "Name";
-    this.playerName.HighlightColor(Color.Blue);
+    this.playerName.HighlightColor = Color.Blue;
     this.playerName.MinimumWidth = 100;
     this.playerName.Name = "PlayerName";
     this.playerName.ReadOnly = true;
     this.playerName.Resizable = DataGridViewTriState.True;
     this.playerName.SortMode = DataGridViewColumnSortMode.Automatic;
     this.playerName.ToolTipText = "Name";
-    this.playerName.HighlightColor(false);
+    this.playerName.IsTrackingVisited = false;
     this.Position.DataPropertyName = "Pos";
     this.Position.FillWeight = 48.25648f;
     this.Position.HeaderText = "Pos";
@@ -782,7 +782,7 @@ private void resetLimitsButton_Click(object sender, EventArgs e){
     this.ApplyPosFilter();
 }
 private void viewButton_Click(object sender, EventArgs e){
-    string text = SessionState.CurrentLeague.BuildReportText(false, Enums.HtmlFormat.Html);
+    string text = SessionState.CurrentLeague.BuildReportText(false, Enums.HtmlFormat.Internal);
     text += "###  Are you sure you want to reset all bids? This will take more refreshes, most early, but will give a completely random order. ###\nYou've have used your bids:\n";
     foreach (Enums.Position YPosition in Enumerable.Concat<Enums.Position>((IEnumerable<Enums.Position>) GameDataUtilities.OffensivePositions, (IEnumerable<Enums.Position>) GameDataUtilities.DefensivePositions))
     {
@@ -793,8 +793,8 @@ private void viewButton_Click(object sender, EventArgs e){
             text += string.Format("{0}={1}/{2}\n", (object) YPosition.ToString(), (object) this.team.GetPlayersByPosition(YPosition).Count, (object) Draft.TargetPositionCountPerTeam(YPosition));
     }
     text += "Your Needs For This Offseason Are :\n";
-    text += League.BuildReportHeader(Enums.HtmlFormat.Html);
-    HtmlViewerForm viewer = new HtmlViewerForm("Warning!", text);
+    text += League.BuildReportHeader(Enums.HtmlFormat.Internal);
+    HtmlViewerDialog viewer = new HtmlViewerDialog("Warning!", text);
     viewer.ShowDialog((IWin32Window)this);
     viewer.Dispose();
 }

@@ -35,13 +35,13 @@ internal sealed class Pair<T0, T1>
     [System.Diagnostics.DebuggerHidden]
     public override string ToString()
     {
-        // The text around and between the two values comes from ho.efe; null values append
+        // The text around and between the two values comes from StringTable.efe; null values append
         // nothing, leaving only the separators.
-        System.Text.StringBuilder builder = new System.Text.StringBuilder(ho.efe(805504445));
+        System.Text.StringBuilder builder = new System.Text.StringBuilder(StringTable.efe(805504445));
         builder.Append(this.first);
-        builder.Append(ho.efe(805504427));
+        builder.Append(StringTable.efe(805504427));
         builder.Append(this.second);
-        builder.Append(ho.efe(805504401));
+        builder.Append(StringTable.efe(805504401));
         return builder.ToString();
     }
 
@@ -102,11 +102,11 @@ internal sealed class Couple<T0, T1>
     [System.Diagnostics.DebuggerHidden]
     public override string ToString()
     {
-        System.Text.StringBuilder builder = new System.Text.StringBuilder(ho.efe(805504392));
+        System.Text.StringBuilder builder = new System.Text.StringBuilder(StringTable.efe(805504392));
         builder.Append(this.left);
-        builder.Append(ho.efe(805504481));
+        builder.Append(StringTable.efe(805504481));
         builder.Append(this.right);
-        builder.Append(ho.efe(805504401));
+        builder.Append(StringTable.efe(805504401));
         return builder.ToString();
     }
 
@@ -159,11 +159,11 @@ internal sealed class Duo<T0, T1>
     [System.Diagnostics.DebuggerHidden]
     public override string ToString()
     {
-        System.Text.StringBuilder builder = new System.Text.StringBuilder(ho.efe(805504471));
+        System.Text.StringBuilder builder = new System.Text.StringBuilder(StringTable.efe(805504471));
         builder.Append(this.head);
-        builder.Append(ho.efe(805504300));
+        builder.Append(StringTable.efe(805504300));
         builder.Append(this.tail);
-        builder.Append(ho.efe(805504401));
+        builder.Append(StringTable.efe(805504401));
         return builder.ToString();
     }
 

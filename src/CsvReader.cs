@@ -47,7 +47,7 @@ public sealed class CsvReader : System.IO.StreamReader
                 }
                 field = record.Name().Substring(start, position - start);
                 // Collapses the escaped quote pairs that were kept in the substring.
-                field = field.Replace(ho.efe(805523535), ho.efe(805523526));
+                field = field.Replace(StringTable.efe(805523535), StringTable.efe(805523526));
             }
             else
             {

@@ -29,7 +29,7 @@ public sealed class CsvWriter : System.IO.StreamWriter
                 ','
             }) != -1)
             {
-                stringBuilder.AppendFormat(ho.efe(805524414), value.Replace(ho.efe(805523526), ho.efe(805523535)));
+                stringBuilder.AppendFormat(StringTable.efe(805524414), value.Replace(StringTable.efe(805523526), StringTable.efe(805523535)));
             }
             else
             {

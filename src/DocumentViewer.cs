@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class DocumentViewer : UserControl
 {
@@ -56,7 +56,7 @@ public sealed class DocumentViewer : UserControl
 
     public void RefreshDocument()
     {
-        browser.DocumentText = SessionState.CurrentLeague.ghy(default(HtmlFormat), true, documentKind);
+        browser.DocumentText = SessionState.CurrentLeague.FormatTeamRosters(default(HtmlFormat), true, documentKind);
     }
 
     private void HandleEnabledChanged(object sender, EventArgs e)

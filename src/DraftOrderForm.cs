@@ -157,8 +157,8 @@ public sealed class DraftOrderForm : DraggableForm
         {
             // For slot i, this takes the first stored pick whose Value is at least i + 1. With
             // values 1, 2, 3, slot 0 gets pick 1. First throws if no pick qualifies.
-            DraftPick NextPick = SessionState.CurrentLeague.GetLeagueInfo().GetDraftInfo().First(x => x.Value >= i + 1);
-            Team ToAdd = SessionState.CurrentLeague.GetTeam(NextPick.OriginalTeamID);
+            DraftPick NextPick = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(x => x.Pick >= i + 1);
+            Team ToAdd = SessionState.CurrentLeague.GetTeamById(NextPick.OriginalTeamID);
             lstTeams.Items.Add(ToAdd);
         }
     }
@@ -206,7 +206,7 @@ public sealed class DraftOrderForm : DraggableForm
                 DraftOrderData.Add(item);
             }
 
-            SessionState.CurrentLeague.GetLeagueInfo().SetDraftOrder(DraftOrderData);
+            SessionState.CurrentLeague.GetCurrentDraft().AssignDraftPicks(DraftOrderData);
         }
 
         MessageBox.Show("You will need to exit/reenter editor for changes to take effect");
@@ -219,7 +219,7 @@ public sealed class DraftOrderForm : DraggableForm
         {
             // The stored order is rewritten first, because the list is then rebuilt by reading
             // that stored draft info.
-            SessionState.CurrentLeague.GetLeagueInfo().SetDraftOrder(false);
+            SessionState.CurrentLeague.GetCurrentDraft().BuildDraftOrder(false);
             ReloadEven();
         }
     }
@@ -252,7 +252,7 @@ public sealed class DraftOrderForm : DraggableForm
         {
             // This passes true where the other reload passes false. Both then rebuild through the
             // same ReloadEven read.
-            SessionState.CurrentLeague.GetLeagueInfo().SetDraftOrder(true);
+            SessionState.CurrentLeague.GetCurrentDraft().BuildDraftOrder(true);
             ReloadEven();
         }
     }

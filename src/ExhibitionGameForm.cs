@@ -164,12 +164,12 @@ public sealed class ExhibitionGameForm : DraggableForm
 		//Bind team combos
 		cmbHomeTeam.DisplayMember = "Display";
 		cmbHomeTeam.ValueMember = "TeamID";
-		cmbHomeTeam.DataSource = SessionState.CurrentLeague.SortedTeamList("IDASC");
+		cmbHomeTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("IDASC");
 		cmbHomeTeam.SelectedItem = cmbHomeTeam.Items[0];
 
 		cmbAwayTeam.DisplayMember = "Display";
 		cmbAwayTeam.ValueMember = "TeamID";
-		cmbAwayTeam.DataSource = SessionState.CurrentLeague.SortedTeamList("IDASC");
+		cmbAwayTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("IDASC");
 		// Defaults to the second team so the two combos differ on open; with fewer than two teams,
 		// Items[1] throws.
 		cmbAwayTeam.SelectedItem = cmbAwayTeam.Items[1];
@@ -192,11 +192,11 @@ public sealed class ExhibitionGameForm : DraggableForm
 		NewGame.AwayTeamID=AwayTeam.TeamID;
 		NewGame.GameType = Enums.GameType.Exhibition;
 		// The game is stored two weeks past the current week.
-		NewGame.WeekNumber = SessionState.CurrentLeague.CurrentWeek+2;
+		NewGame.WeekNumber = SessionState.CurrentLeague.ProcessWeek()+2;
 
 		// The game is added to the season before simulation, so it stays in the season's game list
 		// once shown.
-		SessionState.CurrentLeague.CurrentSeason.Games.Add(NewGame);
+		SessionState.CurrentLeague.FindFirstSchedule().GetGames().Add(NewGame);
 		PlaySimulator.SimulateGame(NewGame);
 
 		// Shown modally and disposed here, since ShowDialog does not dispose the form on close.

@@ -261,7 +261,7 @@ public sealed class FileImportForm : DraggableForm
         // Both a chosen file and a draft on the current league are required; either missing shows
         // the same message.
         if (!String.IsNullOrEmpty(filePath) && 
-               SessionState.CurrentLeague.GetDraft() != null)
+               SessionState.CurrentLeague.GetCurrentDraft() != null)
         {
             if (importTypeComboBox.SelectedItem == null)
             {
@@ -277,22 +277,22 @@ public sealed class FileImportForm : DraggableForm
                 // list, so their order and wording must stay in step.
                 if (importType == StringTable.Get(805530994))
                 {
-                    SessionState.CurrentLeague.GetDraft().ImportPlayerCsv(filePath, 
+                    SessionState.CurrentLeague.GetCurrentDraft().ImportPlayerCsv(filePath, 
                         updateDatabasesCheckBox.Checked, true);
                 }
                 else if (importType == StringTable.Get(805530969))
                 {
-                    SessionState.CurrentLeague.GetDraft().ImportRookieCsv(filePath, 
+                    SessionState.CurrentLeague.GetCurrentDraft().ImportRookieCsv(filePath, 
                         updateDatabasesCheckBox.Checked, true);
                 }
                 else if (importType == StringTable.Get(805530959))
                 {
-                    SessionState.CurrentLeague.GetDraft().ImportPlayerCsvWithReader(filePath, 
+                    SessionState.CurrentLeague.GetCurrentDraft().ImportPlayerCsvWithReader(filePath, 
                         updateDatabasesCheckBox.Checked, true);
                 }
                 else if (importType == StringTable.Get(805524534))
                 {
-                    SessionState.CurrentLeague.GetDraft().ImportDraftCsv(filePath, 
+                    SessionState.CurrentLeague.GetCurrentDraft().ImportDraftCsv(filePath, 
                         updateDatabasesCheckBox.Checked, true);
                 }
 

@@ -45,7 +45,7 @@ public sealed class FreeAgentView : System.Windows.Forms.UserControl
     #region Private Methods
 
     private void LoadPlayers() {
-        PlayerList<Player> allPlayers = SessionState.CurrentLeague.GetPlayers(StringTable.GetString(805555736), false);
+        PlayerList<Player> allPlayers = SessionState.CurrentLeague.FindPlayers(StringTable.GetString(805555736), false);
 
         // No selection or the first entry means every free agent is shown.
         if ( this.cboPosition.SelectedItem == null || this.cboPosition.SelectedIndex == 0 ) {
@@ -188,14 +188,14 @@ public sealed class FreeAgentView : System.Windows.Forms.UserControl
         this.colId.Visible = false;
         this.colPlayer.DataPropertyName = StringTable.GetString(805555723);
         this.colPlayer.HeaderText = StringTable.GetString(805503984);
-        this.colPlayer.HighlightColor(System.Drawing.Color.Blue);
+        this.colPlayer.HighlightColor = System.Drawing.Color.Blue;
         this.colPlayer.MinimumWidth = 100;
         this.colPlayer.Name = StringTable.GetString(805503981);
         this.colPlayer.ReadOnly = true;
         this.colPlayer.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.colPlayer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.colPlayer.ToolTipText = StringTable.GetString(805503984);
-        this.colPlayer.HighlightColor(false);
+        this.colPlayer.IsTrackingVisited = false;
         this.bsPlayers.DataSource = typeof(PFS.Player);
         this.Controls.Add(this.dgvPlayers);
         this.Controls.Add(this.pnlSearch);

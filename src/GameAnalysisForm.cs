@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class GameAnalysisForm : DraggableForm
 {
@@ -20,7 +20,7 @@ public sealed class GameAnalysisForm : DraggableForm
 
         windowText = text;
 
-        browser.DocumentText = analysed.GameAnalysisHTML(HtmlFormat.Web);
+        browser.DocumentText = analysed.GameAnalysisHTML(HtmlFormat.External);
     }
 
     protected override void Dispose(bool disposing)

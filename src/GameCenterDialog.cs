@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Shows a matchup page in a browser, with buttons that open box stats, replay and analysis dialogs
@@ -146,7 +146,7 @@ public sealed class GameCenterDialog : DraggableForm
     {
         if (game.GamePlayData.Count > 0)
         {
-            ReplayForm playform = new ReplayForm(game.AwayTeam.Mascot + " @ " + game.HomeTeam.Mascot, game);
+            PlaybackForm playform = new PlaybackForm(game.AwayTeam.Mascot + " @ " + game.HomeTeam.Mascot, game);
             playform.ShowDialog(this);
             playform.Dispose();
             return;

@@ -15,8 +15,9 @@ using System.Windows.Forms;
 using System.Xml;
 using PFS.Properties;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 using Action = PFS.Action;
+using Formation = PFS.Enums.Formation;
 
 public static class GameDataUtilities
 {
@@ -288,7 +289,7 @@ public static class GameDataUtilities
 		// Non-positive yardage is described according to the league's mode. In mode 1 every
 		// non-positive value gives the same text. In modes 2 to 4, more of the small losses
 		// between -4 and -1 get their own wording.
-		int mode = SessionState.CurrentLeague.jez();
+		int mode = SessionState.CurrentLeague.GetPreseasonGames();
 		switch (mode)
 		{
 			case 1:
@@ -538,7 +539,7 @@ public static class GameDataUtilities
 		SessionState.RushingWeight = 100;
 		SessionState.ReceivingWeight = 100;
 		SessionState.BlockingWeight = 100;
-		SessionState.btn = 100;
+		SessionState.PuntingWeight = 100;
 		SessionState.KickingWeight = 100;
 		SessionState.SpecialTeamsWeight = 100;
 		SessionState.CoverageWeight = 100;
@@ -561,7 +562,7 @@ public static class GameDataUtilities
 			return false;
 		if (player.Speed < SessionState.MaxAge || player.Speed > SessionState.BlockingWeight)
 			return false;
-		if (player.Hands < SessionState.MinHeight || player.Hands > SessionState.btn)
+		if (player.Hands < SessionState.MinHeight || player.Hands > SessionState.PuntingWeight)
 			return false;
 		if (player.Intelligence < SessionState.MaxHeight || player.Intelligence > SessionState.KickingWeight)
 			return false;
@@ -667,7 +668,7 @@ public static class GameDataUtilities
 			System.Windows.Forms.Application.DoEvents();
 			if (file.Extension == StringTable.efe(805525866))
 			{
-				ReplaceTextInFile(file.FullName, SessionState.CurrentLeague.jec(), SessionState.CurrentLeague.jee());
+				ReplaceTextInFile(file.FullName, SessionState.CurrentLeague.GetWebRootAlias(), SessionState.CurrentLeague.GetDataDirectory());
 				NormalizeFileLinks(file.FullName);
 			}
 			
@@ -684,8 +685,8 @@ public static class GameDataUtilities
 		System.Windows.Forms.Application.DoEvents();
 		// The text that replaces the league value in copied files ends with the backup number.
 		// Playoff and Career leagues use a folder path under the league data folder instead.
-		string replacement = SessionState.CurrentLeague.jec() + StringTable.efe(805539001) + System.Convert.ToString(backupNumber);
-		if (SessionState.CurrentLeague.jam() == LeagueType.Playoff || SessionState.CurrentLeague.jam() == LeagueType.Career)
+		string replacement = SessionState.CurrentLeague.GetWebRootAlias() + StringTable.efe(805539001) + System.Convert.ToString(backupNumber);
+		if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career)
 			replacement = System.IO.Path.Combine(System.IO.Path.Combine(GetLeagueDataFolder(), StringTable.efe(805538985)), System.Convert.ToString(backupNumber));
 		if (!System.IO.Directory.Exists(target.FullName))
 			System.IO.Directory.CreateDirectory(target.FullName);
@@ -697,8 +698,8 @@ public static class GameDataUtilities
 			file.CopyTo(System.IO.Path.Combine(target.ToString(), file.Name), true);
 			if (file.Extension == StringTable.efe(805525866) || file.Extension == StringTable.efe(805539156))
 			{
-				ReplaceTextInFile(System.IO.Path.Combine(target.ToString(), file.Name), SessionState.CurrentLeague.jec(), replacement);
-				if (SessionState.CurrentLeague.jam() == LeagueType.Playoff || SessionState.CurrentLeague.jam() == LeagueType.Career)
+				ReplaceTextInFile(System.IO.Path.Combine(target.ToString(), file.Name), SessionState.CurrentLeague.GetWebRootAlias(), replacement);
+				if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career)
 					NormalizeFileLinks(System.IO.Path.Combine(target.ToString(), file.Name));
 			}
 		}
@@ -762,7 +763,7 @@ public static class GameDataUtilities
 			// is loaded.
 			string infoFile = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(GetLeagueDataFolder(), StringTable.efe(805521706)), StringTable.efe(805521703)), StringTable.efe(805521682));
 			using (StreamWriter writer = new StreamWriter(infoFile, false, System.Text.Encoding.Default))
-				writer.Write(SessionState.CurrentLeague.jev());
+				writer.Write(SessionState.CurrentLeague.GetCustomCss());
 		}
 	}
 	
@@ -826,7 +827,7 @@ public static class GameDataUtilities
 			// The info file path comes from the current league, not from the leagueName argument.
 			string infoFile = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(GetLeagueDataFolder(), StringTable.efe(805521706)), StringTable.efe(805521703)), StringTable.efe(805521682));
 			using (StreamWriter writer = new StreamWriter(infoFile, false, System.Text.Encoding.Default))
-				writer.Write(SessionState.CurrentLeague.jev());
+				writer.Write(SessionState.CurrentLeague.GetCustomCss());
 		}
 	}
 	
@@ -890,7 +891,7 @@ public static class GameDataUtilities
 			// As in the other copy methods, the info file goes to the current league's folder.
 			string infoFile = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(GetLeagueDataFolder(), StringTable.efe(805521706)), StringTable.efe(805521703)), StringTable.efe(805521682));
 			using (StreamWriter writer = new StreamWriter(infoFile, false, System.Text.Encoding.Default))
-				writer.Write(SessionState.CurrentLeague.jev());
+				writer.Write(SessionState.CurrentLeague.GetCustomCss());
 		}
 	}
 	
@@ -985,7 +986,7 @@ public static class GameDataUtilities
 		string dataFolder = GetDataFolder();
 		if (!System.IO.Directory.Exists(dataFolder))
 			System.IO.Directory.CreateDirectory(dataFolder);
-		return System.IO.Path.Combine(System.IO.Path.Combine(dataFolder, StringTable.efe(805525384)), SessionState.CurrentLeague != null ? SessionState.CurrentLeague.jes() : SessionState.LeagueName);
+		return System.IO.Path.Combine(System.IO.Path.Combine(dataFolder, StringTable.efe(805525384)), SessionState.CurrentLeague != null ? SessionState.CurrentLeague.GetLeagueName() : SessionState.LeagueName);
 	}
 	
 	/// <summary>
@@ -1021,7 +1022,7 @@ public static class GameDataUtilities
 		// helpers below.
 		if (min > max)
 			return min;
-		return random.ehy(min, max);
+		return random.NextInRange(min, max);
 	}
 	
 	public static double NextDoubleBetween(double min, double max)
@@ -1030,14 +1031,14 @@ public static class GameDataUtilities
 			return min;
 		// Scales the generator's uniform sample onto the range. Example: a sample of .25 on 10..20
 		// gives 12.5.
-		return (max - min) * random.iva() + min;
+		return (max - min) * random.NextDouble() + min;
 	}
 	
 	public static double NextGaussianBetween(double min, double max)
 	{
 		if (min > max)
 			return min;
-		double sample = random.iva();
+		double sample = random.NextDouble();
 		// The uniform sample goes through a Box-Muller style transform, then is scaled by .15 and
 		// centred on .5, so most results fall near the middle of the range. Example: a sample of 1
 		// gives log 0, so gaussian is .5 and the result is the midpoint of min and max. Small
@@ -1481,7 +1482,7 @@ public static class GameDataUtilities
 			}
 		}
 		
-		if (formation == Formation.QB)
+		if (formation == Formation.ProSet)
 		{
 			switch (slotId)
 			{
@@ -2245,7 +2246,7 @@ public static class GameDataUtilities
 			LoadNewsMessages();
 		// Position.None means any position. Otherwise both the message type and the position must
 		// match.
-		var templates = position == Position.None ? SessionState.ContractList.Where(x => x.Type == messageType).ToList() : SessionState.ContractList.Where(x => x.Type == messageType && x.Position == position).ToList();
+		var templates = position == Position.None ? SessionState.ContractList.Where(x => x.GetMessageType() == messageType).ToList() : SessionState.ContractList.Where(x => x.GetMessageType() == messageType && x.GetPositions().Contains(position)).ToList();
 		if (templates.Count > 0)
 			return templates[NextIntBetween(0, templates.Count - 1)];
 		return null;
@@ -2264,7 +2265,7 @@ public static class GameDataUtilities
 				if (game != null)
 					return game.Season.ToString();
 				else
-					return SessionState.CurrentLeague.jeu().ToString();
+					return SessionState.CurrentLeague.GetCurrentSeason().ToString();
 			
 			case NewsMessagePlaceholder.GameWinningTeam:
 				if (game != null)
@@ -3413,7 +3414,7 @@ public static class GameDataUtilities
 	
 	public static void CreateCurrentLeagueFolders()
 	{
-		CreateLeagueFolders(SessionState.CurrentLeague.jes());
+		CreateLeagueFolders(SessionState.CurrentLeague.GetLeagueName());
 	}
 	
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FootballLeague;
+using PFS;
 
 public sealed class GamePanel : UserControl
 {
@@ -94,7 +94,7 @@ matchupLink.Visible = !GetGame().Simmed;
 actionLink.Visible = true;
 
 // Even with this hidden, an unsimulated game still offers the matchup link.
-if (!GetGame().Simmed && !SessionState.CurrentLeague.giv())
+if (!GetGame().Simmed && !SessionState.CurrentLeague.IsUnlocked())
 {
 actionLink.Visible = false;
 }
@@ -144,7 +144,7 @@ private void ActionLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs
 {
 if (actionLink.Text.Equals(StringTable.efe(805551108)))
 {
-GameCenterDialog dialog = new GameCenterDialog(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame().BoxScoreHTML(FootballLeague.Enums.HtmlFormat.Account, true), GetGame());
+GameCenterDialog dialog = new GameCenterDialog(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame().BoxScoreHTML(PFS.Enums.HtmlFormat.Internal, true), GetGame());
 dialog.ShowDialog((IWin32Window)this);
 dialog.Dispose();
 GetGame().ShowScore = true;
@@ -164,10 +164,10 @@ UpdateDisplay();
 }
 
 // Only the immediate parent is refreshed, and only if it is one of these four types.
-if (this.Parent is GameListPage) ((GameListPage)this.Parent).RefreshGames();
+if (this.Parent is NineGamePlayoffsControl) ((NineGamePlayoffsControl)this.Parent).RefreshGames();
 if (this.Parent is PlayoffBracketPanel) ((PlayoffBracketPanel)this.Parent).RefreshBracket();
 if (this.Parent is FullPlayoffBracketPanel) ((FullPlayoffBracketPanel)this.Parent).RefreshBracket();
-if (this.Parent is SchedulePage) ((SchedulePage)this.Parent).RefreshGames();
+if (this.Parent is ThreeGamePlayoffsControl) ((ThreeGamePlayoffsControl)this.Parent).RefreshGames();
 }
 
 /// <summary>
@@ -178,7 +178,7 @@ private void ReplayLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs
 {
 if (GetGame().GamePlayData.Count > 0)
 {
-ReplayForm replayForm = new ReplayForm(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame());
+PlaybackForm replayForm = new PlaybackForm(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame());
 replayForm.ShowDialog((IWin32Window)this);
 replayForm.Dispose();
 }
@@ -193,7 +193,7 @@ UpdateDisplay();
 
 private void MatchupLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 {
-MatchupForm matchupForm = new MatchupForm(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame());
+HtmlViewerDialog matchupForm = new HtmlViewerDialog(GetGame().AwayTeam.Mascot + StringTable.efe(805506873) + GetGame().HomeTeam.Mascot, GetGame().MatchupHTML(PFS.Enums.HtmlFormat.Internal, true));
 matchupForm.ShowDialog((IWin32Window)this);
 matchupForm.Dispose();
 }

@@ -107,7 +107,7 @@ public sealed class GameSummaryControl : UserControl
       List<Player> awayPlayers = new List<Player>();
       // Every player in the league is scanned. A player goes into a list when that side's game
       // list holds this game's ID.
-      foreach (Player player in SessionState.CurrentLeague.GetPlayers())
+      foreach (Player player in SessionState.CurrentLeague.GetEveryPlayer())
       {
         if (player.GameListHome.Contains(this.game.GameID))
           homePlayers.Add(player);
@@ -189,7 +189,7 @@ public sealed class GameSummaryControl : UserControl
       // unchanged when no leader was found.
       if (passingLeader != null)
       {
-        this.passingLeaderLabel.Text = passingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeam(passingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) passingLeader.GameStats.PassingCompletions + StringTable.GetString(805520890) + (object) passingLeader.GameStats.PassingAttempts + StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingYards + StringTable.GetString(805551246);
+        this.passingLeaderLabel.Text = passingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(passingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) passingLeader.GameStats.PassingCompletions + StringTable.GetString(805520890) + (object) passingLeader.GameStats.PassingAttempts + StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingYards + StringTable.GetString(805551246);
         if (passingLeader.GameStats.PassingTouchdowns > 0)
           this.passingLeaderLabel.Text += StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingTouchdowns + StringTable.GetString(805551355);
         if (passingLeader.GameStats.PassingInterceptions > 0)
@@ -197,13 +197,13 @@ public sealed class GameSummaryControl : UserControl
       }
       if (rushingLeader != null)
       {
-        this.rushingLeaderLabel.Text = rushingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeam(rushingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) rushingLeader.GameStats.RushingAttempts + StringTable.GetString(805551342) + (object) rushingLeader.GameStats.RushingYards + StringTable.GetString(805551246);
+        this.rushingLeaderLabel.Text = rushingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(rushingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) rushingLeader.GameStats.RushingAttempts + StringTable.GetString(805551342) + (object) rushingLeader.GameStats.RushingYards + StringTable.GetString(805551246);
         if (rushingLeader.GameStats.RushingTouchdowns > 0)
           this.rushingLeaderLabel.Text += StringTable.GetString(805551255) + (object) rushingLeader.GameStats.RushingTouchdowns + StringTable.GetString(805551355);
       }
       if (receivingLeader != null)
       {
-        this.receivingLeaderLabel.Text = receivingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeam(receivingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) receivingLeader.GameStats.Catches + StringTable.GetString(805551326) + (object) receivingLeader.GameStats.ReceivingYards + StringTable.GetString(805551246);
+        this.receivingLeaderLabel.Text = receivingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(receivingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) receivingLeader.GameStats.Catches + StringTable.GetString(805551326) + (object) receivingLeader.GameStats.ReceivingYards + StringTable.GetString(805551246);
         if (receivingLeader.GameStats.ReceivingTouchdowns > 0)
           this.receivingLeaderLabel.Text += StringTable.GetString(805551255) + (object) receivingLeader.GameStats.ReceivingTouchdowns + StringTable.GetString(805551355);
       }
@@ -243,13 +243,13 @@ public sealed class GameSummaryControl : UserControl
     // ones the preseason. Played games skip these checks.
     if (!this.game.Simmed)
     {
-      if (!SessionState.CurrentLeague.CanSimulate())
+      if (!SessionState.CurrentLeague.IsUnlocked())
         this.actionLink.Visible = false;
-      else if (this.game.WeekNumber != SessionState.CurrentLeague.GetCurrentWeek())
+      else if (this.game.WeekNumber != SessionState.CurrentLeague.ProcessWeek())
         this.actionLink.Visible = false;
-      else if (this.game.WeekNumber > 0 && SessionState.CurrentLeague.GetLeagueState() != Enums.LeagueState.RegularSeason)
+      else if (this.game.WeekNumber > 0 && SessionState.CurrentLeague.GetState() != Enums.LeagueState.RegularSeason)
         this.actionLink.Visible = false;
-      else if (this.game.WeekNumber < 0 && SessionState.CurrentLeague.GetLeagueState() != Enums.LeagueState.PreSeason)
+      else if (this.game.WeekNumber < 0 && SessionState.CurrentLeague.GetState() != Enums.LeagueState.PreSeason)
         this.actionLink.Visible = false;
     }
     this.RefreshSummary();
@@ -271,7 +271,7 @@ public sealed class GameSummaryControl : UserControl
   {
     if (this.actionLink.Text.Equals(StringTable.GetString(805551108)))
     {
-      GameCenterDialog gameCenterDialog = new GameCenterDialog(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game.BoxScoreHTML(Enums.HtmlFormat.Default, true), this.game);
+      GameCenterDialog gameCenterDialog = new GameCenterDialog(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game.BoxScoreHTML(Enums.HtmlFormat.Internal, true), this.game);
       int num = (int) gameCenterDialog.ShowDialog((IWin32Window) this);
       ((Component) gameCenterDialog).Dispose();
       this.game.ShowScore = true;
@@ -289,13 +289,13 @@ public sealed class GameSummaryControl : UserControl
     // The league moves to the next week only once every game of this game's week is done and the
     // season is not over. Injuries update and old play data is cleared at that point, before
     // standings are recomputed.
-    if (SessionState.CurrentLeague.GetSchedule().IsWeekComplete(simGame.WeekNumber) && !SessionState.CurrentLeague.GetSchedule().IsSeasonComplete())
+    if (SessionState.CurrentLeague.FindFirstSchedule().AllGamesPlayedInWeek(simGame.WeekNumber) && !SessionState.CurrentLeague.FindFirstSchedule().IsSeasonComplete())
     {
       PlaySimulator.UpdateInjuries();
-      SessionState.CurrentLeague.AdvanceWeek();
+      SessionState.CurrentLeague.ApplyTrainingCampVariance();
       PlaySimulator.ClearOldPlayData();
     }
-    SessionState.CurrentLeague.GetSchedule().UpdateStandings();
+    SessionState.CurrentLeague.FindFirstSchedule().AdvanceToPlayoffsIfComplete();
     ((GameWeekView) (object) this.Parent.Parent.Parent.Parent).RefreshScreen();
   }
 
@@ -305,7 +305,7 @@ public sealed class GameSummaryControl : UserControl
     // is revealed afterwards.
     if (this.game.GamePlayData.Count > 0)
     {
-      ReplayForm replayForm = new ReplayForm(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game);
+      PlaybackForm replayForm = new PlaybackForm(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game);
       int num = (int) replayForm.ShowDialog((IWin32Window) this);
       ((Component) replayForm).Dispose();
     }
@@ -317,7 +317,7 @@ public sealed class GameSummaryControl : UserControl
 
   private void PreviewLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs f)
   {
-    GamePreviewDialog previewDialog = new GamePreviewDialog(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game);
+    HtmlViewerDialog previewDialog = new HtmlViewerDialog(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game.MatchupHTML(Enums.HtmlFormat.Internal, true));
     int num = (int) previewDialog.ShowDialog((IWin32Window) this);
     ((Component) previewDialog).Dispose();
   }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Shows the league stats table as HTML and rebuilds it whenever the panel becomes enabled again.
@@ -22,7 +22,7 @@ public sealed class GameSummaryPanel : UserControl
     {
         // The HTML is regenerated from the current league each call, so it reflects results up to
         // that moment.
-        _dataViewer.DocumentText = SessionState.CurrentLeague.GetLeagueStatsTable(HtmlFormat.Default, false);
+        _dataViewer.DocumentText = SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.Internal, false);
     }
 
     private void GameSummaryPanel_EnabledChanged(object sender, EventArgs e)

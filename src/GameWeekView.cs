@@ -46,7 +46,7 @@ public sealed partial class GameWeekView : UserControl
         // which is the last one played, never going below 1.
         if (this.weekTree.SelectedNode == null)
         {
-            switch (SessionState.CurrentLeague.GetCurrentWeek())
+            switch (SessionState.CurrentLeague.ProcessWeek())
             {
                 case -4:
                     this.selectedWeek = -4;
@@ -65,17 +65,17 @@ public sealed partial class GameWeekView : UserControl
                     this.titleLabel.Text = "Superbowl";
                     break;
                 default:
-                    this.selectedWeek = Math.Max(SessionState.CurrentLeague.GetCurrentWeek() - 1, 1);
+                    this.selectedWeek = Math.Max(SessionState.CurrentLeague.ProcessWeek() - 1, 1);
                     this.titleLabel.Text = "Week " + this.selectedWeek;
                     break;
             }
         }
         else
         {
-            // The switch below runs only when the node text contains this marker; week nodes fall
+            // The switch below runs for the playoff round nodes (not "Week ..."); week nodes fall
             // through to parsing, and int.Parse throws on any text that is not "Week " followed by
             // a number.
-            if (this.weekTree.SelectedNode.Text.Contains("enoL"))
+            if (!this.weekTree.SelectedNode.Text.StartsWith("Week "))
             {
                 switch (this.weekTree.SelectedNode.Text)
                 {
@@ -111,7 +111,7 @@ public sealed partial class GameWeekView : UserControl
         this.gamesPanel.Controls.Clear();
         // Games where either team is not CPU-run sort first, so the user's own games lead; ties
         // are ordered by home city.
-        foreach (Game current in from a in SessionState.CurrentLeague.GetSeason().GetGames()
+        foreach (Game current in from a in SessionState.CurrentLeague.FindFirstSchedule().GetGames()
                                  where a.WeekNumber == this.selectedWeek
                                  orderby !a.HomeTeam.CPURun || !a.AwayTeam.CPURun descending, a.HomeTeam.City
                                  select a into a
@@ -126,15 +126,15 @@ public sealed partial class GameWeekView : UserControl
         this.defensivePlayerLabel.Text = string.Empty;
         // Player-of-the-week lists are indexed from zero by week, so week 3 reads entry 2; the
         // Count check keeps weeks not yet awarded out of range.
-        if (this.selectedWeek > 0 && SessionState.CurrentLeague.GetSeason().GetPlayersOfTheWeek() != null && SessionState.CurrentLeague.GetSeason().GetPlayersOfTheWeek().Count >= this.selectedWeek)
+        if (this.selectedWeek > 0 && SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfWeek() != null && SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfWeek().Count >= this.selectedWeek)
         {
-            string text2 = (from s in SessionState.CurrentLeague.GetPlayers()
-                            where s.PlayerID == SessionState.CurrentLeague.GetSeason().GetPlayersOfTheWeek()[this.selectedWeek - 1]
+            string text2 = (from s in SessionState.CurrentLeague.GetEveryPlayer()
+                            where s.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfWeek()[this.selectedWeek - 1]
                             from ps in s.Games
                             where ps.WeekNumber == this.selectedWeek
                             select ps.InternalPerformanceDisplay(s, false, false)).FirstOrDefault<string>();
-            string text3 = (from s in SessionState.CurrentLeague.GetPlayers()
-                            where s.PlayerID == SessionState.CurrentLeague.GetSeason().GetDefensivePlayersOfTheWeek()[this.selectedWeek - 1]
+            string text3 = (from s in SessionState.CurrentLeague.GetEveryPlayer()
+                            where s.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetDefensivePlayerOfWeek()[this.selectedWeek - 1]
                             from ps in s.Games
                             where ps.WeekNumber == this.selectedWeek
                             select ps.InternalPerformanceDisplay(s, false, false)).FirstOrDefault<string>();
@@ -177,15 +177,15 @@ public sealed partial class GameWeekView : UserControl
     {
         // Playoff round nodes are added only for rounds that have games, ahead of the regular
         // weeks, in round order.
-        if (SessionState.CurrentLeague.GetSeason().GetGames().Exists(a => a.WeekNumber == -4))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetGames().Exists(a => a.WeekNumber == -4))
             this.weekTree.Nodes.Add("Playoffs");
-        if (SessionState.CurrentLeague.GetSeason().GetGames().Exists(a => a.WeekNumber == -3))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetGames().Exists(a => a.WeekNumber == -3))
             this.weekTree.Nodes.Add("Conf Champ.");
-        if (SessionState.CurrentLeague.GetSeason().GetGames().Exists(a => a.WeekNumber == -2))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetGames().Exists(a => a.WeekNumber == -2))
             this.weekTree.Nodes.Add("Division Champ.");
-        if (SessionState.CurrentLeague.GetSeason().GetGames().Exists(a => a.WeekNumber == -1))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetGames().Exists(a => a.WeekNumber == -1))
             this.weekTree.Nodes.Add("Superbowl");
-        for (int i = 1; i <= SessionState.CurrentLeague.GetWeekCount(); i++)
+        for (int i = 1; i <= SessionState.CurrentLeague.GetRegularSeasonWeeks(); i++)
         {
             this.weekTree.Nodes.Add("Week " + i);
         }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Shows the league report when the form loads, and doesn't update it while the form stays open.
@@ -61,6 +61,6 @@ public sealed class HtmlViewForm : DraggableForm {
     }
 
     void HtmlViewForm_Load(object sender, EventArgs e) {
-        webBrowserReport.DocumentText = SessionState.CurrentLeague.GetLeagueReport(HtmlFormat.Default);
+        webBrowserReport.DocumentText = SessionState.CurrentLeague.BuildReport(HtmlFormat.Internal);
     }
 }

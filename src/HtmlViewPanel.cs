@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FootballLeague;
+using PFS;
 
 public sealed class HtmlViewPanel : UserControl
 {
@@ -49,7 +49,7 @@ this.ResumeLayout(false);
 
 private void ShowLeagueHtml()
 {
-this.browser.DocumentText = SessionState.CurrentLeague.gia(FootballLeague.Enums.HtmlFormat.Account);
+this.browser.DocumentText = SessionState.CurrentLeague.BuildPlayoffPicture(PFS.Enums.HtmlFormat.Internal);
 this.browser.Focus();
 }
 

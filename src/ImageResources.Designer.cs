@@ -36,7 +36,35 @@ internal sealed class ImageResources
 
     private static Bitmap GetBitmap(string name)
     {
-        return (Bitmap)GetResourceManager().GetObject(name, resourceCulture);
+        object resource = null;
+        try
+        {
+            resource = GetResourceManager().GetObject(name, resourceCulture);
+        }
+        catch (MissingManifestResourceException)
+        {
+        }
+        return (Bitmap)resource ?? BlankBitmap(name);
+    }
+
+    /// <summary>
+    /// The art is not part of this source: a missing image is a blank (transparent) bitmap of a
+    /// size that suits its use, 16 x 16 for icons.
+    /// </summary>
+    private static Bitmap BlankBitmap(string name)
+    {
+        Size size = new Size(16, 16);
+        if (name == StringTable.efe(805474157) || name == StringTable.efe(805473398))
+            size = new Size(1200, 600); // playback field: 300 field units over width - 200 px
+        else if (name == StringTable.efe(805473531) || name == StringTable.efe(805473302))
+            size = new Size(800, 600); // form and tab backgrounds
+        else if (name == StringTable.efe(805474300))
+            size = new Size(444, 134); // progress form background
+        else if (name == StringTable.efe(805474219))
+            size = new Size(120, 150); // player photo
+        else if (name == StringTable.efe(805474184) || name == StringTable.efe(805473501))
+            size = new Size(128, 128); // about logo, team endzone logo
+        return new Bitmap(size.Width, size.Height);
     }
 
     internal static Bitmap ImageResource01()

@@ -176,7 +176,7 @@ public sealed class ImportForm : DraggableForm {
     /// </summary>
     void ButtonClick(object sender, EventArgs e)
     {
-        if (!string.IsNullOrEmpty(filePath) && SessionState.CurrentLeague.GetFranchise() != null)
+        if (!string.IsNullOrEmpty(filePath) && SessionState.CurrentLeague.GetCurrentDraft() != null)
         {
             if(comboBox1.SelectedItem == null) {
                 MessageBox.Show(StringTable.Get(805531426));
@@ -190,16 +190,16 @@ public sealed class ImportForm : DraggableForm {
                 switch (comboBox1.SelectedItem.ToString())
                 {
                     case "League Backup File":
-                        SessionState.CurrentLeague.ImportLeague(filePath, checkBox1.Checked);
+                        SessionState.CurrentLeague.ImportPlayerCsv(filePath, checkBox1.Checked);
                         break;
                     case "All Teams Report":
-                        SessionState.CurrentLeague.ImportAllTeams(filePath, checkBox1.Checked);
+                        SessionState.CurrentLeague.ImportPlayerCsvWide(filePath, checkBox1.Checked);
                         break;
                     case "Team Report":
-                        SessionState.CurrentLeague.ImportTeam(filePath, checkBox1.Checked);
+                        SessionState.CurrentLeague.ImportPlayersFromCsv(filePath, checkBox1.Checked);
                         break;
                     case "Player List Report":
-                        SessionState.CurrentLeague.ImportFreeAgents(filePath, checkBox1.Checked);
+                        SessionState.CurrentLeague.ImportPlayersFromLines(filePath, checkBox1.Checked);
                         break;
                 }
                 MessageBox.Show("Completed importing: " + SessionState.ImportedItemCount);

@@ -29,15 +29,15 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		{
 			NameTextBox.Text = StringTable.efe(805520890) + NameTextBox.Text;
 		}
-		SessionState.CurrentLeague.gic(NameTextBox.Text);
-		SessionState.CurrentLeague.gid(DescriptionTextBox.Text);
-		SessionState.CurrentLeague.gia(CodeTextBox.Text);
-		SessionState.CurrentLeague.gie(AbbreviationTextBox.Text);
-		SessionState.CurrentLeague.gif(ShortNameTextBox.Text);
-		SessionState.CurrentLeague.gii(EnabledCheckBox.Checked);
+		SessionState.CurrentLeague.SetFtpRemoteDirectory(NameTextBox.Text);
+		SessionState.CurrentLeague.SetWebRoot(DescriptionTextBox.Text);
+		SessionState.CurrentLeague.SetFtpServer(CodeTextBox.Text);
+		SessionState.CurrentLeague.SetFtpUsername(AbbreviationTextBox.Text);
+		SessionState.CurrentLeague.SetFtpPassword(ShortNameTextBox.Text);
+		SessionState.CurrentLeague.SetFtpPassiveMode(EnabledCheckBox.Checked);
 		// bli runs after all six values have been stored in the league, so it sees the updated
 		// settings.
-		bli();
+		LoadDetailsForSandboxGame();
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805520882));
 	}
 	
@@ -55,10 +55,10 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			System.Windows.Forms.MessageBox.Show(StringTable.efe(805520677));
 			return;
 		}
-		SessionState.CurrentLeague.gio(SecondaryTextBox.Text);
+		SessionState.CurrentLeague.SetLeaguePassword(SecondaryTextBox.Text);
 		// The flag is set only after a successful store, so it is never raised without a stored
 		// password.
-		SessionState.CurrentLeague.giw(true);
+		SessionState.CurrentLeague.SetUnlocked(true);
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805520749));
 	}
 	
@@ -71,46 +71,46 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		// Conferences 0 and 1 are accessed without a count check, so this requires at least two
 		// conferences.
-		SessionState.CurrentLeague.jau()[0].fdj(LeagueNameBox.Text);
-		SessionState.CurrentLeague.jau()[1].fdj(RosterTextBoxI.Text);
+		SessionState.CurrentLeague.GetConferences()[0].SetName(LeagueNameBox.Text);
+		SessionState.CurrentLeague.GetConferences()[1].SetName(RosterTextBoxI.Text);
 		// Visibility stands in for division existence. LoadLeagueFields hides the boxes for
 		// divisions a format lacks, so hidden boxes are not written and an out-of-range index is
 		// avoided.
 		if (RosterTextBoxH.Visible)
 		{
-			SessionState.CurrentLeague.jau()[0].iwd()[0].Name = RosterTextBoxH.Text;
+			SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0].Name = RosterTextBoxH.Text;
 		}
 		if (RosterTextBoxG.Visible)
 		{
-			SessionState.CurrentLeague.jau()[0].iwd()[1].Name = RosterTextBoxG.Text;
+			SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[1].Name = RosterTextBoxG.Text;
 		}
 		if (RosterTextBoxF.Visible)
 		{
-			SessionState.CurrentLeague.jau()[0].iwd()[2].Name = RosterTextBoxF.Text;
+			SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[2].Name = RosterTextBoxF.Text;
 		}
 		if (RosterTextBoxE.Visible)
 		{
-			SessionState.CurrentLeague.jau()[0].iwd()[3].Name = RosterTextBoxE.Text;
+			SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[3].Name = RosterTextBoxE.Text;
 		}
 		if (RosterTextBoxD.Visible)
 		{
-			SessionState.CurrentLeague.jau()[1].iwd()[0].Name = RosterTextBoxD.Text;
+			SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0].Name = RosterTextBoxD.Text;
 		}
 		if (RosterTextBoxC.Visible)
 		{
-			SessionState.CurrentLeague.jau()[1].iwd()[1].Name = RosterTextBoxC.Text;
+			SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[1].Name = RosterTextBoxC.Text;
 		}
 		if (RosterTextBoxB.Visible)
 		{
-			SessionState.CurrentLeague.jau()[1].iwd()[2].Name = RosterTextBoxB.Text;
+			SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[2].Name = RosterTextBoxB.Text;
 		}
 		if (RosterTextBoxA.Visible)
 		{
-			SessionState.CurrentLeague.jau()[1].iwd()[3].Name = RosterTextBoxA.Text;
+			SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[3].Name = RosterTextBoxA.Text;
 		}
 		// Every team copies its conference and division names after the renames above, so team
 		// records match the new names.
-		foreach (PFS.Division division in SessionState.CurrentLeague.jau()[0].iwd())
+		foreach (PFS.Division division in SessionState.CurrentLeague.GetConferences()[0].GetDivisions())
 		{
 			foreach (PFS.Team t in division.Teams)
 			{
@@ -118,7 +118,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 				t.Division = division.Name;
 			}
 		}
-		foreach (PFS.Division d in SessionState.CurrentLeague.jau()[1].iwd())
+		foreach (PFS.Division d in SessionState.CurrentLeague.GetConferences()[1].GetDivisions())
 		{
 			foreach (PFS.Team t2 in d.Teams)
 			{
@@ -128,7 +128,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		// jew runs before the team menu reloads, so the menu is rebuilt from the state jew leaves
 		// behind.
-		SessionState.CurrentLeague.jew();
+		SessionState.CurrentLeague.Save();
 		((PFS.Pro_Football_Simulator)(FindForm())).LoadTeamMenu();
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805520723));
 	}
@@ -141,7 +141,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		double num;
 		if (double.TryParse(ThirdTextBox.Text, out num))
 		{
-			SessionState.CurrentLeague.ghy(num);
+			SessionState.CurrentLeague.SetSalaryCap(num);
 		}
 		else
 		{
@@ -153,7 +153,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		double num2;
 		if (double.TryParse(FifthTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.ghz(num2);
+			SessionState.CurrentLeague.SetMinSalary95(num2);
 		}
 		else
 		{
@@ -162,7 +162,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		if (double.TryParse(MinimumSalaryTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.gia(num2);
+			SessionState.CurrentLeague.SetMinSalary90(num2);
 		}
 		else
 		{
@@ -171,7 +171,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		if (double.TryParse(SalaryTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.gib(num2);
+			SessionState.CurrentLeague.SetMinSalary80(num2);
 		}
 		else
 		{
@@ -180,7 +180,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		if (double.TryParse(ExpenseTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.gic(num2);
+			SessionState.CurrentLeague.SetMinSalary70(num2);
 		}
 		else
 		{
@@ -189,7 +189,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		if (double.TryParse(RevenueTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.gid(num2);
+			SessionState.CurrentLeague.SetMinSalary60(num2);
 		}
 		else
 		{
@@ -198,7 +198,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		if (double.TryParse(BonusPoolTextBox.Text, out num2))
 		{
-			SessionState.CurrentLeague.gie(num2);
+			SessionState.CurrentLeague.SetMinSalaryDraft(num2);
 		}
 		else
 		{
@@ -212,7 +212,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		// For example, with bonus pool 40 and ThirdTextBox 99, the value 40 passes and 99 fails.
 		if (double.TryParse(FourthTextBox.Text, out num3) && num3 >= num2 && num3 < num)
 		{
-			SessionState.CurrentLeague.gif(num3);
+			SessionState.CurrentLeague.SetMaxSalary(num3);
 		}
 		else
 		{
@@ -224,7 +224,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		// value and ThirdTextBox, and not by FourthTextBox itself.
 		if (double.TryParse(RatingTextBox.Text, out num4) && num4 >= num2 && num4 < num)
 		{
-			SessionState.CurrentLeague.gig(num4);
+			SessionState.CurrentLeague.SetMaxSalaryDraft(num4);
 		}
 		else
 		{
@@ -232,30 +232,30 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			return;
 		}
 		// ReadSelectedNumber falls back to 0 when the combo text is not an integer.
-		SessionState.CurrentLeague.gip(ThirdCheckBox.Checked);
+		SessionState.CurrentLeague.SetUseSalaryEngine(ThirdCheckBox.Checked);
 		// The league value stored here is the inverse of the checkbox.
-		SessionState.CurrentLeague.gio(!TiebreakSecondCheckBox.Checked);
-		SessionState.CurrentLeague.gia(ReadSelectedNumber());
-		SessionState.CurrentLeague.giu(ScheduledCheckBox.Checked);
+		SessionState.CurrentLeague.SetDisallowTeamsExceedCapForExtensions(!TiebreakSecondCheckBox.Checked);
+		SessionState.CurrentLeague.SetPenaltyForDroppingPlayer(ReadSelectedNumber());
+		SessionState.CurrentLeague.SetEnableStrictCap(ScheduledCheckBox.Checked);
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805521287));
 	}
 	
 	private void SaveRuleSettings(object sender, System.EventArgs e)
 	{
-		SessionState.CurrentLeague.ghy(FifthCheckBox.Checked);
-		SessionState.CurrentLeague.ghz(NinthCheckBox.Checked);
-		SessionState.CurrentLeague.gia(SixthCheckBox.Checked);
-		SessionState.CurrentLeague.gic(EighthCheckBox.Checked);
-		SessionState.CurrentLeague.gid(TenthCheckBox.Checked);
-		SessionState.CurrentLeague.gie(GamesCheckBox.Checked);
-		SessionState.CurrentLeague.gil(PlayoffThirdCheckBox.Checked);
-		SessionState.CurrentLeague.gin(CurrencyTextBox.Text);
+		SessionState.CurrentLeague.SetExportPlayers(FifthCheckBox.Checked);
+		SessionState.CurrentLeague.SetExportPlayerPictures(NinthCheckBox.Checked);
+		SessionState.CurrentLeague.SetPublishHtml(SixthCheckBox.Checked);
+		SessionState.CurrentLeague.SetPublishPbp(EighthCheckBox.Checked);
+		SessionState.CurrentLeague.SetPublishZip(TenthCheckBox.Checked);
+		SessionState.CurrentLeague.SetArchiveHtml(GamesCheckBox.Checked);
+		SessionState.CurrentLeague.SetDisableHtmlMenu(PlayoffThirdCheckBox.Checked);
+		SessionState.CurrentLeague.SetForumLink(CurrencyTextBox.Text);
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805521383));
 	}
 	
 	private void SaveBooleanOption(object sender, System.EventArgs e)
 	{
-		SessionState.CurrentLeague.giq(SeventhCheckBox.Checked);
+		SessionState.CurrentLeague.SetSerpentineDraft(SeventhCheckBox.Checked);
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805521346));
 	}
 	
@@ -270,7 +270,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			fTPConnection.UserName = AbbreviationTextBox.Text;
 			fTPConnection.Password = ShortNameTextBox.Text;
 			// Passive mode is used when jeb() is true. Otherwise active mode is used.
-			fTPConnection.ConnectMode = (SessionState.CurrentLeague.jeb() ? EnterpriseDT.Net.Ftp.FTPConnectMode.PASV : EnterpriseDT.Net.Ftp.FTPConnectMode.ACTIVE);
+			fTPConnection.ConnectMode = (SessionState.CurrentLeague.GetFtpPassiveMode() ? EnterpriseDT.Net.Ftp.FTPConnectMode.PASV : EnterpriseDT.Net.Ftp.FTPConnectMode.ACTIVE);
 			fTPConnection.Connect();
 			// A Connect call that returns without an exception but leaves IsConnected false is
 			// reported with the same failure message as an exception.
@@ -471,50 +471,50 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			System.Windows.Forms.MessageBox.Show(StringTable.efe(805521000), StringTable.efe(805521234), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
-		SessionState.CurrentLeague.gib(GetQuarterLength());
-		SessionState.CurrentLeague.gij(ReadSelectedCount());
-		SessionState.CurrentLeague.gij(PlayoffCheckBox.Checked);
-		SessionState.CurrentLeague.gik(PlayoffSecondCheckBox.Checked);
-		SessionState.CurrentLeague.gim(TiebreakCheckBox.Checked);
-		SessionState.CurrentLeague.gib(PlayoffComboBox.SelectedItem.ToString());
-		SessionState.CurrentLeague.ghy(GetOvertimeFormat());
-		SessionState.CurrentLeague.ghz(GetSecondOvertimeFormat());
-		SessionState.CurrentLeague.ghy(SeasonNameTextBox.Text.Trim());
-		SessionState.CurrentLeague.ghz(ScheduleTextBox.Text.Trim());
+		SessionState.CurrentLeague.SetRosterSize(GetQuarterLength());
+		SessionState.CurrentLeague.SetPracticeSquadSize(ReadSelectedCount());
+		SessionState.CurrentLeague.SetDisableInjuries(PlayoffCheckBox.Checked);
+		SessionState.CurrentLeague.SetDisablePlayDisplay(PlayoffSecondCheckBox.Checked);
+		SessionState.CurrentLeague.SetDisableHiddenScores(TiebreakCheckBox.Checked);
+		SessionState.CurrentLeague.SetPlayerPhotoAssignmentMethod(PlayoffComboBox.SelectedItem.ToString());
+		SessionState.CurrentLeague.SetOvertimeFormat(GetOvertimeFormat());
+		SessionState.CurrentLeague.SetPlayoffOvertimeFormat(GetSecondOvertimeFormat());
+		SessionState.CurrentLeague.SetNewspaperName(SeasonNameTextBox.Text.Trim());
+		SessionState.CurrentLeague.SetChampionshipGameName(ScheduleTextBox.Text.Trim());
 		// GameCountComboBox is not checked above. A null or non-integer selection throws here,
 		// after the earlier settings have already been stored.
-		SessionState.CurrentLeague.ghy(int.Parse(GameCountComboBox.SelectedItem.ToString()));
-		SessionState.CurrentLeague.gin(ScheduleCheckBox.Checked);
-		SessionState.CurrentLeague.gis(RatingCheckBox.Checked);
-		SessionState.CurrentLeague.gis(int.Parse(PositionComboBox.SelectedItem.ToString()));
-		SessionState.CurrentLeague.gih(ActiveCheckBox.Checked);
-		SessionState.CurrentLeague.gim(SalaryCapComboBox.SelectedItem.ToString());
+		SessionState.CurrentLeague.SetTradeDeadlineWeek(int.Parse(GameCountComboBox.SelectedItem.ToString()));
+		SessionState.CurrentLeague.SetDisableCustomPlaybooks(ScheduleCheckBox.Checked);
+		SessionState.CurrentLeague.SetReseedPlayoffs(RatingCheckBox.Checked);
+		SessionState.CurrentLeague.SetPreseasonGames(int.Parse(PositionComboBox.SelectedItem.ToString()));
+		SessionState.CurrentLeague.SetUnlockDepthChart(ActiveCheckBox.Checked);
+		SessionState.CurrentLeague.SetPlayerBubbleText(SalaryCapComboBox.SelectedItem.ToString());
 		// This reads the league flag before git stores the new DraftCheckBox value. Personalities
 		// are rebuilt only when the option goes from off to on.
-		if (!SessionState.CurrentLeague.gis() && DraftCheckBox.Checked)
+		if (!SessionState.CurrentLeague.GetPersonalitiesEnabled() && DraftCheckBox.Checked)
 		{
-			foreach (PFS.Player player in SessionState.CurrentLeague.jcl())
+			foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer())
 			{
 				player.Personality = new PFS.Personality();
 				player.SetPersonality();
 			}
-			foreach (PFS.Player player2 in SessionState.CurrentLeague.jbu())
+			foreach (PFS.Player player2 in SessionState.CurrentLeague.GetUpcomingDraftPlayers())
 			{
 				player2.Personality = new PFS.Personality();
 				player2.SetPersonality();
 			}
 		}
-		SessionState.CurrentLeague.git(DraftCheckBox.Checked);
-		SessionState.CurrentLeague.giv(DraftSecondCheckBox.Checked);
+		SessionState.CurrentLeague.SetPersonalitiesEnabled(DraftCheckBox.Checked);
+		SessionState.CurrentLeague.SetDisableChampionshipGame(DraftSecondCheckBox.Checked);
 		// A rating method text that matches neither entry leaves the stored method unchanged.
 		string text = RatingMethodComboBox.SelectedItem.ToString();
 		if (text == StringTable.efe(805514396))
 		{
-			SessionState.CurrentLeague.ghy(PFS.Enums.RatingMethod.NFLPasserRating);
+			SessionState.CurrentLeague.SetPlayerRatingMethod(PFS.Enums.RatingMethod.Absolute);
 		}
 		else if (text == StringTable.efe(805514415))
 		{
-			SessionState.CurrentLeague.ghy(PFS.Enums.RatingMethod.RighthandCoefficient);
+			SessionState.CurrentLeague.SetPlayerRatingMethod(PFS.Enums.RatingMethod.Relative);
 		}
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805520967));
 	}
@@ -602,23 +602,23 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		// These int.Parse calls cannot throw on this path, because every text box was parsed by
 		// TryParse above with the same text.
-		SessionState.CurrentLeague.giw(int.Parse(CountTextBox.Text));
-		SessionState.CurrentLeague.giz(int.Parse(MinTextBox.Text));
-		SessionState.CurrentLeague.gjb(int.Parse(MaxTextBox.Text));
-		SessionState.CurrentLeague.git(int.Parse(ThresholdTextBox.Text));
-		SessionState.CurrentLeague.gja(int.Parse(RatioTextBox.Text));
-		SessionState.CurrentLeague.giv(int.Parse(ThresholdSecondTextBox.Text));
-		SessionState.CurrentLeague.giu(int.Parse(ThresholdValueTextBox.Text));
-		SessionState.CurrentLeague.giy(int.Parse(BonusTextBox.Text));
-		SessionState.CurrentLeague.gix(int.Parse(LimitTextBox.Text));
-		SessionState.CurrentLeague.gjc(int.Parse(PlayoffTextBoxF.Text));
-		SessionState.CurrentLeague.gjd(int.Parse(PlayoffTextBoxD.Text));
-		SessionState.CurrentLeague.gje(int.Parse(PlayoffTextBoxE.Text));
+		SessionState.CurrentLeague.SetHofCatches(int.Parse(CountTextBox.Text));
+		SessionState.CurrentLeague.SetHofInterceptions(int.Parse(MinTextBox.Text));
+		SessionState.CurrentLeague.SetHofPancakes(int.Parse(MaxTextBox.Text));
+		SessionState.CurrentLeague.SetHofPassingYards(int.Parse(ThresholdTextBox.Text));
+		SessionState.CurrentLeague.SetHofPoints(int.Parse(RatioTextBox.Text));
+		SessionState.CurrentLeague.SetHofReceivingYards(int.Parse(ThresholdSecondTextBox.Text));
+		SessionState.CurrentLeague.SetHofRushingYards(int.Parse(ThresholdValueTextBox.Text));
+		SessionState.CurrentLeague.SetHofSacks(int.Parse(BonusTextBox.Text));
+		SessionState.CurrentLeague.SetHofTackles(int.Parse(LimitTextBox.Text));
+		SessionState.CurrentLeague.SetHofPassTDs(int.Parse(PlayoffTextBoxF.Text));
+		SessionState.CurrentLeague.SetHofRushTDs(int.Parse(PlayoffTextBoxD.Text));
+		SessionState.CurrentLeague.SetHofRecTDs(int.Parse(PlayoffTextBoxE.Text));
 		// The store order here (C, A, B) differs from the validation order (B, C, A). The setter
 		// names decide which value goes where, not the order of the checks.
-		SessionState.CurrentLeague.gjf(int.Parse(PlayoffTextBoxC.Text));
-		SessionState.CurrentLeague.gjg(int.Parse(PlayoffTextBoxA.Text));
-		SessionState.CurrentLeague.gjh(int.Parse(PlayoffTextBoxB.Text));
+		SessionState.CurrentLeague.SetHofFieldGoalsMade(int.Parse(PlayoffTextBoxC.Text));
+		SessionState.CurrentLeague.SetHofExtraPointsMade(int.Parse(PlayoffTextBoxA.Text));
+		SessionState.CurrentLeague.SetHofPuntsInside20(int.Parse(PlayoffTextBoxB.Text));
 		System.Windows.Forms.MessageBox.Show(StringTable.efe(805522928));
 	}
 	
@@ -630,7 +630,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		TeamEditorForm teamEditorForm = new TeamEditorForm();
 		teamEditorForm.ShowDialog(this);
 		teamEditorForm.Dispose();
-		SessionState.CurrentLeague.jew();
+		SessionState.CurrentLeague.Save();
 		((PFS.Pro_Football_Simulator)(FindForm())).LoadTeamMenu();
 	}
 	
@@ -663,7 +663,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 					// The Bitmap is created from the file path. Any load error is swallowed by the
 					// empty catch, and the current background stays.
 					System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(fileName);
-					SessionState.CurrentLeague.ghy(bitmap);
+					SessionState.CurrentLeague.SetLeagueBackground(bitmap);
 					((PFS.Pro_Football_Simulator)(FindForm())).UpdateBackground();
 				}
 			}
@@ -683,46 +683,46 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		bool flag = true;
 		// Conferences 0 and 1 are indexed here without a count check, even though a count check
 		// guards the division reads below.
-		LeagueNameBox.Text = SessionState.CurrentLeague.jau()[0].fdj();
-		RosterTextBoxI.Text = SessionState.CurrentLeague.jau()[1].fdj();
-		if (SessionState.CurrentLeague.jau()[0].iwd().Count > 0)
+		LeagueNameBox.Text = SessionState.CurrentLeague.GetConferences()[0].GetName();
+		RosterTextBoxI.Text = SessionState.CurrentLeague.GetConferences()[1].GetName();
+		if (SessionState.CurrentLeague.GetConferences()[0].GetDivisions().Count > 0)
 		{
-			RosterTextBoxH.Text = SessionState.CurrentLeague.jau()[0].iwd()[0].Name;
+			RosterTextBoxH.Text = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0].Name;
 		}
-		if (SessionState.CurrentLeague.jau()[0].iwd().Count > 1)
+		if (SessionState.CurrentLeague.GetConferences()[0].GetDivisions().Count > 1)
 		{
-			RosterTextBoxG.Text = SessionState.CurrentLeague.jau()[0].iwd()[1].Name;
+			RosterTextBoxG.Text = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[1].Name;
 		}
-		if (SessionState.CurrentLeague.jau()[0].iwd().Count > 2)
+		if (SessionState.CurrentLeague.GetConferences()[0].GetDivisions().Count > 2)
 		{
-			RosterTextBoxF.Text = SessionState.CurrentLeague.jau()[0].iwd()[2].Name;
+			RosterTextBoxF.Text = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[2].Name;
 		}
-		if (SessionState.CurrentLeague.jau()[0].iwd().Count > 3)
+		if (SessionState.CurrentLeague.GetConferences()[0].GetDivisions().Count > 3)
 		{
-			RosterTextBoxE.Text = SessionState.CurrentLeague.jau()[0].iwd()[3].Name;
+			RosterTextBoxE.Text = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[3].Name;
 		}
-		if (SessionState.CurrentLeague.jau().Count > 1)
+		if (SessionState.CurrentLeague.GetConferences().Count > 1)
 		{
-			if (SessionState.CurrentLeague.jau()[1].iwd().Count > 0)
+			if (SessionState.CurrentLeague.GetConferences()[1].GetDivisions().Count > 0)
 			{
-				RosterTextBoxD.Text = SessionState.CurrentLeague.jau()[1].iwd()[0].Name;
+				RosterTextBoxD.Text = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0].Name;
 			}
-			if (SessionState.CurrentLeague.jau()[1].iwd().Count > 1)
+			if (SessionState.CurrentLeague.GetConferences()[1].GetDivisions().Count > 1)
 			{
-				RosterTextBoxC.Text = SessionState.CurrentLeague.jau()[1].iwd()[1].Name;
+				RosterTextBoxC.Text = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[1].Name;
 			}
-			if (SessionState.CurrentLeague.jau()[1].iwd().Count > 2)
+			if (SessionState.CurrentLeague.GetConferences()[1].GetDivisions().Count > 2)
 			{
-				RosterTextBoxB.Text = SessionState.CurrentLeague.jau()[1].iwd()[2].Name;
+				RosterTextBoxB.Text = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[2].Name;
 			}
-			if (SessionState.CurrentLeague.jau()[1].iwd().Count > 3)
+			if (SessionState.CurrentLeague.GetConferences()[1].GetDivisions().Count > 3)
 			{
-				RosterTextBoxA.Text = SessionState.CurrentLeague.jau()[1].iwd()[3].Name;
+				RosterTextBoxA.Text = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[3].Name;
 			}
 		}
 		// Fixed formats replace the stored names with preset names and lock the boxes. Only
 		// formats listed in these branches clear the flag.
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.Custom8Team12Game2Conferences)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.NFL)
 		{
 			LeagueNameBox.Text = StringTable.efe(805508622);
 			RosterTextBoxH.Text = StringTable.efe(805508728);
@@ -736,7 +736,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = StringTable.efe(805508701);
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.USFL14)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.USFL14)
 		{
 			LeagueNameBox.Text = StringTable.efe(805508672);
 			RosterTextBoxH.Text = string.Empty;
@@ -750,7 +750,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = string.Empty;
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.AFLNFL)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.AFLNFL)
 		{
 			LeagueNameBox.Text = StringTable.efe(805507500);
 			RosterTextBoxH.Text = StringTable.efe(805508704);
@@ -764,7 +764,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = string.Empty;
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.AFLNFL1966)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.AFLNFL1966)
 		{
 			LeagueNameBox.Text = StringTable.efe(805507500);
 			RosterTextBoxH.Text = StringTable.efe(805508704);
@@ -778,7 +778,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = string.Empty;
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.AFLNFL1967)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.AFLNFL1967)
 		{
 			LeagueNameBox.Text = StringTable.efe(805507500);
 			RosterTextBoxH.Text = StringTable.efe(805507472);
@@ -792,7 +792,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = string.Empty;
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.AFLNFL1968)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.AFLNFL1968)
 		{
 			LeagueNameBox.Text = StringTable.efe(805507500);
 			RosterTextBoxH.Text = StringTable.efe(805507472);
@@ -806,7 +806,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			RosterTextBoxA.Text = string.Empty;
 			flag = false;
 		}
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.USFL18)
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.USFL18)
 		{
 			LeagueNameBox.Text = StringTable.efe(805508672);
 			RosterTextBoxH.Text = StringTable.efe(805507544);
@@ -842,7 +842,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		RosterTextBoxA.Visible = true;
 		// Visibility decides how many divisions each conference exposes. Boxes H to E belong to
 		// conference 0 and D to A to conference 1, in order, matching ApplyConferenceNames.
-		switch (SessionState.CurrentLeague.jan())
+		switch (SessionState.CurrentLeague.GetLeagueFormat())
 		{
 		case PFS.Enums.LeagueFormat.NFL1970:
 		case PFS.Enums.LeagueFormat.Custom24Team14Game:

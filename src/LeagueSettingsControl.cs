@@ -10,6 +10,7 @@ using System.Media;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using Microsoft.AspNet.SignalR.Client;
+using PFS;
 
 public sealed partial class LeagueSettingsControl : UserControl
 {
@@ -2955,7 +2956,7 @@ public sealed partial class LeagueSettingsControl : UserControl
         this.DoubleBuffered = true;
         this.Name = StringTable.Get(805520784);
         this.Size = new Size(1009, 639);
-        Load += new EventHandler(this.LeagueSettingsControl_Load);
+        Load += new EventHandler(this.LoadSettings);
         MainPanel.ResumeLayout(false);
         SettingsTabs.ResumeLayout(false);
         GeneralTab.ResumeLayout(false);

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using HtmlFormat = FootballLeague.Enums.HtmlFormat;
+using HtmlFormat = PFS.Enums.HtmlFormat;
 
 
 public sealed class LeagueTasks
@@ -18,7 +18,7 @@ public sealed class LeagueTasks
 
         worker.ReportProgress(0, StringTable.Get(805493917));
 
-        new FootballLeague.League(SessionState.LeagueName, SessionState.MaxRosterSize, SessionState.LeagueFormatSetting,
+        new PFS.League(SessionState.LeagueName, SessionState.MaxRosterSize, SessionState.LeagueFormatSetting,
             SessionState.WeekCount, SessionState.SeasonCount, SessionState.PickTimeLimit);
 
         SessionState.CurrentLeague.SetLeagueType(SessionState.LeagueKind);
@@ -51,35 +51,35 @@ public sealed class LeagueTasks
         
         SessionState.SalaryByRank = new Dictionary<short, double>();
         SessionState.BonusByRank = new Dictionary<short, double>();
-        SessionState.TeamsById = new Dictionary<int, FootballLeague.Team>();
+        SessionState.TeamsById = new Dictionary<int, PFS.Team>();
 
         
-        if (SessionState.CurrentLeague.GetPlayerImportType() == FootballLeague.Enums.PlayerImportType.RosterFiles)
+        if (SessionState.CurrentLeague.GetPlayerImportType() == PFS.Enums.PlayerImportType.None)
         {
-            SessionState.CurrentLeague.SetState(FootballLeague.Enums.LeagueState.Combine);
+            SessionState.CurrentLeague.SetState(PFS.Enums.LeagueState.CreationDraft);
             worker.ReportProgress(10, StringTable.Get(805493895));
             SessionState.CurrentLeague.AddRegularDraft(SessionState.MaxRosterSize);
         }
-        else if (SessionState.CurrentLeague.GetPlayerImportType() == FootballLeague.Enums.PlayerImportType.Custom)
+        else if (SessionState.CurrentLeague.GetPlayerImportType() == PFS.Enums.PlayerImportType.Custom)
         {
-            SessionState.CurrentLeague.SetState(FootballLeague.Enums.LeagueState.Combine);
+            SessionState.CurrentLeague.SetState(PFS.Enums.LeagueState.CreationDraft);
             worker.ReportProgress(10, StringTable.Get(805493995));
             SessionState.CurrentLeague.AddSupplementalDraft(SessionState.MaxRosterSize);
         }
-        else if (SessionState.CurrentLeague.GetPlayerImportType() == FootballLeague.Enums.PlayerImportType.Historical)
+        else if (SessionState.CurrentLeague.GetPlayerImportType() == PFS.Enums.PlayerImportType.Historical)
         {
-            SessionState.CurrentLeague.SetState(FootballLeague.Enums.LeagueState.Combine);
+            SessionState.CurrentLeague.SetState(PFS.Enums.LeagueState.CreationDraft);
             worker.ReportProgress(10, StringTable.Get(805493971));
             SessionState.CurrentLeague.AddDispersalDraft(SessionState.MaxRosterSize);
         }
 
         
-        if (SessionState.PlayoffRule == FootballLeague.Enums.LeagueMode.Roster ||
-            SessionState.PlayoffRule == FootballLeague.Enums.LeagueMode.DownloadFromWeb)
+        if (SessionState.PlayoffRule == PFS.Enums.LeagueMode.Roster ||
+            SessionState.PlayoffRule == PFS.Enums.LeagueMode.DownloadFromWeb)
         {
             SessionState.CurrentLeague.SetState(SessionState.CurrentLeague.GetUseSalaryEngine()
-                ? FootballLeague.Enums.LeagueState.FreeAgencyDay1
-                : FootballLeague.Enums.LeagueState.TrainingCamps);
+                ? PFS.Enums.LeagueState.FreeAgencyDay1
+                : PFS.Enums.LeagueState.TrainingCamps);
         }
 
         
@@ -88,12 +88,12 @@ public sealed class LeagueTasks
             SessionState.CurrentLeague.GetUpcomingDraftPlayers().Clear();
         }
 
-        SessionState.CurrentLeague.SetUpcomingDraftPlayers(new List<FootballLeague.Player>());
+        SessionState.CurrentLeague.SetUpcomingDraftPlayers(new List<PFS.Player>());
 
         
-        if (SessionState.CurrentLeague.GetPlayerImportType() == FootballLeague.Enums.PlayerImportType.Historical)
+        if (SessionState.CurrentLeague.GetPlayerImportType() == PFS.Enums.PlayerImportType.Historical)
         {
-            FootballLeague.Draft.LoadPlayersForSeason(SessionState.CurrentLeague.GetCurrentSeason() + 1, true, true);
+            PFS.Draft.LoadPlayersForSeason(SessionState.CurrentLeague.GetCurrentSeason() + 1, true, true);
         }
         else
         {
@@ -101,7 +101,7 @@ public sealed class LeagueTasks
             
             for (int count = 1; count <= playersNeeded; count++)
             {
-                FootballLeague.Player newPlayer = new FootballLeague.Player(StringTable.Get(805529417), SessionState.CurrentLeague.GetCurrentSeason() + 1);
+                PFS.Player newPlayer = new PFS.Player(StringTable.Get(805529417), SessionState.CurrentLeague.GetCurrentSeason() + 1);
                 newPlayer.TeamID = 0;
                 SessionState.CurrentLeague.GetUpcomingDraftPlayers().Add(newPlayer);
             }
@@ -109,7 +109,7 @@ public sealed class LeagueTasks
 
         SessionState.SalaryByRank = new Dictionary<short, double>();
         SessionState.BonusByRank = new Dictionary<short, double>();
-        SessionState.TeamsById = new Dictionary<int, FootballLeague.Team>();
+        SessionState.TeamsById = new Dictionary<int, PFS.Team>();
 
         
         worker.ReportProgress(75, StringTable.Get(805493812));
@@ -118,7 +118,7 @@ public sealed class LeagueTasks
         GameDataUtilities.CopyDefaultFilesToUserFolder();
 
         
-        if (SessionState.CurrentLeague.GetLeagueType() != FootballLeague.Enums.LeagueType.Career)
+        if (SessionState.CurrentLeague.GetLeagueType() != PFS.Enums.LeagueType.Career)
         {
             worker.ReportProgress(90, StringTable.Get(805493787));
             SaveLeagueFile(worker);
@@ -219,8 +219,8 @@ public sealed class LeagueTasks
                     System.IO.Stream leagueStream =
                         new System.IO.FileStream(System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFilePath(), SessionState.LeagueName + StringTable.Get(805493855)),
                             System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-                    SessionState.CurrentLeague = new FootballLeague.League();
-                    SessionState.CurrentLeague = ProtoBuf.Serializer.Deserialize<FootballLeague.League>(leagueStream);
+                    SessionState.CurrentLeague = new PFS.League();
+                    SessionState.CurrentLeague = ProtoBuf.Serializer.Deserialize<PFS.League>(leagueStream);
                     SessionState.CurrentLeague.SetFileSize(leagueStream.Length);
                     leagueStream.Close();
                 }
@@ -240,7 +240,7 @@ public sealed class LeagueTasks
                 ProgressStream progressStream = new ProgressStream(fileStream, worker);
                 progressStream.AddProgressHandler(new ProgressEventHandler(OnLoadProgress));
                 
-                SessionState.CurrentLeague = (FootballLeague.League)formatter.Deserialize(progressStream);
+                SessionState.CurrentLeague = (PFS.League)formatter.Deserialize(progressStream);
                 SessionState.CurrentLeague.SetFileSize(progressStream.Length);
 
                 progressStream.Close();
@@ -264,8 +264,8 @@ public sealed class LeagueTasks
 
             SessionState.SalaryByRank = new Dictionary<short, double>();
             SessionState.BonusByRank = new Dictionary<short, double>();
-            SessionState.TeamsById = new Dictionary<int, FootballLeague.Team>();
-            FootballLeague.Player.EvaluationPosition = null;
+            SessionState.TeamsById = new Dictionary<int, PFS.Team>();
+            PFS.Player.EvaluationPosition = null;
 
 
 
@@ -273,7 +273,7 @@ public sealed class LeagueTasks
 
             SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().Count();
 
-            foreach (FootballLeague.Team team in SessionState.CurrentLeague.GetTeams())
+            foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams())
             {
                 object logo = team.TeamLogo;
                 logo = team.TeamLogo_Small;
@@ -291,7 +291,7 @@ public sealed class LeagueTasks
             {
             }
 
-            foreach (FootballLeague.Team item in SessionState.CurrentLeague.GetTeams())
+            foreach (PFS.Team item in SessionState.CurrentLeague.GetTeams())
             {
                 try
                 {
@@ -353,7 +353,7 @@ public sealed class LeagueTasks
                 {
                     if (player.Personality == null || player.Personality.Morale == 0)
                     {
-                        player.Personality = new FootballLeague.Personality();
+                        player.Personality = new PFS.Personality();
                         player.SetPersonality();
                     }
                 }
@@ -362,7 +362,7 @@ public sealed class LeagueTasks
                 {
                     if (player.Personality == null || player.Personality.Morale == 0)
                     {
-                        player.Personality = new FootballLeague.Personality();
+                        player.Personality = new PFS.Personality();
                         player.SetPersonality();
                     }
                 }
@@ -596,10 +596,10 @@ public sealed class LeagueTasks
         for (int teamId = 1; teamId <= teamCount; teamId++)
         {
             worker.ReportProgress((100 * teamId) / teamCount, StringTable.Get(805494278));
-            FootballLeague.Team.Import(teamId);
+            PFS.Team.Import(teamId);
         }
 
-        foreach (FootballLeague.Team team in SessionState.CurrentLeague.GetTeams())
+        foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams())
         {
             try
             {
@@ -628,14 +628,14 @@ public sealed class LeagueTasks
 
         for (int i = 0; i < SessionState.CurrentLeague.GetTeams().Count; i++)
         {
-            FootballLeague.Team curTeam = SessionState.CurrentLeague.GetTeams()[i];
+            PFS.Team curTeam = SessionState.CurrentLeague.GetTeams()[i];
 
             worker.ReportProgress((100 * (i + 1)) / SessionState.CurrentLeague.GetTeams().Count,
                 StringTable.Get(805494369) + SessionState.CurrentLeague.GetTeams()[i].TeamName);
 
             while (curTeam.OutboundMessages.Count > 0)
             {
-                FootballLeague.Message m = curTeam.OutboundMessages[0];
+                PFS.Message m = curTeam.OutboundMessages[0];
                 SessionState.CurrentLeague.GetTeamById(m.TeamID).Messages.Add(m);
                 curTeam.OutboundMessages.Remove(m);
             }
@@ -647,7 +647,7 @@ public sealed class LeagueTasks
     public static void SimulatePendingGames(BackgroundWorker worker)
     {
         int week = SessionState.CurrentLeague.ProcessWeek();
-        List<FootballLeague.Game> games =
+        List<PFS.Game> games =
             SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(t => t.WeekNumber == week).ToList();
 
         string startMessage = StringTable.Get(805494337);
@@ -656,7 +656,7 @@ public sealed class LeagueTasks
         int total = games.Count;
         int count = 0;
 
-        foreach (FootballLeague.Game game in games)
+        foreach (PFS.Game game in games)
         {
             count++;
 
@@ -702,12 +702,12 @@ public sealed class LeagueTasks
         for (int wkNum = SessionState.CurrentLeague.ProcessWeek(); wkNum <= SessionState.CurrentLeague.GetRegularSeasonWeeks(); wkNum++)
         {
             int currentWeek = wkNum;
-            List<FootballLeague.Game> games =
+            List<PFS.Game> games =
                 SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(t => t.WeekNumber == currentWeek).ToList();
             int total = games.Count;
             int count = 0;
 
-            foreach (FootballLeague.Game game in games)
+            foreach (PFS.Game game in games)
             {
                 count++;
 
@@ -816,14 +816,14 @@ public sealed class LeagueTasks
             textWriter = new System.IO.StreamWriter(
                 System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492911)), false,
                 System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildReport(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildReport(HtmlFormat.External));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492880)), false,
             System.Text.Encoding.Default);
 
-        textWriter.Write(SessionState.CurrentLeague.BuildReport(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildReport(HtmlFormat.External));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
@@ -838,133 +838,133 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492936)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildNewsHtml(HtmlFormat.WebHtml, 0));
+        textWriter.Write(SessionState.CurrentLeague.BuildNewsHtml(HtmlFormat.External, 0));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492799)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.FormatStandingsTable(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.FormatStandingsTable(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492762)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.ApplySeasonAwards(HtmlFormat.WebHtml, false));
+        textWriter.Write(SessionState.CurrentLeague.ApplySeasonAwards(HtmlFormat.External, false));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492738)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildTopPlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers(), 0));
+        textWriter.Write(SessionState.CurrentLeague.BuildTopPlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers(), 0));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492835)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PassingLeadersPlayers(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PassingLeadersPlayers(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805492801)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.RushingLeadersPlayers(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.RushingLeadersPlayers(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493679)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.ReceivingLeadersPlayers(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.ReceivingLeadersPlayers(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493647)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildDefensivePlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildDefensivePlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493743)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildKickingPlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildKickingPlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493709)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildPuntingPlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildPuntingPlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493547)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildBlockingPlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildBlockingPlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493519)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildReturnPlayersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildReturnPlayersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493600)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PassingLeadersTeams(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PassingLeadersTeams(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493570)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.RushingLeadersTeams(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.RushingLeadersTeams(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493412)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.ReceivingLeadersTeams(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.ReceivingLeadersTeams(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493496)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildDefensiveTeamsReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildDefensiveTeamsReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493468)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildKickingTeamsReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildKickingTeamsReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493310)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildPuntingTeamsReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildPuntingTeamsReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493264)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildBlockingTeamsReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildBlockingTeamsReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493352)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildReturnTeamsReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildReturnTeamsReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805493313)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.RenderMessagesHtml(HtmlFormat.WebHtml, null));
+        textWriter.Write(SessionState.CurrentLeague.RenderMessagesHtml(HtmlFormat.External, null));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496233)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildLineupsHtml(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildLineupsHtml(HtmlFormat.External));
         textWriter.Close();
 
         worker.ReportProgress(5, StringTable.Get(805496211));
@@ -973,12 +973,12 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496310)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.WeeklyRecapPage(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.WeeklyRecapPage(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
-        if (SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.Playoffs || SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.ProBowl ||
-            SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.EndOfYearAwards ||
-            SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.EndOfSeason)
+        if (SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.Playoffs || SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.ProBowl ||
+            SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.EndOfYearAwards ||
+            SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.EndOfSeason)
         {
             worker.ReportProgress(10, StringTable.Get(805496287));
             System.Windows.Forms.Application.DoEvents();
@@ -987,7 +987,7 @@ public sealed class LeagueTasks
                 new System.IO.StreamWriter(
                     System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496119)), false,
                     System.Text.Encoding.Default);
-            textWriter.Write(SessionState.CurrentLeague.FindFirstSchedule().BuildBoxscoreHtml(HtmlFormat.WebHtml));
+            textWriter.Write(SessionState.CurrentLeague.FindFirstSchedule().BuildBoxscoreHtml(HtmlFormat.External));
             textWriter.Close();
         }
 
@@ -997,7 +997,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496181)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageUnsigned(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageUnsigned(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(20, StringTable.Get(805496155));
@@ -1006,7 +1006,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805495987)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPage(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPage(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(22, StringTable.Get(805495965));
@@ -1015,7 +1015,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496062)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageDraft(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageDraft(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(24, StringTable.Get(805496037));
@@ -1024,7 +1024,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805495857)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageRoster(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.PlayerRatingsPageRoster(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(30, StringTable.Get(805495836));
@@ -1033,7 +1033,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805495925)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(40, StringTable.Get(805495900));
@@ -1042,7 +1042,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496759)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildStandingsReport(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildStandingsReport(HtmlFormat.External));
         textWriter.Close();
 
         worker.ReportProgress(50, StringTable.Get(805496730));
@@ -1051,28 +1051,28 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496819)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Game, true, 0));
+        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.External, PFS.Enums.RecordType.Game, true, 0));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496798)), false,
             System.Text.Encoding.Default);
         textWriter.Write(
-            SessionState.CurrentLeague.GetTop10Records().ToHtml(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.League));
+            SessionState.CurrentLeague.GetTop10Records().BuildTop10Text(HtmlFormat.External, PFS.Enums.RecordType.Career));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496775)), false,
             System.Text.Encoding.Default);
         textWriter.Write(
-            SessionState.CurrentLeague.GetTop10Records().ToHtml(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Season));
+            SessionState.CurrentLeague.GetTop10Records().BuildTop10Text(HtmlFormat.External, PFS.Enums.RecordType.Season));
         textWriter.Close();
 
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496620)), false,
             System.Text.Encoding.Default);
         textWriter.Write(
-            SessionState.CurrentLeague.GetTop10Records().ToHtml(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Playoff));
+            SessionState.CurrentLeague.GetTop10Records().BuildTop10Text(HtmlFormat.External, PFS.Enums.RecordType.CareerPlayoff));
         textWriter.Close();
 
         worker.ReportProgress(55, StringTable.Get(805496730));
@@ -1081,7 +1081,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496596)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Season, true, 0));
+        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.External, PFS.Enums.RecordType.Season, true, 0));
         textWriter.Close();
 
         worker.ReportProgress(60, StringTable.Get(805496730));
@@ -1090,7 +1090,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496693)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Playoff, true, 0));
+        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.External, PFS.Enums.RecordType.Playoff, true, 0));
         textWriter.Close();
 
         worker.ReportProgress(60, StringTable.Get(805496730));
@@ -1099,7 +1099,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496661)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.WebHtml, FootballLeague.Enums.RecordType.Career, true, 0));
+        textWriter.Write(SessionState.CurrentLeague.GetRecords().ToHTML(HtmlFormat.External, PFS.Enums.RecordType.Career, true, 0));
         textWriter.Close();
 
         worker.ReportProgress(65, StringTable.Get(805496498));
@@ -1108,7 +1108,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496461)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildPlayerRankings(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+        textWriter.Write(SessionState.CurrentLeague.BuildPlayerRankings(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
         textWriter.Close();
 
         worker.ReportProgress(70, StringTable.Get(805496566));
@@ -1117,7 +1117,7 @@ public sealed class LeagueTasks
         textWriter = new System.IO.StreamWriter(
             System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496522)), false,
             System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildTeamRoster(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildTeamRoster(HtmlFormat.External));
         textWriter.Close();
 
         worker.ReportProgress(80, StringTable.Get(805496370));
@@ -1127,7 +1127,7 @@ public sealed class LeagueTasks
             new System.IO.StreamWriter(
                 System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496340)), false,
                 System.Text.Encoding.Default);
-        textWriter.Write(SessionState.CurrentLeague.BuildTeamSalaryReport(HtmlFormat.WebHtml));
+        textWriter.Write(SessionState.CurrentLeague.BuildTeamSalaryReport(HtmlFormat.External));
         textWriter.Close();
 
         if (SessionState.CurrentLeague.GetUseSalaryEngine())
@@ -1138,7 +1138,7 @@ public sealed class LeagueTasks
             textWriter = new System.IO.StreamWriter(
                 System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.Get(805521706), StringTable.Get(805496414)), false,
                 System.Text.Encoding.Default);
-            textWriter.Write(SessionState.CurrentLeague.BuildFullReport(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers(), 0, true));
+            textWriter.Write(SessionState.CurrentLeague.BuildFullReport(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers(), 0, true));
             textWriter.Close();
         }
 
@@ -1165,7 +1165,7 @@ public sealed class LeagueTasks
             System.IO.Directory.CreateDirectory(dir);
         }
 
-        foreach (FootballLeague.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetGames())
+        foreach (PFS.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetGames())
         {
             if (worker.CancellationPending)
             {
@@ -1184,7 +1184,7 @@ public sealed class LeagueTasks
                 + game.AwayTeam.Mascot + StringTable.Get(805506873) + game.HomeTeam.Mascot + StringTable.Get(805529836));
 
             string fileContent = GameDataUtilities.ReadFileText(System.IO.Path.Combine(dir, game.GameID + StringTable.Get(805525866)));
-            string newContent = game.BoxScoreHTML(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers());
+            string newContent = game.BoxScoreHTML(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers());
 
             if (!fileContent.Equals(newContent, System.StringComparison.InvariantCultureIgnoreCase))
             {
@@ -1193,12 +1193,12 @@ public sealed class LeagueTasks
                 textWriter = new System.IO.StreamWriter(
                     System.IO.Path.Combine(dir, game.GameID + StringTable.Get(805525866)), false,
                     System.Text.Encoding.Default);
-                textWriter.Write(game.BoxScoreHTML(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+                textWriter.Write(game.BoxScoreHTML(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
                 textWriter.Close();
             }
         }
 
-        foreach (FootballLeague.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames())
+        foreach (PFS.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames())
         {
             if (worker.CancellationPending)
             {
@@ -1217,7 +1217,7 @@ public sealed class LeagueTasks
                 + game.AwayTeam.Mascot + StringTable.Get(805506873) + game.HomeTeam.Mascot + StringTable.Get(805529836));
 
             string fileContent = GameDataUtilities.ReadFileText(System.IO.Path.Combine(dir, game.GameID + StringTable.Get(805525866)));
-            string newContent = game.BoxScoreHTML(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers());
+            string newContent = game.BoxScoreHTML(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers());
 
             if (!fileContent.Equals(newContent, System.StringComparison.InvariantCultureIgnoreCase))
             {
@@ -1226,7 +1226,7 @@ public sealed class LeagueTasks
                 textWriter = new System.IO.StreamWriter(
                     System.IO.Path.Combine(dir, game.GameID + StringTable.Get(805525866)), false,
                     System.Text.Encoding.Default);
-                textWriter.Write(game.BoxScoreHTML(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+                textWriter.Write(game.BoxScoreHTML(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
                 textWriter.Close();
             }
         }
@@ -1241,7 +1241,7 @@ public sealed class LeagueTasks
                 System.IO.Directory.CreateDirectory(bpDir);
             }
 
-            foreach (FootballLeague.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetGames())
+            foreach (PFS.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetGames())
             {
                 if (worker.CancellationPending)
                 {
@@ -1260,7 +1260,7 @@ public sealed class LeagueTasks
                     + game.AwayTeam.Mascot + StringTable.Get(805506873) + game.HomeTeam.Mascot + StringTable.Get(805529836));
 
                 string fileContent = GameDataUtilities.ReadFileText(System.IO.Path.Combine(bpDir, game.GameID + StringTable.Get(805525866)));
-                string newContent = game.PlayByPlayHTML(HtmlFormat.WebHtml);
+                string newContent = game.PlayByPlayHTML(HtmlFormat.External);
 
                 if (!fileContent.Equals(newContent, System.StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -1269,12 +1269,12 @@ public sealed class LeagueTasks
                     textWriter = new System.IO.StreamWriter(
                         System.IO.Path.Combine(bpDir, game.GameID + StringTable.Get(805525866)), false,
                         System.Text.Encoding.Default);
-                    textWriter.Write(game.PlayByPlayHTML(HtmlFormat.WebHtml));
+                    textWriter.Write(game.PlayByPlayHTML(HtmlFormat.External));
                     textWriter.Close();
                 }
             }
 
-            foreach (FootballLeague.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames())
+            foreach (PFS.Game game in SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames())
             {
                 if (worker.CancellationPending)
                 {
@@ -1293,7 +1293,7 @@ public sealed class LeagueTasks
                     + game.AwayTeam.Mascot + StringTable.Get(805506873) + game.HomeTeam.Mascot + StringTable.Get(805529836));
 
                 string fileContent = GameDataUtilities.ReadFileText(System.IO.Path.Combine(bpDir, game.GameID + StringTable.Get(805525866)));
-                string newContent = game.PlayByPlayHTML(HtmlFormat.WebHtml);
+                string newContent = game.PlayByPlayHTML(HtmlFormat.External);
 
                 if (!fileContent.Equals(newContent, System.StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -1302,13 +1302,13 @@ public sealed class LeagueTasks
                     textWriter = new System.IO.StreamWriter(
                         System.IO.Path.Combine(bpDir, game.GameID + StringTable.Get(805525866)), false,
                         System.Text.Encoding.Default);
-                    textWriter.Write(game.PlayByPlayHTML(HtmlFormat.WebHtml));
+                    textWriter.Write(game.PlayByPlayHTML(HtmlFormat.External));
                     textWriter.Close();
                 }
             }
         }
 
-        List<FootballLeague.Team> allTeams = SessionState.CurrentLeague.GetTeams().ToList();
+        List<PFS.Team> allTeams = SessionState.CurrentLeague.GetTeams().ToList();
 
         for (int i = 0; i < allTeams.Count; i++)
         {
@@ -1317,7 +1317,7 @@ public sealed class LeagueTasks
                 return files;
             }
 
-            FootballLeague.Team team = allTeams[i];
+            PFS.Team team = allTeams[i];
 
             worker.ReportProgress((100 * (i + 1)) / teamSteps,
                 StringTable.Get(805495275)
@@ -1332,16 +1332,16 @@ public sealed class LeagueTasks
             textWriter = new System.IO.StreamWriter(
                 System.IO.Path.Combine(dirString, team.TeamID + StringTable.Get(805525866)), false,
                 System.Text.Encoding.Default);
-            textWriter.Write(team.ExternalHTML(HtmlFormat.WebHtml, SessionState.CurrentLeague.GetExportPlayers()));
+            textWriter.Write(team.ExternalHTML(HtmlFormat.External, SessionState.CurrentLeague.GetExportPlayers()));
             textWriter.Close();
         }
 
 
         if (SessionState.CurrentLeague.GetExportPlayers())
         {
-            List<FootballLeague.Player> lstPlayers = new List<FootballLeague.Player>();
+            List<PFS.Player> lstPlayers = new List<PFS.Player>();
 
-            foreach (FootballLeague.Team team in SessionState.CurrentLeague.GetTeams())
+            foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams())
             {
                 lstPlayers.AddRange(team.Players);
                 lstPlayers.AddRange(team.PracticeSquad);
@@ -1365,14 +1365,14 @@ public sealed class LeagueTasks
                     return files;
                 }
 
-                FootballLeague.Player player = lstPlayers[i];
+                PFS.Player player = lstPlayers[i];
 
                 worker.ReportProgress((100 * (i + 1)) / boxScoreSteps,
                     StringTable.Get(805495241)
                     + player.FullName + StringTable.Get(805529836));
 
                 string fileContent = GameDataUtilities.ReadFileText(System.IO.Path.Combine(playerDir, player.PlayerID + StringTable.Get(805525866)));
-                string newContent = player.ToHTML(HtmlFormat.WebHtml);
+                string newContent = player.ToHTML(HtmlFormat.External);
 
                 if (!fileContent.Equals(newContent, System.StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -1541,7 +1541,7 @@ public sealed class LeagueTasks
             ftpConnection.ChangeWorkingDirectory(strRemDir + StringTable.Get(805546152));
         }
 
-        if (SessionState.CurrentLeague.ProcessWeek() == -4 && SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.PreSeason)
+        if (SessionState.CurrentLeague.ProcessWeek() == -4 && SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.PreSeason)
         {
             worker.ReportProgress(0, StringTable.Get(805494913));
 
@@ -1625,7 +1625,7 @@ public sealed class LeagueTasks
                 ftpConnection.ChangeWorkingDirectory(strRemDir + StringTable.Get(805543373));
             }
 
-            if (SessionState.CurrentLeague.ProcessWeek() == -4 && SessionState.CurrentLeague.GetState() == FootballLeague.Enums.LeagueState.PreSeason)
+            if (SessionState.CurrentLeague.ProcessWeek() == -4 && SessionState.CurrentLeague.GetState() == PFS.Enums.LeagueState.PreSeason)
             {
                 worker.ReportProgress(0, StringTable.Get(805494913));
 
@@ -2215,117 +2215,117 @@ public sealed class LeagueTasks
         worker.ReportProgress(5, StringTable.Get(805495351));
 
 
-        WriteCsvFile(typeof(FootballLeague.Player), SessionState.LeagueName + StringTable.Get(805495326),
+        WriteCsvFile(typeof(PFS.Player), SessionState.LeagueName + StringTable.Get(805495326),
             SessionState.CurrentLeague.GetEveryPlayer().OrderBy(p => p.PlayerID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805539025), SessionState.LeagueName + StringTable.Get(805495326));
 
         worker.ReportProgress(10, StringTable.Get(805495299));
 
-        List<FootballLeague.PlayerAttributes> lstPlayerAttributes = new List<FootballLeague.PlayerAttributes>();
-        foreach (FootballLeague.Player player in SessionState.CurrentLeague.GetEveryPlayer())
+        List<PFS.PlayerAttributes> lstPlayerAttributes = new List<PFS.PlayerAttributes>();
+        foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer())
         {
-            foreach (FootballLeague.PlayerAttributes atts in player.AttributeProgression)
+            foreach (PFS.PlayerAttributes atts in player.AttributeProgression)
             {
                 atts.PlayerID = player.PlayerID;
                 lstPlayerAttributes.Add(atts);
             }
         }
 
-        WriteCsvFile(typeof(FootballLeague.PlayerAttributes), SessionState.LeagueName + StringTable.Get(805495396),
+        WriteCsvFile(typeof(PFS.PlayerAttributes), SessionState.LeagueName + StringTable.Get(805495396),
             lstPlayerAttributes.OrderBy(atts => atts.PlayerID)
                 .ThenBy(atts => atts.Sequence));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805495360), SessionState.LeagueName + StringTable.Get(805495396));
 
         worker.ReportProgress(15, StringTable.Get(805498281));
 
-        List<FootballLeague.Personality> lstPlayerPers = new List<FootballLeague.Personality>();
-        foreach (FootballLeague.Player player in SessionState.CurrentLeague.GetEveryPlayer())
+        List<PFS.Personality> lstPlayerPers = new List<PFS.Personality>();
+        foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer())
         {
             player.Personality.PlayerID = player.PlayerID;
             lstPlayerPers.Add(player.Personality);
         }
 
-        WriteCsvFile(typeof(FootballLeague.Personality), SessionState.LeagueName + StringTable.Get(805498255),
+        WriteCsvFile(typeof(PFS.Personality), SessionState.LeagueName + StringTable.Get(805498255),
             lstPlayerPers.OrderBy(pers => pers.PlayerID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498348), SessionState.LeagueName + StringTable.Get(805498255));
 
         worker.ReportProgress(20, StringTable.Get(805498326));
 
-        List<FootballLeague.PlayerStats> lstPlayerGameStatsNum = new List<FootballLeague.PlayerStats>();
-        foreach (FootballLeague.Player pfsPlayer in SessionState.CurrentLeague.GetEveryPlayer())
+        List<PFS.PlayerStats> lstPlayerGameStatsNum = new List<PFS.PlayerStats>();
+        foreach (PFS.Player pfsPlayer in SessionState.CurrentLeague.GetEveryPlayer())
         {
             lstPlayerGameStatsNum.AddRange(pfsPlayer.Games);
         }
 
-        WriteCsvFile(typeof(FootballLeague.PlayerStats), SessionState.LeagueName + StringTable.Get(805498155),
+        WriteCsvFile(typeof(PFS.PlayerStats), SessionState.LeagueName + StringTable.Get(805498155),
             lstPlayerGameStatsNum.OrderBy(stats => stats.PlayerID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498132), SessionState.LeagueName + StringTable.Get(805498155));
 
         worker.ReportProgress(30, StringTable.Get(805498234));
 
-        List<FootballLeague.PlayerStats> lstPlayerCP = new List<FootballLeague.PlayerStats>();
-        foreach (FootballLeague.Player pfsPlayer in SessionState.CurrentLeague.GetEveryPlayer())
+        List<PFS.PlayerStats> lstPlayerCP = new List<PFS.PlayerStats>();
+        foreach (PFS.Player pfsPlayer in SessionState.CurrentLeague.GetEveryPlayer())
         {
             lstPlayerCP.AddRange(pfsPlayer.StatsCollection);
         }
 
-        WriteCsvFile(typeof(FootballLeague.PlayerStats), SessionState.LeagueName + StringTable.Get(805498193),
+        WriteCsvFile(typeof(PFS.PlayerStats), SessionState.LeagueName + StringTable.Get(805498193),
             lstPlayerCP.OrderBy(stats => stats.PlayerID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498044), SessionState.LeagueName + StringTable.Get(805498193));
 
         worker.ReportProgress(40, StringTable.Get(805498020));
 
-        List<FootballLeague.PlayerStats> lstPlayerCareerStats = SessionState.CurrentLeague.GetEveryPlayer()
+        List<PFS.PlayerStats> lstPlayerCareerStats = SessionState.CurrentLeague.GetEveryPlayer()
             .Select(p => p.CareerStats).ToList();
-        WriteCsvFile(typeof(FootballLeague.PlayerStats), SessionState.LeagueName + StringTable.Get(805498107),
+        WriteCsvFile(typeof(PFS.PlayerStats), SessionState.LeagueName + StringTable.Get(805498107),
             lstPlayerCareerStats.OrderBy(stats => stats.PlayerID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498086), SessionState.LeagueName + StringTable.Get(805498107));
 
         worker.ReportProgress(50, StringTable.Get(805498062));
 
-        WriteCsvFile(typeof(FootballLeague.Team), SessionState.LeagueName + StringTable.Get(805497911),
+        WriteCsvFile(typeof(PFS.Team), SessionState.LeagueName + StringTable.Get(805497911),
             SessionState.CurrentLeague.GetTeams().OrderBy(t => t.TeamID));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805541067), SessionState.LeagueName + StringTable.Get(805497911));
 
         worker.ReportProgress(60, StringTable.Get(805497894));
 
-        List<FootballLeague.PlayerStats> lstTeamStatsNum = new List<FootballLeague.PlayerStats>();
+        List<PFS.PlayerStats> lstTeamStatsNum = new List<PFS.PlayerStats>();
 
-        foreach (FootballLeague.Team pfsTeam in SessionState.CurrentLeague.GetTeams())
+        foreach (PFS.Team pfsTeam in SessionState.CurrentLeague.GetTeams())
         {
             lstTeamStatsNum.AddRange(pfsTeam.StatsCollection);
         }
 
-        WriteCsvFile(typeof(FootballLeague.PlayerStats), SessionState.LeagueName + StringTable.Get(805497979),
+        WriteCsvFile(typeof(PFS.PlayerStats), SessionState.LeagueName + StringTable.Get(805497979),
             lstTeamStatsNum.OrderBy(stats => stats.Team));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805497956), SessionState.LeagueName + StringTable.Get(805497979));
 
         worker.ReportProgress(70, StringTable.Get(805497930));
 
-        List<FootballLeague.PlayerStats> teamStatsComb = new List<FootballLeague.PlayerStats>();
+        List<PFS.PlayerStats> teamStatsComb = new List<PFS.PlayerStats>();
         teamStatsComb.AddRange(SessionState.CurrentLeague.GetTeams().Select(t => t.CareerStats));
 
-        WriteCsvFile(typeof(FootballLeague.PlayerStats), SessionState.LeagueName + StringTable.Get(805498799),
+        WriteCsvFile(typeof(PFS.PlayerStats), SessionState.LeagueName + StringTable.Get(805498799),
             teamStatsComb.OrderBy(stats => stats.Team));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498760), SessionState.LeagueName + StringTable.Get(805498799));
 
         worker.ReportProgress(80, StringTable.Get(805498878));
 
-        List<FootballLeague.RecordDetail> lstRecords = new List<FootballLeague.RecordDetail>();
+        List<PFS.RecordDetail> lstRecords = new List<PFS.RecordDetail>();
 
-        foreach (FootballLeague.Player player in SessionState.CurrentLeague.GetEveryPlayer())
+        foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer())
         {
             lstRecords.AddRange(player.Records.GameRecords);
             lstRecords.AddRange(player.Records.SeasonRecords);
             lstRecords.AddRange(player.Records.PlayoffRecords);
         }
 
-        WriteCsvFile(typeof(FootballLeague.RecordDetail), SessionState.LeagueName + StringTable.Get(805498841), lstRecords);
+        WriteCsvFile(typeof(PFS.RecordDetail), SessionState.LeagueName + StringTable.Get(805498841), lstRecords);
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498816), SessionState.LeagueName + StringTable.Get(805498841));
 
-        lstRecords = new List<FootballLeague.RecordDetail>();
+        lstRecords = new List<PFS.RecordDetail>();
 
-        foreach (FootballLeague.Team team in SessionState.CurrentLeague.GetTeams())
+        foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams())
         {
             lstRecords.AddRange(team.Records.GameRecords);
             lstRecords.AddRange(team.Records.SeasonRecords);
@@ -2333,30 +2333,30 @@ public sealed class LeagueTasks
             lstRecords.AddRange(team.Records.CareerRecords);
         }
 
-        WriteCsvFile(typeof(FootballLeague.RecordDetail), SessionState.LeagueName + StringTable.Get(805498676), lstRecords);
+        WriteCsvFile(typeof(PFS.RecordDetail), SessionState.LeagueName + StringTable.Get(805498676), lstRecords);
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498653), SessionState.LeagueName + StringTable.Get(805498676));
 
-        lstRecords = new List<FootballLeague.RecordDetail>();
+        lstRecords = new List<PFS.RecordDetail>();
 
         lstRecords.AddRange(SessionState.CurrentLeague.GetRecords().GameRecords);
         lstRecords.AddRange(SessionState.CurrentLeague.GetRecords().SeasonRecords);
         lstRecords.AddRange(SessionState.CurrentLeague.GetRecords().PlayoffRecords);
         lstRecords.AddRange(SessionState.CurrentLeague.GetRecords().CareerRecords);
 
-        WriteCsvFile(typeof(FootballLeague.RecordDetail), SessionState.LeagueName + StringTable.Get(805498639), lstRecords);
+        WriteCsvFile(typeof(PFS.RecordDetail), SessionState.LeagueName + StringTable.Get(805498639), lstRecords);
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805498742), SessionState.LeagueName + StringTable.Get(805498639));
 
         worker.ReportProgress(90, StringTable.Get(805498714));
 
-        List<FootballLeague.Game> lstGames = new List<FootballLeague.Game>();
+        List<PFS.Game> lstGames = new List<PFS.Game>();
 
-        foreach (FootballLeague.Schedule schedule in SessionState.CurrentLeague.GetSchedules())
+        foreach (PFS.Schedule schedule in SessionState.CurrentLeague.GetSchedules())
         {
             if (schedule.GetGames() != null)
                 lstGames.AddRange(schedule.GetGames());
         }
 
-        WriteCsvFile(typeof(FootballLeague.Game), SessionState.LeagueName + StringTable.Get(805498557),
+        WriteCsvFile(typeof(PFS.Game), SessionState.LeagueName + StringTable.Get(805498557),
             lstGames.OrderBy(game => game.Season)
                 .ThenBy(game => game.WeekNumber));
         ImportCsvIntoDatabase(newFileName, StringTable.Get(805479657), SessionState.LeagueName + StringTable.Get(805498557));

@@ -36,7 +36,7 @@ public sealed class MessageComposeForm : DraggableForm
 
         selectedTeam = team;
 
-        var AllTeams = SessionState.CurrentLeague.jbb();
+        var AllTeams = SessionState.CurrentLeague.GetTeams();
         foreach (var eteam in AllTeams.OrderBy(srt => srt.Mascot))
         {
             if (eteam.TeamID != team.TeamID)
@@ -56,7 +56,7 @@ public sealed class MessageComposeForm : DraggableForm
 
         selectedTeam = team;
 
-        var AllTeams = SessionState.CurrentLeague.jbb();
+        var AllTeams = SessionState.CurrentLeague.GetTeams();
         foreach (var eteam in AllTeams.OrderBy(srt => srt.Mascot))
         {
             if (eteam.TeamID == channelId)
@@ -206,7 +206,7 @@ public sealed class MessageComposeForm : DraggableForm
             {
                 // Recipients are matched by mascot text, so every league team with the checked
                 // mascot gets its own copy.
-                foreach (Team team in SessionState.CurrentLeague.jbb())
+                foreach (Team team in SessionState.CurrentLeague.GetTeams())
                 {
                     if (team.Mascot == checkedTeam)
                     {
@@ -219,7 +219,7 @@ public sealed class MessageComposeForm : DraggableForm
                         message.Subject = SubjectTextBox.Text;
                         // In online leagues the message is queued on the sender's outbound list.
                         // In other leagues it goes straight into the recipient's Messages.
-                        if(SessionState.CurrentLeague.jam() == Enums.LeagueType.Online)
+                        if(SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Online)
                         {
                             selectedTeam.OutboundMessages.Add(message);
                         }

@@ -302,31 +302,31 @@ public sealed class PlayerLeadersForm : DraggableForm
 
         // Players with zero or negative performance are left out, so a list can be empty and then
         // shows no choice.
-        var _PassingLeaders = SessionState.CurrentLeague.Players
+        var _PassingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.SeasonStats.PerformanceValue > 0))
             .OrderByDescending(_ => _.SeasonStats.PerformanceValue)
             .ToList();
-        var _PlayoffPassingLeaders = SessionState.CurrentLeague.Players
+        var _PlayoffPassingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.PlayoffStats.PerformanceValue > 0))
             .OrderByDescending(_ => _.PlayoffStats.PerformanceValue)
             .ToList();
         // Same season ranking as the first list, kept to offensive positions only.
-        var _RushingLeaders = SessionState.CurrentLeague.Players
+        var _RushingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.SeasonStats.PerformanceValue > 0 && GameDataUtilities.OffensivePositions.Contains(_.Position)))
             .OrderByDescending(_ => _.SeasonStats.PerformanceValue)
             .ToList();
         // Same season ranking, kept to defensive positions only.
-        var _ReceivingLeaders = SessionState.CurrentLeague.Players
+        var _ReceivingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.SeasonStats.PerformanceValue > 0 && GameDataUtilities.DefensivePositions.Contains(_.Position)))
             .OrderByDescending(_ => _.SeasonStats.PerformanceValue)
             .ToList();
         // Experience 0 marks a rookie, so the rookie lists are subsets of the offensive and
         // defensive lists.
-        var _RookieRushingLeaders = SessionState.CurrentLeague.Players
+        var _RookieRushingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.SeasonStats.PerformanceValue > 0 && _.Experience == 0 && GameDataUtilities.OffensivePositions.Contains(_.Position)))
             .OrderByDescending(_ => _.SeasonStats.PerformanceValue)
             .ToList();
-        var _RookieReceivingLeaders = SessionState.CurrentLeague.Players
+        var _RookieReceivingLeaders = SessionState.CurrentLeague.GetTeamAndDraftPlayers()
             .Where(_ => (_.SeasonStats.PerformanceValue > 0 && _.Experience == 0 && GameDataUtilities.DefensivePositions.Contains(_.Position)))
             .OrderByDescending(_ => _.SeasonStats.PerformanceValue)
             .ToList();
@@ -342,12 +342,12 @@ public sealed class PlayerLeadersForm : DraggableForm
 
         // The stored award ids are restored only after every list is bound, because SelectedValue
         // needs the ValueMember items already in place.
-        ddlPassingLeaders.SelectedValue = SessionState.CurrentLeague.Current.PassingLeaders;
-        ddlPlayoffPassingLeaders.SelectedValue = SessionState.CurrentLeague.Current.PlayoffPassingLeaders;
-        ddlRushingLeaders.SelectedValue = SessionState.CurrentLeague.Current.RushingLeaders;
-        ddlReceivingLeaders.SelectedValue = SessionState.CurrentLeague.Current.ReceivingLeaders;
-        ddlRookieRushingLeaders.SelectedValue = SessionState.CurrentLeague.Current.RookieRushingLeaders;
-        ddlRookieReceivingLeaders.SelectedValue = SessionState.CurrentLeague.Current.RookieReceivingLeaders;
+        ddlPassingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetMvp();
+        ddlPlayoffPassingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp();
+        ddlRushingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp();
+        ddlReceivingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp();
+        ddlRookieRushingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy();
+        ddlRookieReceivingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy();
     }
     #endregion
 
@@ -356,32 +356,32 @@ public sealed class PlayerLeadersForm : DraggableForm
     {
         // Every selection change writes straight into the current league, so nothing is kept back
         // until Close. An empty list leaves SelectedValue null and this line throws.
-        SessionState.CurrentLeague.Current.PassingLeaders = int.Parse(ddlPassingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetMvp(int.Parse(ddlPassingLeaders.SelectedValue.ToString()));
     }
 
     void ddlRookieReceivingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.Current.RookieReceivingLeaders = int.Parse(ddlRookieReceivingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveRoy(int.Parse(ddlRookieReceivingLeaders.SelectedValue.ToString()));
     }
 
     void ddlRookieRushingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.Current.RookieRushingLeaders = int.Parse(ddlRookieRushingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveRoy(int.Parse(ddlRookieRushingLeaders.SelectedValue.ToString()));
     }
 
     void ddlPlayoffPassingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.Current.PlayoffPassingLeaders = int.Parse(ddlPlayoffPassingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetPlayoffMvp(int.Parse(ddlPlayoffPassingLeaders.SelectedValue.ToString()));
     }
 
     void ddlReceivingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.Current.ReceivingLeaders = int.Parse(ddlReceivingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveMvp(int.Parse(ddlReceivingLeaders.SelectedValue.ToString()));
     }
 
     void ddlRushingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.Current.RushingLeaders = int.Parse(ddlRushingLeaders.SelectedValue.ToString());
+        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveMvp(int.Parse(ddlRushingLeaders.SelectedValue.ToString()));
     }
 
     void btnClose_Click(object sender, EventArgs e)

@@ -91,7 +91,7 @@ public sealed class NameEntryDialog : DraggableForm {
 		// Runs only for a non-empty name, though a name of spaces alone still passes. The name is
 		// stored before the folder calls, which read it back from SessionState.LeagueName.
 		SessionState.LeagueName=leagueNameTextBox.Text;
-		SessionState.CurrentLeague.SetName(leagueNameTextBox.Text);
+		SessionState.CurrentLeague.SetLeagueName(leagueNameTextBox.Text);
 		GameDataUtilities.CreateLeagueFolders(SessionState.LeagueName);
 		GameDataUtilities.SyncDefaultFilesIntoFolder(SessionState.LeagueName);
 	}

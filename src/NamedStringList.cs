@@ -11,15 +11,13 @@ public sealed class NamedStringList : List<string>
     {
     }
 
-    public string Name
+    public string Name()
     {
-        get
-        {
-            return name;
-        }
-        set
-        {
-            name = value;
-        }
+        return name;
+    }
+
+    public void Name(string value)
+    {
+        name = value;
     }
 }

@@ -89,11 +89,11 @@ public sealed class NavigationBrowser : System.Windows.Forms.WebBrowser
 			if (gameId > 0)
 			{
 				// Only games in the current season are found; other game links navigate normally.
-				Game game = SessionState.CurrentLeague.CurrentSeason.Games.Where(g => g.GameID == gameId).FirstOrDefault();
+				Game game = SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(g => g.GameID == gameId).FirstOrDefault();
 				if (game != null)
 				{
 					e.Cancel = true;
-					GameCenterDialog dlgGame = new GameCenterDialog(game.AwayTeam.Mascot + " at " + game.HomeTeam.Mascot, game.BoxScoreHTML(Enums.HtmlFormat.Standard, true), game);
+					GameCenterDialog dlgGame = new GameCenterDialog(game.AwayTeam.Mascot + " at " + game.HomeTeam.Mascot, game.BoxScoreHTML(Enums.HtmlFormat.Internal, true), game);
 					dlgGame.ShowDialog(this);
 					dlgGame.Dispose();
 				}

@@ -1,7 +1,7 @@
 public sealed class NewsTemplate {
-    private FootballLeague.Enums.NewsMessageType messageType;
+    private PFS.Enums.NewsMessageType messageType;
 
-    private System.Collections.Generic.List<FootballLeague.Enums.Position> positions;
+    private System.Collections.Generic.List<PFS.Enums.Position> positions;
 
     private string text;
 
@@ -10,8 +10,8 @@ public sealed class NewsTemplate {
     /// throw ArgumentException.
     /// </summary>
     public NewsTemplate(System.Xml.XmlNode node) {
-        SetMessageType((FootballLeague.Enums.NewsMessageType)System.Enum.Parse(typeof(FootballLeague.Enums.NewsMessageType), node.Attributes[StringTable.efe(805535368)].Value));
-        SetPositions(new System.Collections.Generic.List<FootballLeague.Enums.Position>());
+        SetMessageType((PFS.Enums.NewsMessageType)System.Enum.Parse(typeof(PFS.Enums.NewsMessageType), node.Attributes[StringTable.efe(805535368)].Value));
+        SetPositions(new System.Collections.Generic.List<PFS.Enums.Position>());
         string positionList = node.Attributes[StringTable.efe(805449401)].Value.Trim();
         // A blank list makes the template apply to every offensive and defensive position.
         if (string.IsNullOrEmpty(positionList)) {
@@ -22,11 +22,11 @@ public sealed class NewsTemplate {
             // makes Enum.Parse throw.
             string[] array = positionList.Split(',');
             foreach (string value in array) {
-                FootballLeague.Enums.Position item = (FootballLeague.Enums.Position)System.Enum.Parse(typeof(FootballLeague.Enums.Position), value.Trim());
+                PFS.Enums.Position item = (PFS.Enums.Position)System.Enum.Parse(typeof(PFS.Enums.Position), value.Trim());
                 GetPositions().Add(item);
             }
         } else {
-            FootballLeague.Enums.Position item2 = (FootballLeague.Enums.Position)System.Enum.Parse(typeof(FootballLeague.Enums.Position), positionList);
+            PFS.Enums.Position item2 = (PFS.Enums.Position)System.Enum.Parse(typeof(PFS.Enums.Position), positionList);
             GetPositions().Add(item2);
         }
         // Only newline characters are trimmed from the ends, so leading spaces or tabs stay in the
@@ -34,19 +34,19 @@ public sealed class NewsTemplate {
         SetText(node.InnerText.Trim(System.Environment.NewLine.ToCharArray()));
     }
 
-    public FootballLeague.Enums.NewsMessageType GetMessageType() {
+    public PFS.Enums.NewsMessageType GetMessageType() {
         return messageType;
     }
 
-    public void SetMessageType(FootballLeague.Enums.NewsMessageType value) {
+    public void SetMessageType(PFS.Enums.NewsMessageType value) {
         messageType = value;
     }
 
-    public System.Collections.Generic.List<FootballLeague.Enums.Position> GetPositions() {
+    public System.Collections.Generic.List<PFS.Enums.Position> GetPositions() {
         return positions;
     }
 
-    public void SetPositions(System.Collections.Generic.List<FootballLeague.Enums.Position> value) {
+    public void SetPositions(System.Collections.Generic.List<PFS.Enums.Position> value) {
         positions = value;
     }
 

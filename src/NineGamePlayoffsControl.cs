@@ -209,11 +209,11 @@ public sealed class NineGamePlayoffsControl : UserControl
     /// </summary>
     private void PlayoffsControl_Load(object sender, EventArgs e)
     {
-        if (SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.roundLabel.Visible = this.championLabel.Visible = this.gamePanel8.Visible = false;
         }
-        this.roundLabel.Text = SessionState.CurrentLeague.GetPlayoffRoundDescriptionForDivisional();
+        this.roundLabel.Text = SessionState.CurrentLeague.GetChampionshipGameName();
         this.RefreshGames();
     }
 
@@ -225,17 +225,17 @@ public sealed class NineGamePlayoffsControl : UserControl
     /// </summary>
     public void RefreshGames()
     {
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].ShowScore)
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore)
         {
-            if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].Valid)
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Valid)
             {
                 // The wild-card round is rebuilt only when none of slots 2 to 5 is valid, which
                 // keeps a partly existing round from being overwritten.
-                if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3].Valid)
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Valid)
                 {
-                    if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4].Valid)
+                    if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid)
                     {
-                        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5].Valid)
+                        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid)
                         {
                             GenerateWildCardGameDivisional();
                         }
@@ -244,7 +244,7 @@ public sealed class NineGamePlayoffsControl : UserControl
             }
         }
 
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5].ShowScore && (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6].Valid) && (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7].Valid))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Valid))
         {
             GenerateDivisionalGames();
         }
@@ -252,20 +252,20 @@ public sealed class NineGamePlayoffsControl : UserControl
         // Slot 8 is built only when it is null or invalid. In a divisional-only league it is never
         // built, so this check passes on every refresh and the league state is set again each
         // time.
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7].ShowScore && (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].Valid))
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].ShowScore && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Valid))
         {
             GenerateChampionshipGame();
         }
 
-        this.gamePanel0.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0]);
-        this.gamePanel1.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1]);
-        this.gamePanel2.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2]);
-        this.gamePanel3.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3]);
-        this.gamePanel4.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4]);
-        this.gamePanel5.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5]);
-        this.gamePanel6.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6]);
-        this.gamePanel7.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7]);
-        this.gamePanel8.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8]);
+        this.gamePanel0.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0]);
+        this.gamePanel1.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1]);
+        this.gamePanel2.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2]);
+        this.gamePanel3.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3]);
+        this.gamePanel4.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4]);
+        this.gamePanel5.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5]);
+        this.gamePanel6.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6]);
+        this.gamePanel7.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7]);
+        this.gamePanel8.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8]);
         this.gamePanel0.RefreshDisplay();
         this.gamePanel1.RefreshDisplay();
         this.gamePanel2.RefreshDisplay();
@@ -277,9 +277,9 @@ public sealed class NineGamePlayoffsControl : UserControl
         this.gamePanel8.RefreshDisplay();
         // The champion is named only after the title game's score is shown. A tied score names the
         // away team.
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].ShowScore)
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].ShowScore)
         {
-            this.championLabel.Text = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].HomeScore > SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].AwayScore ? SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].HomeTeam.TeamName : SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[8].AwayTeam.TeamName;
+            this.championLabel.Text = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].HomeScore > SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].AwayScore ? SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].HomeTeam.TeamName : SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].AwayTeam.TeamName;
         }
         if (this.FindForm() != null)
         {
@@ -304,7 +304,7 @@ public sealed class NineGamePlayoffsControl : UserControl
         this.RevealGame(6);
         this.RevealGame(7);
         GenerateChampionshipGame();
-        if (!SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (!SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.RevealGame(8);
         }
@@ -317,42 +317,42 @@ public sealed class NineGamePlayoffsControl : UserControl
     /// </summary>
     private static void GenerateWildCardGameDivisional()
     {
-        if (!SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].ShowScore)
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore)
         {
             return;
         }
         // Injuries are updated once between rounds, before the next round's games are created.
         PlaySimulator.UpdateInjuries();
-        Game[] gameArray = SessionState.CurrentLeague.GetSeason().GetPlayoffGames();
+        Game[] gameArray = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames();
         // The winner is the side with the higher score; a tie counts as an away win.
         Team game = gameArray[0].HomeScore > gameArray[0].AwayScore ? gameArray[0].HomeTeam : gameArray[0].AwayTeam;
         Team awayTeam2 = gameArray[1].HomeScore > gameArray[1].AwayScore ? gameArray[1].HomeTeam : gameArray[1].AwayTeam;
-        Team team3 = SessionState.CurrentLeague.GetSeason().GetFirstConferenceSeed1();
-        Team team4 = SessionState.CurrentLeague.GetSeason().GetFirstConferenceSeed2();
-        Team team5 = SessionState.CurrentLeague.GetSeason().GetFirstConferenceSeed3();
-        Team team6 = SessionState.CurrentLeague.GetSeason().GetSecondConferenceSeed1();
-        Team team7 = SessionState.CurrentLeague.GetSeason().GetSecondConferenceSeed2();
-        Team team8 = SessionState.CurrentLeague.GetSeason().GetSecondConferenceSeed3();
+        Team team3 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision1Team();
+        Team team4 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Team();
+        Team team5 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision3Team();
+        Team team6 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Team();
+        Team team7 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Team();
+        Team team8 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision3Team();
         // With reseeding, each conference's four teams are ordered by standings and paired 1st v
         // 4th and 2nd v 3rd, with the better team at home. For example, if the opening winner
         // ranks 2nd, it hosts the team ranked 3rd.
-        if (SessionState.CurrentLeague.ReseedsPlayoffs())
+        if (SessionState.CurrentLeague.GetReseedPlayoffs())
         {
             Team[] teamArray = Team.GetOrderedTeamListByStandings(new List<Team> { game, team3, team4, team5 }).ToArray();
             Team[] teamArray2 = Team.GetOrderedTeamListByStandings(new List<Team> { awayTeam2, team6, team7, team8 }).ToArray();
-            gameArray[2] = new Game(teamArray[0], teamArray[3], Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[3] = new Game(teamArray[1], teamArray[2], Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[4] = new Game(teamArray2[0], teamArray2[3], Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[5] = new Game(teamArray2[1], teamArray2[2], Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
+            gameArray[2] = new Game(teamArray[0], teamArray[3], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[3] = new Game(teamArray[1], teamArray[2], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[4] = new Game(teamArray2[0], teamArray2[3], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[5] = new Game(teamArray2[1], teamArray2[2], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
         }
         else
         {
             // Without reseeding the pairings are fixed. Seed 1 hosts the opening-round winner and
             // seed 2 hosts seed 3, in each conference.
-            gameArray[2] = new Game(team3, game, Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[3] = new Game(team4, team5, Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[4] = new Game(team6, awayTeam2, Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
-            gameArray[5] = new Game(team7, team8, Enums.GameType.Playoff, Enums.PlayoffGameType.WC);
+            gameArray[2] = new Game(team3, game, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[3] = new Game(team4, team5, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[4] = new Game(team6, awayTeam2, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+            gameArray[5] = new Game(team7, team8, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
         }
     }
 
@@ -361,12 +361,12 @@ public sealed class NineGamePlayoffsControl : UserControl
     /// </summary>
     private static void GenerateDivisionalGames()
     {
-        if (!SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[3].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[4].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[5].ShowScore)
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore)
         {
             return;
         }
         PlaySimulator.UpdateInjuries();
-        Game[] gameArray = SessionState.CurrentLeague.GetSeason().GetPlayoffGames();
+        Game[] gameArray = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames();
         Team game = gameArray[2].HomeScore > gameArray[2].AwayScore ? gameArray[2].HomeTeam : gameArray[2].AwayTeam;
         Team team2 = gameArray[3].HomeScore > gameArray[3].AwayScore ? gameArray[3].HomeTeam : gameArray[3].AwayTeam;
         Team team3 = gameArray[4].HomeScore > gameArray[4].AwayScore ? gameArray[4].HomeTeam : gameArray[4].AwayTeam;
@@ -375,33 +375,33 @@ public sealed class NineGamePlayoffsControl : UserControl
         // the second. In each divisional game the team higher in the standings plays at home.
         Team[] teamArray = Team.GetOrderedTeamListByStandings(new List<Team> { game, team2 }).ToArray();
         Team[] teamArray2 = Team.GetOrderedTeamListByStandings(new List<Team> { team3, team4 }).ToArray();
-        gameArray[6] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Div);
-        gameArray[7] = new Game(teamArray2[0], teamArray2[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Div);
+        gameArray[6] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+        gameArray[7] = new Game(teamArray2[0], teamArray2[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
     }
 
     private static void GenerateChampionshipGame()
     {
-        if (!SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[6].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[7].ShowScore)
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].ShowScore)
         {
             return;
         }
         // For a divisional-only league the playoffs end after games 6 and 7, so the league moves
         // on to the budget step instead of building a title game.
-        if (SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
-            SessionState.CurrentLeague.GetSeason().ClearWCPickSelections();
-            SessionState.CurrentLeague.SetLeagueState(Enums.LeagueState.CalcBudget);
+            SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();
+            SessionState.CurrentLeague.SetState(Enums.LeagueState.ProBowl);
         }
         else
         {
             PlaySimulator.UpdateInjuries();
             PlaySimulator.UpdateInjuries();
-            Game[] gameArray = SessionState.CurrentLeague.GetSeason().GetPlayoffGames();
+            Game[] gameArray = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames();
             Team game = gameArray[6].HomeScore > gameArray[6].AwayScore ? gameArray[6].HomeTeam : gameArray[6].AwayTeam;
             Team awayTeam = gameArray[7].HomeScore > gameArray[7].AwayScore ? gameArray[7].HomeTeam : gameArray[7].AwayTeam;
             // The conference winner higher in the standings hosts the title game.
             Team[] teamArray = Team.GetOrderedTeamListByStandings(new List<Team> { game, awayTeam }).ToArray();
-            gameArray[8] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoff, Enums.PlayoffGameType.SuperBowl);
+            gameArray[8] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.LeagueChampionship);
         }
     }
 
@@ -411,7 +411,7 @@ public sealed class NineGamePlayoffsControl : UserControl
     /// </summary>
     private void RevealGame(int index)
     {
-        Game game = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[index];
+        Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[index];
         if (!game.Simmed)
         {
             PlaySimulator.SimulateGame(game);

@@ -15,7 +15,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		// Formats in this list skip the per-box name checks. For all other formats, only visible
 		// boxes must be filled.
-		if (SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom10Team13Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom12Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom12Team13Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom14Team13Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom16Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom16Team18Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom20Team18Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom10Team18Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.NFL1950 && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom14Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom14Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom18Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom16Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom18Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom20Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom32Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom31Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom66Team30Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom72Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom72Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom50Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom56Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom24Team12Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom24Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom28Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom24Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom24Team26Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom26Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.NFL1970 && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom28Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom30Team16Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom36Team18Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom40Team18Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.USFL14 && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.CFL && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom6Team14Game && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.USFL8 && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.WLAF && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.Custom12Team16Game3Divisions && SessionState.CurrentLeague.jan() != PFS.Enums.LeagueFormat.UFL) {
+		if (SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom10Team13Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom12Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom12Team13Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom14Team13Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom16Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom16Team18Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom20Team18Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom10Team18Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.NFL1950 && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom14Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom14Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom18Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom16Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom18Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom20Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom32Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom31Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom66Team30Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom72Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom72Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom50Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom56Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom24Team12Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom24Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom28Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom24Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom24Team26Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom26Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.NFL1970 && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom28Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom30Team16Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom36Team18Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom40Team18Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.USFL14 && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.CFL && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom6Team14Game && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.USFL8 && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.WLAF && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.Custom12Team16Game3Divisions && SessionState.CurrentLeague.GetLeagueFormat() != PFS.Enums.LeagueFormat.UFL) {
 			if (this.RosterTextBoxH.Visible && this.RosterTextBoxH.Text.Length == 0) {
 				errorString += StringTable.efe(805522799);
 			}
@@ -43,7 +43,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		}
 		// For USFL18, the names in H, G, D and C must all differ. Every pair is tested in both
 		// directions, which does not change the result. Two empty boxes also count as a duplicate.
-		if (SessionState.CurrentLeague.jan() == PFS.Enums.LeagueFormat.USFL18) {
+		if (SessionState.CurrentLeague.GetLeagueFormat() == PFS.Enums.LeagueFormat.USFL18) {
 			bool duplicateConferenceName = false;
 			if (this.RosterTextBoxH.Text == this.RosterTextBoxG.Text) {
 				duplicateConferenceName = true;
@@ -97,11 +97,11 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 	/// shown. The three GetFiles patterns are pooled into one list of file names.
 	/// </summary>
 	private void AssignPlayerPhotos(object sender, System.EventArgs e) {
-		if (SessionState.CurrentLeague.jcw() != StringTable.efe(805513642)) {
+		if (SessionState.CurrentLeague.GetPlayerPhotoAssignmentMethod() != StringTable.efe(805513642)) {
 			System.Windows.Forms.MessageBox.Show(StringTable.efe(805523343));
 		} else {
 			if (System.Windows.Forms.MessageBox.Show(StringTable.efe(805523227), StringTable.efe(805507440), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.OK) {
-				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(SessionState.CurrentLeague.jek());
+				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(SessionState.CurrentLeague.GetPlayerPicturePath());
 				System.IO.FileInfo[] photos = directoryInfo.GetFiles(StringTable.efe(805523296));
 				System.Collections.Generic.List<string> photoList = System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Select<System.IO.FileInfo, string>((System.Collections.Generic.IEnumerable<System.IO.FileInfo>)photos, (System.Func<System.IO.FileInfo, string>)((System.IO.FileInfo a) => {
 					return a.Name;
@@ -113,7 +113,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 					return a.Name;
 				})));
 
-				foreach (PFS.Player player in SessionState.CurrentLeague.jcl()) {
+				foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer()) {
 					// Each player draws a name at random from the pool, so players can share a
 					// photo. An empty folder gives every player string.Empty.
 					player.AssignedPhoto = ((photoList.Count == 0) ? (string.Empty) : (photoList[GameDataUtilities.NextIntBetween(0, photoList.Count - 1)]));
@@ -129,14 +129,14 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 	/// </summary>
 	private void StartNewLeague(object sender, System.EventArgs e) {
 		if (System.Windows.Forms.MessageBox.Show(StringTable.efe(805523105), StringTable.efe(805507440), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.OK) {
-			foreach (PFS.Team team in SessionState.CurrentLeague.jbb()) {
+			foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams()) {
 				team.CPURun = true;
 				team.LoggedIn = false;
 			}
 
 			// The selection dialog reopens until at least one team is no longer CPU-run. Closing
 			// it without a choice just shows it again.
-			while (System.Linq.Enumerable.FirstOrDefault<PFS.Team>(SessionState.CurrentLeague.jbb(), (System.Func<PFS.Team, bool>)((PFS.Team a) => {
+			while (System.Linq.Enumerable.FirstOrDefault<PFS.Team>(SessionState.CurrentLeague.GetTeams(), (System.Func<PFS.Team, bool>)((PFS.Team a) => {
 				return !a.CPURun;
 			})) == null) {
 				TeamSelectionForm teamControl = new TeamSelectionForm();
@@ -146,9 +146,9 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 
 			// The league type is set to CPU only after a human team exists. The menu and controls
 			// refresh afterwards so they reflect that type.
-			SessionState.CurrentLeague.ghy(PFS.Enums.LeagueType.CPU);
+			SessionState.CurrentLeague.SetLeagueType(PFS.Enums.LeagueType.Career);
 			((PFS.Pro_Football_Simulator)(this.FindForm())).UpdateMenu();
-			this.RefreshControls();
+			this.LoadLeagueSettings();
 		}
 	}
 	/// <summary>
@@ -156,11 +156,11 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 	/// </summary>
 	private void StartTeamSelection(object sender, System.EventArgs e) {
 		if (System.Windows.Forms.MessageBox.Show(StringTable.efe(805522995), StringTable.efe(805507440), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.OK) {
-			foreach (PFS.Team team in SessionState.CurrentLeague.jbb()) {
+			foreach (PFS.Team team in SessionState.CurrentLeague.GetTeams()) {
 				team.CPURun = true;
 				team.LoggedIn = false;
 			}
-			while (System.Linq.Enumerable.FirstOrDefault<PFS.Team>(SessionState.CurrentLeague.jbb(), (System.Func<PFS.Team, bool>)((PFS.Team a) => {
+			while (System.Linq.Enumerable.FirstOrDefault<PFS.Team>(SessionState.CurrentLeague.GetTeams(), (System.Func<PFS.Team, bool>)((PFS.Team a) => {
 				return !a.CPURun;
 			})) == null) {
 				TeamSelectionForm teamControl = new TeamSelectionForm();
@@ -168,7 +168,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 				teamControl.Dispose();
 			}
 			((PFS.Pro_Football_Simulator)(this.FindForm())).UpdateMenu();
-			this.RefreshControls();
+			this.LoadLeagueSettings();
 		}
 	}
 	/// <summary>
@@ -191,19 +191,19 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			// Each group test overwrites playerList, so only the last match counts. If no group
 			// matches, the empty list leaves every player unchanged.
 			if (this.PlayerGroupBox.SelectedItem.ToString() == StringTable.efe(805510863)) {
-				playerList = SessionState.CurrentLeague.jcz();
+				playerList = SessionState.CurrentLeague.GetRosterAndFreeAgents();
 			}
 
 			if (this.PlayerGroupBox.SelectedItem.ToString() == StringTable.efe(805510705)) {
-				playerList = SessionState.CurrentLeague.jdo();
+				playerList = SessionState.CurrentLeague.GetFreeAgents();
 			}
 
-			if (this.PlayerGroupBox.SelectedItem.ToString() == StringTable.efe(805511393) && SessionState.CurrentLeague.jas() != null) {
-				playerList = SessionState.CurrentLeague.jas().iwi();
+			if (this.PlayerGroupBox.SelectedItem.ToString() == StringTable.efe(805511393) && SessionState.CurrentLeague.GetCurrentDraft() != null) {
+				playerList = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers();
 			}
 
 			if (this.PlayerGroupBox.SelectedItem.ToString() == StringTable.efe(805511379)) {
-				playerList = SessionState.CurrentLeague.jbu();
+				playerList = SessionState.CurrentLeague.GetUpcomingDraftPlayers();
 			}
 
 			// Points mode adds the amount straight to the rating; a decrease just flips the sign.
@@ -315,7 +315,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 	/// file is overwritten, not appended, using the system default code page.
 	/// </summary>
 	private void SaveNotes(object sender, System.EventArgs e) {
-		SessionState.CurrentLeague.gil(this.NotesBox.Text);
+		SessionState.CurrentLeague.SetCustomCss(this.NotesBox.Text);
 		string accountSubPath = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.efe(805521706)), StringTable.efe(805521703)), StringTable.efe(805521682));
 
 		using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(accountSubPath, false, System.Text.Encoding.Default)) {
@@ -326,30 +326,42 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 	private void SaveRatingRange(object sender, System.EventArgs e) {
 		if (System.Windows.Forms.MessageBox.Show(StringTable.efe(805521771), StringTable.efe(805507440), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.OK) {
 			// Min and max are saved as they stand, with no check that min is at most max.
-			SessionState.CurrentLeague.gic(System.Convert.ToInt32(this.MinRosterUpDown.Value));
-			SessionState.CurrentLeague.gid(System.Convert.ToInt32(this.MaxRosterUpDown.Value));
+			SessionState.CurrentLeague.SetRunPassRatioBase(System.Convert.ToInt32(this.MinRosterUpDown.Value));
+			SessionState.CurrentLeague.SetRunPassRatioModifier(System.Convert.ToInt32(this.MaxRosterUpDown.Value));
 		}
 	}
 	private void SaveRangeTrackBars(object sender, System.EventArgs e) {
 		if (System.Windows.Forms.MessageBox.Show(StringTable.efe(805521771), StringTable.efe(805507440), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.OK) {
 			// Max is saved before min here, the reverse of SaveRatingRange.
-			SessionState.CurrentLeague.gie(System.Convert.ToInt32(this.MaxTrackBar.Value));
-			SessionState.CurrentLeague.gif(System.Convert.ToInt32(this.MinTrackBar.Value));
+			SessionState.CurrentLeague.SetRushingModifier(System.Convert.ToInt32(this.MaxTrackBar.Value));
+			SessionState.CurrentLeague.SetPassingModifier(System.Convert.ToInt32(this.MinTrackBar.Value));
 		}
 	}
 	/// <summary>
 	/// Saves the three totals at once, without asking for confirmation.
 	/// </summary>
 	private void SaveTotals(object sender, System.EventArgs e) {
-		SessionState.CurrentLeague.gig(System.Convert.ToInt32(this.FirstTotalUpDown.Value));
-		SessionState.CurrentLeague.gih(System.Convert.ToInt32(this.SecondTotalUpDown.Value));
-		SessionState.CurrentLeague.gii(System.Convert.ToInt32(this.ThirdTotalUpDown.Value));
+		SessionState.CurrentLeague.SetPlaybookWeightMaximum(System.Convert.ToInt32(this.FirstTotalUpDown.Value));
+		SessionState.CurrentLeague.SetPlaybookRunMinimum(System.Convert.ToInt32(this.SecondTotalUpDown.Value));
+		SessionState.CurrentLeague.SetPlaybookPassMinimum(System.Convert.ToInt32(this.ThirdTotalUpDown.Value));
 	}
 	#endregion
 
 	#region Nested Types
 	private sealed partial class FilterState {
 		public string SelectedFilter;
+
+		/// <summary>
+		/// The first entry of the position box (StringTable 805503296) matches every player; any
+		/// other entry must equal the player's position name.
+		/// </summary>
+		public bool IsSelectedPlayer(PFS.Player a) {
+			return SelectedFilter == StringTable.efe(805503296) || SelectedFilter == a.Position.ToString();
+		}
+
+		public bool IsSelectedPlayerCopy(PFS.Player a) {
+			return SelectedFilter == StringTable.efe(805503296) || SelectedFilter == a.Position.ToString();
+		}
 	}
 	#endregion
 }

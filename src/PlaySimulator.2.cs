@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public static partial class PlaySimulator
 {
@@ -32,7 +32,7 @@ public static partial class PlaySimulator
 			if (player != null && player.GameStats != null)
 			{
 				player.GameStats.PlayerOfGame = 1;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					// The bonus is drawn from NextIntBetween(10, 20), then clamped. A player at 95
 					// who rolls 12 ends at 100, not 107.
@@ -43,7 +43,7 @@ public static partial class PlaySimulator
 				message.Type = PFS.Enums.MessageType.PlayerHistory;
 				if (game.GameType == PFS.Enums.GameType.Playoffs)
 				{
-					message.Text = string.Format(StringTable.efe(805550397), SessionState.CurrentLeague.jeu(), player.GameStats.MessagePerformanceDisplay(player, false, false));
+					message.Text = string.Format(StringTable.efe(805550397), SessionState.CurrentLeague.GetCurrentSeason(), player.GameStats.MessagePerformanceDisplay(player, false, false));
 				}
 				else
 				{
@@ -61,7 +61,7 @@ public static partial class PlaySimulator
 			if (player != null && player.GameStats != null)
 			{
 				player.GameStats.PlayerOfGame = 1;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale += GameDataUtilities.NextIntBetween(10, 20);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
@@ -70,7 +70,7 @@ public static partial class PlaySimulator
 				message.Type = PFS.Enums.MessageType.PlayerHistory;
 				if (game.GameType == PFS.Enums.GameType.Playoffs)
 				{
-					message.Text = string.Format(StringTable.efe(805550409), SessionState.CurrentLeague.jeu(), player.GameStats.MessagePerformanceDisplay(player, false, false));
+					message.Text = string.Format(StringTable.efe(805550409), SessionState.CurrentLeague.GetCurrentSeason(), player.GameStats.MessagePerformanceDisplay(player, false, false));
 				}
 				else
 				{
@@ -146,7 +146,7 @@ public static partial class PlaySimulator
 				foreach (PFS.Player player in game.HomeTeam.Players)
 				{
 					player.GameStats.Wins++;
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						// Competitiveness sets the upper bound of the morale swing. Below 20 the
@@ -179,7 +179,7 @@ public static partial class PlaySimulator
 				}
 				foreach (PFS.Player player in game.AwayTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -212,7 +212,7 @@ public static partial class PlaySimulator
 			{
 				foreach (PFS.Player player in game.AwayTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -242,7 +242,7 @@ public static partial class PlaySimulator
 				}
 				foreach (PFS.Player player in game.HomeTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -311,7 +311,7 @@ public static partial class PlaySimulator
 					game.AwayTeam.SeasonStats.MadePlayoffs = 1;
 					// The league is told the winning team's id before the team and its players get
 					// championship flags.
-					SessionState.CurrentLeague.jbc().jpe(game.HomeTeamID);
+					SessionState.CurrentLeague.FindFirstSchedule().SetSuperBowlWinner(game.HomeTeamID);
 					game.HomeTeam.SeasonStats.Championships = 1;
 					game.HomeTeam.PlayoffStats.Championships = 1;
 					// AllPlayers is used here, while everywhere else in this method uses Players,
@@ -331,10 +331,10 @@ public static partial class PlaySimulator
 						// The local points to the same object as player.CareerStats, so this
 						// assignment changes the player's career string.
 						PFS.PlayerStats careerStats = player.CareerStats;
-						careerStats.Championships_Years = careerStats.Championships_Years + SessionState.CurrentLeague.jeu().ToString();
+						careerStats.Championships_Years = careerStats.Championships_Years + SessionState.CurrentLeague.GetCurrentSeason().ToString();
 						PFS.Message message = new PFS.Message();
 						message.Type = PFS.Enums.MessageType.PlayerHistory;
-						message.Text = string.Format(StringTable.efe(805550309), SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.ghz());
+						message.Text = string.Format(StringTable.efe(805550309), SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetChampionshipGameName());
 						player.Messages.Add(message);
 					}
 					break;
@@ -381,7 +381,7 @@ public static partial class PlaySimulator
 					game.HomeTeam.SeasonStats.SBLosses = 1;
 					game.HomeTeam.SeasonStats.MadePlayoffs = 1;
 					game.AwayTeam.SeasonStats.MadePlayoffs = 1;
-					SessionState.CurrentLeague.jbc().jpe(game.AwayTeamID);
+					SessionState.CurrentLeague.FindFirstSchedule().SetSuperBowlWinner(game.AwayTeamID);
 					game.AwayTeam.SeasonStats.Championships = 1;
 					game.AwayTeam.PlayoffStats.Championships = 1;
 					foreach (PFS.Player player in game.AwayTeam.AllPlayers)
@@ -393,10 +393,10 @@ public static partial class PlaySimulator
 							player.CareerStats.Championships_Years += StringTable.efe(805551255);
 						}
 						PFS.PlayerStats careerStats = player.CareerStats;
-						careerStats.Championships_Years = careerStats.Championships_Years + SessionState.CurrentLeague.jeu().ToString();
+						careerStats.Championships_Years = careerStats.Championships_Years + SessionState.CurrentLeague.GetCurrentSeason().ToString();
 						PFS.Message message = new PFS.Message();
 						message.Type = PFS.Enums.MessageType.PlayerHistory;
-						message.Text = string.Format(StringTable.efe(805550309), SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.ghz());
+						message.Text = string.Format(StringTable.efe(805550309), SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetChampionshipGameName());
 						player.Messages.Add(message);
 					}
 					break;
@@ -420,7 +420,7 @@ public static partial class PlaySimulator
 			{
 				foreach (PFS.Player player in game.HomeTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -450,7 +450,7 @@ public static partial class PlaySimulator
 				}
 				foreach (PFS.Player player in game.AwayTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -483,7 +483,7 @@ public static partial class PlaySimulator
 			{
 				foreach (PFS.Player player in game.AwayTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -513,7 +513,7 @@ public static partial class PlaySimulator
 				}
 				foreach (PFS.Player player in game.HomeTeam.Players)
 				{
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						int value;
 						if (player.Personality.Competitiveness < 20)
@@ -555,17 +555,17 @@ public static partial class PlaySimulator
 				// Each stat line is checked against three record books: the player's, the team's,
 				// and the league's. The team ids are passed in own-then-opponent order, which is
 				// why the away loop swaps them.
-				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, false, StringTable.efe(805550283));
-				game.HomeTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805504724));
-				SessionState.CurrentLeague.jaw().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805550136));
+				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, false, StringTable.efe(805550283));
+				game.HomeTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805504724));
+				SessionState.CurrentLeague.GetRecords().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805550136));
 			}
 			if (game.GameType == PFS.Enums.GameType.Playoffs)
 			{
 				game.HomeTeam.AddGameToPlayoffs(player.GameStats);
 				player.AddGameToPlayoffs(player.GameStats);
-				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, false, StringTable.efe(805550283));
-				game.HomeTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805504724));
-				SessionState.CurrentLeague.jaw().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805550136));
+				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, false, StringTable.efe(805550283));
+				game.HomeTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805504724));
+				SessionState.CurrentLeague.GetRecords().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.HomeTeam.TeamID, game.AwayTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805550136));
 			}
 		}
 		foreach (PFS.Player player in game.AwayTeam.Players)
@@ -575,17 +575,17 @@ public static partial class PlaySimulator
 				game.AwayTeam.AddGameToSeason(player.GameStats);
 				player.AddGameToSeason(player.GameStats);
 				player.RegularSeasonStreaks.EvaluatePlayerStreak(player.GameStats, true);
-				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, false, StringTable.efe(805550283));
-				game.AwayTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805504724));
-				SessionState.CurrentLeague.jaw().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805550136));
+				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, false, StringTable.efe(805550283));
+				game.AwayTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805504724));
+				SessionState.CurrentLeague.GetRecords().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Game, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805550136));
 			}
 			if (game.GameType == PFS.Enums.GameType.Playoffs)
 			{
 				game.AwayTeam.AddGameToPlayoffs(player.GameStats);
 				player.AddGameToPlayoffs(player.GameStats);
-				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, false, StringTable.efe(805550283));
-				game.AwayTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805504724));
-				SessionState.CurrentLeague.jaw().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.jeu(), player.PlayerID, true, StringTable.efe(805550136));
+				player.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, false, StringTable.efe(805550283));
+				game.AwayTeam.Records.EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805504724));
+				SessionState.CurrentLeague.GetRecords().EvaluateRecord(player.GameStats, PFS.Enums.RecordType.Playoff, game.AwayTeam.TeamID, game.HomeTeam.TeamID, game.WeekNumber, SessionState.CurrentLeague.GetCurrentSeason(), player.PlayerID, true, StringTable.efe(805550136));
 			}
 		}
 		// Yards gained by one team's players are charged to the other team as yards against.
@@ -644,8 +644,8 @@ public static partial class PlaySimulator
 		// title and all tallies are in place before the league state changes.
 		if (game.GameType == PFS.Enums.GameType.Playoffs && game.PlayoffGameType == PFS.Enums.PlayoffGameType.LeagueChampionship)
 		{
-			SessionState.CurrentLeague.jbc().jqg();
-			SessionState.CurrentLeague.ghy(PFS.Enums.LeagueState.PostSeason_Ended);
+			SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();
+			SessionState.CurrentLeague.SetState(PFS.Enums.LeagueState.ProBowl);
 		}
 	}
 

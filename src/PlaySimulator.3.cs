@@ -204,10 +204,10 @@ public static partial class PlaySimulator
         // This scales the coach's RunPassRatio by a settings percentage. For example, a ratio of
         // 50 with a setting of 40 gives 20. The decimal conversion keeps the product exact before
         // it is truncated to int.
-        int passPreferenceOfCoaches = (int)(Convert.ToDecimal(SessionState.CurrentSettings.jdg()) * runningPreferenceOfCoach / 100);
+        int passPreferenceOfCoaches = (int)(Convert.ToDecimal(SessionState.CurrentLeague.GetRunPassRatioModifier()) * runningPreferenceOfCoach / 100);
         // chanceOfPassing is the percent chance that a normal call is a pass. A roll of 1-100
         // above it means a run.
-        int chanceOfPassing = SessionState.CurrentSettings.jdb() + passPreferenceOfCoaches;
+        int chanceOfPassing = SessionState.CurrentLeague.GetRunPassRatioBase() + passPreferenceOfCoaches;
 
         // OK we have our coach's *preference*, not his play selection
         switch (Down)
@@ -255,7 +255,7 @@ public static partial class PlaySimulator
         // Last 2 minutes, or overtime?
         if (quarter >= 4 && Down == 4 && SecondsRemaining <= 120 && ScoreDiff > 0) chanceOfPassingDowns = 100;
         // In this overtime mode, while the window is open, the offense always goes for it.
-        if (SessionState.CurrentSettings.jbt() == Enums.OvertimeFormat.ModifiedSuddenDeath && quarter > 4 && OvertimeWindowOpen)
+        if (SessionState.CurrentLeague.GetPlayoffOvertimeFormat() == Enums.OvertimeFormat.ModifiedSuddenDeath && quarter > 4 && OvertimeWindowOpen)
             chanceOfPassingDowns = 100;
 
         // Hail Mary and long FG
@@ -321,7 +321,7 @@ public static partial class PlaySimulator
                 // pass.
                 if (roll > goForItProbability)
                     playType = StringTable.efe(805551297);
-                else if (roll > puntProbability || SessionState.CurrentSettings.jbt() == Enums.OvertimeFormat.ModifiedSuddenDeath && quarter > 4 && OvertimeWindowOpen)
+                else if (roll > puntProbability || SessionState.CurrentLeague.GetPlayoffOvertimeFormat() == Enums.OvertimeFormat.ModifiedSuddenDeath && quarter > 4 && OvertimeWindowOpen)
                     playType = (GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing) ? "Run" : "Pass";
                 else
                     playType = StringTable.efe(805551158);
@@ -374,7 +374,7 @@ public static partial class PlaySimulator
         if (SessionState.Playbooks.Count == 0) GameDataUtilities.LoadPlaybooks();
         // name is matched against Playbook.ID, and the first play of the requested type is
         // returned.
-        Playbook book = (from theBook in SessionState.Playbooks where theBook.ID == name select theBook).FirstOrDefault();
+        Playbook book = (from theBook in SessionState.Playbooks where theBook.Name == name select theBook).FirstOrDefault();
         if (book == null) throw new Exception("LorbeDor - ReturnPlayInfo(1) -- Something is wrong for this playbook. This shouldnt happen");
         Play getTheFuckOuttaHere = (from play in book.Plays where play.Type == playType select play).FirstOrDefault();
         if (getTheFuckOuttaHere == null) throw new Exception("LorbeDor - ReturnPlayInfo(1) -- Something is wrong for this play. This shouldnt happen");
@@ -382,14 +382,14 @@ public static partial class PlaySimulator
     }
 
     /// <summary>
-    /// Finds a play by name and type across all playbooks.
+    /// Finds a play by name and formation across all playbooks.
     /// </summary>
-    public static Play FindPlayByName(string name, string playType)
+    public static Play FindPlayByName(string name, string formation)
     {
         // The search runs across all playbooks. It returns null when nothing matches name and
-        // type, rather than throwing.
+        // formation, rather than throwing.
         if (SessionState.Playbooks.Count == 0) GameDataUtilities.LoadPlaybooks();
-        return SessionState.Playbooks.SelectMany(playbook => playbook.Plays.Where(play => play.Type == playType && play.Name == name)).FirstOrDefault();
+        return SessionState.Playbooks.SelectMany(playbook => playbook.Plays.Where(play => play.Formation.ToString() == formation && play.Name == name)).FirstOrDefault();
     }
 
     /// <summary>
@@ -406,7 +406,7 @@ public static partial class PlaySimulator
         // ToList copies the shared list, so adding team playbooks leaves SessionState.Playbooks
         // unchanged.
         if (team.Playbooks.Count > 0) playbooks.AddRange(team.Playbooks);
-        var playbook = playbooks.First(x => x.ID == playbookName);
+        var playbook = playbooks.First(x => x.Name == playbookName);
 
         // add the plays
         var selections = new List<Play>();
@@ -414,12 +414,12 @@ public static partial class PlaySimulator
         // type.
         if (playbookType == StringTable.efe(805521609))
             foreach (var play in playbook.Plays)
-                for (int i = 1; i <= Math.Min(SessionState.CurrentSettings.jdu(), play.Frequency); i++)
+                for (int i = 1; i <= Math.Min(SessionState.CurrentLeague.GetPlaybookWeightMaximum(), play.Frequency); i++)
                     selections.Add(play);
 
         if (playbookType == StringTable.efe(805526682))
             foreach (var play in playbook.Plays.Where(x => x.Type == playType))
-                for (int i = 1; i <= Math.Min(SessionState.CurrentSettings.jdu(), play.Frequency); i++)
+                for (int i = 1; i <= Math.Min(SessionState.CurrentLeague.GetPlaybookWeightMaximum(), play.Frequency); i++)
                     selections.Add(play);
 
         if (selections.Count == 0) return PickRandomPlay("-- todo --", team, playbookType, playType);
@@ -649,11 +649,13 @@ public static partial class PlaySimulator
             passV += player.GameStats.PassingYards;
             rushV += player.GameStats.RushingYards;
         }
-        // The record has 14 caret-separated fields in a fixed order. An offense of null gives an
-        // empty side field.
-        var dd = string.Format("{0}^{1}^{2}^{3}^{4}^{5}^{6}^{7}^{8}^{9}^{10}^{11}^{12}^{13}", quarter, ClockSnapshot, Down, toGo, g.BallOn(BallPosition), g.HomeScore, g.AwayScore, g.OffensiveTeam != null ? g.OffensiveTeam.TeamID == g.HomeTeamID ? "HOME" : "AWAY" : "", BallPosition, FirstDownLine, passH, rushH, passV, rushV);
-        // When interrupt is true, the text and data are replaced. Otherwise they are appended to
-        // the existing play. Gain and team IDs are always overwritten.
+        // The record has the 10 '|'-separated fields PlaybackForm.ShowPlayDetails reads: quarter,
+        // clock, side of the field the ball is on (3 home, 0 away), spot, down and distance, home,
+        // away, offense side, scrimmage line, first-down line. An offense of null gives an empty
+        // offense side.
+        var dd = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}", quarter, ClockSnapshot, (g.OffensiveTeam != null && g.OffensiveTeam.TeamID == g.HomeTeamID) == (BallPosition <= 150) ? 3 : 0, g.BallOn(BallPosition), Down + " & " + toGo, g.HomeScore, g.AwayScore, g.OffensiveTeam != null ? g.OffensiveTeam.TeamID == g.HomeTeamID ? "Home" : "Away" : "", BallPosition, FirstDownLine);
+        // When interrupt is true, the text is replaced, otherwise appended to the existing play.
+        // The data record, gain and team IDs are always overwritten.
         if (interrupt)
         {
             p.PlayByPlay = playByPlay;
@@ -665,7 +667,7 @@ public static partial class PlaySimulator
         else
         {
             p.PlayByPlay += playByPlay;
-            p.PlayByPlayData += dd;
+            p.PlayByPlayData = dd;
             p.Gain = gain;
             p.OffensiveTeamID = g.OffensiveTeam != null ? g.OffensiveTeam.TeamID : 0;
             p.DefensiveTeamID = g.DefensiveTeam != null ? g.DefensiveTeam.TeamID : 0;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public static partial class PlaySimulator
 {
@@ -65,7 +65,7 @@ public static partial class PlaySimulator
 		// 85 (+1), Accuracy 92 (+3), Intelligence 75 (+1), Experience 3 (+1) gives 67, so a roll
 		// of 68 or more is an incompletion.
 		var baseChance = 61;
-		if (defensivePlay.Formation == Formation.Dime || defensivePlay.Formation == Formation.Nickel)
+		if (defensivePlay.Formation == Enums.Formation.Dime || defensivePlay.Formation == Enums.Formation.Nickel)
 			baseChance = 56;
 		if (SessionState.ImportFolder == SessionState.ExportFolder)
 			baseChance = 45;
@@ -141,8 +141,8 @@ public static partial class PlaySimulator
 
 			if (game.GameType == GameType.RegularSeason)
 			{
-				quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutiveCompletions, 0);
-				quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutivePassesNoInt, 1, false);
+				quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutiveCompletions, 0, true);
+				quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutivePassesNoInt, 1, false);
 			}
 			// ClockStopped is set before ApplyPlayOutcome is called, so an incompletion stops the
 			// clock.
@@ -214,8 +214,8 @@ public static partial class PlaySimulator
 
 								if (game.GameType == GameType.RegularSeason)
 								{
-									quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutiveCompletions, 0);
-									quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutivePassesNoInt, 0);
+									quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutiveCompletions, 0, true);
+									quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutivePassesNoInt, 0, true);
 								}
 							}
 						}
@@ -232,9 +232,9 @@ public static partial class PlaySimulator
 
 				// Positions are recorded only for games that may be watched: any human team,
 				// Standard or Career leagues, or playoffs. Quick simulation records none.
-				if (!game.HomeTeam.CPURun || !game.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Standard || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || game.GameType == GameType.Playoffs)
+				if (!game.HomeTeam.CPURun || !game.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || game.GameType == GameType.Playoffs)
 				{
-					if (!SessionState.CurrentLeague.IsQuickSimulation())
+					if (!SessionState.CurrentLeague.GetDisablePlayDisplay())
 					{
 						// Frame 1 records every player so playback has a starting position. Later
 						// frames skip players who are not moving, which keeps the stored
@@ -304,9 +304,9 @@ public static partial class PlaySimulator
 							UpdatePlayerTurn(defensivePlayer, frame, offensivePlay);
 							break;
 					}
-					if (!game.HomeTeam.CPURun || !game.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Standard || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || game.GameType == GameType.Playoffs)
+					if (!game.HomeTeam.CPURun || !game.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || game.GameType == GameType.Playoffs)
 					{
-						if (!SessionState.CurrentLeague.IsQuickSimulation())
+						if (!SessionState.CurrentLeague.GetDisablePlayDisplay())
 						{
 							if (frame == 1 || !GameDataUtilities.IsApproximatelyFloat(defensivePlayer.Velocity.X, 0f) || !GameDataUtilities.IsApproximatelyFloat(defensivePlayer.Velocity.Y, 0f))
 							{
@@ -351,8 +351,8 @@ public static partial class PlaySimulator
 
 							if (game.GameType == GameType.RegularSeason)
 							{
-								quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutiveCompletions, 1, false);
-								quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Streaks.ConsecutivePassesNoInt, 1, false);
+								quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutiveCompletions, 1, false);
+								quarterback.RegularSeasonStreaks.EvaluatePlayerStreakByValue(Enums.Streaks.ConsecutivePassesNoInt, 1, false);
 							}
 						}
 						else
@@ -429,9 +429,9 @@ public static partial class PlaySimulator
 
 		// Only plays of 60 or more yards are kept as highlights, and not for quick simulation or
 		// for Regionals, Exhibition and ProBowl games.
-		if (!SessionState.CurrentLeague.IsQuickSimulation() && yards >= 60 && game.GameType != GameType.Regionals && game.GameType != GameType.Exhibition && game.GameType != GameType.ProBowl)
+		if (!SessionState.CurrentLeague.GetDisablePlayDisplay() && yards >= 60 && game.GameType != GameType.Preseason && game.GameType != GameType.Exhibition && game.GameType != GameType.ProBowl)
 		{
-				SessionState.CurrentLeague.GetHighlights().Add(playData);
+				SessionState.CurrentLeague.GetGameHighlights().Add(playData);
 		}
 
 		if (!ballThrown)
@@ -661,5 +661,24 @@ public static partial class PlaySimulator
 
 		// After a touchdown BallPosition is 300, so the yards are passed through unchanged.
 		ApplyPlayOutcome(game, offensivePlay.Type, context.Ballcarrier, yards - (BallPosition - 300), defender, playData);
+	}
+
+	/// <summary>
+	/// The ball carrier of the pass play being run, and who may recover his fumble: as in
+	/// PlayOut, a player of either team still engaged in a block.
+	/// </summary>
+	private sealed class PlayContext
+	{
+		public Player Ballcarrier;
+
+		public bool IsRushFumbleRecoverer(Player a)
+		{
+			return a.EngagedInBlock;
+		}
+
+		public bool IsCatchFumbleRecoverer(Player a)
+		{
+			return a.EngagedInBlock;
+		}
 	}
 }

@@ -693,7 +693,7 @@ public static partial class PlaySimulator
         int distance = kickSpot / 3 + 10;
         // Before 1974 the goalposts stood on the goal line, so the end-zone depth is removed for
         // those seasons.
-        if (SessionState.CurrentLeague.GetSeasonYear() < 1974)
+        if (SessionState.CurrentLeague.GetCurrentSeason() < 1974)
         {
             distance -= 10;
         }

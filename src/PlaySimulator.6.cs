@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public static partial class PlaySimulator
 {
@@ -264,14 +264,14 @@ public static partial class PlaySimulator
 		}
 		int missThreshold = 90;
 		int baseChance = 85;
-		if (offensivePlay.Type == "Pass" && defensivePlay.Formation == Formation.Dime)
+		if (offensivePlay.Type == "Pass" && defensivePlay.Formation == Enums.Formation.Dime)
 		{
 			baseChance = 82;
 		}
 		// A CB or FS in Dime or Nickel against a pass has his rating halved and a base chance of
 		// 65. This replaces the Dime value of 82 set above, and the Tackling-based branches below
 		// are then skipped.
-		if (offensivePlay.Type == "Pass" && (tackler.Position == Position.CB || tackler.Position == Position.FS) && (defensivePlay.Formation == Formation.Dime || defensivePlay.Formation == Formation.Nickel))
+		if (offensivePlay.Type == "Pass" && (tackler.Position == Position.CB || tackler.Position == Position.FS) && (defensivePlay.Formation == Enums.Formation.Dime || defensivePlay.Formation == Enums.Formation.Nickel))
 		{
 			tacklerRating = (int)((double)tacklerRating * 0.5);
 			missThreshold = 80;
@@ -331,7 +331,7 @@ public static partial class PlaySimulator
 			// Inside this block, SocialDisposition below 40 adds 5 and below 20 adds another 5.
 			// Above 60 subtracts 5 and above 80 subtracts another 5. The offensive player is
 			// checked first; the defensive check only runs if no offensive penalty was called.
-			if (SessionState.CurrentLeague.gis())
+			if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 			{
 				if (offensivePlayer.Personality.SocialDisposition < 40)
 				{
@@ -382,11 +382,11 @@ public static partial class PlaySimulator
 				{
 					return false;
 				}
-				int penaltyYards = penalty.ivm();
+				int penaltyYards = penalty.GetRank();
 				// The yardage is capped at half of BallPosition / 3. For example, BallPosition 60
 				// caps the penalty at 10, so the ball is moved back at most that far.
 				int maxYards = (int)((double)BallPosition / 3.0 / 2.0);
-				if (penalty.ivm() > maxYards)
+				if (penalty.GetRank() > maxYards)
 				{
 					penaltyYards = maxYards;
 				}
@@ -401,7 +401,7 @@ public static partial class PlaySimulator
 					game.FieldLocation(BallPosition),
 					game.OffensiveTeam.Mascot,
 					offensivePlayer.ShortName,
-					penalty.ejm()
+					penalty.GetLabel()
 				}), true, playData, 0);
 			}
 			else if (defenseChance > GameDataUtilities.NextIntBetween(1, 600))
@@ -418,21 +418,21 @@ public static partial class PlaySimulator
 				}
 				// A defensive penalty with fixed yardage smaller than the play's gain is declined,
 				// which keeps the play result. Zero yardage means the penalty takes playYards.
-				if (penalty2.ivm() != 0 && penalty2.ivm() < playYards)
+				if (penalty2.GetRank() != 0 && penalty2.GetRank() < playYards)
 				{
 					return false;
 				}
-				int penaltyYards2 = (penalty2.ivm() == 0) ? playYards : penalty2.ivm();
+				int penaltyYards2 = (penalty2.GetRank() == 0) ? playYards : penalty2.GetRank();
 				// The cap is based on the distance to 300: half of (300 - BallPosition) / 3.
 				// BallPosition 270 caps the penalty at 5.
 				int maxYards2 = (int)((double)(300 - BallPosition) / 3.0 / 2.0);
-				if (penalty2.ivm() > maxYards2)
+				if (penalty2.GetRank() > maxYards2)
 				{
 					penaltyYards2 = maxYards2;
 				}
 				// When this is set, the penalty always gives a first down. Otherwise a first down
 				// is only given if the ball reaches FirstDownLine.
-				if (penalty2.ivl())
+				if (penalty2.IsActive())
 				{
 					AdvanceBallPosition(penaltyYards2);
 					// FirstDownLine is 30 past the ball but never beyond 300.
@@ -446,7 +446,7 @@ public static partial class PlaySimulator
 						game.FieldLocation(BallPosition),
 						game.DefensiveTeam.Mascot,
 						defensivePlayer.ShortName,
-						penalty2.ejm()
+						penalty2.GetLabel()
 					}), true, playData, 0);
 				}
 				else
@@ -465,7 +465,7 @@ public static partial class PlaySimulator
 						game.FieldLocation(BallPosition),
 						game.DefensiveTeam.Mascot,
 						defensivePlayer.ShortName,
-						penalty2.ejm()
+						penalty2.GetLabel()
 					}), true, playData, 0);
 				}
 				defensivePlayer.GameStats.Penalties++;
@@ -478,7 +478,7 @@ public static partial class PlaySimulator
 	public static void ProcessInjuries(PFS.Game game)
 	{
 		// No injuries happen when this league check is true, nor in exhibition or Pro Bowl games.
-		if (SessionState.CurrentLeague.jef())
+		if (SessionState.CurrentLeague.GetDisableInjuries())
 		{
 			return;
 		}
@@ -525,14 +525,14 @@ public static partial class PlaySimulator
 				{
 					injuredPlayer.InjuryDesc = injury.GetDisplayName();
 					injuredPlayer.InjurySeverity = severity;
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						injuredPlayer.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 20);
 						injuredPlayer.Personality.Morale = GameDataUtilities.Clamp(injuredPlayer.Personality.Morale, 1, 100);
 					}
 					// Only teams with CPURun false get a management message. A history entry and a
 					// play line are added in every tier.
-					if (!SessionState.CurrentLeague.jcc(injuredPlayer.TeamID).CPURun)
+					if (!SessionState.CurrentLeague.GetTeamById(injuredPlayer.TeamID).CPURun)
 					{
 						PFS.Message teamMessage = new PFS.Message
 						{
@@ -542,7 +542,7 @@ public static partial class PlaySimulator
 							PlayerID = injuredPlayer.PlayerID,
 							Text = injuredPlayer.FullName + " was injured. " + injuredPlayer.InjuryStatus
 						};
-						SessionState.CurrentLeague.jcc(injuredPlayer.TeamID).Messages.Add(teamMessage);
+						SessionState.CurrentLeague.GetTeamById(injuredPlayer.TeamID).Messages.Add(teamMessage);
 					}
 					PFS.Message historyMessage = new PFS.Message
 					{
@@ -560,12 +560,12 @@ public static partial class PlaySimulator
 						game.FieldLocation(BallPosition),
 						injuredPlayer.FullNameWithPosition
 					}), true, playData, 0);
-					NewsTemplate template = GameDataUtilities.GetRandomNewsMessage(NewsMessageType.Generic, injuredPlayer.Position);
+					NewsTemplate template = GameDataUtilities.GetRandomNewsMessage(NewsMessageType.Injury, injuredPlayer.Position);
 					// A news article is only posted for severe injuries and only when the template
 					// text is not empty.
-					if (template != null && template.ivi().Length > 0)
+					if (template != null && template.GetText().Length > 0)
 					{
-						string value = template.ivi();
+						string value = template.GetText();
 						PFS.NewsMessage newsMessage = new PFS.NewsMessage
 						{
 							ArticleHeader = string.Format("Player Injury: Week {0} - {1} {2} {3}", new object[]
@@ -607,7 +607,7 @@ public static partial class PlaySimulator
 							}
 						});
 						newsMessage.ArticleText = value.Trim();
-						SessionState.CurrentLeague.jah().Add(newsMessage);
+						SessionState.CurrentLeague.GetNewsMessages().Add(newsMessage);
 						return;
 					}
 				}
@@ -615,7 +615,7 @@ public static partial class PlaySimulator
 				{
 					injuredPlayer.InjuryDesc = injury.GetDisplayName();
 					injuredPlayer.InjurySeverity = severity;
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						injuredPlayer.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 10);
 						injuredPlayer.Personality.Morale = GameDataUtilities.Clamp(injuredPlayer.Personality.Morale, 1, 100);
@@ -642,7 +642,7 @@ public static partial class PlaySimulator
 				{
 					injuredPlayer.InjuryDesc = injury.GetDisplayName();
 					injuredPlayer.InjurySeverity = severity;
-					if (SessionState.CurrentLeague.gis())
+					if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 					{
 						injuredPlayer.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 5);
 						injuredPlayer.Personality.Morale = GameDataUtilities.Clamp(injuredPlayer.Personality.Morale, 1, 100);
@@ -670,7 +670,7 @@ public static partial class PlaySimulator
 
 	public static void ApplyPlayInjury(PFS.Game game, PFS.Player player)
 	{
-		if (SessionState.CurrentLeague.jef())
+		if (SessionState.CurrentLeague.GetDisableInjuries())
 		{
 			return;
 		}
@@ -708,12 +708,12 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 20);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
 				}
-				if (!SessionState.CurrentLeague.jcc(player.TeamID).CPURun)
+				if (!SessionState.CurrentLeague.GetTeamById(player.TeamID).CPURun)
 				{
 					PFS.Message teamMessage = new PFS.Message
 					{
@@ -723,7 +723,7 @@ public static partial class PlaySimulator
 						PlayerID = player.PlayerID,
 						Text = player.FullName + " was injured. " + player.InjuryStatus
 					};
-					SessionState.CurrentLeague.jcc(player.TeamID).Messages.Add(teamMessage);
+					SessionState.CurrentLeague.GetTeamById(player.TeamID).Messages.Add(teamMessage);
 				}
 				PFS.Message historyMessage = new PFS.Message
 				{
@@ -747,7 +747,7 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 10);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
@@ -768,7 +768,7 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 10);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
@@ -789,7 +789,7 @@ public static partial class PlaySimulator
 
 	public static void ApplyRandomInjury(PFS.Player player)
 	{
-		if (SessionState.CurrentLeague.jef())
+		if (SessionState.CurrentLeague.GetDisableInjuries())
 		{
 			return;
 		}
@@ -822,12 +822,12 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 20);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
 				}
-				if (!SessionState.CurrentLeague.jcc(player.TeamID).CPURun)
+				if (!SessionState.CurrentLeague.GetTeamById(player.TeamID).CPURun)
 				{
 					PFS.Message teamMessage = new PFS.Message
 					{
@@ -837,7 +837,7 @@ public static partial class PlaySimulator
 						PlayerID = player.PlayerID,
 						Text = player.FullName + " was injured. " + player.InjuryStatus
 					};
-					SessionState.CurrentLeague.jcc(player.TeamID).Messages.Add(teamMessage);
+					SessionState.CurrentLeague.GetTeamById(player.TeamID).Messages.Add(teamMessage);
 				}
 				PFS.Message historyMessage = new PFS.Message
 				{
@@ -851,7 +851,7 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 10);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
@@ -862,7 +862,7 @@ public static partial class PlaySimulator
 			{
 				player.InjuryDesc = injury.GetDisplayName();
 				player.InjurySeverity = severity;
-				if (SessionState.CurrentLeague.gis())
+				if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
 				{
 					player.Personality.Morale -= GameDataUtilities.NextIntBetween(1, 10);
 					player.Personality.Morale = GameDataUtilities.Clamp(player.Personality.Morale, 1, 100);
@@ -904,7 +904,7 @@ public static partial class PlaySimulator
 		DepthChart2 result = null;
 		// Matching is an exact match on the category and a case-insensitive substring match on
 		// both filters. An empty filter matches every entry.
-		List<DepthChart2> matches = SessionState.DepthCharts.Where((DepthChart2 o) => o.ivk() == category && o.ivi().ToLower().Contains(playFilter.ToLower()) && o.ivh().ToLower().Contains(situationFilter.ToLower())).ToList<DepthChart2>();
+		List<DepthChart2> matches = SessionState.DepthCharts.Where((DepthChart2 o) => o.GetSource() == category && o.GetCode().ToLower().Contains(playFilter.ToLower()) && o.GetNote().ToLower().Contains(situationFilter.ToLower())).ToList<DepthChart2>();
 		if (matches.Count > 0)
 		{
 			// One match is chosen at random. The method returns null when nothing matches.

@@ -929,7 +929,7 @@ public static partial class PlaySimulator
 		{
 			return;
 		}
-		foreach (Structure.Player current in SessionState.CurrentLeague.GetAllPlayers())
+		foreach (Structure.Player current in SessionState.CurrentLeague.GetEveryPlayer())
 		{
 			if (current.InjurySeverity > 1)
 			{
@@ -959,18 +959,18 @@ public static partial class PlaySimulator
 	/// </summary>
 	public static void ClearOldPlayData()
 	{
-		while (SessionState.CurrentLeague.GetRecentPlayData().Count > 10)
+		while (SessionState.CurrentLeague.GetGameHighlights().Count > 10)
 		{
-			SessionState.CurrentLeague.GetRecentPlayData().RemoveAt(0);
+			SessionState.CurrentLeague.GetGameHighlights().RemoveAt(0);
 		}
-		foreach (Structure.Game item in SessionState.CurrentLeague.GetSchedule().GetGames().Where(IsPlayedGame))
+		foreach (Structure.Game item in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(IsPlayedGame))
 		{
 			if (item.GamePlayData == null)
 			{
 				continue;
 			}
 			int gameID = item.GameID;
-			List<Structure.PlayData> gamePlayData = SessionState.CurrentLeague.GetRecentPlayData();
+			List<Structure.PlayData> gamePlayData = SessionState.CurrentLeague.GetGameHighlights();
 			if (!gamePlayData.Exists((Structure.PlayData x) => x.GameID == gameID))
 			{
 				foreach (Structure.PlayData gamePlayDatum in item.GamePlayData)
@@ -1071,5 +1071,18 @@ public static partial class PlaySimulator
 	private static bool IsIncomplete(Structure.Action a)
 	{
 		return !a.Complete;
+	}
+
+	private static bool IsPlayedGame(Structure.Game a)
+	{
+		return a.Simmed;
+	}
+
+	/// <summary>
+	/// Holds ApplyPlayOutcome's play-type table, built on first use.
+	/// </summary>
+	private static class LookupCache
+	{
+		internal static Dictionary<string, int> lookupTable;
 	}
 }

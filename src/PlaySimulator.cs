@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Match engine for Professional Football Simulator
@@ -55,7 +55,7 @@ public static partial class PlaySimulator
         var isPlayoffs = a.GameType == GameType.Playoffs;
         // Playoff and non-playoff games read their overtime format from two separate league
         // settings.
-        var format = isPlayoffs ? SessionState.CurrentLeague.jbt() : SessionState.CurrentLeague.jao();
+        var format = isPlayoffs ? SessionState.CurrentLeague.GetPlayoffOvertimeFormat() : SessionState.CurrentLeague.GetOvertimeFormat();
 
         if (format == OvertimeFormat.SuddenDeath)
         {
@@ -107,15 +107,15 @@ public static partial class PlaySimulator
 
         // With auto-pick off and three or more entries in jbd(), the game does not run. Only a
         // message is shown.
-        if (!SessionState.AutoPick && SessionState.CurrentLeague != null && SessionState.CurrentLeague.jbd().Count >= 3)
+        if (!SessionState.AutoPick && SessionState.CurrentLeague != null && SessionState.CurrentLeague.GetSchedules().Count >= 3)
         {
             MessageBox.Show(StringTable.efe(805551799));
         }
         else if (SessionState.CurrentLeague != null)
         {
-            if (SessionState.CurrentLeague.giv())
+            if (SessionState.CurrentLeague.IsUnlocked())
             {
-                SessionState.CurrentLeague.ghz(Guid.NewGuid());
+                SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
             }
 
             // Game type default(GameType) is handled here like regular-season and playoff games,
@@ -123,10 +123,10 @@ public static partial class PlaySimulator
             if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs ||
                 a.GameType == default(GameType))
             {
-                SessionState.CurrentLeague.gia(a.HomeTeam, false);
-                SessionState.CurrentLeague.gia(a.AwayTeam, false);
-                SessionState.CurrentLeague.gib(a.HomeTeam, false);
-                SessionState.CurrentLeague.gib(a.AwayTeam, false);
+                SessionState.CurrentLeague.MoveInjuredToReserve(a.HomeTeam, false);
+                SessionState.CurrentLeague.MoveInjuredToReserve(a.AwayTeam, false);
+                SessionState.CurrentLeague.TrimRosterToLimit(a.HomeTeam, false);
+                SessionState.CurrentLeague.TrimRosterToLimit(a.AwayTeam, false);
             }
 
             if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs)
@@ -134,13 +134,13 @@ public static partial class PlaySimulator
                 // Roster and depth checks apply only to teams not run by the CPU, and each check
                 // stops at the first failing team. Nothing has been reset yet at this point, so an
                 // early return leaves players and stats untouched.
-                if (!a.HomeTeam.CPURun && a.HomeTeam.Players.Count > SessionState.CurrentLeague.jcx())
+                if (!a.HomeTeam.CPURun && a.HomeTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
                 {
                     MessageBox.Show(a.HomeTeam.Mascot + StringTable.efe(805551751));
                     return;
                 }
 
-                if (!a.AwayTeam.CPURun && a.AwayTeam.Players.Count > SessionState.CurrentLeague.jcx())
+                if (!a.AwayTeam.CPURun && a.AwayTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
                 {
                     MessageBox.Show(a.AwayTeam.Mascot + StringTable.efe(805551751));
                     return;
@@ -164,7 +164,7 @@ public static partial class PlaySimulator
                 }
             }
 
-            if (SessionState.CurrentLeague.git() && (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs))
+            if (SessionState.CurrentLeague.GetEnableStrictCap() && (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs))
             {
                 // A team with a negative remaining salary is blocked only when git() is set and
                 // only in regular-season and playoff games.
@@ -239,19 +239,19 @@ public static partial class PlaySimulator
                         // Exhibition stats are filed under jfq() + 2, Pro Bowl stats under jfq() +
                         // 1, and every other game type under jfs(). This keeps those games' stats
                         // apart from the main record.
-                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 2, player3.PlayerID)
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 2, player3.PlayerID)
                         {
                             Team = a.HomeTeamID
                         };
                         break;
                     case GameType.ProBowl:
-                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 1, player3.PlayerID)
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1, player3.PlayerID)
                         {
                             Team = a.HomeTeamID
                         };
                         break;
                     default:
-                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfs(), player3.PlayerID)
+                        player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.ProcessWeek(), player3.PlayerID)
                         {
                             Team = a.HomeTeamID
                         };
@@ -267,19 +267,19 @@ public static partial class PlaySimulator
                 switch (a.GameType)
                 {
                     case GameType.Exhibition:
-                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 2, player4.PlayerID)
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 2, player4.PlayerID)
                         {
                             Team = a.AwayTeamID
                         };
                         break;
                     case GameType.ProBowl:
-                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfq() + 1, player4.PlayerID)
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1, player4.PlayerID)
                         {
                             Team = a.AwayTeamID
                         };
                         break;
                     default:
-                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.jeu(), SessionState.CurrentLeague.jfs(), player4.PlayerID)
+                        player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.ProcessWeek(), player4.PlayerID)
                         {
                             Team = a.AwayTeamID
                         };
@@ -387,7 +387,7 @@ public static partial class PlaySimulator
                         }
                         else if (type == StringTable.efe(805550470))
                         {
-                            ResolveAlternatePlay(a, action, action2);
+                            PlayOut(a, action, action2);
                             ProcessInjuries(a);
                         }
                         else if (type == StringTable.efe(805551158))
@@ -414,7 +414,7 @@ public static partial class PlaySimulator
             {
                 if (isPlayoffs)
                 {
-                    switch (SessionState.CurrentLeague.jbt())
+                    switch (SessionState.CurrentLeague.GetPlayoffOvertimeFormat())
                     {
                         case OvertimeFormat.SuddenDeath:
                             // Playoff sudden death repeats 15-minute periods until someone scores.
@@ -446,7 +446,7 @@ public static partial class PlaySimulator
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            ResolveAlternatePlay(a, action3, action4);
+                                            PlayOut(a, action3, action4);
                                             ProcessInjuries(a);
                                         }
                                         else if (type == StringTable.efe(805551158))
@@ -549,7 +549,7 @@ public static partial class PlaySimulator
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            ResolveAlternatePlay(a, action5, action6);
+                                            PlayOut(a, action5, action6);
                                             ProcessInjuries(a);
                                         }
                                         else if (type == StringTable.efe(805551158))
@@ -597,7 +597,7 @@ public static partial class PlaySimulator
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            ResolveAlternatePlay(a, action7, action8);
+                                            PlayOut(a, action7, action8);
                                             ProcessInjuries(a);
                                         }
                                         else if (type == StringTable.efe(805551158))
@@ -628,7 +628,7 @@ public static partial class PlaySimulator
 
             // The one-extra-quarter format plays a single 15-minute period that stops at the first
             // score. If no one scores, the game stays tied.
-            if (a.HomeScore == a.AwayScore && !isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.OneExtraQuarter &&
+            if (a.HomeScore == a.AwayScore && !isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.OneExtraQuarter &&
                 a.HomeScore == a.AwayScore)
             {
                 SecondsRemaining = 900;
@@ -655,7 +655,7 @@ public static partial class PlaySimulator
                         }
                         else if (type == StringTable.efe(805550470))
                         {
-                            ResolveAlternatePlay(a, action9, action10);
+                            PlayOut(a, action9, action10);
                             ProcessInjuries(a);
                         }
                         else if (type == StringTable.efe(805551158))
@@ -675,7 +675,7 @@ public static partial class PlaySimulator
             // The non-playoff sudden-death, modified sudden-death and extra-quarter blocks below
             // mirror the playoff versions but read jao(). Each runs only while the game is still
             // tied.
-            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.SuddenDeath && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.SuddenDeath && a.HomeScore == a.AwayScore)
             {
                 while (a.HomeScore == a.AwayScore)
                 {
@@ -703,7 +703,7 @@ public static partial class PlaySimulator
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                ResolveAlternatePlay(a, action11, action12);
+                                PlayOut(a, action11, action12);
                                 ProcessInjuries(a);
                             }
                             else if (type == StringTable.efe(805551158))
@@ -721,7 +721,7 @@ public static partial class PlaySimulator
                 }
             }
 
-            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.ModifiedSuddenDeath && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.ModifiedSuddenDeath && a.HomeScore == a.AwayScore)
             {
                 overtimeDecided = false;
                 overtimeFirstPossession = true;
@@ -790,7 +790,7 @@ public static partial class PlaySimulator
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                ResolveAlternatePlay(a, action13, action14);
+                                PlayOut(a, action13, action14);
                                 ProcessInjuries(a);
                             }
                             else if (type == StringTable.efe(805551158))
@@ -808,7 +808,7 @@ public static partial class PlaySimulator
                 }
             }
 
-            if (!isPlayoffs && SessionState.CurrentLeague.jao() == OvertimeFormat.UnlimitedExtraQuarters && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.UnlimitedExtraQuarters && a.HomeScore == a.AwayScore)
             {
                 while (a.HomeScore == a.AwayScore)
                 {
@@ -836,7 +836,7 @@ public static partial class PlaySimulator
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                ResolveAlternatePlay(a, action15, action16);
+                                PlayOut(a, action15, action16);
                                 ProcessInjuries(a);
                             }
                             else if (type == StringTable.efe(805551158))

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class PlaybackForm : Form
 {
@@ -92,6 +92,10 @@ public sealed class PlaybackForm : Form
 
     private Game currentGame;
 
+    // Set only by the one-game replay constructor: its plays all belong to this game, which may be
+    // a playoff or exhibition game outside the schedule's game list.
+    private readonly Game replayGame;
+
     //The private font collection to get the font from resources
     private static PrivateFontCollection privateFonts;
 
@@ -116,7 +120,7 @@ public sealed class PlaybackForm : Form
         {
             foreach (PlayData playData in SessionState.CurrentLeague.GetGameHighlights())
             {
-                Game game = SessionState.CurrentLeague.FindFirstSchedule().GetAllGames().First(p => p.GameID == playData.GameID);
+                Game game = SessionState.CurrentLeague.FindFirstSchedule().GetGames().First(p => p.GameID == playData.GameID);
 
                 if (game.WeekNumber == SessionState.CurrentLeague.ProcessWeek() - 1) //the game is from the previous week
                 {
@@ -130,11 +134,30 @@ public sealed class PlaybackForm : Form
         }
     }
 
+    /// <summary>
+    /// Replays one game's own plays (the game center's and the game panels' replay link).
+    /// </summary>
+    public PlaybackForm(string title, Game game)
+    {
+        InitializeComponent();
+
+        SetStyle(
+            ControlStyles.UserPaint |
+            ControlStyles.OptimizedDoubleBuffer |
+            ControlStyles.AllPaintingInWmPaint, true);
+
+        this.title = title;
+
+        plays = new List<PlayData>(game.GamePlayData);
+
+        replayGame = game;
+    }
+
     #endregion
 
     #region protected methods
 
-    protected override void WndProc(ref Message m)
+    protected override void WndProc(ref System.Windows.Forms.Message m)
     {
         base.WndProc(ref m);
 
@@ -170,7 +193,7 @@ public sealed class PlaybackForm : Form
         {
             PlayData playData = this.plays[this.currentPlayIndex];
 
-            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetAllGames().First(p => p.GameID == playData.GameID);
+            Game game = replayGame ?? SessionState.CurrentLeague.FindFirstSchedule().GetGames().First(p => p.GameID == playData.GameID);
 
             this.currentGame = game;
 
@@ -474,11 +497,11 @@ public sealed class PlaybackForm : Form
 
                         // The label stays empty when the bubble text setting is neither "Enhanced"
                         // nor "Basic", or when the player id is not found.
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Enhanced") //must use a player's position as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805503941)) //must use a player's position as the label
                         {
                             label = player.Position.ToString();
                         }
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Basic") //must use a player's number as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805511731)) //must use a player's number as the label
                         {
                             label = player.Number.ToString();
                         }
@@ -497,11 +520,11 @@ public sealed class PlaybackForm : Form
 
                         Player player = SessionState.CurrentLeague.GetEveryPlayer().Where(p => p.PlayerID == coordinate.PlayerID).FirstOrDefault();
 
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Enhanced") //must use a player's position as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805503941)) //must use a player's position as the label
                         {
                             label = player.Position.ToString();
                         }
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Basic") //must use a player's number as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805511731)) //must use a player's number as the label
                         {
                             label = player.Number.ToString();
                         }
@@ -540,11 +563,11 @@ public sealed class PlaybackForm : Form
 
                         Player player = SessionState.CurrentLeague.GetEveryPlayer().Where(p => p.PlayerID == coordinate.PlayerID).FirstOrDefault();
 
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Enhanced") //must use a player's position as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805503941)) //must use a player's position as the label
                         {
                             label = player.Position.ToString();
                         }
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Basic") //must use a player's number as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805511731)) //must use a player's number as the label
                         {
                             label = player.Number.ToString();
                         }
@@ -563,11 +586,11 @@ public sealed class PlaybackForm : Form
 
                         Player player = SessionState.CurrentLeague.GetEveryPlayer().Where(p => p.PlayerID == coordinate.PlayerID).FirstOrDefault();
 
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Enhanced") //must use a player's position as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805503941)) //must use a player's position as the label
                         {
                             label = player.Position.ToString();
                         }
-                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == "Basic") //must use a player's number as the label
+                        if (player != null && SessionState.CurrentLeague.GetPlayerBubbleText() == StringTable.Get(805511731)) //must use a player's number as the label
                         {
                             label = player.Number.ToString();
                         }
@@ -630,7 +653,7 @@ public sealed class PlaybackForm : Form
         }
 
         collection = new StringBuilder();
-        collection.Append(SessionState.CurrentLeague.BuildReportText(false, HtmlFormat.Standard));
+        collection.Append(SessionState.CurrentLeague.BuildReportText(false, HtmlFormat.Internal));
         collection.Append("</head><body>");
         collection.Append("<table width='100%'>");
 
@@ -740,7 +763,7 @@ public sealed class PlaybackForm : Form
         }
 
         collection.Append("</table>");
-        collection.Append(League.BuildReportHeader(HtmlFormat.Standard));
+        collection.Append(League.BuildReportHeader(HtmlFormat.Internal));
 
         playByPlayBrowser.DocumentText = collection.ToString();
 

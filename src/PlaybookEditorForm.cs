@@ -87,8 +87,8 @@ public sealed class PlaybookEditorForm : DraggableForm
         RefreshAvailablePlaybooks();
         // The frequency's upper bound comes from the current league, so it must be set once the
         // form loads, after the constructor.
-        frequency.Maximum = SessionState.CurrentLeague.jdu();
-        label6.Text = string.Format(StringTable.efe(805526958), SessionState.CurrentLeague.gih(), SessionState.CurrentLeague.gii());
+        frequency.Maximum = SessionState.CurrentLeague.GetPlaybookWeightMaximum();
+        label6.Text = string.Format(StringTable.efe(805526958), SessionState.CurrentLeague.GetPlaybookRunMinimum(), SessionState.CurrentLeague.GetPlaybookPassMinimum());
     }
 
     private void RefreshAvailablePlays()
@@ -253,7 +253,7 @@ public sealed class PlaybookEditorForm : DraggableForm
         {
             if (invalid.Type == StringTable.efe(805526682))
             {
-                MessageBox.Show(string.Format(StringTable.efe(805526664), invalid.Name, SessionState.CurrentLeague.gih(), SessionState.CurrentLeague.gii()));
+                MessageBox.Show(string.Format(StringTable.efe(805526664), invalid.Name, SessionState.CurrentLeague.GetPlaybookRunMinimum(), SessionState.CurrentLeague.GetPlaybookPassMinimum()));
             }
             if (invalid.Type == StringTable.efe(805521609))
             {

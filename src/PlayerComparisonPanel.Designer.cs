@@ -1021,534 +1021,534 @@ sealed partial class PlayerComparisonPanel
         // 
         // pbRatingRtng2
         // 
-        this.pbRatingRtng2.een(System.Drawing.Color.Black);
-        this.pbRatingRtng2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingRtng2.eep(System.Drawing.Color.Lime);
-        this.pbRatingRtng2.eeq(System.Drawing.Color.Black);
+        this.pbRatingRtng2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingRtng2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingRtng2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingRtng2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingRtng2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingRtng2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingRtng2.een(BarLabelStyle.None);
+        this.pbRatingRtng2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingRtng2.Location = new System.Drawing.Point(551, 75);
         this.pbRatingRtng2.Name = StringTable.efe(805512930);
-        this.pbRatingRtng2.een(50);
-        this.pbRatingRtng2.eeo(100);
-        this.pbRatingRtng2.eep(0);
+        this.pbRatingRtng2.SetValue(50);
+        this.pbRatingRtng2.SetMaximum(100);
+        this.pbRatingRtng2.SetMinimum(0);
         this.pbRatingRtng2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingRtng2.een(((byte)(0)));
-        this.pbRatingRtng2.eeo(((byte)(10)));
+        this.pbRatingRtng2.SetBarPadding(((byte)(0)));
+        this.pbRatingRtng2.SetStepCount(((byte)(10)));
         this.pbRatingRtng2.TabIndex = 194;
         // 
         // pbRatingKorP2
         // 
-        this.pbRatingKorP2.een(System.Drawing.Color.Black);
-        this.pbRatingKorP2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKorP2.eep(System.Drawing.Color.Lime);
-        this.pbRatingKorP2.eeq(System.Drawing.Color.Black);
+        this.pbRatingKorP2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKorP2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKorP2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKorP2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKorP2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKorP2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKorP2.een(BarLabelStyle.None);
+        this.pbRatingKorP2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKorP2.Location = new System.Drawing.Point(551, 325);
         this.pbRatingKorP2.Name = StringTable.efe(805512905);
-        this.pbRatingKorP2.een(50);
-        this.pbRatingKorP2.eeo(100);
-        this.pbRatingKorP2.eep(0);
+        this.pbRatingKorP2.SetValue(50);
+        this.pbRatingKorP2.SetMaximum(100);
+        this.pbRatingKorP2.SetMinimum(0);
         this.pbRatingKorP2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKorP2.een(((byte)(0)));
-        this.pbRatingKorP2.eeo(((byte)(10)));
+        this.pbRatingKorP2.SetBarPadding(((byte)(0)));
+        this.pbRatingKorP2.SetStepCount(((byte)(10)));
         this.pbRatingKorP2.TabIndex = 193;
         // 
         // pbRatingKicA2
         // 
-        this.pbRatingKicA2.een(System.Drawing.Color.Black);
-        this.pbRatingKicA2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKicA2.eep(System.Drawing.Color.Lime);
-        this.pbRatingKicA2.eeq(System.Drawing.Color.Black);
+        this.pbRatingKicA2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKicA2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKicA2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKicA2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKicA2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKicA2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKicA2.een(BarLabelStyle.None);
+        this.pbRatingKicA2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKicA2.Location = new System.Drawing.Point(551, 403);
         this.pbRatingKicA2.Name = StringTable.efe(805512762);
-        this.pbRatingKicA2.een(50);
-        this.pbRatingKicA2.eeo(100);
-        this.pbRatingKicA2.eep(0);
+        this.pbRatingKicA2.SetValue(50);
+        this.pbRatingKicA2.SetMaximum(100);
+        this.pbRatingKicA2.SetMinimum(0);
         this.pbRatingKicA2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKicA2.een(((byte)(0)));
-        this.pbRatingKicA2.eeo(((byte)(10)));
+        this.pbRatingKicA2.SetBarPadding(((byte)(0)));
+        this.pbRatingKicA2.SetStepCount(((byte)(10)));
         this.pbRatingKicA2.TabIndex = 192;
         // 
         // pbRatingKicP2
         // 
-        this.pbRatingKicP2.een(System.Drawing.Color.Black);
-        this.pbRatingKicP2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKicP2.eep(System.Drawing.Color.Lime);
-        this.pbRatingKicP2.eeq(System.Drawing.Color.Black);
+        this.pbRatingKicP2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKicP2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKicP2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKicP2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKicP2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKicP2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKicP2.een(BarLabelStyle.None);
+        this.pbRatingKicP2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKicP2.Location = new System.Drawing.Point(551, 377);
         this.pbRatingKicP2.Name = StringTable.efe(805512750);
-        this.pbRatingKicP2.een(50);
-        this.pbRatingKicP2.eeo(100);
-        this.pbRatingKicP2.eep(0);
+        this.pbRatingKicP2.SetValue(50);
+        this.pbRatingKicP2.SetMaximum(100);
+        this.pbRatingKicP2.SetMinimum(0);
         this.pbRatingKicP2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKicP2.een(((byte)(0)));
-        this.pbRatingKicP2.eeo(((byte)(10)));
+        this.pbRatingKicP2.SetBarPadding(((byte)(0)));
+        this.pbRatingKicP2.SetStepCount(((byte)(10)));
         this.pbRatingKicP2.TabIndex = 191;
         // 
         // pbRatingKorA2
         // 
-        this.pbRatingKorA2.een(System.Drawing.Color.Black);
-        this.pbRatingKorA2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKorA2.eep(System.Drawing.Color.Lime);
-        this.pbRatingKorA2.eeq(System.Drawing.Color.Black);
+        this.pbRatingKorA2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKorA2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKorA2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKorA2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKorA2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKorA2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKorA2.een(BarLabelStyle.None);
+        this.pbRatingKorA2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKorA2.Location = new System.Drawing.Point(551, 351);
         this.pbRatingKorA2.Name = StringTable.efe(805512722);
-        this.pbRatingKorA2.een(50);
-        this.pbRatingKorA2.eeo(100);
-        this.pbRatingKorA2.eep(0);
+        this.pbRatingKorA2.SetValue(50);
+        this.pbRatingKorA2.SetMaximum(100);
+        this.pbRatingKorA2.SetMinimum(0);
         this.pbRatingKorA2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKorA2.een(((byte)(0)));
-        this.pbRatingKorA2.eeo(((byte)(10)));
+        this.pbRatingKorA2.SetBarPadding(((byte)(0)));
+        this.pbRatingKorA2.SetStepCount(((byte)(10)));
         this.pbRatingKorA2.TabIndex = 190;
         // 
         // pbRatingTakl2
         // 
-        this.pbRatingTakl2.een(System.Drawing.Color.Black);
-        this.pbRatingTakl2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingTakl2.eep(System.Drawing.Color.Lime);
-        this.pbRatingTakl2.eeq(System.Drawing.Color.Black);
+        this.pbRatingTakl2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingTakl2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingTakl2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingTakl2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingTakl2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingTakl2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingTakl2.een(BarLabelStyle.None);
+        this.pbRatingTakl2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingTakl2.Location = new System.Drawing.Point(551, 221);
         this.pbRatingTakl2.Name = StringTable.efe(805512709);
-        this.pbRatingTakl2.een(50);
-        this.pbRatingTakl2.eeo(100);
-        this.pbRatingTakl2.eep(0);
+        this.pbRatingTakl2.SetValue(50);
+        this.pbRatingTakl2.SetMaximum(100);
+        this.pbRatingTakl2.SetMinimum(0);
         this.pbRatingTakl2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingTakl2.een(((byte)(0)));
-        this.pbRatingTakl2.eeo(((byte)(10)));
+        this.pbRatingTakl2.SetBarPadding(((byte)(0)));
+        this.pbRatingTakl2.SetStepCount(((byte)(10)));
         this.pbRatingTakl2.TabIndex = 189;
         // 
         // pbRatingPasP2
         // 
-        this.pbRatingPasP2.een(System.Drawing.Color.Black);
-        this.pbRatingPasP2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingPasP2.eep(System.Drawing.Color.Lime);
-        this.pbRatingPasP2.eeq(System.Drawing.Color.Black);
+        this.pbRatingPasP2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingPasP2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingPasP2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingPasP2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingPasP2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingPasP2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingPasP2.een(BarLabelStyle.None);
+        this.pbRatingPasP2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingPasP2.Location = new System.Drawing.Point(551, 299);
         this.pbRatingPasP2.Name = StringTable.efe(805512821);
-        this.pbRatingPasP2.een(50);
-        this.pbRatingPasP2.eeo(100);
-        this.pbRatingPasP2.eep(0);
+        this.pbRatingPasP2.SetValue(50);
+        this.pbRatingPasP2.SetMaximum(100);
+        this.pbRatingPasP2.SetMinimum(0);
         this.pbRatingPasP2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingPasP2.een(((byte)(0)));
-        this.pbRatingPasP2.eeo(((byte)(10)));
+        this.pbRatingPasP2.SetBarPadding(((byte)(0)));
+        this.pbRatingPasP2.SetStepCount(((byte)(10)));
         this.pbRatingPasP2.TabIndex = 188;
         // 
         // pbRatingAccu2
         // 
-        this.pbRatingAccu2.een(System.Drawing.Color.Black);
-        this.pbRatingAccu2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingAccu2.eep(System.Drawing.Color.Lime);
-        this.pbRatingAccu2.eeq(System.Drawing.Color.Black);
+        this.pbRatingAccu2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingAccu2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingAccu2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingAccu2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingAccu2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingAccu2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingAccu2.een(BarLabelStyle.None);
+        this.pbRatingAccu2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingAccu2.Location = new System.Drawing.Point(551, 197);
         this.pbRatingAccu2.Name = StringTable.efe(805512793);
-        this.pbRatingAccu2.een(50);
-        this.pbRatingAccu2.eeo(100);
-        this.pbRatingAccu2.eep(0);
+        this.pbRatingAccu2.SetValue(50);
+        this.pbRatingAccu2.SetMaximum(100);
+        this.pbRatingAccu2.SetMinimum(0);
         this.pbRatingAccu2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingAccu2.een(((byte)(0)));
-        this.pbRatingAccu2.eeo(((byte)(10)));
+        this.pbRatingAccu2.SetBarPadding(((byte)(0)));
+        this.pbRatingAccu2.SetStepCount(((byte)(10)));
         this.pbRatingAccu2.TabIndex = 187;
         // 
         // pbRatingIntl2
         // 
-        this.pbRatingIntl2.een(System.Drawing.Color.Black);
-        this.pbRatingIntl2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingIntl2.eep(System.Drawing.Color.Lime);
-        this.pbRatingIntl2.eeq(System.Drawing.Color.Black);
+        this.pbRatingIntl2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingIntl2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingIntl2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingIntl2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingIntl2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingIntl2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingIntl2.een(BarLabelStyle.None);
+        this.pbRatingIntl2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingIntl2.Location = new System.Drawing.Point(551, 173);
         this.pbRatingIntl2.Name = StringTable.efe(805512777);
-        this.pbRatingIntl2.een(50);
-        this.pbRatingIntl2.eeo(100);
-        this.pbRatingIntl2.eep(0);
+        this.pbRatingIntl2.SetValue(50);
+        this.pbRatingIntl2.SetMaximum(100);
+        this.pbRatingIntl2.SetMinimum(0);
         this.pbRatingIntl2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingIntl2.een(((byte)(0)));
-        this.pbRatingIntl2.eeo(((byte)(10)));
+        this.pbRatingIntl2.SetBarPadding(((byte)(0)));
+        this.pbRatingIntl2.SetStepCount(((byte)(10)));
         this.pbRatingIntl2.TabIndex = 186;
         // 
         // pbRatingHans2
         // 
-        this.pbRatingHans2.een(System.Drawing.Color.Black);
-        this.pbRatingHans2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingHans2.eep(System.Drawing.Color.Lime);
-        this.pbRatingHans2.eeq(System.Drawing.Color.Black);
+        this.pbRatingHans2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingHans2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingHans2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingHans2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingHans2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingHans2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingHans2.een(BarLabelStyle.None);
+        this.pbRatingHans2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingHans2.Location = new System.Drawing.Point(551, 273);
         this.pbRatingHans2.Name = StringTable.efe(805511613);
-        this.pbRatingHans2.een(50);
-        this.pbRatingHans2.eeo(100);
-        this.pbRatingHans2.eep(0);
+        this.pbRatingHans2.SetValue(50);
+        this.pbRatingHans2.SetMaximum(100);
+        this.pbRatingHans2.SetMinimum(0);
         this.pbRatingHans2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingHans2.een(((byte)(0)));
-        this.pbRatingHans2.eeo(((byte)(10)));
+        this.pbRatingHans2.SetBarPadding(((byte)(0)));
+        this.pbRatingHans2.SetStepCount(((byte)(10)));
         this.pbRatingHans2.TabIndex = 185;
         // 
         // pbRatingSpee2
         // 
-        this.pbRatingSpee2.een(System.Drawing.Color.Black);
-        this.pbRatingSpee2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingSpee2.eep(System.Drawing.Color.Lime);
-        this.pbRatingSpee2.eeq(System.Drawing.Color.Black);
+        this.pbRatingSpee2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingSpee2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingSpee2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingSpee2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingSpee2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingSpee2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingSpee2.een(BarLabelStyle.None);
+        this.pbRatingSpee2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingSpee2.Location = new System.Drawing.Point(551, 247);
         this.pbRatingSpee2.Name = StringTable.efe(805511592);
-        this.pbRatingSpee2.een(50);
-        this.pbRatingSpee2.eeo(100);
-        this.pbRatingSpee2.eep(0);
+        this.pbRatingSpee2.SetValue(50);
+        this.pbRatingSpee2.SetMaximum(100);
+        this.pbRatingSpee2.SetMinimum(0);
         this.pbRatingSpee2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingSpee2.een(((byte)(0)));
-        this.pbRatingSpee2.eeo(((byte)(10)));
+        this.pbRatingSpee2.SetBarPadding(((byte)(0)));
+        this.pbRatingSpee2.SetStepCount(((byte)(10)));
         this.pbRatingSpee2.TabIndex = 184;
         // 
         // pbRatingArmS2
         // 
-        this.pbRatingArmS2.een(System.Drawing.Color.Black);
-        this.pbRatingArmS2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingArmS2.eep(System.Drawing.Color.Lime);
-        this.pbRatingArmS2.eeq(System.Drawing.Color.Black);
+        this.pbRatingArmS2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingArmS2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingArmS2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingArmS2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingArmS2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingArmS2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingArmS2.een(BarLabelStyle.None);
+        this.pbRatingArmS2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingArmS2.Location = new System.Drawing.Point(551, 149);
         this.pbRatingArmS2.Name = StringTable.efe(805511591);
-        this.pbRatingArmS2.een(50);
-        this.pbRatingArmS2.eeo(100);
-        this.pbRatingArmS2.eep(0);
+        this.pbRatingArmS2.SetValue(50);
+        this.pbRatingArmS2.SetMaximum(100);
+        this.pbRatingArmS2.SetMinimum(0);
         this.pbRatingArmS2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingArmS2.een(((byte)(0)));
-        this.pbRatingArmS2.eeo(((byte)(10)));
+        this.pbRatingArmS2.SetBarPadding(((byte)(0)));
+        this.pbRatingArmS2.SetStepCount(((byte)(10)));
         this.pbRatingArmS2.TabIndex = 183;
         // 
         // pbRatingAgil2
         // 
-        this.pbRatingAgil2.een(System.Drawing.Color.Black);
-        this.pbRatingAgil2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingAgil2.eep(System.Drawing.Color.Lime);
-        this.pbRatingAgil2.eeq(System.Drawing.Color.Black);
+        this.pbRatingAgil2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingAgil2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingAgil2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingAgil2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingAgil2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingAgil2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingAgil2.een(BarLabelStyle.None);
+        this.pbRatingAgil2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingAgil2.Location = new System.Drawing.Point(551, 125);
         this.pbRatingAgil2.Name = StringTable.efe(805511568);
-        this.pbRatingAgil2.een(50);
-        this.pbRatingAgil2.eeo(100);
-        this.pbRatingAgil2.eep(0);
+        this.pbRatingAgil2.SetValue(50);
+        this.pbRatingAgil2.SetMaximum(100);
+        this.pbRatingAgil2.SetMinimum(0);
         this.pbRatingAgil2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingAgil2.een(((byte)(0)));
-        this.pbRatingAgil2.eeo(((byte)(10)));
+        this.pbRatingAgil2.SetBarPadding(((byte)(0)));
+        this.pbRatingAgil2.SetStepCount(((byte)(10)));
         this.pbRatingAgil2.TabIndex = 182;
         // 
         // pbRatingStre2
         // 
-        this.pbRatingStre2.een(System.Drawing.Color.Black);
-        this.pbRatingStre2.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingStre2.eep(System.Drawing.Color.Lime);
-        this.pbRatingStre2.eeq(System.Drawing.Color.Black);
+        this.pbRatingStre2.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingStre2.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingStre2.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingStre2.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingStre2.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingStre2.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingStre2.een(BarLabelStyle.None);
+        this.pbRatingStre2.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingStre2.Location = new System.Drawing.Point(551, 101);
         this.pbRatingStre2.Name = StringTable.efe(805511553);
-        this.pbRatingStre2.een(50);
-        this.pbRatingStre2.eeo(100);
-        this.pbRatingStre2.eep(0);
+        this.pbRatingStre2.SetValue(50);
+        this.pbRatingStre2.SetMaximum(100);
+        this.pbRatingStre2.SetMinimum(0);
         this.pbRatingStre2.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingStre2.een(((byte)(0)));
-        this.pbRatingStre2.eeo(((byte)(10)));
+        this.pbRatingStre2.SetBarPadding(((byte)(0)));
+        this.pbRatingStre2.SetStepCount(((byte)(10)));
         this.pbRatingStre2.TabIndex = 181;
         // 
         // pbRatingRtng
         // 
-        this.pbRatingRtng.een(System.Drawing.Color.Black);
-        this.pbRatingRtng.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingRtng.eep(System.Drawing.Color.Lime);
-        this.pbRatingRtng.eeq(System.Drawing.Color.Black);
+        this.pbRatingRtng.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingRtng.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingRtng.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingRtng.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingRtng.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingRtng.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingRtng.een(BarLabelStyle.None);
+        this.pbRatingRtng.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingRtng.Location = new System.Drawing.Point(356, 75);
         this.pbRatingRtng.Name = StringTable.efe(805511665);
-        this.pbRatingRtng.een(50);
-        this.pbRatingRtng.eeo(100);
-        this.pbRatingRtng.eep(0);
+        this.pbRatingRtng.SetValue(50);
+        this.pbRatingRtng.SetMaximum(100);
+        this.pbRatingRtng.SetMinimum(0);
         this.pbRatingRtng.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingRtng.een(((byte)(0)));
-        this.pbRatingRtng.eeo(((byte)(10)));
+        this.pbRatingRtng.SetBarPadding(((byte)(0)));
+        this.pbRatingRtng.SetStepCount(((byte)(10)));
         this.pbRatingRtng.TabIndex = 165;
         // 
         // pbRatingKorP
         // 
-        this.pbRatingKorP.een(System.Drawing.Color.Black);
-        this.pbRatingKorP.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKorP.eep(System.Drawing.Color.Lime);
-        this.pbRatingKorP.eeq(System.Drawing.Color.Black);
+        this.pbRatingKorP.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKorP.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKorP.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKorP.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKorP.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKorP.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKorP.een(BarLabelStyle.None);
+        this.pbRatingKorP.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKorP.Location = new System.Drawing.Point(356, 325);
         this.pbRatingKorP.Name = StringTable.efe(805503493);
-        this.pbRatingKorP.een(50);
-        this.pbRatingKorP.eeo(100);
-        this.pbRatingKorP.eep(0);
+        this.pbRatingKorP.SetValue(50);
+        this.pbRatingKorP.SetMaximum(100);
+        this.pbRatingKorP.SetMinimum(0);
         this.pbRatingKorP.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKorP.een(((byte)(0)));
-        this.pbRatingKorP.eeo(((byte)(10)));
+        this.pbRatingKorP.SetBarPadding(((byte)(0)));
+        this.pbRatingKorP.SetStepCount(((byte)(10)));
         this.pbRatingKorP.TabIndex = 163;
         // 
         // pbRatingKicA
         // 
-        this.pbRatingKicA.een(System.Drawing.Color.Black);
-        this.pbRatingKicA.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKicA.eep(System.Drawing.Color.Lime);
-        this.pbRatingKicA.eeq(System.Drawing.Color.Black);
+        this.pbRatingKicA.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKicA.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKicA.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKicA.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKicA.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKicA.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKicA.een(BarLabelStyle.None);
+        this.pbRatingKicA.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKicA.Location = new System.Drawing.Point(356, 403);
         this.pbRatingKicA.Name = StringTable.efe(805506357);
-        this.pbRatingKicA.een(50);
-        this.pbRatingKicA.eeo(100);
-        this.pbRatingKicA.eep(0);
+        this.pbRatingKicA.SetValue(50);
+        this.pbRatingKicA.SetMaximum(100);
+        this.pbRatingKicA.SetMinimum(0);
         this.pbRatingKicA.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKicA.een(((byte)(0)));
-        this.pbRatingKicA.eeo(((byte)(10)));
+        this.pbRatingKicA.SetBarPadding(((byte)(0)));
+        this.pbRatingKicA.SetStepCount(((byte)(10)));
         this.pbRatingKicA.TabIndex = 150;
         // 
         // pbRatingKicP
         // 
-        this.pbRatingKicP.een(System.Drawing.Color.Black);
-        this.pbRatingKicP.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKicP.eep(System.Drawing.Color.Lime);
-        this.pbRatingKicP.eeq(System.Drawing.Color.Black);
+        this.pbRatingKicP.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKicP.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKicP.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKicP.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKicP.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKicP.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKicP.een(BarLabelStyle.None);
+        this.pbRatingKicP.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKicP.Location = new System.Drawing.Point(356, 377);
         this.pbRatingKicP.Name = StringTable.efe(805506533);
-        this.pbRatingKicP.een(50);
-        this.pbRatingKicP.eeo(100);
-        this.pbRatingKicP.eep(0);
+        this.pbRatingKicP.SetValue(50);
+        this.pbRatingKicP.SetMaximum(100);
+        this.pbRatingKicP.SetMinimum(0);
         this.pbRatingKicP.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKicP.een(((byte)(0)));
-        this.pbRatingKicP.eeo(((byte)(10)));
+        this.pbRatingKicP.SetBarPadding(((byte)(0)));
+        this.pbRatingKicP.SetStepCount(((byte)(10)));
         this.pbRatingKicP.TabIndex = 149;
         // 
         // pbRatingKorA
         // 
-        this.pbRatingKorA.een(System.Drawing.Color.Black);
-        this.pbRatingKorA.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingKorA.eep(System.Drawing.Color.Lime);
-        this.pbRatingKorA.eeq(System.Drawing.Color.Black);
+        this.pbRatingKorA.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingKorA.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingKorA.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingKorA.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingKorA.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingKorA.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingKorA.een(BarLabelStyle.None);
+        this.pbRatingKorA.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingKorA.Location = new System.Drawing.Point(356, 351);
         this.pbRatingKorA.Name = StringTable.efe(805506554);
-        this.pbRatingKorA.een(50);
-        this.pbRatingKorA.eeo(100);
-        this.pbRatingKorA.eep(0);
+        this.pbRatingKorA.SetValue(50);
+        this.pbRatingKorA.SetMaximum(100);
+        this.pbRatingKorA.SetMinimum(0);
         this.pbRatingKorA.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingKorA.een(((byte)(0)));
-        this.pbRatingKorA.eeo(((byte)(10)));
+        this.pbRatingKorA.SetBarPadding(((byte)(0)));
+        this.pbRatingKorA.SetStepCount(((byte)(10)));
         this.pbRatingKorA.TabIndex = 148;
         // 
         // pbRatingTakl
         // 
-        this.pbRatingTakl.een(System.Drawing.Color.Black);
-        this.pbRatingTakl.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingTakl.eep(System.Drawing.Color.Lime);
-        this.pbRatingTakl.eeq(System.Drawing.Color.Black);
+        this.pbRatingTakl.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingTakl.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingTakl.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingTakl.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingTakl.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingTakl.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingTakl.een(BarLabelStyle.None);
+        this.pbRatingTakl.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingTakl.Location = new System.Drawing.Point(356, 221);
         this.pbRatingTakl.Name = StringTable.efe(805506450);
-        this.pbRatingTakl.een(50);
-        this.pbRatingTakl.eeo(100);
-        this.pbRatingTakl.eep(0);
+        this.pbRatingTakl.SetValue(50);
+        this.pbRatingTakl.SetMaximum(100);
+        this.pbRatingTakl.SetMinimum(0);
         this.pbRatingTakl.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingTakl.een(((byte)(0)));
-        this.pbRatingTakl.eeo(((byte)(10)));
+        this.pbRatingTakl.SetBarPadding(((byte)(0)));
+        this.pbRatingTakl.SetStepCount(((byte)(10)));
         this.pbRatingTakl.TabIndex = 147;
         // 
         // pbRatingPasP
         // 
-        this.pbRatingPasP.een(System.Drawing.Color.Black);
-        this.pbRatingPasP.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingPasP.eep(System.Drawing.Color.Lime);
-        this.pbRatingPasP.eeq(System.Drawing.Color.Black);
+        this.pbRatingPasP.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingPasP.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingPasP.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingPasP.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingPasP.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingPasP.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingPasP.een(BarLabelStyle.None);
+        this.pbRatingPasP.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingPasP.Location = new System.Drawing.Point(356, 299);
         this.pbRatingPasP.Name = StringTable.efe(805503555);
-        this.pbRatingPasP.een(50);
-        this.pbRatingPasP.eeo(100);
-        this.pbRatingPasP.eep(0);
+        this.pbRatingPasP.SetValue(50);
+        this.pbRatingPasP.SetMaximum(100);
+        this.pbRatingPasP.SetMinimum(0);
         this.pbRatingPasP.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingPasP.een(((byte)(0)));
-        this.pbRatingPasP.eeo(((byte)(10)));
+        this.pbRatingPasP.SetBarPadding(((byte)(0)));
+        this.pbRatingPasP.SetStepCount(((byte)(10)));
         this.pbRatingPasP.TabIndex = 146;
         // 
         // pbRatingAccu
         // 
-        this.pbRatingAccu.een(System.Drawing.Color.Black);
-        this.pbRatingAccu.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingAccu.eep(System.Drawing.Color.Lime);
-        this.pbRatingAccu.eeq(System.Drawing.Color.Black);
+        this.pbRatingAccu.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingAccu.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingAccu.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingAccu.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingAccu.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingAccu.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingAccu.een(BarLabelStyle.None);
+        this.pbRatingAccu.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingAccu.Location = new System.Drawing.Point(356, 197);
         this.pbRatingAccu.Name = StringTable.efe(805503719);
-        this.pbRatingAccu.een(50);
-        this.pbRatingAccu.eeo(100);
-        this.pbRatingAccu.eep(0);
+        this.pbRatingAccu.SetValue(50);
+        this.pbRatingAccu.SetMaximum(100);
+        this.pbRatingAccu.SetMinimum(0);
         this.pbRatingAccu.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingAccu.een(((byte)(0)));
-        this.pbRatingAccu.eeo(((byte)(10)));
+        this.pbRatingAccu.SetBarPadding(((byte)(0)));
+        this.pbRatingAccu.SetStepCount(((byte)(10)));
         this.pbRatingAccu.TabIndex = 145;
         // 
         // pbRatingIntl
         // 
-        this.pbRatingIntl.een(System.Drawing.Color.Black);
-        this.pbRatingIntl.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingIntl.eep(System.Drawing.Color.Lime);
-        this.pbRatingIntl.eeq(System.Drawing.Color.Black);
+        this.pbRatingIntl.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingIntl.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingIntl.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingIntl.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingIntl.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingIntl.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingIntl.een(BarLabelStyle.None);
+        this.pbRatingIntl.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingIntl.Location = new System.Drawing.Point(356, 173);
         this.pbRatingIntl.Name = StringTable.efe(805503538);
-        this.pbRatingIntl.een(50);
-        this.pbRatingIntl.eeo(100);
-        this.pbRatingIntl.eep(0);
+        this.pbRatingIntl.SetValue(50);
+        this.pbRatingIntl.SetMaximum(100);
+        this.pbRatingIntl.SetMinimum(0);
         this.pbRatingIntl.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingIntl.een(((byte)(0)));
-        this.pbRatingIntl.eeo(((byte)(10)));
+        this.pbRatingIntl.SetBarPadding(((byte)(0)));
+        this.pbRatingIntl.SetStepCount(((byte)(10)));
         this.pbRatingIntl.TabIndex = 144;
         // 
         // pbRatingHans
         // 
-        this.pbRatingHans.een(System.Drawing.Color.Black);
-        this.pbRatingHans.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingHans.eep(System.Drawing.Color.Lime);
-        this.pbRatingHans.eeq(System.Drawing.Color.Black);
+        this.pbRatingHans.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingHans.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingHans.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingHans.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingHans.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingHans.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingHans.een(BarLabelStyle.None);
+        this.pbRatingHans.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingHans.Location = new System.Drawing.Point(356, 273);
         this.pbRatingHans.Name = StringTable.efe(805503518);
-        this.pbRatingHans.een(50);
-        this.pbRatingHans.eeo(100);
-        this.pbRatingHans.eep(0);
+        this.pbRatingHans.SetValue(50);
+        this.pbRatingHans.SetMaximum(100);
+        this.pbRatingHans.SetMinimum(0);
         this.pbRatingHans.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingHans.een(((byte)(0)));
-        this.pbRatingHans.eeo(((byte)(10)));
+        this.pbRatingHans.SetBarPadding(((byte)(0)));
+        this.pbRatingHans.SetStepCount(((byte)(10)));
         this.pbRatingHans.TabIndex = 143;
         // 
         // pbRatingSpee
         // 
-        this.pbRatingSpee.een(System.Drawing.Color.Black);
-        this.pbRatingSpee.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingSpee.eep(System.Drawing.Color.Lime);
-        this.pbRatingSpee.eeq(System.Drawing.Color.Black);
+        this.pbRatingSpee.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingSpee.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingSpee.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingSpee.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingSpee.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingSpee.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingSpee.een(BarLabelStyle.None);
+        this.pbRatingSpee.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingSpee.Location = new System.Drawing.Point(356, 247);
         this.pbRatingSpee.Name = StringTable.efe(805503695);
-        this.pbRatingSpee.een(50);
-        this.pbRatingSpee.eeo(100);
-        this.pbRatingSpee.eep(0);
+        this.pbRatingSpee.SetValue(50);
+        this.pbRatingSpee.SetMaximum(100);
+        this.pbRatingSpee.SetMinimum(0);
         this.pbRatingSpee.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingSpee.een(((byte)(0)));
-        this.pbRatingSpee.eeo(((byte)(10)));
+        this.pbRatingSpee.SetBarPadding(((byte)(0)));
+        this.pbRatingSpee.SetStepCount(((byte)(10)));
         this.pbRatingSpee.TabIndex = 142;
         // 
         // pbRatingArmS
         // 
-        this.pbRatingArmS.een(System.Drawing.Color.Black);
-        this.pbRatingArmS.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingArmS.eep(System.Drawing.Color.Lime);
-        this.pbRatingArmS.eeq(System.Drawing.Color.Black);
+        this.pbRatingArmS.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingArmS.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingArmS.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingArmS.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingArmS.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingArmS.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingArmS.een(BarLabelStyle.None);
+        this.pbRatingArmS.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingArmS.Location = new System.Drawing.Point(356, 149);
         this.pbRatingArmS.Name = StringTable.efe(805503730);
-        this.pbRatingArmS.een(50);
-        this.pbRatingArmS.eeo(100);
-        this.pbRatingArmS.eep(0);
+        this.pbRatingArmS.SetValue(50);
+        this.pbRatingArmS.SetMaximum(100);
+        this.pbRatingArmS.SetMinimum(0);
         this.pbRatingArmS.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingArmS.een(((byte)(0)));
-        this.pbRatingArmS.eeo(((byte)(10)));
+        this.pbRatingArmS.SetBarPadding(((byte)(0)));
+        this.pbRatingArmS.SetStepCount(((byte)(10)));
         this.pbRatingArmS.TabIndex = 141;
         // 
         // pbRatingAgil
         // 
-        this.pbRatingAgil.een(System.Drawing.Color.Black);
-        this.pbRatingAgil.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingAgil.eep(System.Drawing.Color.Lime);
-        this.pbRatingAgil.eeq(System.Drawing.Color.Black);
+        this.pbRatingAgil.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingAgil.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingAgil.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingAgil.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingAgil.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingAgil.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingAgil.een(BarLabelStyle.None);
+        this.pbRatingAgil.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingAgil.Location = new System.Drawing.Point(356, 125);
         this.pbRatingAgil.Name = StringTable.efe(805503629);
-        this.pbRatingAgil.een(50);
-        this.pbRatingAgil.eeo(100);
-        this.pbRatingAgil.eep(0);
+        this.pbRatingAgil.SetValue(50);
+        this.pbRatingAgil.SetMaximum(100);
+        this.pbRatingAgil.SetMinimum(0);
         this.pbRatingAgil.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingAgil.een(((byte)(0)));
-        this.pbRatingAgil.eeo(((byte)(10)));
+        this.pbRatingAgil.SetBarPadding(((byte)(0)));
+        this.pbRatingAgil.SetStepCount(((byte)(10)));
         this.pbRatingAgil.TabIndex = 140;
         // 
         // pbRatingStre
         // 
-        this.pbRatingStre.een(System.Drawing.Color.Black);
-        this.pbRatingStre.eeo(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
-        this.pbRatingStre.eep(System.Drawing.Color.Lime);
-        this.pbRatingStre.eeq(System.Drawing.Color.Black);
+        this.pbRatingStre.SetBorderColor(System.Drawing.Color.Black);
+        this.pbRatingStre.SetBarStartColor(System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(46)))), ((int)(((byte)(5))))));
+        this.pbRatingStre.SetBarEndColor(System.Drawing.Color.Lime);
+        this.pbRatingStre.SetLabelColor(System.Drawing.Color.Black);
         this.pbRatingStre.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.pbRatingStre.ForeColor = System.Drawing.Color.Black;
-        this.pbRatingStre.een(BarLabelStyle.None);
+        this.pbRatingStre.SetLabelStyle(BarLabelStyle.None);
         this.pbRatingStre.Location = new System.Drawing.Point(356, 101);
         this.pbRatingStre.Name = StringTable.efe(805503653);
-        this.pbRatingStre.een(50);
-        this.pbRatingStre.eeo(100);
-        this.pbRatingStre.eep(0);
+        this.pbRatingStre.SetValue(50);
+        this.pbRatingStre.SetMaximum(100);
+        this.pbRatingStre.SetMinimum(0);
         this.pbRatingStre.Size = new System.Drawing.Size(76, 20);
-        this.pbRatingStre.een(((byte)(0)));
-        this.pbRatingStre.eeo(((byte)(10)));
+        this.pbRatingStre.SetBarPadding(((byte)(0)));
+        this.pbRatingStre.SetStepCount(((byte)(10)));
         this.pbRatingStre.TabIndex = 139;
         // 
         // PlayerComparisonPanel

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed partial class PlayerComparisonPanel : UserControl
 {
@@ -86,7 +86,7 @@ public sealed partial class PlayerComparisonPanel : UserControl
 
         if (SessionState.CurrentLeague != null)
         {
-            List<Team> pTeams = SessionState.CurrentLeague.jbb();
+            List<Team> pTeams = SessionState.CurrentLeague.GetTeams();
             // Teams are sorted by name so both lists show the same order. A team whose name equals
             // one of the fixed entries would be read as that pool.
             foreach (Team pTeam in (from t in pTeams orderby t.TeamName select t))
@@ -118,40 +118,40 @@ public sealed partial class PlayerComparisonPanel : UserControl
         string selectedItem = this.cbTeam1.SelectedItem.ToString();
         if (selectedItem == StringTable.efe(805510863))
         {
-            pPlayers = SessionState.CurrentLeague.jcl().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetEveryPlayer().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510705))
         {
-            pPlayers = SessionState.CurrentLeague.jdo().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetFreeAgents().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510691))
         {
             // This pool can be missing or empty. In that case the list stays empty and the combo
             // box is bound to no players.
-            if (SessionState.CurrentLeague.jas() != null && SessionState.CurrentLeague.jas().iwi() != null && SessionState.CurrentLeague.jas().iwi().Count > 0)
+            if (SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count > 0)
             {
-                pPlayers = SessionState.CurrentLeague.jas().iwi().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+                pPlayers = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
             }
         }
         else if (selectedItem == StringTable.efe(805510679))
         {
-            pPlayers = SessionState.CurrentLeague.jbu().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetUpcomingDraftPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510778))
         {
-            pPlayers = SessionState.CurrentLeague.jdj().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetRetiredPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510752))
         {
             // This uses the same source as the entry above, kept only to players flagged
             // HallOfFameMember.
-            pPlayers = SessionState.CurrentLeague.jdj().Where(p => p.HallOfFameMember).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetRetiredPlayers().Where(p => p.HallOfFameMember).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else
         {
             // This is the fallback for a real team name. It matches on TeamName text, so two teams
             // with the same name would merge.
-            pPlayers = SessionState.CurrentLeague.jde().Where(p => p.TeamName == this.cbTeam1.SelectedItem.ToString()).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetTeamAndDraftPlayers().Where(p => p.TeamName == this.cbTeam1.SelectedItem.ToString()).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
 
         // Index 0 is the "all positions" entry and skips filtering. Other entries are compared to
@@ -180,34 +180,34 @@ public sealed partial class PlayerComparisonPanel : UserControl
         string selectedItem = this.cbTeam2.SelectedItem.ToString();
         if (selectedItem == StringTable.efe(805510863))
         {
-            pPlayers = SessionState.CurrentLeague.jcl().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetEveryPlayer().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510705))
         {
-            pPlayers = SessionState.CurrentLeague.jdo().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetFreeAgents().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510691))
         {
-            if (SessionState.CurrentLeague.jas() != null && SessionState.CurrentLeague.jas().iwi() != null && SessionState.CurrentLeague.jas().iwi().Count > 0)
+            if (SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count > 0)
             {
-                pPlayers = SessionState.CurrentLeague.jas().iwi().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+                pPlayers = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
             }
         }
         else if (selectedItem == StringTable.efe(805510679))
         {
-            pPlayers = SessionState.CurrentLeague.jbu().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetUpcomingDraftPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510778))
         {
-            pPlayers = SessionState.CurrentLeague.jdj().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetRetiredPlayers().OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else if (selectedItem == StringTable.efe(805510752))
         {
-            pPlayers = SessionState.CurrentLeague.jdj().Where(p => p.HallOfFameMember).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetRetiredPlayers().Where(p => p.HallOfFameMember).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
         else
         {
-            pPlayers = SessionState.CurrentLeague.jde().Where(p => p.TeamName == this.cbTeam2.SelectedItem.ToString()).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
+            pPlayers = SessionState.CurrentLeague.GetTeamAndDraftPlayers().Where(p => p.TeamName == this.cbTeam2.SelectedItem.ToString()).OrderBy(p => p.LastName).ThenBy(p => p.FirstName).ToList();
         }
 
         if (this.cbPosition2.SelectedItem != null && this.cbPosition2.SelectedIndex != 0)
@@ -231,7 +231,7 @@ public sealed partial class PlayerComparisonPanel : UserControl
             {
                 // SelectedValue is the bound ID, turned to a string and parsed back to an int
                 // before the league lookup.
-                Player pPlayer = SessionState.CurrentLeague.jcd(int.Parse(this.cbPlayer1.SelectedValue.ToString()));
+                Player pPlayer = SessionState.CurrentLeague.FindPlayer(int.Parse(this.cbPlayer1.SelectedValue.ToString()));
                 this.LoadPlayer1(pPlayer);
             }
         }
@@ -240,7 +240,7 @@ public sealed partial class PlayerComparisonPanel : UserControl
         {
             if (pName == StringTable.efe(805509533) || pName == StringTable.efe(805509536))
             {
-                Player pPlayer = SessionState.CurrentLeague.jcd(int.Parse(this.cbPlayer2.SelectedValue.ToString()));
+                Player pPlayer = SessionState.CurrentLeague.FindPlayer(int.Parse(this.cbPlayer2.SelectedValue.ToString()));
                 this.LoadPlayer2(pPlayer);
             }
         }        
@@ -260,19 +260,19 @@ public sealed partial class PlayerComparisonPanel : UserControl
         {
             this.lbTeam1.Text = pPlayer.TeamName;
         }            
-        else if (SessionState.CurrentLeague.jdo().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetFreeAgents().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam1.Text = StringTable.efe(805509626);
         }
-        else if (SessionState.CurrentLeague.jdj().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetRetiredPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam1.Text = StringTable.efe(805509613);
         }            
-        else if (SessionState.CurrentLeague.jbu().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetUpcomingDraftPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam1.Text = StringTable.efe(805509595);
         }
-        else if (SessionState.CurrentLeague.jas() != null && SessionState.CurrentLeague.jas().iwi() != null && SessionState.CurrentLeague.jas().iwi().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam1.Text = StringTable.efe(805509578);
         }
@@ -284,14 +284,14 @@ public sealed partial class PlayerComparisonPanel : UserControl
         this.lbWt.Text = StringTable.efe(805509378) + pPlayer.Weight;
         // The draft line shows only when DraftedByTeamID is above 0. A player who was never
         // drafted gets an empty line.
-        this.lbDrafted.Text = (pPlayer.DraftedByTeamID > 0) ? string.Format(StringTable.efe(805509491), pPlayer.DraftRound, pPlayer.DraftPick, SessionState.CurrentLeague.jcc(pPlayer.DraftedByTeamID).Mascot, pPlayer.DraftSeason) : string.Empty;
+        this.lbDrafted.Text = (pPlayer.DraftedByTeamID > 0) ? string.Format(StringTable.efe(805509491), pPlayer.DraftRound, pPlayer.DraftPick, SessionState.CurrentLeague.GetTeamById(pPlayer.DraftedByTeamID).Mascot, pPlayer.DraftSeason) : string.Empty;
 
         // These are shown by default. The branches below hide them when the league check fails or
         // there is no re-sign deal.
         this.lbContract.Visible = true;
         this.lbResign.Visible = true;
 
-        if (SessionState.CurrentLeague.gip())
+        if (SessionState.CurrentLeague.GetUseSalaryEngine())
         {                    
             // One format is used when years is above 1 and another when it is exactly 1, so the
             // wording can switch between singular and plural. Zero or fewer uses the fixed text.
@@ -331,20 +331,20 @@ public sealed partial class PlayerComparisonPanel : UserControl
 
         // Bar values must be set before pbRatingHighlight, because it colours each bar by the
         // value it reads back.
-        this.pbRatingStre.een(pPlayer.Attributes.Strength);
-        this.pbRatingAgil.een(pPlayer.Attributes.Agility);
-        this.pbRatingArmS.een(pPlayer.Attributes.Arm);
-        this.pbRatingSpee.een(pPlayer.Attributes.Speed);
-        this.pbRatingHans.een(pPlayer.Attributes.Hands);
-        this.pbRatingIntl.een(pPlayer.Attributes.Intelligence);
-        this.pbRatingAccu.een(pPlayer.Attributes.Accuracy);
-        this.pbRatingPasP.een(pPlayer.Attributes.PassBlocking);
-        this.pbRatingKorP.een(pPlayer.Attributes.RunBlocking);
-        this.pbRatingTakl.een(pPlayer.Attributes.Tackling);
-        this.pbRatingKorA.een(pPlayer.Attributes.Endurance);
-        this.pbRatingKicP.een(pPlayer.Attributes.KickDistance);
-        this.pbRatingKicA.een(pPlayer.Attributes.KickAccuracy);
-        this.pbRatingRtng.een(pPlayer.PlayerRating);
+        this.pbRatingStre.SetValue(pPlayer.Attributes.Strength);
+        this.pbRatingAgil.SetValue(pPlayer.Attributes.Agility);
+        this.pbRatingArmS.SetValue(pPlayer.Attributes.Arm);
+        this.pbRatingSpee.SetValue(pPlayer.Attributes.Speed);
+        this.pbRatingHans.SetValue(pPlayer.Attributes.Hands);
+        this.pbRatingIntl.SetValue(pPlayer.Attributes.Intelligence);
+        this.pbRatingAccu.SetValue(pPlayer.Attributes.Accuracy);
+        this.pbRatingPasP.SetValue(pPlayer.Attributes.PassBlocking);
+        this.pbRatingKorP.SetValue(pPlayer.Attributes.RunBlocking);
+        this.pbRatingTakl.SetValue(pPlayer.Attributes.Tackling);
+        this.pbRatingKorA.SetValue(pPlayer.Attributes.Endurance);
+        this.pbRatingKicP.SetValue(pPlayer.Attributes.KickDistance);
+        this.pbRatingKicA.SetValue(pPlayer.Attributes.KickAccuracy);
+        this.pbRatingRtng.SetValue(pPlayer.PlayerRating);
 
         this.pbRatingHighlight(pbRatingStre);
         this.pbRatingHighlight(pbRatingAgil);
@@ -415,19 +415,19 @@ public sealed partial class PlayerComparisonPanel : UserControl
         {
             this.lbTeam2.Text = pPlayer.TeamName;
         }            
-        else if (SessionState.CurrentLeague.jdo().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetFreeAgents().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam2.Text = StringTable.efe(805509626);
         }
-        else if (SessionState.CurrentLeague.jdj().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetRetiredPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam2.Text = StringTable.efe(805509613);
         }            
-        else if (SessionState.CurrentLeague.jbu().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetUpcomingDraftPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam2.Text = StringTable.efe(805509595);
         }
-        else if (SessionState.CurrentLeague.jas() != null && SessionState.CurrentLeague.jas().iwi() != null && SessionState.CurrentLeague.jas().iwi().Exists(delegate(Player p){ return p.ID == pPlayer.ID; }))
+        else if (SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Exists(delegate(Player p){ return p.PlayerID == pPlayer.PlayerID; }))
         {
             this.lbTeam2.Text = StringTable.efe(805509578);
         }        
@@ -437,12 +437,12 @@ public sealed partial class PlayerComparisonPanel : UserControl
         this.lbExp2.Text = StringTable.efe(805509401) + pPlayer.Experience;
         this.lbHt2.Text = StringTable.efe(805509397) + pPlayer.HeightDisplay;
         this.lbWt2.Text = StringTable.efe(805509378) + pPlayer.Weight;
-        this.lbDrafted2.Text = (pPlayer.DraftedByTeamID > 0) ? string.Format(StringTable.efe(805509491), pPlayer.DraftRound, pPlayer.DraftPick, SessionState.CurrentLeague.jcc(pPlayer.DraftedByTeamID).Mascot, pPlayer.DraftSeason) : string.Empty;
+        this.lbDrafted2.Text = (pPlayer.DraftedByTeamID > 0) ? string.Format(StringTable.efe(805509491), pPlayer.DraftRound, pPlayer.DraftPick, SessionState.CurrentLeague.GetTeamById(pPlayer.DraftedByTeamID).Mascot, pPlayer.DraftSeason) : string.Empty;
 
         this.lbContract2.Visible = true;
         this.lbResign2.Visible = true;
 
-        if (SessionState.CurrentLeague.gip())
+        if (SessionState.CurrentLeague.GetUseSalaryEngine())
         {                    
             if (pPlayer.ContractYears > 1)
             {
@@ -478,20 +478,20 @@ public sealed partial class PlayerComparisonPanel : UserControl
             this.lbResign2.Visible = false;
         }
 
-        this.pbRatingStre2.een(pPlayer.Attributes.Strength);
-        this.pbRatingAgil2.een(pPlayer.Attributes.Agility);
-        this.pbRatingArmS2.een(pPlayer.Attributes.Arm);
-        this.pbRatingSpee2.een(pPlayer.Attributes.Speed);
-        this.pbRatingHans2.een(pPlayer.Attributes.Hands);
-        this.pbRatingIntl2.een(pPlayer.Attributes.Intelligence);
-        this.pbRatingAccu2.een(pPlayer.Attributes.Accuracy);
-        this.pbRatingPasP2.een(pPlayer.Attributes.PassBlocking);
-        this.pbRatingKorP2.een(pPlayer.Attributes.RunBlocking);
-        this.pbRatingTakl2.een(pPlayer.Attributes.Tackling);
-        this.pbRatingKorA2.een(pPlayer.Attributes.Endurance);
-        this.pbRatingKicP2.een(pPlayer.Attributes.KickDistance);
-        this.pbRatingKicA2.een(pPlayer.Attributes.KickAccuracy);
-        this.pbRatingRtng2.een(pPlayer.PlayerRating);
+        this.pbRatingStre2.SetValue(pPlayer.Attributes.Strength);
+        this.pbRatingAgil2.SetValue(pPlayer.Attributes.Agility);
+        this.pbRatingArmS2.SetValue(pPlayer.Attributes.Arm);
+        this.pbRatingSpee2.SetValue(pPlayer.Attributes.Speed);
+        this.pbRatingHans2.SetValue(pPlayer.Attributes.Hands);
+        this.pbRatingIntl2.SetValue(pPlayer.Attributes.Intelligence);
+        this.pbRatingAccu2.SetValue(pPlayer.Attributes.Accuracy);
+        this.pbRatingPasP2.SetValue(pPlayer.Attributes.PassBlocking);
+        this.pbRatingKorP2.SetValue(pPlayer.Attributes.RunBlocking);
+        this.pbRatingTakl2.SetValue(pPlayer.Attributes.Tackling);
+        this.pbRatingKorA2.SetValue(pPlayer.Attributes.Endurance);
+        this.pbRatingKicP2.SetValue(pPlayer.Attributes.KickDistance);
+        this.pbRatingKicA2.SetValue(pPlayer.Attributes.KickAccuracy);
+        this.pbRatingRtng2.SetValue(pPlayer.PlayerRating);
 
         this.pbRatingHighlight(pbRatingStre2);
         this.pbRatingHighlight(pbRatingAgil2);
@@ -554,29 +554,29 @@ public sealed partial class PlayerComparisonPanel : UserControl
     /// </summary>
     private void pbRatingHighlight(RatingBar pPRGBar)
     {
-        if (pPRGBar.iug() < 25)
+        if (pPRGBar.GetValue() < 25)
         {
-            pPRGBar.eeo(Color.DarkRed);
-            pPRGBar.eep(Color.Red);    
+            pPRGBar.SetBarStartColor(Color.DarkRed);
+            pPRGBar.SetBarEndColor(Color.Red);    
         }
-        else if (pPRGBar.iug() < 50)
+        else if (pPRGBar.GetValue() < 50)
         {
-            pPRGBar.eeo(Color.DarkRed);
-            pPRGBar.eep(Color.DarkOrange);   
+            pPRGBar.SetBarStartColor(Color.DarkRed);
+            pPRGBar.SetBarEndColor(Color.DarkOrange);   
         }
-        else if (pPRGBar.iug() < 75)
+        else if (pPRGBar.GetValue() < 75)
         {
-            pPRGBar.eeo(Color.DarkRed);
-            pPRGBar.eep(Color.Yellow);   
+            pPRGBar.SetBarStartColor(Color.DarkRed);
+            pPRGBar.SetBarEndColor(Color.Yellow);   
         }
         else
         {
-            pPRGBar.eeo(Color.DarkRed);
-            pPRGBar.eep(Color.Lime);   
+            pPRGBar.SetBarStartColor(Color.DarkRed);
+            pPRGBar.SetBarEndColor(Color.Lime);   
         }
         // A new ToolTip is made on every call. Each player load adds 14 of them per side.
         var toolTip1 = new ToolTip();
-        toolTip1.SetToolTip(pPRGBar, pPRGBar.iug().ToString());
+        toolTip1.SetToolTip(pPRGBar, pPRGBar.GetValue().ToString());
         toolTip1.Active = true;
     }
     #endregion

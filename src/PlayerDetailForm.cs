@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 using System.ComponentModel;
 
 public sealed class PlayerDetailForm : DraggableForm
@@ -174,7 +174,7 @@ public sealed class PlayerDetailForm : DraggableForm
   /// </summary>
   private void LoadPlayer( int playerId )
   {
-    this.player = SessionState.CurrentLeague.GetPlayer( playerId );
+    this.player = SessionState.CurrentLeague.FindPlayer( playerId );
     // With zero or one id there is nothing to step through, so both buttons are hidden.
     if ( this.playerIds.Count > 1 )
     {
@@ -289,18 +289,18 @@ public sealed class PlayerDetailForm : DraggableForm
   /// </summary>
   private void RefreshDisplay()
   {
-    this.editButton.Visible = SessionState.CurrentLeague.IsCommissionerMode();
+    this.editButton.Visible = SessionState.CurrentLeague.IsUnlocked();
     // Any exception while deciding re-sign eligibility, such as a missing team, hides the button
     // instead of failing the refresh.
     try
     {
       if ( this.player.TeamID > 0 )
       {
-        Team team = SessionState.CurrentLeague.GetTeam( this.player.TeamID );
+        Team team = SessionState.CurrentLeague.GetTeamById( this.player.TeamID );
         bool flag = false;
         // Re-signing is offered only to a human-run team's player in the final contract year, and
         // only when contracts are in use.
-        if ( team.CPURun || this.player.ContractYears != 1 || !SessionState.CurrentLeague.UseContracts() )
+        if ( team.CPURun || this.player.ContractYears != 1 || !SessionState.CurrentLeague.GetUseSalaryEngine() )
         {
           flag = false;
         }
@@ -309,9 +309,9 @@ public sealed class PlayerDetailForm : DraggableForm
           // The button shows when no offer exists yet (ResignContractYears <= 0, which includes
           // the refusal codes) or when an offer exists but has not been accepted. Either way the
           // team must be logged in, or commissioner mode must be on.
-          if ( this.player.ResignContractYears <= 0 && ( team.LoggedIn || SessionState.CurrentLeague.IsCommissionerMode() ) )
+          if ( this.player.ResignContractYears <= 0 && ( team.LoggedIn || SessionState.CurrentLeague.IsUnlocked() ) )
             flag = true;
-          if ( this.player.ResignContractYears > 0 && !this.player.Resigned && ( team.LoggedIn || SessionState.CurrentLeague.IsCommissionerMode() ) )
+          if ( this.player.ResignContractYears > 0 && !this.player.Resigned && ( team.LoggedIn || SessionState.CurrentLeague.IsUnlocked() ) )
             flag = true;
         }
         this.resignButton.Visible = flag;
@@ -327,13 +327,13 @@ public sealed class PlayerDetailForm : DraggableForm
     // of them keeps the label text from the previous refresh.
     if ( this.player.TeamID != 0 )
       this.teamNameLabel.Text = this.player.TeamName;
-    else if ( SessionState.CurrentLeague.TrainingCampFreeAgents().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
+    else if ( SessionState.CurrentLeague.GetFreeAgents().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
       this.teamNameLabel.Text = "Training Camp Free Agent";
-    else if ( SessionState.CurrentLeague.ByeWeekFreeAgents().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
+    else if ( SessionState.CurrentLeague.GetRetiredPlayers().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
       this.teamNameLabel.Text = "Bye Week Free Agent";
-    else if ( SessionState.CurrentLeague.SeasonFreeAgents().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
+    else if ( SessionState.CurrentLeague.GetUpcomingDraftPlayers().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
       this.teamNameLabel.Text = "Season Free Agent";
-    else if ( SessionState.CurrentLeague.InternationalPool() != null && SessionState.CurrentLeague.InternationalPool().AvailablePlayers() != null && SessionState.CurrentLeague.InternationalPool().AvailablePlayers().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
+    else if ( SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
       this.teamNameLabel.Text = "International Free Agent";
     this.collegeLabel.Text = "College: " + this.player.College;
     this.ageLabel.Text = "Age: " + (object) this.player.Age;
@@ -357,7 +357,7 @@ public sealed class PlayerDetailForm : DraggableForm
       }
     }
     if ( this.player.DraftedByTeamID > 0 )
-      this.draftedLabel.Text = string.Format( "Drafted by *{2}* in Round {0} Pick {1} of {3}", ( object ) this.player.DraftRound, ( object ) this.player.DraftPick, ( object ) SessionState.CurrentLeague.GetTeam( this.player.DraftedByTeamID ).Mascot, ( object ) this.player.DraftSeason );
+      this.draftedLabel.Text = string.Format( "Drafted by *{2}* in Round {0} Pick {1} of {3}", ( object ) this.player.DraftRound, ( object ) this.player.DraftPick, ( object ) SessionState.CurrentLeague.GetTeamById( this.player.DraftedByTeamID ).Mascot, ( object ) this.player.DraftSeason );
     else
       this.draftedLabel.Text = string.Empty;
     // Resets the contract controls to visible before the branches below hide them. Without this
@@ -365,7 +365,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.contractLabel.Visible = true;
     this.resignedLabel.Visible = true;
     this.rescindButton.Visible = true;
-    if ( SessionState.CurrentLeague.UseContracts() )
+    if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       // The Years/Year split only changes the plural. Zero or negative years show "None".
       if ( this.player.ContractYears > 1 )
@@ -407,7 +407,7 @@ public sealed class PlayerDetailForm : DraggableForm
     else
       this.injuryLabel.Visible = false;
     // Unsigning is a commissioner-only action. This check overrides the visibility set above.
-    if ( !SessionState.CurrentLeague.IsCommissionerMode() )
+    if ( !SessionState.CurrentLeague.IsUnlocked() )
       this.rescindButton.Visible = false;
     this.playerOfGameLabel.Text = "Player Of the Game: " + (object) this.player.CareerStats.PlayerOfGame;
     this.playerOfWeekLabel.Text = "Player of the Week: " + (object) this.player.CareerStats.PlayerOfWeek;
@@ -428,13 +428,13 @@ public sealed class PlayerDetailForm : DraggableForm
     this.rookieOfYearLabel.Text = "Rookie of the Year: " + (object) this.player.CareerStats.RookieOfYear;
     if ( this.player.CareerStats.RookieOfYear > 0 )
       this.rookieOfYearLabel.Text = this.rookieOfYearLabel.Text + " *" + this.player.CareerStats.RookieOfYear_Years + "*";
-    if ( SessionState.CurrentLeague.HideChampionships() )
+    if ( SessionState.CurrentLeague.GetDisableChampionshipGame() )
     {
       this.championshipsLabel.Text = string.Empty;
     }
     else
     {
-      this.championshipsLabel.Text = string.Format( "Playoff Championships: {0} - {1}", ( object ) SessionState.CurrentLeague.GetChampionshipName(), ( object ) this.player.CareerStats.Championships );
+      this.championshipsLabel.Text = string.Format( "Playoff Championships: {0} - {1}", ( object ) SessionState.CurrentLeague.GetChampionshipGameName(), ( object ) this.player.CareerStats.Championships );
       if ( this.player.CareerStats.Championships > 0 )
         this.championshipsLabel.Text = this.championshipsLabel.Text + " *" + this.player.CareerStats.Championships_Years + "*";
     }
@@ -484,12 +484,12 @@ public sealed class PlayerDetailForm : DraggableForm
     this.kickAccuracyValue.Text = this.player.Attributes.KickAccuracy.ToString();
     // With personalities off, the tab is removed from the control. The else branch never puts it
     // back, so later refreshes in the same dialog stay without it.
-    if ( !SessionState.CurrentLeague.SimulatePersonalities() )
+    if ( !SessionState.CurrentLeague.GetPersonalitiesEnabled() )
     {
       if ( this.playerTabs.TabPages.Contains( this.personalityTab ) )
         this.playerTabs.TabPages.Remove( this.personalityTab );
     }
-    else if ( SessionState.CurrentLeague.SimulatePersonalities() )
+    else if ( SessionState.CurrentLeague.GetPersonalitiesEnabled() )
     {
       // A player without a personality gets one generated on first view. This changes the player's
       // stored data.
@@ -540,16 +540,16 @@ public sealed class PlayerDetailForm : DraggableForm
       this.ApplyBarStyle( this.marketSizeBar, false );
       this.ApplyBarStyle( this.moraleBar, true );
     }
-    this.generalBrowser.DocumentText = this.player.StatsToHTML( HtmlFormat.Default, false );
-    this.gameLogBrowser.DocumentText = this.player.GameLogHTML( HtmlFormat.Default );
-    this.historyBrowser.DocumentText = this.player.PlayerHistoryHTML( HtmlFormat.Default );
-    this.currentSeasonBrowser.DocumentText = this.player.StatsToHTML( HtmlFormat.Default, true );
+    this.generalBrowser.DocumentText = this.player.StatsToHTML( HtmlFormat.Internal, false );
+    this.gameLogBrowser.DocumentText = this.player.GameLogHTML( HtmlFormat.Internal );
+    this.historyBrowser.DocumentText = this.player.PlayerHistoryHTML( HtmlFormat.Internal );
+    this.currentSeasonBrowser.DocumentText = this.player.StatsToHTML( HtmlFormat.Internal, true );
     this.LoadProgressionChart();
     this.LoadStreaksAndRecords();
     if ( this.player.PlayerPicture != null )
       this.playerPicture.Image = ( Image ) this.player.PlayerPicture;
     // The first logged-in team acts as "your" team for the watch list and for signing.
-    Team team1 = SessionState.CurrentLeague.Teams().FirstOrDefault<PFS.Team>( ( t => t.LoggedIn ) );
+    Team team1 = SessionState.CurrentLeague.GetTeams().FirstOrDefault<PFS.Team>( ( t => t.LoggedIn ) );
     if ( team1 == null )
     {
       this.watchListButton.Visible = false;
@@ -562,9 +562,9 @@ public sealed class PlayerDetailForm : DraggableForm
       this.watchListButton.Text = team1.WatchList.Contains( this.player.PlayerID ) ? "Remove From Watch List" : "Add To Watch List";
       // The signing buttons show only for training-camp free agents. The checks below can still
       // hide them by mode and league state.
-      this.regularRosterButton.Visible = this.practiceSquadButton.Visible = SessionState.CurrentLeague.TrainingCampFreeAgents().Any<PFS.Player>( ( Func<PFS.Player, bool> ) ( p => p.PlayerID == this.player.PlayerID ) );
+      this.regularRosterButton.Visible = this.practiceSquadButton.Visible = SessionState.CurrentLeague.GetFreeAgents().Any<PFS.Player>( ( Func<PFS.Player, bool> ) ( p => p.PlayerID == this.player.PlayerID ) );
     }
-    if ( !SessionState.CurrentLeague.IsCommissionerMode() )
+    if ( !SessionState.CurrentLeague.IsUnlocked() )
       this.regularRosterButton.Visible = this.practiceSquadButton.Visible = false;
     // Signing is allowed only during regular season, training camps, preseason or playoffs, and
     // only with a logged-in team.
@@ -575,7 +575,7 @@ public sealed class PlayerDetailForm : DraggableForm
     // Position and number can be changed only for players on a logged-in team. Free agents (TeamID
     // 0) never get these controls.
     if ( this.player.TeamID != 0 )
-      flag2 = SessionState.CurrentLeague.GetTeam( this.player.TeamID ).LoggedIn;
+      flag2 = SessionState.CurrentLeague.GetTeamById( this.player.TeamID ).LoggedIn;
     this.changePositionLabel.Visible = this.positionComboBox.Visible = this.changeNumberLabel.Visible = this.numberComboBox.Visible = flag2;
     if ( flag2 )
     {
@@ -719,7 +719,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.streaksBindingSource.DataSource = ( object ) this.player.RegularSeasonStreaks.GetStreaksList();
     this.streaksGrid.DataSource = ( object ) this.streaksBindingSource;
     this.streaksGrid.Columns[ 0 ].Visible = false;
-    this.careerBrowser.DocumentText = this.player.Records.PlayerToHTML( HtmlFormat.Default, false, 0 );
+    this.careerBrowser.DocumentText = this.player.Records.PlayerToHTML( HtmlFormat.Internal, false, 0 );
   }
 
   /// <summary>
@@ -731,7 +731,7 @@ public sealed class PlayerDetailForm : DraggableForm
     bool isInternational = false;
     try
     {
-      if ( SessionState.CurrentLeague.InternationalPool() != null && SessionState.CurrentLeague.InternationalPool().AvailablePlayers().FirstOrDefault<PFS.Player>( ( Func<PFS.Player, bool> ) ( ( p => p.PlayerID == this.player.PlayerID ) ) ) != null )
+      if ( SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().FirstOrDefault<PFS.Player>( ( Func<PFS.Player, bool> ) ( ( p => p.PlayerID == this.player.PlayerID ) ) ) != null )
         isInternational = true;
     }
     catch
@@ -758,11 +758,11 @@ public sealed class PlayerDetailForm : DraggableForm
     {
       // Before mid-season the player always refuses to negotiate. TotalWeeks 17 gives 17 / 2 = 8
       // by integer division, so weeks 0 to 7 refuse.
-      if ( SessionState.CurrentLeague.CurrentWeek() < SessionState.CurrentLeague.TotalWeeks() / 2 )
+      if ( SessionState.CurrentLeague.ProcessWeek() < SessionState.CurrentLeague.GetRegularSeasonWeeks() / 2 )
       {
         this.player.ResignContractYears = -1;
       }
-      else if ( ( this.player.TeamID + this.player.PlayerID ) % 5 == 0 && this.player.PlayerRating > 65 && SessionState.CurrentLeague.GetTeam( this.player.TeamID ).SeasonStats.WinPct < 0.3 )
+      else if ( ( this.player.TeamID + this.player.PlayerID ) % 5 == 0 && this.player.PlayerRating > 65 && SessionState.CurrentLeague.GetTeamById( this.player.TeamID ).SeasonStats.WinPct < 0.3 )
       {
         this.player.ResignContractYears = -3;
       }
@@ -775,7 +775,7 @@ public sealed class PlayerDetailForm : DraggableForm
         double negotiatedSalary = PFS.Player.GetNegotiatedSalary( this.player, true );
         int contractYears;
         // A salary under 1.5 times the league minimum always gets a one-year offer.
-        if ( negotiatedSalary < SessionState.CurrentLeague.GetMinimumSalary( this.player ) * 1.5 )
+        if ( negotiatedSalary < SessionState.CurrentLeague.GetMinSalaryForPlayer( this.player ) * 1.5 )
         {
           contractYears = 1;
         }
@@ -804,7 +804,7 @@ public sealed class PlayerDetailForm : DraggableForm
     {
       // The cap check uses next year's team salary plus the offered salary. Nothing is accepted
       // when the sum exceeds the cap.
-      if ( SessionState.CurrentLeague.UseSalaryCap() && this.player.Team.NextYearTeamSalary + this.player.ResignSalary > SessionState.CurrentLeague.SalaryCap() )
+      if ( SessionState.CurrentLeague.GetEnableStrictCap() && this.player.Team.NextYearTeamSalary + this.player.ResignSalary > SessionState.CurrentLeague.GetSalaryCap() )
       {
         MessageBox.Show( string.Format( "Unable to Resign {0} to a Contract of {1} for {2} Years*\r\nA team's salary + the player's salary will exceed the salary cap.*", ( object ) this.player.FullName, ( object ) this.player.ResignSalaryDisplay, ( object ) this.player.ResignContractYears ) );
       }
@@ -820,11 +820,11 @@ public sealed class PlayerDetailForm : DraggableForm
         this.player.Team.Messages.Add( message );
         PFS.Message message2 = new PFS.Message();
         message2.Type = PFS.Enums.MessageType.PlayerHistory;
-        message2.Text = string.Format( "Resigned by the {0} to a contract of {1} years and {2} per year.*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay, ( object ) SessionState.CurrentLeague.CurrentSeason() );
+        message2.Text = string.Format( "Resigned by the {0} to a contract of {1} years and {2} per year.*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
         this.player.Messages.Add( message2 );
         // News is posted only for longer deals (more than 2 years) above 75% of the maximum
         // salary.
-        if ( this.player.ResignContractYears > 2 && this.player.ResignSalary > SessionState.CurrentLeague.MaximumSalary() * 0.75 )
+        if ( this.player.ResignContractYears > 2 && this.player.ResignSalary > SessionState.CurrentLeague.GetMaxSalary() * 0.75 )
         {
           NewsTemplate newsTemplate = GameDataUtilities.GetRandomNewsMessage( NewsMessageType.BigExtension, this.player.Position );
           if ( newsTemplate != null && newsTemplate.GetText().Length > 0 )
@@ -841,7 +841,7 @@ public sealed class PlayerDetailForm : DraggableForm
             foreach ( NewsMessagePlaceholder messagePlaceholder in Enum.GetValues( typeof( NewsMessagePlaceholder ) ).Cast<NewsMessagePlaceholder>() )
               articleText = articleText.Replace( string.Concat( "%", messagePlaceholder, "%" ), GameDataUtilities.ResolveNewsPlaceholder( messagePlaceholder, ( PFS.Game ) null, this.player ) );
             newsMessage.ArticleText = articleText.Trim();
-            SessionState.CurrentLeague.NewsMessages().Add( newsMessage );
+            SessionState.CurrentLeague.GetNewsMessages().Add( newsMessage );
           }
         }
         // Resigned is set last, so a declined dialog or a cap failure leaves the offer open for
@@ -926,7 +926,7 @@ public sealed class PlayerDetailForm : DraggableForm
   /// </summary>
   private void WatchListButton_Click( object sender, EventArgs e )
   {
-    Team team = SessionState.CurrentLeague.Teams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
+    Team team = SessionState.CurrentLeague.GetTeams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
     if ( team != null )
     {
       if ( !team.WatchList.Contains( this.player.PlayerID ) )
@@ -990,23 +990,23 @@ public sealed class PlayerDetailForm : DraggableForm
   /// </summary>
   private void PracticeSquadButton_Click( object sender, EventArgs e )
   {
-    Team team = SessionState.CurrentLeague.Teams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
-    if ( !SessionState.CurrentLeague.IsCommissionerMode() || team == null )
+    Team team = SessionState.CurrentLeague.GetTeams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
+    if ( !SessionState.CurrentLeague.IsUnlocked() || team == null )
       return;
     // With contracts in use, the signing is a one-year deal at the league minimum.
-    if ( SessionState.CurrentLeague.UseContracts() )
+    if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
-      this.player.Salary = SessionState.CurrentLeague.GetMinimumSalary( this.player );
+      this.player.Salary = SessionState.CurrentLeague.GetMinSalaryForPlayer( this.player );
       this.player.ContractYears = 1;
     }
     this.player.TeamID = team.TeamID;
     // A fresh change token records that the league was changed. Here the check always holds,
     // because of the guard above.
-    if ( SessionState.CurrentLeague.IsCommissionerMode() )
-      SessionState.CurrentLeague.SetChangeToken( Guid.NewGuid() );
+    if ( SessionState.CurrentLeague.IsUnlocked() )
+      SessionState.CurrentLeague.SetExportKey( Guid.NewGuid() );
     team.PracticeSquad.Add( this.player );
     // Removing the player from the free-agent pool keeps them from also appearing as available.
-    SessionState.CurrentLeague.TrainingCampFreeAgents().Remove( this.player );
+    SessionState.CurrentLeague.GetFreeAgents().Remove( this.player );
     PFS.Message message1 = new PFS.Message();
     message1.TeamID = team.TeamID;
     message1.Type = PFS.Enums.MessageType.Transaction;
@@ -1015,11 +1015,11 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.From = "League Manager";
     PFS.Message message2 = message1;
     team.Messages.Add( message2 );
-    if ( SessionState.CurrentLeague.UseContracts() )
+    if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.CurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
       PFS.Message message4 = message3;
       this.player.Messages.Add( message4 );
     }
@@ -1027,7 +1027,7 @@ public sealed class PlayerDetailForm : DraggableForm
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.CurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
       PFS.Message message4 = message3;
       this.player.Messages.Add( message4 );
     }
@@ -1041,25 +1041,25 @@ public sealed class PlayerDetailForm : DraggableForm
   /// </summary>
   private void RegularRosterButton_Click( object sender, EventArgs e )
   {
-    Team team = SessionState.CurrentLeague.Teams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
-    if ( !SessionState.CurrentLeague.IsCommissionerMode() || team == null )
+    Team team = SessionState.CurrentLeague.GetTeams().FirstOrDefault<Team>( ( Func<Team, bool> ) ( t => t.LoggedIn ) );
+    if ( !SessionState.CurrentLeague.IsUnlocked() || team == null )
       return;
-    if ( SessionState.CurrentLeague.UseContracts() )
+    if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       this.player.Resigned = false;
       this.player.ResignSalary = 0.0;
       this.player.ResignContractYears = 0;
-      this.player.Salary = SessionState.CurrentLeague.GetMinimumSalary( this.player );
+      this.player.Salary = SessionState.CurrentLeague.GetMinSalaryForPlayer( this.player );
       this.player.ContractYears = 1;
     }
     this.player.TeamID = team.TeamID;
-    if ( SessionState.CurrentLeague.IsCommissionerMode() )
-      SessionState.CurrentLeague.SetChangeToken( Guid.NewGuid() );
+    if ( SessionState.CurrentLeague.IsUnlocked() )
+      SessionState.CurrentLeague.SetExportKey( Guid.NewGuid() );
     // The player is added only when not already on the roster, so repeated clicks do not create
     // duplicates.
     if ( team.Players.Count( ( Func<PFS.Player, bool> ) ( p => p.PlayerID == this.player.PlayerID ) ) == 0 )
       team.Players.Add( this.player );
-    SessionState.CurrentLeague.TrainingCampFreeAgents().Remove( this.player );
+    SessionState.CurrentLeague.GetFreeAgents().Remove( this.player );
     PFS.Message message1 = new PFS.Message();
     message1.TeamID = team.TeamID;
     message1.Type = PFS.Enums.MessageType.Transaction;
@@ -1068,11 +1068,11 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.From = "League Manager";
     PFS.Message message2 = message1;
     team.Messages.Add( message2 );
-    if ( SessionState.CurrentLeague.UseContracts() )
+    if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.CurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
       PFS.Message message4 = message3;
       this.player.Messages.Add( message4 );
     }
@@ -1080,7 +1080,7 @@ public sealed class PlayerDetailForm : DraggableForm
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.CurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
       PFS.Message message4 = message3;
       this.player.Messages.Add( message4 );
     }

@@ -1115,7 +1115,7 @@ public sealed class PlayerEditDialog : DraggableForm
             // Salary and contract length are only read and written when the cap is on and the
             // player belongs to a team (TeamID not 0). LoadPlayer disables these boxes for team 0,
             // so their contents are ignored then.
-            if (SessionState.CurrentLeague.IsSalaryCapEnabled() && (this.player.TeamID != 0))
+            if (SessionState.CurrentLeague.GetUseSalaryEngine() && (this.player.TeamID != 0))
             {
                 double salary;
                 if (!double.TryParse(this.salaryTextBox.Text, out salary))
@@ -1125,9 +1125,9 @@ public sealed class PlayerEditDialog : DraggableForm
                 }
                 // Bounds come from the league. The minimum depends on this player, so the error
                 // message recomputes both bounds to show the allowed range.
-                if ((salary > SessionState.CurrentLeague.GetMaximumSalary()) || (salary < SessionState.CurrentLeague.GetMinimumSalary(this.player)))
+                if ((salary > SessionState.CurrentLeague.GetMaxSalary()) || (salary < SessionState.CurrentLeague.GetMinSalaryForPlayer(this.player)))
                 {
-                    MessageBox.Show(string.Format(StringTable.Get(805535514), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMinimumSalary(this.player)), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMaximumSalary())));
+                    MessageBox.Show(string.Format(StringTable.Get(805535514), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMinSalaryForPlayer(this.player)), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMaxSalary())));
                     return;
                 }
                 if (this.contractYearsComboBox.SelectedItem == null)
@@ -1163,11 +1163,11 @@ public sealed class PlayerEditDialog : DraggableForm
             this.player.Attributes.Hands = (int) this.handsUpDown.Value;
             // With personalities enabled, a player who has none gets one before the fields below
             // are written into it. Otherwise the writes would dereference null.
-            if (SessionState.CurrentLeague.ArePersonalitiesEnabled() && (this.player.Personality == null))
+            if (SessionState.CurrentLeague.GetPersonalitiesEnabled() && (this.player.Personality == null))
             {
                 this.player.SetPersonality();
             }
-            if (SessionState.CurrentLeague.ArePersonalitiesEnabled())
+            if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
             {
                 this.player.Personality.Leadership = (int) this.leadershipUpDown.Value;
                 this.player.Personality.WorkEthic = (int) this.workEthicUpDown.Value;
@@ -1351,7 +1351,7 @@ public sealed class PlayerEditDialog : DraggableForm
         // Unlike the attributes, these assignments are unguarded. A personality value outside its
         // control's range throws here, and a null Personality throws while personalities are
         // enabled.
-        if (SessionState.CurrentLeague.ArePersonalitiesEnabled())
+        if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
         {
             this.leadershipUpDown.Value = this.player.Personality.Leadership;
             this.workEthicUpDown.Value = this.player.Personality.WorkEthic;
@@ -1453,7 +1453,7 @@ public sealed class PlayerEditDialog : DraggableForm
         // Positions are the enum names, so OkButton_Click can Enum.Parse the selected text back.
         this.positionComboBox.DataSource = Enum.GetNames(typeof(PFS.Enums.Position));
         this.positionComboBox.SelectedIndex = this.positionComboBox.FindStringExact(this.player.Position.ToString());
-        if (SessionState.CurrentLeague.IsSalaryCapEnabled())
+        if (SessionState.CurrentLeague.GetUseSalaryEngine())
         {
             try
             {
@@ -1474,7 +1474,7 @@ public sealed class PlayerEditDialog : DraggableForm
         }
         // Visibility depends on the cap setting, while Enabled depends on the team. Both rules
         // apply independently.
-        this.salaryTextBox.Visible = this.contractYearsComboBox.Visible = SessionState.CurrentLeague.IsSalaryCapEnabled();
+        this.salaryTextBox.Visible = this.contractYearsComboBox.Visible = SessionState.CurrentLeague.GetUseSalaryEngine();
         if (this.player.TeamID == 0)
         {
             this.salaryTextBox.Enabled = this.contractYearsComboBox.Enabled = false;

@@ -52,15 +52,15 @@ public sealed partial class PlayerGridControl : UserControl {
 		this.Display();
 		// Column 1 is the remove-button column; it and btnAutoRelease (which opens the import
 		// dialog) are shown only when CoachIncompetent() is true.
-		this.dgvData.Columns[1].Visible = SessionState.CurrentLeague.CoachIncompetent();
-		this.btnAutoRelease.Visible = SessionState.CurrentLeague.CoachIncompetent();
+		this.dgvData.Columns[1].Visible = SessionState.CurrentLeague.IsUnlocked();
+		this.btnAutoRelease.Visible = SessionState.CurrentLeague.IsUnlocked();
 	}
 
 	private void Display() {
 		PlayerList<Player> list = new PlayerList<Player>();
-		if (SessionState.CurrentLeague.Players != null) {
+		if (SessionState.CurrentLeague.GetEveryPlayer() != null) {
 			Player.EvaluationPosition = null;
-			IOrderedEnumerable<Player> orderedEnumerable = from a in SessionState.CurrentLeague.Players
+			IOrderedEnumerable<Player> orderedEnumerable = from a in SessionState.CurrentLeague.GetEveryPlayer()
 				where GameDataUtilities.IsPlayerWithinLimits(a)
 				orderby a.DraftPlayerValue(0) descending
 				select a;
@@ -483,14 +483,14 @@ public sealed partial class PlayerGridControl : UserControl {
 			}
 
 			matcher.PlayerId = int.Parse(value2.ToString());
-			Player player = SessionState.CurrentLeague.Players.FirstOrDefault(new Func<Player, bool>(matcher.Matches));
+			Player player = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(new Func<Player, bool>(matcher.Matches));
 			if (player == null) {
 				return;
 			}
 
 			// The grid is bound to a separate list built by Display, so it has to be rebuilt to
 			// drop the removed row.
-			SessionState.CurrentLeague.Players.Remove(player);
+			SessionState.CurrentLeague.GetEveryPlayer().Remove(player);
 			this.Display();
 		}
 	}
@@ -528,9 +528,9 @@ public sealed partial class PlayerGridControl : UserControl {
 	/// </summary>
 	private void DoAutoRelease(object sender, EventArgs e) {
 		List<Player> list = new List<Player>();
-		if (SessionState.CurrentLeague.Players != null) {
+		if (SessionState.CurrentLeague.GetEveryPlayer() != null) {
 			Player.EvaluationPosition = null;
-			IOrderedEnumerable<Player> orderedEnumerable = from a in SessionState.CurrentLeague.Players
+			IOrderedEnumerable<Player> orderedEnumerable = from a in SessionState.CurrentLeague.GetEveryPlayer()
 				where GameDataUtilities.IsPlayerWithinLimits(a)
 				orderby a.DraftPlayerValue(0) descending
 				select a;
@@ -571,5 +571,9 @@ public sealed partial class PlayerGridControl : UserControl {
 
 	private sealed partial class PlayerIdMatcher {
 		public int PlayerId;
+
+		public bool Matches(Player a) {
+			return a.PlayerID == PlayerId;
+		}
 	}
 }

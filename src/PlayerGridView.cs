@@ -26,9 +26,9 @@ internal sealed class PlayerGridView : DataGridView
         base.CellToolTipTextNeeded += new DataGridViewCellToolTipTextNeededEventHandler(this.DataGridViewEx_CellToolTipTextNeeded);
         // The first logged-in team is used for watch-list icons. If there are none, selectedTeam
         // stays null and no watch icons are drawn.
-        if ((SessionState.CurrentLeague != null) && (SessionState.CurrentLeague.GetLoggedInTeams() != null))
+        if ((SessionState.CurrentLeague != null) && (SessionState.CurrentLeague.GetTeams() != null))
         {
-            this.SetSelectedTeam(SessionState.CurrentLeague.GetLoggedInTeams().FirstOrDefault<Team>(team => team.LoggedIn));
+            this.SetSelectedTeam(SessionState.CurrentLeague.GetTeams().FirstOrDefault<Team>(team => team.LoggedIn));
         }
         // Fresh styles are passed in, so only the theme colours are kept. Font, alignment and wrap
         // mode set in InitializeComponent are replaced.

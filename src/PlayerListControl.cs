@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class PlayerListControl : UserControl {
     private Panel topPanel;
@@ -49,14 +49,14 @@ public sealed class PlayerListControl : UserControl {
         RefreshPlayers();
         // Column 1 is the delete button column; its visibility follows the same league flag that
         // shows the import button on load.
-        playerGrid.Columns[1].Visible = SessionState.CurrentLeague.giv();
+        playerGrid.Columns[1].Visible = SessionState.CurrentLeague.IsUnlocked();
     }
      /// <summary>
      /// Rebuilds the bound list from the league each time; index 0 is the leading "all positions"
      /// entry and shows every player unfiltered.
      /// </summary>
      private void RefreshPlayers() {
-        PlayerList<Player> players = SessionState.CurrentLeague.jfc(StringTable.efe(805536730), true);
+        PlayerList<Player> players = SessionState.CurrentLeague.FindPlayers(StringTable.efe(805536730), true);
         if (positionComboBox.SelectedItem == null || positionComboBox.SelectedIndex == 0) {
             playerBindingSource.DataSource = players;
             return;
@@ -291,14 +291,14 @@ public sealed class PlayerListControl : UserControl {
         playerNameColumn.DataPropertyName = StringTable.efe(805503872);
         playerNameColumn.FillWeight = 102.1049F;
         playerNameColumn.HeaderText = StringTable.efe(805503984);
-        playerNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        playerNameColumn.HighlightColor = System.Drawing.Color.Blue;
         playerNameColumn.MinimumWidth = 100;
         playerNameColumn.Name = StringTable.efe(805503981);
         playerNameColumn.ReadOnly = true;
         playerNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         playerNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         playerNameColumn.ToolTipText = StringTable.efe(805503984);
-        playerNameColumn.HighlightColor(false);
+        playerNameColumn.IsTrackingVisited = false;
         positionColumn.DataPropertyName = StringTable.efe(805503941);
         positionColumn.FillWeight = 55.44167F;
         positionColumn.HeaderText = StringTable.efe(805503794);
@@ -445,12 +445,12 @@ public sealed class PlayerListControl : UserControl {
             var playerId = Int32.Parse(val.ToString());
             // Deletion goes through the league's own collection rather than the grid's data
             // source, so the grid only reflects it after RefreshPlayers rebuilds the list.
-            var player = SessionState.CurrentLeague.jdo().FirstOrDefault((Player p) => p.PlayerID == playerId);
+            var player = SessionState.CurrentLeague.GetFreeAgents().FirstOrDefault((Player p) => p.PlayerID == playerId);
             if(player == null) {
                 return;
             }
             //remove player from league
-            SessionState.CurrentLeague.jdo().Remove(player);
+            SessionState.CurrentLeague.GetFreeAgents().Remove(player);
 
             //refresh the grid
             RefreshPlayers();
@@ -477,7 +477,7 @@ public sealed class PlayerListControl : UserControl {
         RefreshPlayers();
     }
     private void ExportButton_Click(object sender, EventArgs e) {
-        var list = SessionState.CurrentLeague.jfc(StringTable.efe(805536730), true).ToList();
+        var list = SessionState.CurrentLeague.FindPlayers(StringTable.efe(805536730), true).ToList();
         GameDataUtilities.ExportPlayersToCsv(list, StringTable.efe(805536538));
         MessageBox.Show(StringTable.efe(805506380));
     }
@@ -508,6 +508,6 @@ public sealed class PlayerListControl : UserControl {
         }
     }
     private void PlayerListControl_Load(object sender, EventArgs e) {
-        importButton.Visible = SessionState.CurrentLeague.giv();
+        importButton.Visible = SessionState.CurrentLeague.IsUnlocked();
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class PlayerRosterControl:UserControl
 {
@@ -49,7 +49,7 @@ public sealed class PlayerRosterControl:UserControl
     }
     private void UpdateFreeAgentList()
     {
-        var allFreeAgents = SessionState.CurrentLeague.GetTeamPlayers("Free Agents", false);
+        var allFreeAgents = SessionState.CurrentLeague.FindPlayers(StringTable.GetString(805536730), false);
        
         // With no selection or "Any" chosen, the full free-agent list is bound unfiltered.
         if (positionComboBox.SelectedItem == null || positionComboBox.SelectedIndex == 0)

@@ -368,13 +368,13 @@ public sealed class PlayerRosterForm : DraggableForm
 		// maps it back to the same position.
 		List<Enums.Position> positionList = (from s in source
 		select (Enums.Position)Enum.Parse(typeof(Enums.Position), s)).ToList<Enums.Position>();
-		this.bindingSource1.DataSource = SessionState.CurrentLeague.GetPlayerForSelectByPosition(positionList);
+		this.bindingSource1.DataSource = SessionState.CurrentLeague.GetPlayersByPosition(positionList);
 		this.bindingSource1.ResetBindings(false);
 	}
 
 	private void oSButton1_Click(object sender, EventArgs e)
 	{
-		if (SessionState.CurrentLeague.IsApplicationOK() && this.dataGridView1.SelectedRows.Count > 0)
+		if (SessionState.CurrentLeague.IsUnlocked() && this.dataGridView1.SelectedRows.Count > 0)
 		{
 			// Cell 0 is the hidden PlayerID column because it is added first in
 			// InitializeComponent. Reordering the columns there would make this read another
@@ -390,14 +390,14 @@ public sealed class PlayerRosterForm : DraggableForm
 			}
 			// Rows holding the null-player id are not real signings. They are rejected before
 			// int.Parse so that no lookup is made for them.
-			if (value.ToString().Equals(Player.NullPlayerID.ToString(), StringComparison.OrdinalIgnoreCase))
+			if (value.ToString().Equals(StringTable.GetString(805506412), StringComparison.OrdinalIgnoreCase))
 			{
 				return;
 			}
 			int playerID = int.Parse(value.ToString());
 			// The player is looked up again in the free-agent pool rather than taken from the grid
 			// row. If another action already removed the player, the click does nothing.
-			Player player = SessionState.CurrentLeague.GetPlayerAllFreePlayers().FirstOrDefault((Player p) => p.PlayerID == playerID);
+			Player player = SessionState.CurrentLeague.GetFreeAgents().FirstOrDefault((Player p) => p.PlayerID == playerID);
 			if (player == null)
 			{
 				return;
@@ -405,20 +405,20 @@ public sealed class PlayerRosterForm : DraggableForm
 			// In online franchise mode the contract is reset to a computed salary and a one-year
 			// term before the team is assigned. The history message below reads these values, so
 			// this step must come first.
-			if (SessionState.CurrentLeague.IsVersionOnlineFranchise())
+			if (SessionState.CurrentLeague.GetUseSalaryEngine())
 			{
-				player.Salary = SessionState.CurrentLeague.CalculatePlayerSalary(player);
+				player.Salary = SessionState.CurrentLeague.GetMinSalaryForPlayer(player);
 				player.ContractYears = 1;
 			}
 			player.TeamID = this.team.TeamID;
-			if (SessionState.CurrentLeague.IsApplicationOK())
+			if (SessionState.CurrentLeague.IsUnlocked())
 			{
-				SessionState.CurrentLeague.UpdatePlayerInjuryGUID(Guid.NewGuid());
+				SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
 			}
 			// The player is added to the team first and then removed from the pool. Removing first
 			// would lose the player if the add failed.
 			this.team.PracticeSquad.Add(player);
-			SessionState.CurrentLeague.GetPlayerAllFreePlayers().Remove(player);
+			SessionState.CurrentLeague.GetFreeAgents().Remove(player);
 			PFS.Message message = new PFS.Message
 			{
 				TeamID = this.team.TeamID,
@@ -428,7 +428,7 @@ public sealed class PlayerRosterForm : DraggableForm
 				From = "自由球员市场"
 			};
 			this.team.Messages.Add(message);
-			if (SessionState.CurrentLeague.IsVersionOnlineFranchise())
+			if (SessionState.CurrentLeague.GetUseSalaryEngine())
 			{
 				// SalaryDisplay and ContractYears are read after they were set above, so the
 				// message shows the new one-year contract.
@@ -440,7 +440,7 @@ public sealed class PlayerRosterForm : DraggableForm
 						this.team.TeamName,
 						player.SalaryDisplay,
 						player.ContractYears,
-						SessionState.CurrentLeague.GetBoxScoreRealYear()
+						SessionState.CurrentLeague.GetCurrentSeason()
 					})
 				};
 				player.Messages.Add(message2);
@@ -450,7 +450,7 @@ public sealed class PlayerRosterForm : DraggableForm
 				PFS.Message message3 = new PFS.Message
 				{
 					Type = Enums.MessageType.PlayerHistory,
-					Text = string.Format("{0}签下球员,今年是{1}年的新秀球季.", this.team.TeamName, SessionState.CurrentLeague.GetBoxScoreRealYear())
+					Text = string.Format("{0}签下球员,今年是{1}年的新秀球季.", this.team.TeamName, SessionState.CurrentLeague.GetCurrentSeason())
 				};
 				player.Messages.Add(message3);
 			}
@@ -461,7 +461,7 @@ public sealed class PlayerRosterForm : DraggableForm
 
 	private void oSButton2_Click(object sender, EventArgs e)
 	{
-		if (SessionState.CurrentLeague.IsApplicationOK() && this.dataGridView1.SelectedRows.Count > 0)
+		if (SessionState.CurrentLeague.IsUnlocked() && this.dataGridView1.SelectedRows.Count > 0)
 		{
 			object value = this.dataGridView1.SelectedRows[0].Cells[0].Value;
 			if (value is DBNull)
@@ -472,30 +472,30 @@ public sealed class PlayerRosterForm : DraggableForm
 			{
 				return;
 			}
-			if (value.ToString().Equals(Player.NullPlayerID.ToString(), StringComparison.OrdinalIgnoreCase))
+			if (value.ToString().Equals(StringTable.GetString(805506412), StringComparison.OrdinalIgnoreCase))
 			{
 				return;
 			}
 			int playerID = int.Parse(value.ToString());
-			Player player = SessionState.CurrentLeague.GetPlayerAllFreePlayers().FirstOrDefault((Player p) => p.PlayerID == playerID);
+			Player player = SessionState.CurrentLeague.GetFreeAgents().FirstOrDefault((Player p) => p.PlayerID == playerID);
 			if (player == null)
 			{
 				return;
 			}
-			if (SessionState.CurrentLeague.IsVersionOnlineFranchise())
+			if (SessionState.CurrentLeague.GetUseSalaryEngine())
 			{
 				// Any pending re-sign terms are cleared so they cannot override the fresh one-year
 				// contract set on the next lines.
 				player.Resigned = false;
 				player.ResignSalary = 0.0;
 				player.ResignContractYears = 0;
-				player.Salary = SessionState.CurrentLeague.CalculatePlayerSalary(player);
+				player.Salary = SessionState.CurrentLeague.GetMinSalaryForPlayer(player);
 				player.ContractYears = 1;
 			}
 			player.TeamID = this.team.TeamID;
-			if (SessionState.CurrentLeague.IsApplicationOK())
+			if (SessionState.CurrentLeague.IsUnlocked())
 			{
-				SessionState.CurrentLeague.UpdatePlayerInjuryGUID(Guid.NewGuid());
+				SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
 			}
 			// The count check keeps a player from being added twice when a team already lists the
 			// same PlayerID.
@@ -503,7 +503,7 @@ public sealed class PlayerRosterForm : DraggableForm
 			{
 				this.team.Players.Add(player);
 			}
-			SessionState.CurrentLeague.GetPlayerAllFreePlayers().Remove(player);
+			SessionState.CurrentLeague.GetFreeAgents().Remove(player);
 			PFS.Message message = new PFS.Message
 			{
 				TeamID = this.team.TeamID,
@@ -513,7 +513,7 @@ public sealed class PlayerRosterForm : DraggableForm
 				From = "自由球员市场"
 			};
 			this.team.Messages.Add(message);
-			if (SessionState.CurrentLeague.IsVersionOnlineFranchise())
+			if (SessionState.CurrentLeague.GetUseSalaryEngine())
 			{
 				PFS.Message message2 = new PFS.Message
 				{
@@ -523,7 +523,7 @@ public sealed class PlayerRosterForm : DraggableForm
 						this.team.TeamName,
 						player.SalaryDisplay,
 						player.ContractYears,
-						SessionState.CurrentLeague.GetBoxScoreRealYear()
+						SessionState.CurrentLeague.GetCurrentSeason()
 					})
 				};
 				player.Messages.Add(message2);
@@ -533,7 +533,7 @@ public sealed class PlayerRosterForm : DraggableForm
 				PFS.Message message3 = new PFS.Message
 				{
 					Type = Enums.MessageType.PlayerHistory,
-					Text = string.Format("{0}签下球员,今年是{1}年的新秀球季.", this.team.TeamName, SessionState.CurrentLeague.GetBoxScoreRealYear())
+					Text = string.Format("{0}签下球员,今年是{1}年的新秀球季.", this.team.TeamName, SessionState.CurrentLeague.GetCurrentSeason())
 				};
 				player.Messages.Add(message3);
 			}
@@ -551,7 +551,7 @@ public sealed class PlayerRosterForm : DraggableForm
 				return;
 			}
 			// Unlike the sign buttons, this check compares with case and does not test for null.
-			if (value.ToString().Equals(Player.NullPlayerID.ToString()))
+			if (value.ToString().Equals(StringTable.GetString(805506412)))
 			{
 				return;
 			}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Lists league players in a grid, filtered by the position chosen in the combo box, with buttons
@@ -63,7 +63,7 @@ public sealed class PlayerRosterPanel : UserControl
 
     private void ShowPlayers()
     {
-	    PlayerList<PFS.Player> source = SessionState.CurrentLeague.AllCustomAndDBPlayers(StringTable.Get(805506228), true);
+	    PlayerList<PFS.Player> source = SessionState.CurrentLeague.FindPlayers(StringTable.Get(805506228), true);
 	    // A null selection or index 0 binds the full list without copying it.
 	    if (comboBoxPosition.SelectedItem == null || comboBoxPosition.SelectedIndex == 0)
 	    {
@@ -490,7 +490,7 @@ public sealed class PlayerRosterPanel : UserControl
     {
         List<PFS.Player> players = new List<PFS.Player>();
         // The export covers every player, whatever the position filter shows.
-        foreach (PFS.Player plr in SessionState.CurrentLeague.AllCustomAndDBPlayers(StringTable.Get(805506228), true))
+        foreach (PFS.Player plr in SessionState.CurrentLeague.FindPlayers(StringTable.Get(805506228), true))
         {
             players.Add(plr);
         }
@@ -525,6 +525,6 @@ public sealed class PlayerRosterPanel : UserControl
     {
         // The import button is shown only when the current league allows importing, checked each
         // time the panel loads.
-        buttonImport.Visible = SessionState.CurrentLeague.CanImport();
+        buttonImport.Visible = SessionState.CurrentLeague.IsUnlocked();
     }
 }

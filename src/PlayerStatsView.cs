@@ -259,8 +259,8 @@ public sealed class PlayerStatsView : UserControl
 
     private void LoadListOfInjuries()
     {
-        PlayerList<Player> loadedListOfAllPlayers = SessionState.CurrentLeague.PlayerList(
-            CurrentGame.CurrentView, false);
+        PlayerList<Player> loadedListOfAllPlayers = SessionState.CurrentLeague.FindPlayers(
+            StringTable.Get(805503156), false);
         PlayerList<Player> injuryPlayerList = new PlayerList<Player>();
         // Only players with InjurySeverity above zero are listed. Zero or negative means not
         // injured.

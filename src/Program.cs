@@ -26,8 +26,8 @@ static class Program
 
         // These lines run only after the main form closes, so the culture does not apply to
         // anything the application shows.
-        Thread.CurrentThread.CurrentUICulture = new CultureInfo(StringTable.efe(805473719));
-        Thread.CurrentThread.CurrentCulture = new CultureInfo(StringTable.efe(805473719));
+        Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+        Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
     }
     static void OnUnhandledException(object sender, UnhandledExceptionEventArgs args)
     {

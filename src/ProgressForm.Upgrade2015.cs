@@ -106,23 +106,23 @@ public sealed class ProgressForm : DraggableForm
         DetailsLabel.Size = new Size(420, 22);
         DetailsLabel.TabIndex = 4;
         DetailsLabel.TextAlign = ContentAlignment.MiddleLeft;
-        ProgressBar1.een(Color.White);
-        ProgressBar1.eeo(Color.FromArgb(230, 156, 92));
-        ProgressBar1.eep(Color.FromArgb(180, 94, 18));
-        ProgressBar1.eeq(Color.Black);
+        ProgressBar1.SetBorderColor(Color.White);
+        ProgressBar1.SetBarStartColor(Color.FromArgb(230, 156, 92));
+        ProgressBar1.SetBarEndColor(Color.FromArgb(180, 94, 18));
+        ProgressBar1.SetLabelColor(Color.Black);
         ProgressBar1.Font = new Font(StringTable.efe(805504744), 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-        ProgressBar1.een((BarLabelStyle)2);
+        ProgressBar1.SetLabelStyle((BarLabelStyle)2);
         ProgressBar1.Location = new Point(12, 70);
         ProgressBar1.Name = StringTable.efe(805473642);
-        ProgressBar1.een(75);
-        ProgressBar1.eeo(100);
-        ProgressBar1.eep(0);
+        ProgressBar1.SetValue(75);
+        ProgressBar1.SetMaximum(100);
+        ProgressBar1.SetMinimum(0);
         ProgressBar1.Size = new Size(423, 23);
-        ProgressBar1.een((byte)0);
-        ProgressBar1.eeo((byte)1);
+        ProgressBar1.SetBarPadding((byte)0);
+        ProgressBar1.SetStepCount((byte)1);
         ProgressBar1.TabIndex = 0;
         ProgressBar1.Text = StringTable.efe(805473617);
-        ProgressBar1.eep((byte)0);
+        ProgressBar1.SetBorderWidth((byte)0);
         AutoScaleDimensions = new SizeF(9.0f, 17.0f);
         AutoScaleMode = AutoScaleMode.Font;
         ClientSize = new Size(444, 134);
@@ -186,7 +186,7 @@ public sealed class ProgressForm : DraggableForm
         }
         else
         {
-            ProgressBar1.een(newValue);
+            ProgressBar1.SetValue(newValue);
         }
     }
 
@@ -246,8 +246,8 @@ public sealed class ProgressForm : DraggableForm
     /// </summary>
     private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
     {
-        System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(StringTable.efe(805473719));
-        System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(StringTable.efe(805473719));
+        System.Threading.Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 
         string task = e.Argument.ToString();
         if (task == null)

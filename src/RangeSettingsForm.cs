@@ -713,7 +713,7 @@ public sealed class RangeSettingsForm : DraggableForm
         rating2MaxUpDown.Value = SessionState.RushingWeight;
         rating3MaxUpDown.Value = SessionState.ReceivingWeight;
         rating8MaxUpDown.Value = SessionState.BlockingWeight;
-        rating9MaxUpDown.Value = SessionState.btn;
+        rating9MaxUpDown.Value = SessionState.PuntingWeight;
         rating4MaxUpDown.Value = SessionState.KickingWeight;
         rating5MaxUpDown.Value = SessionState.SpecialTeamsWeight;
         rating11MaxUpDown.Value = SessionState.CoverageWeight;
@@ -747,7 +747,7 @@ public sealed class RangeSettingsForm : DraggableForm
         SessionState.RushingWeight = (int)rating2MaxUpDown.Value;
         SessionState.ReceivingWeight = (int)rating3MaxUpDown.Value;
         SessionState.BlockingWeight = (int)rating8MaxUpDown.Value;
-        SessionState.btn = (int)rating9MaxUpDown.Value;
+        SessionState.PuntingWeight = (int)rating9MaxUpDown.Value;
         SessionState.KickingWeight = (int)rating4MaxUpDown.Value;
         SessionState.SpecialTeamsWeight = (int)rating5MaxUpDown.Value;
         SessionState.CoverageWeight = (int)rating11MaxUpDown.Value;

@@ -21,16 +21,16 @@ public sealed class RecordReportControl : System.Windows.Forms.UserControl
 		switch(RecordType)
 		{
 			case Enums.RecordType.Game:
-				_brw.DocumentText = SessionState.CurrentLeague.GetSettings().ToHTML(Enums.HtmlFormat.Standard,Enums.RecordType.Game,true,0);
+				_brw.DocumentText = SessionState.CurrentLeague.GetRecords().ToHTML(Enums.HtmlFormat.Internal,Enums.RecordType.Game,true,0);
 				break;
 			case Enums.RecordType.Season:
-				_brw.DocumentText = SessionState.CurrentLeague.GetSettings().ToHTML(Enums.HtmlFormat.Standard,Enums.RecordType.Season,true,0);
+				_brw.DocumentText = SessionState.CurrentLeague.GetRecords().ToHTML(Enums.HtmlFormat.Internal,Enums.RecordType.Season,true,0);
 				break;
 			case Enums.RecordType.Playoff:
-				_brw.DocumentText = SessionState.CurrentLeague.GetSettings().ToHTML(Enums.HtmlFormat.Standard,Enums.RecordType.Playoff,true,0);
+				_brw.DocumentText = SessionState.CurrentLeague.GetRecords().ToHTML(Enums.HtmlFormat.Internal,Enums.RecordType.Playoff,true,0);
 				break;
 			case Enums.RecordType.Career:
-				_brw.DocumentText = SessionState.CurrentLeague.GetSettings().ToHTML(Enums.HtmlFormat.Standard,Enums.RecordType.Career,true,0);
+				_brw.DocumentText = SessionState.CurrentLeague.GetRecords().ToHTML(Enums.HtmlFormat.Internal,Enums.RecordType.Career,true,0);
 				break;
 		}
 	}

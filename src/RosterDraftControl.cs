@@ -7,8 +7,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using FootballLeague;
-using FootballLeague.Enums;
+using PFS;
+using static PFS.Enums;
 
 
 public sealed partial class RosterDraftControl : UserControl {
@@ -78,49 +78,49 @@ public sealed partial class RosterDraftControl : UserControl {
         }
     }
     private void RefreshDraftStatus() {
-        if (SessionState.CurrentLeague.jas() == null) {
+        if (SessionState.CurrentLeague.GetCurrentDraft() == null) {
             return;
         }
-        if (SessionState.CurrentLeague.jas().iwi() == null) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null) {
             return;
         }
         List<Team> firstRoundOrder = new List<Team>();
         // Builds the first-round order from round-1 picks sorted by pick number, keyed by original
         // team, so traded picks keep the slot of the team that first owned them. A team is added
         // once even if it holds several round-1 picks.
-        foreach (DraftPick pick in SessionState.CurrentLeague.jas().iwh().Where(draftPick => draftPick.Round == 1).OrderBy(draftPick => draftPick.Pick)) {
-            Team team = SessionState.CurrentLeague.jcc(pick.OriginalTeamID);
+        foreach (DraftPick pick in SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().Where(draftPick => draftPick.Round == 1).OrderBy(draftPick => draftPick.Pick)) {
+            Team team = SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID);
             if (!firstRoundOrder.Contains(team)) {
                 firstRoundOrder.Add(team);
             }
         }
-        SessionState.CurrentLeague.jas().feh(firstRoundOrder);
-        Team nextTeam = SessionState.CurrentLeague.jas().iwm();
-        Team currentTeam = SessionState.CurrentLeague.jas().iwj();
+        SessionState.CurrentLeague.GetCurrentDraft().AssignDraftPicks(firstRoundOrder);
+        Team nextTeam = SessionState.CurrentLeague.GetCurrentDraft().GetNextUnpickedTeam();
+        Team currentTeam = SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam();
         StringBuilder ticker = new StringBuilder();
         if (nextTeam != null) {
-            ticker.AppendFormat(StringTable.efe(805529763), SessionState.CurrentLeague.jas().fei());
+            ticker.AppendFormat(StringTable.efe(805529763), SessionState.CurrentLeague.GetCurrentDraft().CurrentRound());
             FirstPickCursor cursor = new FirstPickCursor();
             // The ticker lists one entry per team, so it covers only the first team-count picks
             // returned by iwh, not the whole draft. With 32 teams, picks 1 to 32 are shown.
-            for (cursor.Index = 0; cursor.Index < SessionState.CurrentLeague.jbb().Count; cursor.Index++) {
+            for (cursor.Index = 0; cursor.Index < SessionState.CurrentLeague.GetTeams().Count; cursor.Index++) {
                 // First throws if no pick matches the cursor, so iwh must hold at least as many
                 // picks as there are teams.
-                DraftPick pick = SessionState.CurrentLeague.jas().iwh().First(cursor.IsPickAtIndex);
-                Team originalTeam = SessionState.CurrentLeague.jcc(pick.OriginalTeamID);
-                Team owningTeam = SessionState.CurrentLeague.jcc(pick.CurrentTeamID);
+                DraftPick pick = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(cursor.IsPickAtIndex);
+                Team originalTeam = SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID);
+                Team owningTeam = SessionState.CurrentLeague.GetTeamById(pick.CurrentTeamID);
                 ticker.AppendFormat(StringTable.efe(805529751), cursor.Index + 1, owningTeam.TeamName,
                     pick.CurrentTeamID == pick.OriginalTeamID ? string.Empty : StringTable.efe(805529854) + originalTeam.Abbreviation + StringTable.efe(805529836),
-                    pick.PlayerID != 0 ? StringTable.efe(805524210) + SessionState.CurrentLeague.jcd(pick.PlayerID).ShortName + StringTable.efe(805529828) + SessionState.CurrentLeague.jcd(pick.PlayerID).Position : string.Empty);
+                    pick.PlayerID != 0 ? StringTable.efe(805524210) + SessionState.CurrentLeague.FindPlayer(pick.PlayerID).ShortName + StringTable.efe(805529828) + SessionState.CurrentLeague.FindPlayer(pick.PlayerID).Position : string.Empty);
             }
         } else {
-            ticker.AppendFormat(StringTable.efe(805529763), SessionState.CurrentLeague.jas().fei());
+            ticker.AppendFormat(StringTable.efe(805529763), SessionState.CurrentLeague.GetCurrentDraft().CurrentRound());
             FallbackPickCursor cursor = new FallbackPickCursor();
-            for (cursor.Index = 0; cursor.Index < SessionState.CurrentLeague.jbb().Count; cursor.Index++) {
-                DraftPick pick = SessionState.CurrentLeague.jas().iwh().First(cursor.IsPickAtIndex);
-                Team originalTeam = SessionState.CurrentLeague.jcc(pick.OriginalTeamID);
-                Team owningTeam = SessionState.CurrentLeague.jcc(pick.CurrentTeamID);
-                Player draftedPlayer = SessionState.CurrentLeague.jcd(pick.PlayerID);
+            for (cursor.Index = 0; cursor.Index < SessionState.CurrentLeague.GetTeams().Count; cursor.Index++) {
+                DraftPick pick = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(cursor.IsPickAtIndex);
+                Team originalTeam = SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID);
+                Team owningTeam = SessionState.CurrentLeague.GetTeamById(pick.CurrentTeamID);
+                Player draftedPlayer = SessionState.CurrentLeague.FindPlayer(pick.PlayerID);
                 ticker.AppendFormat(StringTable.efe(805529751), cursor.Index + 1, owningTeam.TeamName,
                     pick.CurrentTeamID == pick.OriginalTeamID ? string.Empty : StringTable.efe(805529854) + originalTeam.Abbreviation + StringTable.efe(805529836),
                     pick.PlayerID != 0 && draftedPlayer != null ? StringTable.efe(805524210) + draftedPlayer.ShortName + StringTable.efe(805529828) + draftedPlayer.Position : string.Empty);
@@ -130,28 +130,28 @@ public sealed partial class RosterDraftControl : UserControl {
         // Column 1 is the remove-button column. It and every pick and simulate control depend on
         // the same giv flag, so a league where giv is false can neither draft here nor remove
         // prospects.
-        playerGrid.Columns[1].Visible = simulateToUserButton.Enabled = autoPickButton.Enabled = suggestPickButton.Enabled = draftPlayerButton.Enabled = simulateDraftButton.Enabled = simulateRoundButton.Enabled = SessionState.CurrentLeague.giv();
+        playerGrid.Columns[1].Visible = simulateToUserButton.Enabled = autoPickButton.Enabled = suggestPickButton.Enabled = draftPlayerButton.Enabled = simulateDraftButton.Enabled = simulateRoundButton.Enabled = SessionState.CurrentLeague.IsUnlocked();
         // Importing a draft class and editing the draft order are offered only before any pick is
         // made, when both fei and fej equal 1.
-        importDraftClassButton.Visible = SessionState.CurrentLeague.jas().fei() == 1 && SessionState.CurrentLeague.jas().fej() == 1 && SessionState.CurrentLeague.giv();
-        draftOrderButton.Visible = SessionState.CurrentLeague.jas().fei() == 1 && SessionState.CurrentLeague.jas().fej() == 1 && SessionState.CurrentLeague.giv();
+        importDraftClassButton.Visible = SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == 1 && SessionState.CurrentLeague.GetCurrentDraft().CurrentPick() == 1 && SessionState.CurrentLeague.IsUnlocked();
+        draftOrderButton.Visible = SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == 1 && SessionState.CurrentLeague.GetCurrentDraft().CurrentPick() == 1 && SessionState.CurrentLeague.IsUnlocked();
         if (currentTeam != null) {
             teamLogoPictureBox.Image = currentTeam.TeamLogo;
             currentTeamLabel.Text = currentTeam.TeamName;
             // In an online league the team whose turn it is may pick for itself, even when giv is
             // false, as long as it is the logged-in team and is either logged in or giv is true.
-            if (SessionState.CurrentLeague.jam() == LeagueType.Online && loggedInTeam != null && loggedInTeam.TeamID == currentTeam.TeamID) {
-                if (currentTeam.LoggedIn || SessionState.CurrentLeague.giv()) {
+            if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Online && loggedInTeam != null && loggedInTeam.TeamID == currentTeam.TeamID) {
+                if (currentTeam.LoggedIn || SessionState.CurrentLeague.IsUnlocked()) {
                     autoPickButton.Enabled = suggestPickButton.Enabled = draftPlayerButton.Enabled = true;
                 }
             }
             // In a career league a CPU-run team cannot be drafted for by hand, though it can still
             // use suggest and auto-pick.
-            if (SessionState.CurrentLeague.jam() == LeagueType.Career && currentTeam.CPURun) {
+            if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career && currentTeam.CPURun) {
                 draftPlayerButton.Enabled = false;
             }
         }
-        roundLabel.Text = SessionState.CurrentLeague.jas().iwk();
+        roundLabel.Text = SessionState.CurrentLeague.GetCurrentDraft().LastPickSummary();
         // While a team is still on the clock the draft is open. Falling through past this block
         // means no current team, which is treated as the end of the draft.
         if (currentTeam != null) {
@@ -163,25 +163,25 @@ public sealed partial class RosterDraftControl : UserControl {
         }
         // Every prospect left in the pool becomes a free agent with TeamID 0. Index 0 is removed
         // each pass so the loop ends once the pool is empty.
-        while (SessionState.CurrentLeague.jas().iwi().Count > 0) {
-            Player undraftedPlayer = SessionState.CurrentLeague.jas().iwi()[0];
+        while (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count > 0) {
+            Player undraftedPlayer = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers()[0];
             undraftedPlayer.TeamID = 0;
-            SessionState.CurrentLeague.jdo().Add(undraftedPlayer);
-            SessionState.CurrentLeague.jas().iwi().Remove(undraftedPlayer);
+            SessionState.CurrentLeague.GetFreeAgents().Add(undraftedPlayer);
+            SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Remove(undraftedPlayer);
         }
         // This runs only after the pool has been emptied into free agency. After that the league
         // moves to FreeAgencyDay1 or TrainingCamps depending on gip.
-        SessionState.CurrentLeague.jas().feh((List<Player>)null);
-        SessionState.CurrentLeague.ghy(SessionState.CurrentLeague.gip()?LeagueState.FreeAgencyDay1:LeagueState.TrainingCamps);
-        if (SessionState.CurrentLeague.jap() != null) {
-            SessionState.CurrentLeague.jap().Clear();
+        SessionState.CurrentLeague.GetCurrentDraft().SetDraftPlayers((List<Player>)null);
+        SessionState.CurrentLeague.SetState(SessionState.CurrentLeague.GetUseSalaryEngine()?LeagueState.FreeAgencyDay1:LeagueState.TrainingCamps);
+        if (SessionState.CurrentLeague.GetRedraftPlayers() != null) {
+            SessionState.CurrentLeague.GetRedraftPlayers().Clear();
         }
-        SessionState.CurrentLeague.ghy((List<Player>)null);
-        SessionState.CurrentLeague.gig(false);
-        SessionState.CurrentLeague.gif(false);
+        SessionState.CurrentLeague.SetRedraftPlayers((List<Player>)null);
+        SessionState.CurrentLeague.SetRedraft(false);
+        SessionState.CurrentLeague.SetChangedFormat(false);
         // Contract bids and draft rankings are cleared for every team so nothing left from the
         // draft carries into the next phase.
-        foreach (Team team in SessionState.CurrentLeague.jbb()) {
+        foreach (Team team in SessionState.CurrentLeague.GetTeams()) {
             team.ContractBids = new List<ContractBid>();
             team.DraftRanking = new List<int>();
         }
@@ -205,7 +205,7 @@ public sealed partial class RosterDraftControl : UserControl {
             // them back into Position values. Any failure here shows a message instead of
             // throwing.
             List<Position> positions = positionFilterList.CheckedItems.Cast<string>().Select(name => (Position)Enum.Parse(typeof(Position), name)).ToList<Position>();
-            playerBindingSource.DataSource = SessionState.CurrentLeague.jas().feh(positions);
+            playerBindingSource.DataSource = SessionState.CurrentLeague.GetCurrentDraft().GetTopPlayers(positions);
         } catch {
             MessageBox.Show(StringTable.efe(805529820));
         }
@@ -473,25 +473,25 @@ public sealed partial class RosterDraftControl : UserControl {
         this.positionFilterList.Size = new Size(161, 140);
         this.positionFilterList.TabIndex = 5;
         this.positionFilterList.SelectedIndexChanged += new EventHandler(this.PositionFilterList_SelectedIndexChanged);
-        this.roundPanel.dot(Color.Transparent);
-        this.roundPanel.dou(Color.LightSteelBlue);
-        this.roundPanel.dor(BorderedPanel.CardShape.Style3D);
-        this.roundPanel.dov(Color.White);
-        this.roundPanel.dor(1f);
+        this.roundPanel.SetBackgroundColor(Color.Transparent);
+        this.roundPanel.SetBorderColor(Color.LightSteelBlue);
+        this.roundPanel.SetCardShape(BorderedPanel.CardShape.Style3D);
+        this.roundPanel.SetBorderHighlightColor(Color.White);
+        this.roundPanel.SetBorderWidth(1f);
         this.roundPanel.Controls.Add(this.roundLabel);
-        this.roundPanel.dor(Color.White);
+        this.roundPanel.SetFillColor(Color.White);
         this.roundPanel.Font =  new Font(StringTable.efe(805504744), 7.2f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.roundPanel.ForeColor = Color.Black;
-        this.roundPanel.dor((Image) null);
-        this.roundPanel.dor(StringTable.efe(805530323));
+        this.roundPanel.SetHeaderImage((Image) null);
+        this.roundPanel.SetHeaderText(StringTable.efe(805530323));
         this.roundPanel.Location = new Point(15, 8);
         this.roundPanel.Name = StringTable.efe(805511165);
         this.roundPanel.Padding = new Padding(20);
-        this.roundPanel.dor(true);
-        this.roundPanel.dos(5);
-        this.roundPanel.dos(Color.DarkGray);
-        this.roundPanel.dos(false);
-        this.roundPanel.dor(3);
+        this.roundPanel.SetRoundedCorners(true);
+        this.roundPanel.SetShadowOffset(5);
+        this.roundPanel.SetShadowColor(Color.DarkGray);
+        this.roundPanel.SetShadowEnabled(false);
+        this.roundPanel.SetCornerRadius(3);
         this.roundPanel.Size = new Size(161, 44);
         this.roundPanel.TabIndex = 6;
         this.roundLabel.Font =  new Font(StringTable.efe(805504744), 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -502,25 +502,25 @@ public sealed partial class RosterDraftControl : UserControl {
         this.roundLabel.TabIndex = 0;
         this.roundLabel.Text = StringTable.efe(805530323);
         this.roundLabel.TextAlign = ContentAlignment.MiddleLeft;
-        this.nextTeamPanel.dot(Color.Transparent);
-        this.nextTeamPanel.dou(Color.LightSteelBlue);
-        this.nextTeamPanel.dor(BorderedPanel.CardShape.Style3D);
-        this.nextTeamPanel.dov(Color.White);
-        this.nextTeamPanel.dor(1f);
+        this.nextTeamPanel.SetBackgroundColor(Color.Transparent);
+        this.nextTeamPanel.SetBorderColor(Color.LightSteelBlue);
+        this.nextTeamPanel.SetCardShape(BorderedPanel.CardShape.Style3D);
+        this.nextTeamPanel.SetBorderHighlightColor(Color.White);
+        this.nextTeamPanel.SetBorderWidth(1f);
         this.nextTeamPanel.Controls.Add(this.nextTeamLabel);
-        this.nextTeamPanel.dor(Color.White);
+        this.nextTeamPanel.SetFillColor(Color.White);
         this.nextTeamPanel.Font =  new Font(StringTable.efe(805504744), 7.2f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.nextTeamPanel.ForeColor = Color.Black;
-        this.nextTeamPanel.dor((Image) null);
-        this.nextTeamPanel.dor(StringTable.efe(805530152));
+        this.nextTeamPanel.SetHeaderImage((Image) null);
+        this.nextTeamPanel.SetHeaderText(StringTable.efe(805530152));
         this.nextTeamPanel.Location = new Point(15, 58);
         this.nextTeamPanel.Name = StringTable.efe(805511116);
         this.nextTeamPanel.Padding = new Padding(20);
-        this.nextTeamPanel.dor(true);
-        this.nextTeamPanel.dos(5);
-        this.nextTeamPanel.dos(Color.DarkGray);
-        this.nextTeamPanel.dos(false);
-        this.nextTeamPanel.dor(3);
+        this.nextTeamPanel.SetRoundedCorners(true);
+        this.nextTeamPanel.SetShadowOffset(5);
+        this.nextTeamPanel.SetShadowColor(Color.DarkGray);
+        this.nextTeamPanel.SetShadowEnabled(false);
+        this.nextTeamPanel.SetCornerRadius(3);
         this.nextTeamPanel.Size = new Size(161, 43);
         this.nextTeamPanel.TabIndex = 7;
         this.nextTeamLabel.Font =  new Font(StringTable.efe(805504744), 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -541,26 +541,26 @@ public sealed partial class RosterDraftControl : UserControl {
         this.draftPlayerButton.Text = StringTable.efe(805530118);
         this.draftPlayerButton.UseVisualStyleBackColor = false;
         this.draftPlayerButton.Click += new EventHandler(this.DraftPlayerButton_Click);
-        this.currentTeamPanel.dot(Color.Transparent);
-        this.currentTeamPanel.dou(Color.LightSteelBlue);
-        this.currentTeamPanel.dor(BorderedPanel.CardShape.Style3D);
-        this.currentTeamPanel.dov(Color.White);
-        this.currentTeamPanel.dor(1f);
+        this.currentTeamPanel.SetBackgroundColor(Color.Transparent);
+        this.currentTeamPanel.SetBorderColor(Color.LightSteelBlue);
+        this.currentTeamPanel.SetCardShape(BorderedPanel.CardShape.Style3D);
+        this.currentTeamPanel.SetBorderHighlightColor(Color.White);
+        this.currentTeamPanel.SetBorderWidth(1f);
         this.currentTeamPanel.Controls.Add(this.currentTeamLabel);
         this.currentTeamPanel.Controls.Add(this.teamLogoPictureBox);
-        this.currentTeamPanel.dor(Color.White);
+        this.currentTeamPanel.SetFillColor(Color.White);
         this.currentTeamPanel.Font =  new Font(StringTable.efe(805504744), 7.2f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.currentTeamPanel.ForeColor = Color.Black;
-        this.currentTeamPanel.dor((Image) null);
-        this.currentTeamPanel.dor(StringTable.efe(805530221));
+        this.currentTeamPanel.SetHeaderImage((Image) null);
+        this.currentTeamPanel.SetHeaderText(StringTable.efe(805530221));
         this.currentTeamPanel.Location = new Point(15, 107);
         this.currentTeamPanel.Name = StringTable.efe(805511146);
         this.currentTeamPanel.Padding = new Padding(20);
-        this.currentTeamPanel.dor(true);
-        this.currentTeamPanel.dos(5);
-        this.currentTeamPanel.dos(Color.DarkGray);
-        this.currentTeamPanel.dos(false);
-        this.currentTeamPanel.dor(3);
+        this.currentTeamPanel.SetRoundedCorners(true);
+        this.currentTeamPanel.SetShadowOffset(5);
+        this.currentTeamPanel.SetShadowColor(Color.DarkGray);
+        this.currentTeamPanel.SetShadowEnabled(false);
+        this.currentTeamPanel.SetCornerRadius(3);
         this.currentTeamPanel.Size = new Size(161, 163);
         this.currentTeamPanel.TabIndex = 8;
         this.currentTeamLabel.Font =  new Font(StringTable.efe(805504744), 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -606,7 +606,7 @@ public sealed partial class RosterDraftControl : UserControl {
         this.draftTicker.SetTextBrush((Brush) null);
         this.draftTicker.Location = new Point(0, 656);
         this.draftTicker.Name = StringTable.efe(805533162);
-        this.draftTicker.SetScrollDirection(LogTextAlignment.Right);
+        this.draftTicker.SetScrollDirection(LogTextAlignment.RightToLeft);
         this.draftTicker.SetDisplayText(StringTable.efe(805533137));
         this.draftTicker.SetShowBorder(true);
         this.draftTicker.Size = new Size(1038, 27);
@@ -615,7 +615,7 @@ public sealed partial class RosterDraftControl : UserControl {
         this.draftTicker.Text = StringTable.efe(805533162);
         this.draftTicker.SetScrollSpeed(1);
         this.draftTicker.SetScrollInterval(20);
-        this.draftTicker.SetVerticalAlignment(LogDisplayMode.LeftToRight);
+        this.draftTicker.SetVerticalAlignment(LogDisplayMode.MiddleCenter);
         this.playerGrid.AllowUserToAddRows = false;
         this.playerGrid.AllowUserToDeleteRows = false;
         this.playerGrid.AllowUserToOrderColumns = true;
@@ -673,14 +673,14 @@ public sealed partial class RosterDraftControl : UserControl {
         this.removeColumn.UseColumnTextForButtonValue = true;
         this.nameColumn.DataPropertyName = StringTable.efe(805503872);
         this.nameColumn.HeaderText = StringTable.efe(805503984);
-        this.nameColumn.HighlightColor(Color.Blue);
+        this.nameColumn.HighlightColor = Color.Blue;
         this.nameColumn.MinimumWidth = 100;
         this.nameColumn.Name = StringTable.efe(805503981);
         this.nameColumn.ReadOnly = true;
         this.nameColumn.Resizable = DataGridViewTriState.True;
         this.nameColumn.SortMode = DataGridViewColumnSortMode.Automatic;
         this.nameColumn.ToolTipText = StringTable.efe(805503984);
-        this.nameColumn.HighlightColor(false);
+        this.nameColumn.IsTrackingVisited = false;
         this.positionColumn.DataPropertyName = StringTable.efe(805503941);
         this.positionColumn.HeaderText = StringTable.efe(805503794);
         this.positionColumn.MinimumWidth = 44;
@@ -804,7 +804,7 @@ public sealed partial class RosterDraftControl : UserControl {
         if (this.IsButtonCell(e, playerGrid)) {
             // The pool may not shrink to fek or fewer players. With fek at 224, a pool of 224
             // prospects refuses any removal.
-            if (SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+            if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
                 MessageBox.Show(StringTable.efe(805533041));
                 return;
             }
@@ -819,16 +819,16 @@ public sealed partial class RosterDraftControl : UserControl {
                 int removedPlayerId = (int) int.Parse(removeValue.ToString());
                 // The removed id is taken out of every team's ranking before the player leaves the
                 // pool, so no ranking points at a player who is gone.
-                foreach (Team team in SessionState.CurrentLeague.jbb()) {
+                foreach (Team team in SessionState.CurrentLeague.GetTeams()) {
                     if (team.DraftRanking.Contains(removedPlayerId)) {
                         team.DraftRanking.Remove(removedPlayerId);
                     }
                 }
-                Player removedPlayer = SessionState.CurrentLeague.jas().iwi().FirstOrDefault(player => player.PlayerID == removedPlayerId);
+                Player removedPlayer = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().FirstOrDefault(player => player.PlayerID == removedPlayerId);
                 if (removedPlayer == null) {
                     return;
                 }
-                SessionState.CurrentLeague.jas().iwi().Remove(removedPlayer);
+                SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Remove(removedPlayer);
                 this.RefreshPlayerList();
             }
         }
@@ -848,7 +848,7 @@ public sealed partial class RosterDraftControl : UserControl {
     private void DraftPlayerButton_Click(object sender, System.EventArgs e) {
         // The same pool guard as removal: a null, empty, or too-small pool blocks drafting by
         // hand.
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
@@ -868,41 +868,41 @@ public sealed partial class RosterDraftControl : UserControl {
             return;
         }
         int playerId = (int) int.Parse(cellValue.ToString());
-        Player selectedPlayer = SessionState.CurrentLeague.jas().iwi().FirstOrDefault(player => player.PlayerID == playerId);
+        Player selectedPlayer = SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().FirstOrDefault(player => player.PlayerID == playerId);
         if (selectedPlayer == null) {
             return;
         }
-        Team draftingTeam = SessionState.CurrentLeague.jas().iwj();
+        Team draftingTeam = SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam();
         // The pick goes to whichever team iwj reports as on the clock, and the list and status are
         // refreshed after it.
-        SessionState.CurrentLeague.jas().feh(draftingTeam, selectedPlayer);
+        SessionState.CurrentLeague.GetCurrentDraft().MakeDraftPick(draftingTeam, selectedPlayer);
         MessageBox.Show(draftingTeam.Mascot + StringTable.efe(805533657) + selectedPlayer.FullNameWithPosition);
         this.RefreshPlayerList();
         this.RefreshDraftStatus();
     }
     private void SuggestPickButton_Click(object sender, System.EventArgs e) {
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
         // The true argument asks for a suggestion without making the pick, while AutoPick passes
         // false and makes it.
-        MessageBox.Show(StringTable.efe(805533643) + SessionState.CurrentLeague.jas().feh(SessionState.CurrentLeague.jas().iwj(), true).FullNameWithPosition);
+        MessageBox.Show(StringTable.efe(805533643) + SessionState.CurrentLeague.GetCurrentDraft().SelectPlayerForPick(SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam(), true).FullNameWithPosition);
     }
     private void AutoPickButton_Click(object sender, System.EventArgs e) {
         if (MessageBox.Show(StringTable.efe(805533500), StringTable.efe(805507440), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) {
             return;
         }
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
-        MessageBox.Show(StringTable.efe(805533561) + SessionState.CurrentLeague.jas().feh(SessionState.CurrentLeague.jas().iwj(), false).FullNameWithPosition);
+        MessageBox.Show(StringTable.efe(805533561) + SessionState.CurrentLeague.GetCurrentDraft().SelectPlayerForPick(SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam(), false).FullNameWithPosition);
         this.RefreshPlayerList();
         this.RefreshDraftStatus();
     }
     private void DraftBoardButton_Click(object sender, System.EventArgs e) {
-        HtmlViewerDialog viewer = new HtmlViewerDialog(StringTable.efe(805533548), SessionState.CurrentLeague.jas().feh(HtmlFormat.Default));
+        HtmlViewerDialog viewer = new HtmlViewerDialog(StringTable.efe(805533548), SessionState.CurrentLeague.GetCurrentDraft().BuildDraftReport(HtmlFormat.Internal));
         viewer.ShowDialog(this);
         viewer.Dispose();
     }
@@ -910,7 +910,7 @@ public sealed partial class RosterDraftControl : UserControl {
         if (MessageBox.Show(StringTable.efe(805533515), StringTable.efe(805507440), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) {
             return;
         }
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
@@ -932,24 +932,24 @@ public sealed partial class RosterDraftControl : UserControl {
             progressForm.Show(this);
             progressForm.Location = new Point(this.ParentForm.Location.X + (this.ParentForm.Width / 2) - (progressForm.Width / 2), this.ParentForm.Location.Y + (this.ParentForm.Height / 2) - (progressForm.Height / 2));
             if (SessionState.CurrentLeague != null) {
-                if (SessionState.CurrentLeague.jas() != null) {
-                    int startRound = (int) SessionState.CurrentLeague.jas().fei();
-                    while ((int) SessionState.CurrentLeague.jas().fei() == startRound) {
+                if (SessionState.CurrentLeague.GetCurrentDraft() != null) {
+                    int startRound = (int) SessionState.CurrentLeague.GetCurrentDraft().CurrentRound();
+                    while ((int) SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == startRound) {
                         Application.DoEvents();
                         // Once fei passes feh every round has been drafted, so the loop stops even
                         // if the round number changed in some other way.
-                        if (SessionState.CurrentLeague.jas().fei() > SessionState.CurrentLeague.jas().feh()) {
+                        if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() > SessionState.CurrentLeague.GetCurrentDraft().DraftRounds()) {
                             break;
                         }
                         try {
-                            Team pickingTeam = SessionState.CurrentLeague.jas().iwj();
+                            Team pickingTeam = SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam();
                             if (pickingTeam == null) {
                                 break;
                             }
                             if (stopAtUserTeam && pickingTeam.CPURun == false) {
                                 break;
                             }
-                            SessionState.CurrentLeague.jas().feh(pickingTeam, false);
+                            SessionState.CurrentLeague.GetCurrentDraft().SelectPlayerForPick(pickingTeam, false);
                         } catch {
                             break;
                         }
@@ -973,15 +973,15 @@ public sealed partial class RosterDraftControl : UserControl {
     /// with fek 224, 200 prospects and 32 teams, that is 24 + 96 = 120 new players.
     /// </summary>
     public void EnsurePlayerPool() {
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             // This reads iwi().Count, so a null pool throws here even though the guard above
             // allows for null.
-            int missingPlayers = SessionState.CurrentLeague.jas().fek() - SessionState.CurrentLeague.jas().iwi().Count + (SessionState.CurrentLeague.jbb().Count * 3);
+            int missingPlayers = SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams() - SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count + (SessionState.CurrentLeague.GetTeams().Count * 3);
             for (int index = 0; index < missingPlayers; index++) {
-                Player player = new Player(StringTable.efe(805529412), SessionState.CurrentLeague.jeu());
+                Player player = new Player(StringTable.efe(805529412), SessionState.CurrentLeague.GetCurrentSeason());
                 player.TeamID = 0;
                 Player newPlayer = player;
-                SessionState.CurrentLeague.jas().iwi().Add(newPlayer);
+                SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Add(newPlayer);
             }
         }
         this.SimulateRemainingDraft();
@@ -990,7 +990,7 @@ public sealed partial class RosterDraftControl : UserControl {
         if (MessageBox.Show(StringTable.efe(805533434), StringTable.efe(805507440), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) {
             return;
         }
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
@@ -1007,10 +1007,10 @@ public sealed partial class RosterDraftControl : UserControl {
         // call gets whatever iwj returns.
         while (true) {
             Application.DoEvents();
-            if (SessionState.CurrentLeague.jas().fei() > SessionState.CurrentLeague.jas().feh()) {
+            if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() > SessionState.CurrentLeague.GetCurrentDraft().DraftRounds()) {
                 break;
             }
-            SessionState.CurrentLeague.jas().feh(SessionState.CurrentLeague.jas().iwj(), false);
+            SessionState.CurrentLeague.GetCurrentDraft().SelectPlayerForPick(SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam(), false);
         }
         this.ParentForm.Enabled = true;
         progressForm.Close();
@@ -1021,15 +1021,15 @@ public sealed partial class RosterDraftControl : UserControl {
         if (MessageBox.Show(StringTable.efe(805533391), StringTable.efe(805507440), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) {
             return;
         }
-        if (SessionState.CurrentLeague.jas().iwi() == null || SessionState.CurrentLeague.jas().iwi().Count == 0 || SessionState.CurrentLeague.jas().iwi().Count <= SessionState.CurrentLeague.jas().fek()) {
+        if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
             MessageBox.Show(StringTable.efe(805532705));
             return;
         }
         // Simulation goes round by round, and each call stops early at a human-run team. The loop
         // ends as soon as the team on the clock is not CPU-run or the draft is over.
-        while (SessionState.CurrentLeague.jas().iwj() != null && SessionState.CurrentLeague.jas().iwj().CPURun == true) {
+        while (SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam() != null && SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam().CPURun == true) {
             Application.DoEvents();
-            if (SessionState.CurrentLeague.jas().fei() > SessionState.CurrentLeague.jas().feh()) {
+            if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() > SessionState.CurrentLeague.GetCurrentDraft().DraftRounds()) {
                 return;
             }
             this.SimulateCurrentRound(true);
@@ -1058,8 +1058,8 @@ public sealed partial class RosterDraftControl : UserControl {
         this.RefreshDraftStatus();
     }
     private void TeamDraftButton_Click(object sender, System.EventArgs e) {
-        if (SessionState.CurrentLeague.jas().iwj() != null) {
-            HtmlViewerDialog viewer = new HtmlViewerDialog(StringTable.efe(805533189), SessionState.CurrentLeague.jas().feh(HtmlFormat.Default, SessionState.CurrentLeague.jas().iwj()));
+        if (SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam() != null) {
+            HtmlViewerDialog viewer = new HtmlViewerDialog(StringTable.efe(805533189), SessionState.CurrentLeague.GetCurrentDraft().BuildTeamDraftReport(HtmlFormat.Internal, SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam()));
             viewer.ShowDialog(this);
             viewer.Dispose();
         }
@@ -1099,7 +1099,7 @@ public sealed partial class RosterDraftControl : UserControl {
     }
     private void ExportButton_Click(object sender, System.EventArgs e) {
         List<Player> players = new List<Player>();
-        if (SessionState.CurrentLeague.jas() != null) {
+        if (SessionState.CurrentLeague.GetCurrentDraft() != null) {
             Player.EvaluationPosition = default(Position?);
             // Export uses the same position filter as the grid. With nothing checked, no file is
             // written and no message is shown.
@@ -1107,7 +1107,7 @@ public sealed partial class RosterDraftControl : UserControl {
                 return;
             }
             List<Position> positions = positionFilterList.CheckedItems.Cast<string>().Select(name => (Position)Enum.Parse(typeof(Position), name)).ToList<Position>();
-            players.AddRange((IEnumerable<Player>)SessionState.CurrentLeague.jas().feh(positions));
+            players.AddRange((IEnumerable<Player>)SessionState.CurrentLeague.GetCurrentDraft().GetTopPlayers(positions));
         }
         GameDataUtilities.ExportPlayersToCsv(players, StringTable.efe(805533292));
         MessageBox.Show(StringTable.efe(805506380));
@@ -1119,7 +1119,7 @@ public sealed partial class RosterDraftControl : UserControl {
         this.draftRankingButton.Visible = false;
         // The first team marked LoggedIn becomes the one whose turn enables picking in online
         // leagues and whose ranking can be edited.
-        foreach (Team team in SessionState.CurrentLeague.jbb()) {
+        foreach (Team team in SessionState.CurrentLeague.GetTeams()) {
             if (team.LoggedIn) {
                 this.draftRankingButton.Visible = true;
                 this.loggedInTeam = team;
@@ -1134,8 +1134,14 @@ public sealed partial class RosterDraftControl : UserControl {
     }
     private sealed partial class FirstPickCursor {
         public int Index;
+        public bool IsPickAtIndex(DraftPick pick) {
+            return pick.Pick == Index + 1;
+        }
     }
     private sealed partial class FallbackPickCursor {
         public int Index;
+        public bool IsPickAtIndex(DraftPick pick) {
+            return pick.Pick == Index + 1;
+        }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using PFS.Enums;
+using static PFS.Enums;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -214,14 +214,14 @@ public sealed class RosterForm : DraggableForm
         this.conferenceOneNameColumn.DataPropertyName = "Name";
         this.conferenceOneNameColumn.FillWeight = 98.19492F;
         this.conferenceOneNameColumn.HeaderText = "View Player";
-        this.conferenceOneNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        this.conferenceOneNameColumn.HighlightColor = System.Drawing.Color.Blue;
         this.conferenceOneNameColumn.MinimumWidth = 100;
         this.conferenceOneNameColumn.Name = "btnLink";
         this.conferenceOneNameColumn.ReadOnly = true;
         this.conferenceOneNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.conferenceOneNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.conferenceOneNameColumn.ToolTipText = "View Player";
-        this.conferenceOneNameColumn.HighlightColor(false);
+        this.conferenceOneNameColumn.IsTrackingVisited = false;
         this.conferenceOneAgeColumn.DataPropertyName = "AgeString";
         this.conferenceOneAgeColumn.FillWeight = 98.19492F;
         this.conferenceOneAgeColumn.HeaderText = "Age";
@@ -302,14 +302,14 @@ public sealed class RosterForm : DraggableForm
         this.freeAgentOneNameColumn.DataPropertyName = "Name";
         this.freeAgentOneNameColumn.FillWeight = 82.4009F;
         this.freeAgentOneNameColumn.HeaderText = "View Player";
-        this.freeAgentOneNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        this.freeAgentOneNameColumn.HighlightColor = System.Drawing.Color.Blue;
         this.freeAgentOneNameColumn.MinimumWidth = 100;
         this.freeAgentOneNameColumn.Name = "btnLink1";
         this.freeAgentOneNameColumn.ReadOnly = true;
         this.freeAgentOneNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.freeAgentOneNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.freeAgentOneNameColumn.ToolTipText = "View Player";
-        this.freeAgentOneNameColumn.HighlightColor(false);
+        this.freeAgentOneNameColumn.IsTrackingVisited = false;
         this.freeAgentOneAgeColumn.DataPropertyName = "AgeString";
         this.freeAgentOneAgeColumn.FillWeight = 82.4009F;
         this.freeAgentOneAgeColumn.HeaderText = "Age";
@@ -381,14 +381,14 @@ public sealed class RosterForm : DraggableForm
         this.freeAgentTwoNameColumn.DataPropertyName = "Name";
         this.freeAgentTwoNameColumn.FillWeight = 82.4009F;
         this.freeAgentTwoNameColumn.HeaderText = "View Player";
-        this.freeAgentTwoNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        this.freeAgentTwoNameColumn.HighlightColor = System.Drawing.Color.Blue;
         this.freeAgentTwoNameColumn.MinimumWidth = 100;
         this.freeAgentTwoNameColumn.Name = "nameDataGridViewTextBoxColumn";
         this.freeAgentTwoNameColumn.ReadOnly = true;
         this.freeAgentTwoNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.freeAgentTwoNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.freeAgentTwoNameColumn.ToolTipText = "View Player";
-        this.freeAgentTwoNameColumn.HighlightColor(false);
+        this.freeAgentTwoNameColumn.IsTrackingVisited = false;
         this.freeAgentTwoAgeColumn.DataPropertyName = "AgeString";
         this.freeAgentTwoAgeColumn.FillWeight = 82.4009F;
         this.freeAgentTwoAgeColumn.HeaderText = "Age";
@@ -491,14 +491,14 @@ public sealed class RosterForm : DraggableForm
         this.conferenceTwoNameColumn.DataPropertyName = "Name";
         this.conferenceTwoNameColumn.FillWeight = 100.2036F;
         this.conferenceTwoNameColumn.HeaderText = "View Player";
-        this.conferenceTwoNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        this.conferenceTwoNameColumn.HighlightColor = System.Drawing.Color.Blue;
         this.conferenceTwoNameColumn.MinimumWidth = 100;
         this.conferenceTwoNameColumn.Name = "btnLink2";
         this.conferenceTwoNameColumn.ReadOnly = true;
         this.conferenceTwoNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.conferenceTwoNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.conferenceTwoNameColumn.ToolTipText = "View Player";
-        this.conferenceTwoNameColumn.HighlightColor(false);
+        this.conferenceTwoNameColumn.IsTrackingVisited = false;
         this.conferenceTwoAgeColumn.DataPropertyName = "AgeString";
         this.conferenceTwoAgeColumn.FillWeight = 100.2036F;
         this.conferenceTwoAgeColumn.HeaderText = "Age";
@@ -596,16 +596,16 @@ public sealed class RosterForm : DraggableForm
         conferenceTwoFreeAgentSource.DataSource = null;
 
         // Query conference 1 player ids from current game.
-        var conferenceOneIds = SessionState.CurrentLeague.GetConferenceSetup().GetConferenceOnePlayerIds();
+        var conferenceOneIds = SessionState.CurrentLeague.FindFirstSchedule().GetNfcProBowl();
 
         // Linq: Build list of players from list of ids.
-        var conferenceOnePlayers = conferenceOneIds.Select(playerId => SessionState.CurrentLeague.GetPlayer(playerId)).ToList();
+        var conferenceOnePlayers = conferenceOneIds.Select(playerId => SessionState.CurrentLeague.FindPlayer(playerId)).ToList();
 
         // Query conference 2 player ids from current game.
-        var conferenceTwoIds = SessionState.CurrentLeague.GetConferenceSetup().GetConferenceTwoPlayerIds();
+        var conferenceTwoIds = SessionState.CurrentLeague.FindFirstSchedule().GetAfcProBowl();
 
         // Linq: Build list of players from list of ids.
-        var conferenceTwoPlayers = conferenceTwoIds.Select(playerId => SessionState.CurrentLeague.GetPlayer(playerId)).ToList();
+        var conferenceTwoPlayers = conferenceTwoIds.Select(playerId => SessionState.CurrentLeague.FindPlayer(playerId)).ToList();
 
         // Populate lists of players on either roster, by position and then in descending order by performance value.
         conferenceOneRosterSource.DataSource = conferenceOnePlayers.OrderBy(player => player.Position).ThenByDescending(player => player.SeasonStats.PerformanceValue).ToList();
@@ -675,7 +675,7 @@ public sealed class RosterForm : DraggableForm
             int playerId = Int32.Parse(cellValue.ToString());
 
             // Attempt to load the player object from the id.
-            var player = SessionState.CurrentLeague.GetPlayers().FirstOrDefault(candidate => candidate.Id == playerId);
+            var player = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(candidate => candidate.PlayerID == playerId);
             // An id with no matching league player ends the click before any prompt appears.
             if (player == null)
             {
@@ -686,7 +686,7 @@ public sealed class RosterForm : DraggableForm
             if (MessageBox.Show("Remove player from this conference?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
             {
                 // Remove from conference 1
-                SessionState.CurrentLeague.GetConferenceSetup().GetConferenceOnePlayerIds().Remove(playerId);
+                SessionState.CurrentLeague.FindFirstSchedule().GetNfcProBowl().Remove(playerId);
 
                 // Update the binding and rosters to show the removal.
                 RefreshRosters();
@@ -784,7 +784,7 @@ public sealed class RosterForm : DraggableForm
             int playerId = Int32.Parse(cellValue.ToString());
 
             // Attempt to load the player object from the id.
-            var player = SessionState.CurrentLeague.GetPlayers().FirstOrDefault(candidate => candidate.Id == playerId);
+            var player = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(candidate => candidate.PlayerID == playerId);
             if (player == null)
             {
                 return;
@@ -794,7 +794,7 @@ public sealed class RosterForm : DraggableForm
             if (MessageBox.Show("Remove player from this conference?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
             {
                 // Remove from conference 2
-                SessionState.CurrentLeague.GetConferenceSetup().GetConferenceTwoPlayerIds().Remove(playerId);
+                SessionState.CurrentLeague.FindFirstSchedule().GetAfcProBowl().Remove(playerId);
 
                 // Update the binding and rosters to show the removal.
                 RefreshRosters();
@@ -892,7 +892,7 @@ public sealed class RosterForm : DraggableForm
         int playerId = Int32.Parse(cellValue.ToString());
 
         // Attempt to load the player object from the id.
-        var player = SessionState.CurrentLeague.GetPlayers().FirstOrDefault(candidate => candidate.Id == playerId);
+        var player = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(candidate => candidate.PlayerID == playerId);
 
         // Ensure the player exists.
         if (player == null)
@@ -901,9 +901,9 @@ public sealed class RosterForm : DraggableForm
         }
 
         // Add to conference 2 roster and update the grid.
-        if (!SessionState.CurrentLeague.GetConferenceSetup().GetConferenceTwoPlayerIds().Contains(playerId))
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetAfcProBowl().Contains(playerId))
         {
-            SessionState.CurrentLeague.GetConferenceSetup().GetConferenceTwoPlayerIds().Add(playerId);
+            SessionState.CurrentLeague.FindFirstSchedule().GetAfcProBowl().Add(playerId);
         }
 
         // The refresh runs even when the id was already present, so the grids always match the
@@ -945,7 +945,7 @@ public sealed class RosterForm : DraggableForm
         int playerId = Int32.Parse(cellValue.ToString());
 
         // Attempt to load the player object from the id.
-        var player = SessionState.CurrentLeague.GetPlayers().FirstOrDefault(candidate => candidate.Id == playerId);
+        var player = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(candidate => candidate.PlayerID == playerId);
 
         // Ensure the player exists.
         if (player == null)
@@ -954,9 +954,9 @@ public sealed class RosterForm : DraggableForm
         }
 
         // Add to conference 1 roster and update the grid.
-        if (!SessionState.CurrentLeague.GetConferenceSetup().GetConferenceOnePlayerIds().Contains(playerId))
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetNfcProBowl().Contains(playerId))
         {
-            SessionState.CurrentLeague.GetConferenceSetup().GetConferenceOnePlayerIds().Add(playerId);
+            SessionState.CurrentLeague.FindFirstSchedule().GetNfcProBowl().Add(playerId);
         }
 
         RefreshRosters();
@@ -965,7 +965,7 @@ public sealed class RosterForm : DraggableForm
     private void CancelButton_Click(object sender, EventArgs e)
     {
         // Clear the update flag and close the window.
-        SessionState.CurrentLeague.GetConferenceSetup().SetUpdateFlag(false);
+        SessionState.CurrentLeague.FindFirstSchedule().SetUpdateFlag(false);
         Close();
     }
 
@@ -978,7 +978,7 @@ public sealed class RosterForm : DraggableForm
     private void ResetButton_Click(object sender, EventArgs e)
     {
         // Set the update flag and close the window.
-        SessionState.CurrentLeague.GetConferenceSetup().SetUpdateFlag(true);
+        SessionState.CurrentLeague.FindFirstSchedule().SetUpdateFlag(true);
         Close();
     }
 }

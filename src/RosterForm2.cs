@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed partial class RosterForm2 : DraggableForm
 {
@@ -1211,7 +1211,7 @@ public sealed partial class RosterForm2 : DraggableForm
     /// </summary>
     private void btRelease_Click(object sender, System.EventArgs e)
     {
-        string fullLeagueText = SessionState.CurrentLeague.BuildReportText(false, HtmlFormat.Html);
+        string fullLeagueText = SessionState.CurrentLeague.BuildReportText(false, HtmlFormat.Internal);
         fullLeagueText += StringTable.GetString(805528439);
         foreach (Position position in GameDataUtilities.OffensivePositions.Concat(GameDataUtilities.DefensivePositions))
         {
@@ -1229,8 +1229,8 @@ public sealed partial class RosterForm2 : DraggableForm
             }
         }
         fullLeagueText += StringTable.GetString(805527646);
-        fullLeagueText += League.BuildReportHeader(HtmlFormat.Html);
-        Form frm = new HtmlViewerForm(StringTable.GetString(805536915), fullLeagueText);
+        fullLeagueText += League.BuildReportHeader(HtmlFormat.Internal);
+        Form frm = new HtmlViewerDialog(StringTable.GetString(805536915), fullLeagueText);
         frm.ShowDialog(this);
         frm.Dispose();
     }
@@ -1367,6 +1367,11 @@ public sealed partial class RosterForm2 : DraggableForm
     private bool IsOtherTeam(Team team)
     {
         return team.TeamID != Team.TeamID;
+    }
+
+    private static bool WantsWaivedPlayer(Team team, int playerId)
+    {
+        return team.Players.Exists(p => p.PlayerID == playerId);
     }
 
     private static bool IsLinkCell(DataGridViewCellEventArgs e, PlayerGridView grid)

@@ -56,7 +56,7 @@ public sealed class RosterView : System.Windows.Forms.UserControl
     #region Private Methods
 
     private void LoadPlayers() {
-        PlayerList<Player> allPlayers = SessionState.CurrentLeague.GetPlayers(StringTable.GetString(805563359), true);
+        PlayerList<Player> allPlayers = SessionState.CurrentLeague.FindPlayers(StringTable.GetString(805563359), true);
 
         if ( cboPosition.SelectedItem == null || cboPosition.SelectedIndex == 0 ) {
             bsPlayers.DataSource = allPlayers;
@@ -354,7 +354,7 @@ public sealed class RosterView : System.Windows.Forms.UserControl
         List<Player> exportPlayers = new List<Player>();
 
         // Exports every league player and ignores the position filter.
-        foreach ( Player player in SessionState.CurrentLeague.GetPlayers(StringTable.GetString(805563359), true) ) {
+        foreach ( Player player in SessionState.CurrentLeague.FindPlayers(StringTable.GetString(805563359), true) ) {
             exportPlayers.Add(player);
         }
 

@@ -31,7 +31,7 @@ public sealed class ScheduleHistoryPanel : UserControl
 
     private bool AnyHistory(int season)
     {
-        return SessionState.CurrentLeague.GetLeagueHistories().Any(lh => lh.Season() == season && lh.HistoryType() == _historyType);
+        return SessionState.CurrentLeague.GetHistory().Any(lh => lh.Season() == season && lh.HistoryType() == _historyType);
     }
 
     protected override void Dispose(bool disposing)
@@ -101,7 +101,7 @@ public sealed class ScheduleHistoryPanel : UserControl
         // SelectedItem is null when the list is empty, so the lookup below must not run then.
         if (yearComboBox.Items.Count > 0)
         {
-            foreach (LeagueHistory history in SessionState.CurrentLeague.GetLeagueHistories())
+            foreach (LeagueHistory history in SessionState.CurrentLeague.GetHistory())
             {
                 // Items hold season numbers as strings, so the season is compared in string form.
                 if (history.Season().ToString() == yearComboBox.SelectedItem.ToString() &&

@@ -159,7 +159,7 @@ public sealed class ScheduleImportForm : DraggableForm
     /// </summary>
     private void button_Click(object sender, EventArgs e)
     {
-        if (!string.IsNullOrEmpty(_filePath) && SessionState.CurrentLeague.GetLeague() != null)
+        if (!string.IsNullOrEmpty(_filePath) && SessionState.CurrentLeague.FindFirstSchedule() != null)
         {
             try
             {
@@ -218,9 +218,9 @@ public sealed class ScheduleImportForm : DraggableForm
 
                 // The regular-season game count must equal GetFilteredGames1's count for the
                 // current schedule.
-                if (gamez.Count(g => g.GameType == PFS.Enums.GameType.RegularSeason) != SessionState.CurrentLeague.GetSchedule().GetFilteredGames1().Count)
+                if (gamez.Count(g => g.GameType == PFS.Enums.GameType.RegularSeason) != SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Count)
                 {
-                    MessageBox.Show(String.Format("{0} regular season games found in file.  Need {1} regular season games for a {2} setup.", gamez.Count(g => g.GameType == PFS.Enums.GameType.RegularSeason), SessionState.CurrentLeague.GetSchedule().GetFilteredGames1().Count, SessionState.CurrentLeague.GetRegularSeasonWeeks()));
+                    MessageBox.Show(String.Format("{0} regular season games found in file.  Need {1} regular season games for a {2} setup.", gamez.Count(g => g.GameType == PFS.Enums.GameType.RegularSeason), SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Count, SessionState.CurrentLeague.GetRegularSeasonWeeks()));
                     return;
                 }
 
@@ -241,15 +241,15 @@ public sealed class ScheduleImportForm : DraggableForm
                 // If the file has no preseason games, the schedule's existing preseason games are
                 // kept and placed first.
                 if (gamez.Count(g => g.GameType == PFS.Enums.GameType.Preseason) == 0) {
-                    if (SessionState.CurrentLeague.GetSchedule().GetGames().Count(g => g.GameType == PFS.Enums.GameType.Preseason) > 0) {
+                    if (SessionState.CurrentLeague.FindFirstSchedule().GetGames().Count(g => g.GameType == PFS.Enums.GameType.Preseason) > 0) {
                         int i = 0;
-                        gamez.InsertRange(i, SessionState.CurrentLeague.GetSchedule().GetGames().Where(g => g.GameType == PFS.Enums.GameType.Preseason));
+                        gamez.InsertRange(i, SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(g => g.GameType == PFS.Enums.GameType.Preseason));
                     }
                 }
 
                 // The old games are cleared only after every check has passed.
-                SessionState.CurrentLeague.GetSchedule().GetGames().Clear();
-                SessionState.CurrentLeague.GetSchedule().GetGames().AddRange(gamez);
+                SessionState.CurrentLeague.FindFirstSchedule().GetGames().Clear();
+                SessionState.CurrentLeague.FindFirstSchedule().GetGames().AddRange(gamez);
                 MessageBox.Show(@"League history successfully migrated!");
                 Close();
             }

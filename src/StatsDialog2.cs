@@ -5,12 +5,12 @@ public sealed class StatsDialog2 : DraggableForm {
 
     private IContainer components;
 
-    public StatsDialog2(string title, FootballLeague.Game game) {
+    public StatsDialog2(string title, PFS.Game game) {
         InitializeComponent();
         // This follows InitializeComponent so the given title replaces the designer text. The
         // play-by-play HTML is built only once, here.
         Text = title;
-        browser.DocumentText = game.PlayByPlayHTML(FootballLeague.Enums.HtmlFormat.Default);
+        browser.DocumentText = game.PlayByPlayHTML(PFS.Enums.HtmlFormat.Internal);
     }
 
     protected override void Dispose(bool disposing) {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed partial class StatsHtmlView : UserControl
 {
@@ -19,7 +19,7 @@ public sealed partial class StatsHtmlView : UserControl
 
     private void ShowStats(bool showTree)
     {
-        this.browser.DocumentText = showTree ? SessionState.CurrentLeague.GetStatsHtmlWithTree(HtmlFormat.Default) : SessionState.CurrentLeague.GetStatsHtml(HtmlFormat.Default);
+        this.browser.DocumentText = showTree ? SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.Internal, true) : SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.Internal, false);
         this.browser.Focus();
     }
 

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FootballLeague;
-using FootballLeague.Enums;
+using PFS;
+using static PFS.Enums;
 
 public sealed class StrategyForm : DraggableForm {
 	private System.Windows.Forms.Button btnSave;
@@ -1431,58 +1431,58 @@ public sealed class StrategyForm : DraggableForm {
 		// Each GetOrCreate call is made twice per situation, once for the playbook and once for
 		// the ratio. With recreate true, the call rebuilds the preference, so whether both calls
 		// return the same values depends on GameDataUtilities.
-		cmbDefTrailing.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.Trailing, recreate).Playbook;
-		cmbDefLeading.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.Leading, recreate).Playbook;
-		cmbDefSecondLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondLong, recreate).Playbook;
-		cmbDefSecondShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondShort, recreate).Playbook;
-		cmbDefFirstDown.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstDown, recreate).Playbook;
+		cmbDefTrailing.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.EndOfHalfLosing, recreate).Playbook;
+		cmbDefLeading.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.EndOfHalfWinning, recreate).Playbook;
+		cmbDefSecondLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondAndLong, recreate).Playbook;
+		cmbDefSecondShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondAndShort, recreate).Playbook;
+		cmbDefFirstDown.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndTen, recreate).Playbook;
 		cmbDefGoalLine.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.GoalLine, recreate).Playbook;
-		cmbDefRedZone.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.RedZone, recreate).Playbook;
-		cmbDefTwoMinute.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.TwoMinute, recreate).Playbook;
-		cmbDefThirdLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdLong, recreate).Playbook;
-		cmbDefThirdShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdShort, recreate).Playbook;
-		cmbDefFourthLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthLong, recreate).Playbook;
-		cmbDefFourthShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthShort, recreate).Playbook;
-		cmbOffTrailing.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.Trailing, recreate).Playbook;
-		cmbOffLeading.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.Leading, recreate).Playbook;
-		cmbOffSecondLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondLong, recreate).Playbook;
-		cmbOffSecondShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondShort, recreate).Playbook;
-		cmbOffFirstDown.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstDown, recreate).Playbook;
+		cmbDefRedZone.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndShort, recreate).Playbook;
+		cmbDefTwoMinute.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndLong, recreate).Playbook;
+		cmbDefThirdLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdAndLong, recreate).Playbook;
+		cmbDefThirdShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdAndShort, recreate).Playbook;
+		cmbDefFourthLong.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthAndLong, recreate).Playbook;
+		cmbDefFourthShort.SelectedItem = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthAndShort, recreate).Playbook;
+		cmbOffTrailing.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.EndOfHalfLosing, recreate).Playbook;
+		cmbOffLeading.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.EndOfHalfWinning, recreate).Playbook;
+		cmbOffSecondLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondAndLong, recreate).Playbook;
+		cmbOffSecondShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondAndShort, recreate).Playbook;
+		cmbOffFirstDown.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndTen, recreate).Playbook;
 		cmbOffGoalLine.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.GoalLine, recreate).Playbook;
-		cmbOffRedZone.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.RedZone, recreate).Playbook;
-		cmbOffTwoMinute.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.TwoMinute, recreate).Playbook;
-		cmbOffThirdLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdLong, recreate).Playbook;
-		cmbOffThirdShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdShort, recreate).Playbook;
-		cmbOffFourthLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthLong, recreate).Playbook;
-		cmbOffFourthShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthShort, recreate).Playbook;
+		cmbOffRedZone.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndShort, recreate).Playbook;
+		cmbOffTwoMinute.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndLong, recreate).Playbook;
+		cmbOffThirdLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdAndLong, recreate).Playbook;
+		cmbOffThirdShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdAndShort, recreate).Playbook;
+		cmbOffFourthLong.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthAndLong, recreate).Playbook;
+		cmbOffFourthShort.SelectedItem = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthAndShort, recreate).Playbook;
 
 		// Assigning a NumericUpDown Value outside its Minimum..Maximum throws
 		// ArgumentOutOfRangeException; these spinners keep the designer defaults, so stored ratios
 		// must fit that range.
-		spnDefTrailing.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.Trailing, recreate).CoverBlitzRatio;
-		spnDefLeading.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.Leading, recreate).CoverBlitzRatio;
-		spnDefSecondLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondLong, recreate).CoverBlitzRatio;
-		spnDefSecondShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondShort, recreate).CoverBlitzRatio;
-		spnDefFirstDown.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstDown, recreate).CoverBlitzRatio;
+		spnDefTrailing.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.EndOfHalfLosing, recreate).CoverBlitzRatio;
+		spnDefLeading.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.EndOfHalfWinning, recreate).CoverBlitzRatio;
+		spnDefSecondLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondAndLong, recreate).CoverBlitzRatio;
+		spnDefSecondShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.SecondAndShort, recreate).CoverBlitzRatio;
+		spnDefFirstDown.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndTen, recreate).CoverBlitzRatio;
 		spnDefGoalLine.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.GoalLine, recreate).CoverBlitzRatio;
-		spnDefRedZone.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.RedZone, recreate).CoverBlitzRatio;
-		spnDefTwoMinute.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.TwoMinute, recreate).CoverBlitzRatio;
-		spnDefThirdLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdLong, recreate).CoverBlitzRatio;
-		spnDefThirdShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdShort, recreate).CoverBlitzRatio;
-		spnDefFourthLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthLong, recreate).CoverBlitzRatio;
-		spnDefFourthShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthShort, recreate).CoverBlitzRatio;
-		spnOffTrailing.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.Trailing, recreate).RunPassRatio;
-		spnOffLeading.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.Leading, recreate).RunPassRatio;
-		spnOffSecondLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondLong, recreate).RunPassRatio;
-		spnOffSecondShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondShort, recreate).RunPassRatio;
-		spnOffFirstDown.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstDown, recreate).RunPassRatio;
+		spnDefRedZone.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndShort, recreate).CoverBlitzRatio;
+		spnDefTwoMinute.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FirstAndLong, recreate).CoverBlitzRatio;
+		spnDefThirdLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdAndLong, recreate).CoverBlitzRatio;
+		spnDefThirdShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.ThirdAndShort, recreate).CoverBlitzRatio;
+		spnDefFourthLong.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthAndLong, recreate).CoverBlitzRatio;
+		spnDefFourthShort.Value = GameDataUtilities.GetOrCreateDefensivePreference(team, ScenarioType.FourthAndShort, recreate).CoverBlitzRatio;
+		spnOffTrailing.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.EndOfHalfLosing, recreate).RunPassRatio;
+		spnOffLeading.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.EndOfHalfWinning, recreate).RunPassRatio;
+		spnOffSecondLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondAndLong, recreate).RunPassRatio;
+		spnOffSecondShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.SecondAndShort, recreate).RunPassRatio;
+		spnOffFirstDown.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndTen, recreate).RunPassRatio;
 		spnOffGoalLine.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.GoalLine, recreate).RunPassRatio;
-		spnOffRedZone.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.RedZone, recreate).RunPassRatio;
-		spnOffTwoMinute.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.TwoMinute, recreate).RunPassRatio;
-		spnOffThirdLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdLong, recreate).RunPassRatio;
-		spnOffThirdShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdShort, recreate).RunPassRatio;
-		spnOffFourthLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthLong, recreate).RunPassRatio;
-		spnOffFourthShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthShort, recreate).RunPassRatio;
+		spnOffRedZone.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndShort, recreate).RunPassRatio;
+		spnOffTwoMinute.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FirstAndLong, recreate).RunPassRatio;
+		spnOffThirdLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdAndLong, recreate).RunPassRatio;
+		spnOffThirdShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.ThirdAndShort, recreate).RunPassRatio;
+		spnOffFourthLong.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthAndLong, recreate).RunPassRatio;
+		spnOffFourthShort.Value = GameDataUtilities.GetOrCreateOffensivePreference(team, ScenarioType.FourthAndShort, recreate).RunPassRatio;
 
 		// The stored integers are used directly as list positions: starter has three entries
 		// (0..2) and backfield two (0..1). A value outside that range throws when assigned.
@@ -1527,54 +1527,54 @@ public sealed class StrategyForm : DraggableForm {
 	/// </summary>
 	private void OnSaveClick(object sender, System.EventArgs e)
 	{
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.Trailing).Playbook = cmbDefTrailing.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.Leading).Playbook = cmbDefLeading.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondLong).Playbook = cmbDefSecondLong.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondShort).Playbook = cmbDefSecondShort.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstDown).Playbook = cmbDefFirstDown.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook = cmbDefTrailing.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook = cmbDefLeading.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong).Playbook = cmbDefSecondLong.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndShort).Playbook = cmbDefSecondShort.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndTen).Playbook = cmbDefFirstDown.SelectedItem.ToString();
 		GameDataUtilities.GetDefensivePreference(team, ScenarioType.GoalLine).Playbook = cmbDefGoalLine.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.RedZone).Playbook = cmbDefRedZone.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.TwoMinute).Playbook = cmbDefTwoMinute.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdLong).Playbook = cmbDefThirdLong.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdShort).Playbook = cmbDefThirdShort.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthLong).Playbook = cmbDefFourthLong.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthShort).Playbook = cmbDefFourthShort.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.Trailing).Playbook = cmbOffTrailing.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.Leading).Playbook = cmbOffLeading.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondLong).Playbook = cmbOffSecondLong.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondShort).Playbook = cmbOffSecondShort.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstDown).Playbook = cmbOffFirstDown.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndShort).Playbook = cmbDefRedZone.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndLong).Playbook = cmbDefTwoMinute.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndLong).Playbook = cmbDefThirdLong.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndShort).Playbook = cmbDefThirdShort.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndLong).Playbook = cmbDefFourthLong.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndShort).Playbook = cmbDefFourthShort.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook = cmbOffTrailing.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook = cmbOffLeading.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndLong).Playbook = cmbOffSecondLong.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndShort).Playbook = cmbOffSecondShort.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen).Playbook = cmbOffFirstDown.SelectedItem.ToString();
 		GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).Playbook = cmbOffGoalLine.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.RedZone).Playbook = cmbOffRedZone.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.TwoMinute).Playbook = cmbOffTwoMinute.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdLong).Playbook = cmbOffThirdLong.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdShort).Playbook = cmbOffThirdShort.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthLong).Playbook = cmbOffFourthLong.SelectedItem.ToString();
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthShort).Playbook = cmbOffFourthShort.SelectedItem.ToString();
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.Trailing).CoverBlitzRatio = (int)spnDefTrailing.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.Leading).CoverBlitzRatio = (int)spnDefLeading.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondLong).CoverBlitzRatio = (int)spnDefSecondLong.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondShort).CoverBlitzRatio = (int)spnDefSecondShort.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstDown).CoverBlitzRatio = (int)spnDefFirstDown.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndShort).Playbook = cmbOffRedZone.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndLong).Playbook = cmbOffTwoMinute.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndLong).Playbook = cmbOffThirdLong.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndShort).Playbook = cmbOffThirdShort.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndLong).Playbook = cmbOffFourthLong.SelectedItem.ToString();
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndShort).Playbook = cmbOffFourthShort.SelectedItem.ToString();
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing).CoverBlitzRatio = (int)spnDefTrailing.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning).CoverBlitzRatio = (int)spnDefLeading.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong).CoverBlitzRatio = (int)spnDefSecondLong.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndShort).CoverBlitzRatio = (int)spnDefSecondShort.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndTen).CoverBlitzRatio = (int)spnDefFirstDown.Value;
 		GameDataUtilities.GetDefensivePreference(team, ScenarioType.GoalLine).CoverBlitzRatio = (int)spnDefGoalLine.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.RedZone).CoverBlitzRatio = (int)spnDefRedZone.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.TwoMinute).CoverBlitzRatio = (int)spnDefTwoMinute.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdLong).CoverBlitzRatio = (int)spnDefThirdLong.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdShort).CoverBlitzRatio = (int)spnDefThirdShort.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthLong).CoverBlitzRatio = (int)spnDefFourthLong.Value;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthShort).CoverBlitzRatio = (int)spnDefFourthShort.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.Trailing).RunPassRatio = (int)spnOffTrailing.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.Leading).RunPassRatio = (int)spnOffLeading.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondLong).RunPassRatio = (int)spnOffSecondLong.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondShort).RunPassRatio = (int)spnOffSecondShort.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstDown).RunPassRatio = (int)spnOffFirstDown.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndShort).CoverBlitzRatio = (int)spnDefRedZone.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndLong).CoverBlitzRatio = (int)spnDefTwoMinute.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndLong).CoverBlitzRatio = (int)spnDefThirdLong.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndShort).CoverBlitzRatio = (int)spnDefThirdShort.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndLong).CoverBlitzRatio = (int)spnDefFourthLong.Value;
+		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndShort).CoverBlitzRatio = (int)spnDefFourthShort.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfLosing).RunPassRatio = (int)spnOffTrailing.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfWinning).RunPassRatio = (int)spnOffLeading.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndLong).RunPassRatio = (int)spnOffSecondLong.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndShort).RunPassRatio = (int)spnOffSecondShort.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen).RunPassRatio = (int)spnOffFirstDown.Value;
 		GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).RunPassRatio = (int)spnOffGoalLine.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.RedZone).RunPassRatio = (int)spnOffRedZone.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.TwoMinute).RunPassRatio = (int)spnOffTwoMinute.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdLong).RunPassRatio = (int)spnOffThirdLong.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdShort).RunPassRatio = (int)spnOffThirdShort.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthLong).RunPassRatio = (int)spnOffFourthLong.Value;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthShort).RunPassRatio = (int)spnOffFourthShort.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndShort).RunPassRatio = (int)spnOffRedZone.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndLong).RunPassRatio = (int)spnOffTwoMinute.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndLong).RunPassRatio = (int)spnOffThirdLong.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndShort).RunPassRatio = (int)spnOffThirdShort.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndLong).RunPassRatio = (int)spnOffFourthLong.Value;
+		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndShort).RunPassRatio = (int)spnOffFourthShort.Value;
 		team.StrategyBackfield = cmbBackfield.SelectedIndex;
 		team.StrategyStarter = cmbStarter.SelectedIndex;
 		// A null SelectedValue, as with an empty receiver list, is saved as 0, the same "none"
@@ -1609,7 +1609,7 @@ public sealed class StrategyForm : DraggableForm {
 		// Runs once per load, so the team name is appended to the designer title a single time.
 		Text = Text + StringTable.efe(805524210) + team.TeamName;
 		// Playbook editing is turned off when the current league's gin() check is true.
-		btnEditPlaybooks.Enabled = !SessionState.CurrentLeague.gin();
+		btnEditPlaybooks.Enabled = !SessionState.CurrentLeague.GetDisableCustomPlaybooks();
 		LoadStrategy(false);
 	}
 

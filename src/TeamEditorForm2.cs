@@ -64,7 +64,7 @@ public sealed class TeamEditorForm2 : DraggableForm {
         // Looked up by league team id on every call and never cached, so each caller works on the
         // league's own Team object. The logo buttons therefore change the team right away, before
         // Save is pressed.
-        return SessionState.CurrentLeague.GetTeamByLeagueTeamId(_leagueTeamID);
+        return SessionState.CurrentLeague.GetTeamById(_leagueTeamID);
     }
 
     private void FixTitle() {
@@ -84,7 +84,7 @@ public sealed class TeamEditorForm2 : DraggableForm {
         txtEmail.Text = GetTeam().TeamEmail;
         // Name, city, abbreviation and the computer-control flag can be edited only by a league
         // admin. Owners can change the contact fields, coach, colours, logos and field.
-        txtAbbrv.Enabled = txtTeamMascot.Enabled = txtTeamName.Enabled = chkComputerControlled.Enabled = SessionState.CurrentLeague.IsAdmin();
+        txtAbbrv.Enabled = txtTeamMascot.Enabled = txtTeamName.Enabled = chkComputerControlled.Enabled = SessionState.CurrentLeague.IsUnlocked();
         textBox1.BackColor = GetTeam().TeamColor;
         textBox1.Text = System.Drawing.ColorTranslator.ToHtml(GetTeam().TeamColor);
         textBox2.BackColor = GetTeam().TeamAlternateColor;
@@ -637,7 +637,7 @@ public sealed class TeamEditorForm2 : DraggableForm {
         Team team = GetTeam();
         // Only the logged-in owner of this team or a league admin may save. Everyone else gets the
         // message at the else branch and nothing is written.
-        if (team.LoggedIn || SessionState.CurrentLeague.IsAdmin()) {
+        if (team.LoggedIn || SessionState.CurrentLeague.IsUnlocked()) {
             // A password is demanded only when all of these hold: the team is human-run, the
             // league is Online, the box is blank and the team has no stored password. A team that
             // already has a password may leave the box empty.
@@ -679,15 +679,15 @@ public sealed class TeamEditorForm2 : DraggableForm {
                 // .jpg with the same id is then deleted, so the png is the only file left for that
                 // team. When no override is set, the existing files are left alone.
                 if (team.OverrideTeamLogo != null) {
-                    string equipmentimgpath = Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + ".png");
+                    string equipmentimgpath = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + ".png");
                     using (Bitmap val4 = new Bitmap(team.OverrideTeamLogo)) {
                         val4.Save(equipmentimgpath, System.Drawing.Imaging.ImageFormat.Png);
                     }
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + ".gif"))) {
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + ".gif"));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + ".gif"))) {
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + ".gif"));
                     }
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + ".jpg"))) {
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + ".jpg"));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + ".jpg"))) {
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + ".jpg"));
                     }
                 }
             } catch { 
@@ -698,15 +698,15 @@ public sealed class TeamEditorForm2 : DraggableForm {
                 // id are removed. The file name says 32 even though the picker resizes it to
                 // 25x25.
                 if (team.OverrideTeamLogoSmall != null) {
-                    string equipmentimgpath = Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + "_32.png");
+                    string equipmentimgpath = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + "_32.png");
                     using (Bitmap val4 = new Bitmap(team.OverrideTeamLogoSmall)) {
                         val4.Save(equipmentimgpath, System.Drawing.Imaging.ImageFormat.Png);
                     }
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + "_24.png"))) {
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + "_24.png"));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + "_24.png"))) {
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + "_24.png"));
                     }
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + "_16.png"))) {
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetEquipmentPath(), team.TeamID + "_16.png"));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + "_16.png"))) {
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), team.TeamID + "_16.png"));
                     }
                 }
             } catch { 

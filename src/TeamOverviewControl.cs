@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed class TeamOverviewControl : UserControl {
     #region Fields
@@ -146,7 +147,7 @@ public sealed class TeamOverviewControl : UserControl {
     }
 
     public Team GetTeam() {
-        return SessionState.CurrentLeague.GetTeam(_teamID);
+        return SessionState.CurrentLeague.GetTeamById(_teamID);
     }
 
     protected override CreateParams CreateParams {
@@ -246,17 +247,17 @@ public sealed class TeamOverviewControl : UserControl {
     void UpdateMenuTeam() {
         // These menus need the team's own login or commissioner rights; later lines may still
         // disable them.
-        menu_Main_Strategy.Enabled = menu_Main_DepthChart.Enabled = menu_Main_Rosters.Enabled = menu_Main_Messages.Enabled = menu_Main_Export.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsCommissioner();
+        menu_Main_Strategy.Enabled = menu_Main_DepthChart.Enabled = menu_Main_Rosters.Enabled = menu_Main_Messages.Enabled = menu_Main_Export.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsUnlocked();
 
-        menu_Main_FreeAgents.Visible = (GetTeam().LoggedIn || SessionState.CurrentLeague.IsCommissioner()) && SessionState.CurrentLeague.GetLeagueType() == LeagueType.Online;
+        menu_Main_FreeAgents.Visible = (GetTeam().LoggedIn || SessionState.CurrentLeague.IsUnlocked()) && SessionState.CurrentLeague.GetLeagueType() == LeagueType.Online;
 
-        menu_Main_SignedThisWeek.Enabled = (SessionState.CurrentLeague.IsCommissioner() || GetTeam().LoggedIn) &&
-                                           SessionState.CurrentLeague.UsesSalaryCap() &&
-                                           IsFreeAgencyState(SessionState.CurrentLeague.GetLeagueState());
+        menu_Main_SignedThisWeek.Enabled = (SessionState.CurrentLeague.IsUnlocked() || GetTeam().LoggedIn) &&
+                                           SessionState.CurrentLeague.GetUseSalaryEngine() &&
+                                           IsFreeAgencyState(SessionState.CurrentLeague.GetState());
 
         menu_Main_Login.Visible = !GetTeam().CPURun && !GetTeam().LoggedIn;
-        menu_Main_EditTeam.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsCommissioner();
-        menu_Main_TradeBlock.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsCommissioner();
+        menu_Main_EditTeam.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsUnlocked();
+        menu_Main_TradeBlock.Enabled = GetTeam().LoggedIn || SessionState.CurrentLeague.IsUnlocked();
 
         lblRecord.Text = GetTeam().TeamName + " (" + GetTeam().Wins + "-" + GetTeam().Losses + "-" + GetTeam().Ties + ")";
 
@@ -266,7 +267,7 @@ public sealed class TeamOverviewControl : UserControl {
           lblCoach.Text = string.Empty;
         }
 
-        if (SessionState.CurrentLeague.UsesSalaryCap()) {
+        if (SessionState.CurrentLeague.GetUseSalaryEngine()) {
             // Index 0 of CutSalaries is shown as the current dead money, so the list must hold at
             // least one entry when a salary cap is used.
             lblStats.Text = string.Format("Cap used: {0}, Remaining Cap Space: {1}, Dead Money: {2}", GameDataUtilities.FormatNumber(GetTeam().TeamSalary), GameDataUtilities.FormatNumber(GetTeam().SalaryRemaining), GameDataUtilities.FormatNumber(GetTeam().CutSalaries[0]));
@@ -1270,13 +1271,13 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         this.playerNameColumn.DataPropertyName = "PlayerName";
         this.playerNameColumn.HeaderText = "Name";
-        this.playerNameColumn.HighlightColor(System.Drawing.Color.Blue);
+        this.playerNameColumn.HighlightColor = System.Drawing.Color.Blue;
         this.playerNameColumn.MinimumWidth = 120;
         this.playerNameColumn.Name = "PlayerName";
         this.playerNameColumn.ReadOnly = true;
         this.playerNameColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.playerNameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-        this.playerNameColumn.HighlightColor(false);
+        this.playerNameColumn.IsTrackingVisited = false;
         this.playerNameColumn.Width = 120;
         // 
         // dataGridViewTextBoxColumn2
@@ -1510,7 +1511,7 @@ public sealed class TeamOverviewControl : UserControl {
     }
 
     void DisplayWelcome() {
-        webBrowserMessages.DocumentText = GetTeam().ToHTML(HtmlFormat.Main, true);
+        webBrowserMessages.DocumentText = GetTeam().ToHTML(HtmlFormat.Internal, true);
     }
 
     string GetSelectedStatPosition() {
@@ -1579,20 +1580,20 @@ public sealed class TeamOverviewControl : UserControl {
 
     void LoadIndividualStatsTable(int teamID) {
         String position = GetSelectedStatPosition();
-        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.GetStatsTable(category, teamID, _isPlayoffSim, position, false, "All Positions", false, false));
+        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.BuildPlayerStatsTable(category, teamID, _isPlayoffSim, position, false, "All Positions", false, false));
     }
 
     void LoadTeamStatsTable(int teamID) {
-        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.GetStatsTable(category, teamID, _isPlayoffSim, false));
+        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.BuildTeamStatsTable(category, teamID, _isPlayoffSim, false));
     }
 
     void LoadIndividualAltStatsTable(int teamID) {
         String position = GetSelectedStatPosition();
-        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.GetStatsTable(category, teamID, _isPlayoffSim, position, false, "All Positions", true, false));
+        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.BuildPlayerStatsTable(category, teamID, _isPlayoffSim, position, false, "All Positions", true, false));
     }
 
     void LoadTeamAltStatsTable(int teamID) {
-        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.GetStatsTable(category, teamID, _isPlayoffSim, true));
+        dgViewTeam.DataSource = CreateStatsView(category => SessionState.CurrentLeague.BuildTeamStatsTable(category, teamID, _isPlayoffSim, true));
     }
 
     void Team_DoubleClicked(object sender, DataGridViewCellEventArgs e) {
@@ -1704,7 +1705,7 @@ public sealed class TeamOverviewControl : UserControl {
 
         // During preseason, regular season and playoffs, each position below its per-team draft
         // target adds a message line.
-        if (SessionState.CurrentLeague.GetLeagueState() == LeagueState.PreSeason || SessionState.CurrentLeague.GetLeagueState() == LeagueState.Playoffs || SessionState.CurrentLeague.GetLeagueState() == LeagueState.RegularSeason) {
+        if (SessionState.CurrentLeague.GetState() == LeagueState.PreSeason || SessionState.CurrentLeague.GetState() == LeagueState.Playoffs || SessionState.CurrentLeague.GetState() == LeagueState.RegularSeason) {
             foreach (Position position in GameDataUtilities.OffensivePositions) {
                 if (GetTeam().GetPlayersByPosition(position).Count < Draft.TargetPositionCountPerTeam(position)) {
                     reportItems = true;
@@ -1721,16 +1722,16 @@ public sealed class TeamOverviewControl : UserControl {
         }
 
         // Roster size limits are checked only in the regular season and playoffs.
-        if (SessionState.CurrentLeague.GetLeagueState() == LeagueState.RegularSeason || SessionState.CurrentLeague.GetLeagueState() == LeagueState.Playoffs) {
-            if (GetTeam().Players.Count > SessionState.CurrentLeague.GetMaxActiveRosterSize() || GetTeam().PracticeSquad.Count > SessionState.CurrentLeague.GetMaxPracticeSquadSize()) {
+        if (SessionState.CurrentLeague.GetState() == LeagueState.RegularSeason || SessionState.CurrentLeague.GetState() == LeagueState.Playoffs) {
+            if (GetTeam().Players.Count > SessionState.CurrentLeague.GetRosterSize() || GetTeam().PracticeSquad.Count > SessionState.CurrentLeague.GetPracticeSquadSize()) {
                 reportItems = true;
-                strReportItems += "\r\n   Roster exceeds size limits, should be " + SessionState.CurrentLeague.GetMaxActiveRosterSize().ToString() + " players on the main roster, and " + SessionState.CurrentLeague.GetMaxPracticeSquadSize() + " on the practice roster.";
+                strReportItems += "\r\n   Roster exceeds size limits, should be " + SessionState.CurrentLeague.GetRosterSize().ToString() + " players on the main roster, and " + SessionState.CurrentLeague.GetPracticeSquadSize() + " on the practice roster.";
             }
         }
     
         if (reportItems) {
             // The export is blocked only in these states; in any other state it goes ahead.
-            if (SessionState.CurrentLeague.GetLeagueState() == LeagueState.Playoffs || SessionState.CurrentLeague.GetLeagueState() == LeagueState.PreSeason || SessionState.CurrentLeague.GetLeagueState() == LeagueState.RegularSeason) {
+            if (SessionState.CurrentLeague.GetState() == LeagueState.Playoffs || SessionState.CurrentLeague.GetState() == LeagueState.PreSeason || SessionState.CurrentLeague.GetState() == LeagueState.RegularSeason) {
                 MessageBox.Show("Team Not Exported.  Please address the following:\r\n" + strReportItems);
                 return;
             }
@@ -1821,7 +1822,7 @@ public sealed class TeamOverviewControl : UserControl {
     void LoadGameRecords(Object sender, EventArgs e) {
         HidePanels();
         teamPnl.Dock = DockStyle.Fill;
-        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Main, RecordType.Game, true, 0);
+        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Internal, RecordType.Game, true, 0);
         teamPnl.Visible = true;
         SessionState.ImportMenuItem = (ToolStripMenuItem)sender;
     }
@@ -1829,7 +1830,7 @@ public sealed class TeamOverviewControl : UserControl {
     void LoadSeasonRecords(Object sender, EventArgs e) {
         HidePanels();
         teamPnl.Dock = DockStyle.Fill;
-        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Main, RecordType.Season, true, 0);
+        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Internal, RecordType.Season, true, 0);
         teamPnl.Visible = true;
         SessionState.ImportMenuItem = (ToolStripMenuItem)sender;
     }
@@ -1837,7 +1838,7 @@ public sealed class TeamOverviewControl : UserControl {
     void LoadPlayoffRecords(Object sender, EventArgs e) {
         HidePanels();
         teamPnl.Dock = DockStyle.Fill;
-        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Main, RecordType.Playoff, true, 0);
+        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Internal, RecordType.Playoff, true, 0);
         teamPnl.Visible = true;
         SessionState.ImportMenuItem = (ToolStripMenuItem)sender;
     }
@@ -1845,7 +1846,7 @@ public sealed class TeamOverviewControl : UserControl {
     void LoadCareerRecords(Object sender, EventArgs e) {
         HidePanels();
         teamPnl.Dock = DockStyle.Fill;
-        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Main, RecordType.Career, true, 0);
+        webBrowserTeam.DocumentText = GetTeam().Records.ToHTML(HtmlFormat.Internal, RecordType.Career, true, 0);
         teamPnl.Visible = true;
         SessionState.ImportMenuItem = (ToolStripMenuItem)sender;
     }
@@ -1925,7 +1926,7 @@ public sealed class TeamOverviewControl : UserControl {
     }
 
     void ShowTradeBlock(object sender, EventArgs e) {
-        TradeBlockForm tradeBlockForm = new TradeBlockForm(SessionState.CurrentLeague.GetTeam(_teamID));
+        TradeBlockForm tradeBlockForm = new TradeBlockForm(SessionState.CurrentLeague.GetTeamById(_teamID));
         tradeBlockForm.ShowDialog(this);
         tradeBlockForm.Dispose();
         DisplayTeamInfo(false);
@@ -2001,7 +2002,7 @@ public sealed class TeamOverviewControl : UserControl {
         defaultPnl.Visible = true;
         gameType = StringTable.Get(805568455);
         gameTitle = ((ToolStripMenuItem)sender).Text;
-        DataTable dataTable = SessionState.CurrentLeague.GetTeamSummaryTable(_teamID);
+        DataTable dataTable = SessionState.CurrentLeague.BuildVersusRecordsTable(_teamID);
         DataView gameResults = new DataView(dataTable);
         gameResults.Sort = StringTable.Get(805490220);
         dgViewTeam.DataSource = gameResults;
@@ -2019,7 +2020,7 @@ public sealed class TeamOverviewControl : UserControl {
     }
 
     void ShowStatsDialog(object sender, EventArgs e) {
-        StatsDialog statsDialog = new StatsDialog(_teamID);
+        TeamReportForm statsDialog = new TeamReportForm(_teamID);
         statsDialog.ShowDialog(this);
         statsDialog.Dispose();
         DisplayTeamInfo(false);
@@ -2068,7 +2069,7 @@ public sealed class TeamOverviewControl : UserControl {
 
         gameType = StringTable.Get(805567692);
         gameTitle = ((ToolStripMenuItem)sender).Text;
-        DataTable dataTable = SessionState.CurrentLeague.GetTeamRosterTable(_teamID);
+        DataTable dataTable = SessionState.CurrentLeague.BuildSeasonHistoryTable(_teamID);
         DataView gameResults = new DataView(dataTable);
         dgViewTeam.DataSource = gameResults;
 
@@ -2078,7 +2079,7 @@ public sealed class TeamOverviewControl : UserControl {
     }
 
     void menu_Main_History_Click(object sender, EventArgs e) {
-        string strText = SessionState.CurrentLeague.GetTeamHistoryHtml(HtmlFormat.Main, _teamID);
+        string strText = SessionState.CurrentLeague.BuildNewsHtml(HtmlFormat.Internal, _teamID);
         HtmlPopupForm frm = new HtmlPopupForm("History", strText, 600, 800);
         frm.ShowDialog(this);
         frm.Dispose();

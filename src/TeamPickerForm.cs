@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 /// <summary>
 /// Shows a league report for one team or all teams, and advances the league by one day or through
@@ -50,18 +50,18 @@ public sealed class TeamPickerForm : DraggableForm {
     /// button visibility and the report.
     /// </summary>
     void Refresh() {
-        SetAdvanceButtonsVisible(SessionState.CurrentLeague.CanAdvance());
+        SetAdvanceButtonsVisible(SessionState.CurrentLeague.IsUnlocked());
 
         // Training camps and the draft hide both advance buttons even when CanAdvance is true, so
         // no advance can start from those states.
-        if(SessionState.CurrentLeague.GetLeagueState() == LeagueState.TrainingCamps) {
+        if(SessionState.CurrentLeague.GetState() == LeagueState.TrainingCamps) {
             Text = StringTable.Get(805536120);
             SetAdvanceButtonsVisible(false);
-        } else if(SessionState.CurrentLeague.GetLeagueState() == LeagueState.Draft) {
+        } else if(SessionState.CurrentLeague.GetState() == LeagueState.Draft) {
             Text = StringTable.Get(805536094);
             SetAdvanceButtonsVisible(false);
         } else {
-            Text = GameDataUtilities.GetEnumValueDescription(SessionState.CurrentLeague.GetLeagueState()) + StringTable.Get(805535925);
+            Text = GameDataUtilities.GetEnumValueDescription(SessionState.CurrentLeague.GetState()) + StringTable.Get(805535925);
         }
 
         // The form stays disabled while the report HTML is built, so no second click or selection
@@ -71,9 +71,9 @@ public sealed class TeamPickerForm : DraggableForm {
 
         // With no team selected, null is passed for the team ID.
         if(comboBoxTeams.SelectedItem != null) {
-            webBrowser_Teams.DocumentText = SessionState.CurrentLeague.GetTeamReport(HtmlFormat.Default, (int) ((Team) comboBoxTeams.SelectedItem).TeamID);
+            webBrowser_Teams.DocumentText = SessionState.CurrentLeague.BuildMessageList(HtmlFormat.Internal, (int) ((Team) comboBoxTeams.SelectedItem).TeamID);
         } else {
-            webBrowser_Teams.DocumentText = SessionState.CurrentLeague.GetTeamReport(HtmlFormat.Default, null);
+            webBrowser_Teams.DocumentText = SessionState.CurrentLeague.BuildMessageList(HtmlFormat.Internal, null);
         }
 
         Enabled = true;
@@ -98,7 +98,7 @@ public sealed class TeamPickerForm : DraggableForm {
 
         // Pumps messages so the splash paints before Advance blocks the UI thread.
         Application.DoEvents();
-        SessionState.CurrentLeague.Advance();
+        SessionState.CurrentLeague.RunFreeAgencyBidding();
 
         Enabled = true;
         splash.Close();
@@ -120,13 +120,13 @@ public sealed class TeamPickerForm : DraggableForm {
             // Runs on every pass so the splash and window keep repainting during a long run.
             Application.DoEvents();
 
-            LeagueState state = SessionState.CurrentLeague.GetLeagueState();
+            LeagueState state = SessionState.CurrentLeague.GetState();
             if(state != LeagueState.FreeAgencyDay1 && state != LeagueState.FreeAgencyDay2 && state != LeagueState.FreeAgencyDay3 && state != LeagueState.FreeAgencyDay4 && state != LeagueState.FreeAgencyDay5
                 && state != LeagueState.PreDraftFreeAgencyDay1 && state != LeagueState.PreDraftFreeAgencyDay2 && state != LeagueState.PreDraftFreeAgencyDay3 && state != LeagueState.PreDraftFreeAgencyDay4 && state != LeagueState.PreDraftFreeAgencyDay5) {
                 break;
             }
 
-            SessionState.CurrentLeague.Advance();
+            SessionState.CurrentLeague.RunFreeAgencyBidding();
         }
 
         Enabled = true;

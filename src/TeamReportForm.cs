@@ -29,7 +29,7 @@ public sealed class TeamReportForm : DraggableForm {
     private void PopulateTeams() {
         teamComboBox.Items.Clear();
         if (teamId != 0) {
-            FootballLeague.Team team = SessionState.CurrentLeague.jbb().FirstOrDefault((FootballLeague.Team n) => n.TeamID == teamId);
+            PFS.Team team = SessionState.CurrentLeague.GetTeams().FirstOrDefault((PFS.Team n) => n.TeamID == teamId);
             if (team != null) {
                 teamComboBox.Items.Add(team.TeamName);
             }
@@ -37,7 +37,7 @@ public sealed class TeamReportForm : DraggableForm {
             teamComboBox.Items.Add(StringTable.efe(805449385));
             // Teams are listed alphabetically by name, using the current culture's string
             // comparison.
-            foreach (FootballLeague.Team item in SessionState.CurrentLeague.jbb().OrderBy((FootballLeague.Team t) => t.TeamName)) {
+            foreach (PFS.Team item in SessionState.CurrentLeague.GetTeams().OrderBy((PFS.Team t) => t.TeamName)) {
                 teamComboBox.Items.Add(item.TeamName);
             }
         }
@@ -52,11 +52,11 @@ public sealed class TeamReportForm : DraggableForm {
         int selectedTeamId = 0;
         if (teamComboBox.SelectedItem != null) {
             // The team is looked up by its displayed name.
-            FootballLeague.Team team = SessionState.CurrentLeague.jbj(teamComboBox.SelectedItem.ToString());
+            PFS.Team team = SessionState.CurrentLeague.FindTeamByName(teamComboBox.SelectedItem.ToString());
             // A selection that matches no team passes 0.
             selectedTeamId = team?.TeamID ?? 0;
         }
-        reportBrowser.DocumentText = SessionState.CurrentLeague.ghy(FootballLeague.Enums.HtmlFormat.Default, selectedTeamId);
+        reportBrowser.DocumentText = SessionState.CurrentLeague.BuildNewsHtml(PFS.Enums.HtmlFormat.Internal, selectedTeamId);
         Enabled = true;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
     }

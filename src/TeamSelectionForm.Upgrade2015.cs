@@ -102,7 +102,7 @@ public sealed class TeamSelectionForm : DraggableForm
         {
             // This reset has to run before the selected team's flag is cleared. Otherwise the loop
             // would set the user's team back to computer run.
-            foreach (var team in SessionState.CurrentLeague.jbb())
+            foreach (var team in SessionState.CurrentLeague.GetTeams())
             {
                 team.CPURun = true;
                 team.LoggedIn = false;
@@ -110,7 +110,7 @@ public sealed class TeamSelectionForm : DraggableForm
 
             var selectTeam = (Team)TeamComboBox.SelectedItem;
             selectTeam.CPURun = false;
-            SessionState.CurrentLeague.jew();
+            SessionState.CurrentLeague.Save();
         }
     }
 
@@ -120,7 +120,7 @@ public sealed class TeamSelectionForm : DraggableForm
         TeamComboBox.ValueMember = StringTable.efe(805506904);
         // DisplayMember and ValueMember are set before DataSource, so the bound items use them as
         // soon as they are loaded.
-        TeamComboBox.DataSource = SessionState.CurrentLeague.jbm(StringTable.efe(805506828));
+        TeamComboBox.DataSource = SessionState.CurrentLeague.GetTeamsSorted(StringTable.efe(805506828));
         TeamComboBox.SelectedItem = TeamComboBox.Items[0];
     }
 }

@@ -119,11 +119,11 @@ public sealed class ThreeGamePlayoffsControl : UserControl
     {
         // In a divisional-only league the title game is never built, so its panel and the round
         // and champion labels are hidden.
-        if (SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.roundLabel.Visible = this.championLabel.Visible = this.gamePanel2.Visible = false;
         }
-        this.roundLabel.Text = SessionState.CurrentLeague.GetPlayoffRoundDescriptionForDivisional();
+        this.roundLabel.Text = SessionState.CurrentLeague.GetChampionshipGameName();
         this.RefreshGames();
     }
 
@@ -131,24 +131,24 @@ public sealed class ThreeGamePlayoffsControl : UserControl
     {
         // The title game is built only once both earlier games are simmed and revealed; a null or
         // invalid game 2 means it has not been built yet.
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].ShowScore)
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore)
         {
-            if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].Valid)
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Valid)
             {
                 GenerateChampionshipGame();
             }
         }
-        this.gamePanel0.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0]);
-        this.gamePanel1.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1]);
-        this.gamePanel2.SetGame(SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2]);
+        this.gamePanel0.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0]);
+        this.gamePanel1.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1]);
+        this.gamePanel2.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2]);
         this.gamePanel0.RefreshDisplay();
         this.gamePanel1.RefreshDisplay();
         this.gamePanel2.RefreshDisplay();
         // The champion is named only after the title game's score is shown, so simulating it ahead
         // of time does not spoil the result. A tied score names the away team.
-        if (SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].ShowScore)
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore)
         {
-            this.championLabel.Text = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].HomeScore > SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].AwayScore ? SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].HomeTeam.TeamName : SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2].AwayTeam.TeamName;
+            this.championLabel.Text = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].HomeScore > SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].AwayScore ? SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].HomeTeam.TeamName : SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].AwayTeam.TeamName;
         }
         // FindForm returns null until the control is placed on a form, for example during load
         // before parenting, so the menu update is skipped then.
@@ -168,7 +168,7 @@ public sealed class ThreeGamePlayoffsControl : UserControl
         this.RevealGame(0);
         this.RevealGame(1);
         GenerateChampionshipGame();
-        if (!SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (!SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.RevealGame(2);
         }
@@ -180,29 +180,29 @@ public sealed class ThreeGamePlayoffsControl : UserControl
     /// </summary>
     private static void GenerateChampionshipGame()
     {
-        if (!SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].Simmed || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].Simmed ||
-            !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].ShowScore || !SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].ShowScore)
+        if (!SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed ||
+            !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore)
         {
             return;
         }
         // For a divisional-only league this round ends the playoffs, so the league moves on to the
         // budget step instead of building a title game.
-        if (SessionState.CurrentLeague.IsDivisionalPlayoff())
+        if (SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
-            SessionState.CurrentLeague.GetSeason().ClearWCPickSelections();
-            SessionState.CurrentLeague.SetLeagueState(Enums.LeagueState.CalcBudget);
+            SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();
+            SessionState.CurrentLeague.SetState(Enums.LeagueState.ProBowl);
         }
         else
         {
             PlaySimulator.UpdateInjuries();
             PlaySimulator.UpdateInjuries();
             // The winner is the side with the higher score; a tie counts as an away win.
-            Team game = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].HomeScore > SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].AwayScore ? SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].HomeTeam : SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[0].AwayTeam;
-            Team awayTeam = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].HomeScore > SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].AwayScore ? SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].HomeTeam : SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[1].AwayTeam;
+            Team game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].HomeScore > SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].AwayScore ? SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].HomeTeam : SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].AwayTeam;
+            Team awayTeam = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].HomeScore > SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].AwayScore ? SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].HomeTeam : SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].AwayTeam;
             // Ordering by standings makes the better-placed winner the home team of the title
             // game.
             Team[] teamArray = Team.GetOrderedTeamListByStandings(new List<Team> { game, awayTeam }).ToArray();
-            SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[2] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoff, Enums.PlayoffGameType.SuperBowl);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2] = new Game(teamArray[0], teamArray[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.LeagueChampionship);
         }
     }
 
@@ -212,7 +212,7 @@ public sealed class ThreeGamePlayoffsControl : UserControl
     /// </summary>
     private void RevealGame(int index)
     {
-        Game game = SessionState.CurrentLeague.GetSeason().GetPlayoffGames()[index];
+        Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[index];
         if (!game.Simmed)
         {
             PlaySimulator.SimulateGame(game);

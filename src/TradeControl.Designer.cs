@@ -1,6 +1,7 @@
 using System;
 
 using System.Timers;
+using PFS;
 using System.Windows.Forms;
 
 partial class TradeControl
@@ -212,24 +213,24 @@ partial class TradeControl
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.iosPanelControl1.BackColor = System.Drawing.Color.White;
-        this.iosPanelControl1.BorderColor = System.Drawing.Color.LightSteelBlue;
-        this.iosPanelControl1.BorderRadius = BorderedPanel.CardShape.Minimal;
-        this.iosPanelControl1.BorderShadow = System.Drawing.Color.Black;
-        this.iosPanelControl1.BorderThickness = 1F;
+        this.iosPanelControl1.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+        this.iosPanelControl1.SetCardShape(BorderedPanel.CardShape.Minimal);
+        this.iosPanelControl1.SetBorderHighlightColor(System.Drawing.Color.Black);
+        this.iosPanelControl1.SetBorderWidth(1F);
         this.iosPanelControl1.Controls.Add(this.lstDraftPickLeft);
-        this.iosPanelControl1.FillColor = System.Drawing.Color.Empty;
+        this.iosPanelControl1.SetFillColor(System.Drawing.Color.Empty);
         this.iosPanelControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.iosPanelControl1.ForeColor = System.Drawing.Color.Black;
-        this.iosPanelControl1.Icon = null;
-        this.iosPanelControl1.IconText = "Left Draft Picks";
+        this.iosPanelControl1.SetHeaderImage(null);
+        this.iosPanelControl1.SetHeaderText("Left Draft Picks");
         this.iosPanelControl1.Location = new System.Drawing.Point(3, 414);
         this.iosPanelControl1.Name = "iosPanelControl1";
         this.iosPanelControl1.Padding = new System.Windows.Forms.Padding(5, 30, 5, 5);
-        this.iosPanelControl1.ShadowEnabled = false;
-        this.iosPanelControl1.ShadowSize = 5;
-        this.iosPanelControl1.ShadowWidth = System.Drawing.Color.DarkGray;
-        this.iosPanelControl1.SlideBorder = false;
-        this.iosPanelControl1.SpaceIcon = 3;
+        this.iosPanelControl1.SetShadowEnabled(false);
+        this.iosPanelControl1.SetShadowOffset(5);
+        this.iosPanelControl1.SetShadowColor(System.Drawing.Color.DarkGray);
+        this.iosPanelControl1.SetRoundedCorners(false);
+        this.iosPanelControl1.SetCornerRadius(3);
         this.iosPanelControl1.Size = new System.Drawing.Size(386, 129);
         this.iosPanelControl1.TabIndex = 38;
         // 
@@ -248,24 +249,24 @@ partial class TradeControl
         this.IOSPanelControl6.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.IOSPanelControl6.BackColor = System.Drawing.Color.White;
-        this.IOSPanelControl6.BorderColor = System.Drawing.Color.LightSteelBlue;
-        this.IOSPanelControl6.BorderRadius = BorderedPanel.CardShape.Minimal;
-        this.IOSPanelControl6.BorderShadow = System.Drawing.Color.Black;
-        this.IOSPanelControl6.BorderThickness = 1F;
+        this.IOSPanelControl6.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+        this.IOSPanelControl6.SetCardShape(BorderedPanel.CardShape.Minimal);
+        this.IOSPanelControl6.SetBorderHighlightColor(System.Drawing.Color.Black);
+        this.IOSPanelControl6.SetBorderWidth(1F);
         this.IOSPanelControl6.Controls.Add(this.lboTeam1);
-        this.IOSPanelControl6.FillColor = System.Drawing.Color.Empty;
+        this.IOSPanelControl6.SetFillColor(System.Drawing.Color.Empty);
         this.IOSPanelControl6.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.IOSPanelControl6.ForeColor = System.Drawing.Color.Black;
-        this.IOSPanelControl6.Icon = null;
-        this.IOSPanelControl6.IconText = "Left Players";
+        this.IOSPanelControl6.SetHeaderImage(null);
+        this.IOSPanelControl6.SetHeaderText("Left Players");
         this.IOSPanelControl6.Location = new System.Drawing.Point(3, 82);
         this.IOSPanelControl6.Name = "IOSPanelControl6";
         this.IOSPanelControl6.Padding = new System.Windows.Forms.Padding(5, 30, 5, 5);
-        this.IOSPanelControl6.ShadowEnabled = false;
-        this.IOSPanelControl6.ShadowSize = 5;
-        this.IOSPanelControl6.ShadowWidth = System.Drawing.Color.DarkGray;
-        this.IOSPanelControl6.SlideBorder = false;
-        this.IOSPanelControl6.SpaceIcon = 3;
+        this.IOSPanelControl6.SetShadowEnabled(false);
+        this.IOSPanelControl6.SetShadowOffset(5);
+        this.IOSPanelControl6.SetShadowColor(System.Drawing.Color.DarkGray);
+        this.IOSPanelControl6.SetRoundedCorners(false);
+        this.IOSPanelControl6.SetCornerRadius(3);
         this.IOSPanelControl6.Size = new System.Drawing.Size(386, 326);
         this.IOSPanelControl6.TabIndex = 37;
         // 
@@ -297,24 +298,24 @@ partial class TradeControl
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.IOSPanelControl8.BackColor = System.Drawing.Color.White;
-        this.IOSPanelControl8.BorderColor = System.Drawing.Color.LightSteelBlue;
-        this.IOSPanelControl8.BorderRadius = BorderedPanel.CardShape.Minimal;
-        this.IOSPanelControl8.BorderShadow = System.Drawing.Color.Black;
-        this.IOSPanelControl8.BorderThickness = 1F;
+        this.IOSPanelControl8.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+        this.IOSPanelControl8.SetCardShape(BorderedPanel.CardShape.Minimal);
+        this.IOSPanelControl8.SetBorderHighlightColor(System.Drawing.Color.Black);
+        this.IOSPanelControl8.SetBorderWidth(1F);
         this.IOSPanelControl8.Controls.Add(this.lstDraftPickRight);
-        this.IOSPanelControl8.FillColor = System.Drawing.Color.Empty;
+        this.IOSPanelControl8.SetFillColor(System.Drawing.Color.Empty);
         this.IOSPanelControl8.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.IOSPanelControl8.ForeColor = System.Drawing.Color.Black;
-        this.IOSPanelControl8.Icon = null;
-        this.IOSPanelControl8.IconText = "Right Draft Picks";
+        this.IOSPanelControl8.SetHeaderImage(null);
+        this.IOSPanelControl8.SetHeaderText("Right Draft Picks");
         this.IOSPanelControl8.Location = new System.Drawing.Point(3, 414);
         this.IOSPanelControl8.Name = "IOSPanelControl8";
         this.IOSPanelControl8.Padding = new System.Windows.Forms.Padding(5, 30, 5, 5);
-        this.IOSPanelControl8.ShadowEnabled = false;
-        this.IOSPanelControl8.ShadowSize = 5;
-        this.IOSPanelControl8.ShadowWidth = System.Drawing.Color.DarkGray;
-        this.IOSPanelControl8.SlideBorder = false;
-        this.IOSPanelControl8.SpaceIcon = 3;
+        this.IOSPanelControl8.SetShadowEnabled(false);
+        this.IOSPanelControl8.SetShadowOffset(5);
+        this.IOSPanelControl8.SetShadowColor(System.Drawing.Color.DarkGray);
+        this.IOSPanelControl8.SetRoundedCorners(false);
+        this.IOSPanelControl8.SetCornerRadius(3);
         this.IOSPanelControl8.Size = new System.Drawing.Size(401, 129);
         this.IOSPanelControl8.TabIndex = 40;
         // 
@@ -344,24 +345,24 @@ partial class TradeControl
         this.IOSPanelControl2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.IOSPanelControl2.BackColor = System.Drawing.Color.White;
-        this.IOSPanelControl2.BorderColor = System.Drawing.Color.LightSteelBlue;
-        this.IOSPanelControl2.BorderRadius = BorderedPanel.CardShape.Minimal;
-        this.IOSPanelControl2.BorderShadow = System.Drawing.Color.Black;
-        this.IOSPanelControl2.BorderThickness = 1F;
+        this.IOSPanelControl2.SetBorderColor(System.Drawing.Color.LightSteelBlue);
+        this.IOSPanelControl2.SetCardShape(BorderedPanel.CardShape.Minimal);
+        this.IOSPanelControl2.SetBorderHighlightColor(System.Drawing.Color.Black);
+        this.IOSPanelControl2.SetBorderWidth(1F);
         this.IOSPanelControl2.Controls.Add(this.lboTeam2);
-        this.IOSPanelControl2.FillColor = System.Drawing.Color.Empty;
+        this.IOSPanelControl2.SetFillColor(System.Drawing.Color.Empty);
         this.IOSPanelControl2.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.IOSPanelControl2.ForeColor = System.Drawing.Color.Black;
-        this.IOSPanelControl2.Icon = null;
-        this.IOSPanelControl2.IconText = "Right Players";
+        this.IOSPanelControl2.SetHeaderImage(null);
+        this.IOSPanelControl2.SetHeaderText("Right Players");
         this.IOSPanelControl2.Location = new System.Drawing.Point(5, 82);
         this.IOSPanelControl2.Name = "IOSPanelControl2";
         this.IOSPanelControl2.Padding = new System.Windows.Forms.Padding(5, 30, 5, 5);
-        this.IOSPanelControl2.ShadowEnabled = false;
-        this.IOSPanelControl2.ShadowSize = 5;
-        this.IOSPanelControl2.ShadowWidth = System.Drawing.Color.DarkGray;
-        this.IOSPanelControl2.SlideBorder = false;
-        this.IOSPanelControl2.SpaceIcon = 3;
+        this.IOSPanelControl2.SetShadowEnabled(false);
+        this.IOSPanelControl2.SetShadowOffset(5);
+        this.IOSPanelControl2.SetShadowColor(System.Drawing.Color.DarkGray);
+        this.IOSPanelControl2.SetRoundedCorners(false);
+        this.IOSPanelControl2.SetCornerRadius(3);
         this.IOSPanelControl2.Size = new System.Drawing.Size(401, 326);
         this.IOSPanelControl2.TabIndex = 39;
         // 
@@ -379,7 +380,7 @@ partial class TradeControl
         // TradeControl
         // 
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-        this.BackgroundImage = ImageResources.FormBackgroundImage;
+        this.BackgroundImage = ImageResources.FormBackgroundImage();
         this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
         this.Controls.Add(this.splitContainer1);
         this.Controls.Add(this.panel1);

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 public sealed partial class TradeControl : UserControl
 {
@@ -44,15 +44,15 @@ public sealed partial class TradeControl : UserControl
         cboTeamRight.DisplayMember = "TeamName";
         cboTeamRight.ValueMember = "TeamID";
 
-        if (SessionState.CurrentLeague.LeagueType == LeagueType.Career)
+        if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career)
         {
-            cboTeamLeft.DataSource = SessionState.CurrentLeague.GetAllTeams("TeamName").Where(a => !a.CPURun).ToList();
+            cboTeamLeft.DataSource = SessionState.CurrentLeague.GetTeamsSorted("TeamName").Where(a => !a.CPURun).ToList();
             cboTeamLeft.Enabled = false;
             btnBreakdown.Text = "Coaching Staff";
         }
         else
         {
-            cboTeamLeft.DataSource = SessionState.CurrentLeague.GetAllTeams("TeamName");
+            cboTeamLeft.DataSource = SessionState.CurrentLeague.GetTeamsSorted("TeamName");
             btnBreakdown.Text = "Send Offer";
         }
         
@@ -81,7 +81,7 @@ public sealed partial class TradeControl : UserControl
     /// </summary>
     private void FillDraftPicks()
     {
-        if (!SessionState.CurrentLeague.IsPreseason())
+        if (!SessionState.CurrentLeague.GetUseSalaryEngine())
         {
             lblLeftTeamSalary.Text = String.Empty;
             lblRightTeamRemainingSalary.Text = String.Empty;
@@ -122,15 +122,15 @@ public sealed partial class TradeControl : UserControl
     /// </summary>
     private static bool isRegularDraftPick(DraftPick dp)
     {
-        if (SessionState.CurrentLeague.GetCurrentLeagueYear() != null)
+        if (SessionState.CurrentLeague.GetCurrentDraft() != null)
         {
-            for (int round = 0; round < SessionState.CurrentLeague.GetCurrentLeagueYear().DraftRounds; round++)
+            for (int round = 0; round < SessionState.CurrentLeague.GetCurrentDraft().DraftRounds(); round++)
             {
-                for (int pick = 0; pick < SessionState.CurrentLeague.Teams.Count; pick++)
+                for (int pick = 0; pick < SessionState.CurrentLeague.GetTeams().Count; pick++)
                 {
                     // First throws if any round and pick in the range has no entry in the draft
                     // order.
-                    DraftPick dpc = SessionState.CurrentLeague.GetCurrentLeagueYear().GetDraftOrder().First(a => a.Round == round + 1 && a.Pick == pick + 1);
+                    DraftPick dpc = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(a => a.Round == round + 1 && a.Pick == pick + 1);
                     if (dpc.Round == dp.Round && dpc.Pick == dp.Pick && dpc.Season == dp.Season)
                     {
                         if (dpc.PlayerID != 0)
@@ -159,7 +159,7 @@ public sealed partial class TradeControl : UserControl
         lboTeam1.Items.Clear();
         lstDraftPickLeft.Items.Clear();
 
-        foreach (Team teams in SessionState.CurrentLeague.GetAllTeams("TeamName"))
+        foreach (Team teams in SessionState.CurrentLeague.GetTeamsSorted("TeamName"))
         {
             if (teams.TeamID != pickingTeam.TeamID)
             {
@@ -181,18 +181,18 @@ public sealed partial class TradeControl : UserControl
 
         // In these states, picks for the current season can still be traded. In every other state,
         // only picks for later seasons are offered.
-        if (SessionState.CurrentLeague.LeagueState == LeagueState.BeginningOfSeason ||
-            SessionState.CurrentLeague.LeagueState == 0 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.Draft ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreSeason ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay1 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay2 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay3 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay4 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay5)
+        if (SessionState.CurrentLeague.GetState() == LeagueState.BeginningOfSeason ||
+            SessionState.CurrentLeague.GetState() == 0 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.Draft ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreSeason ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay1 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay2 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay3 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay4 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay5)
         {
             var picks = pickingTeam.DraftPicks.
-                Where(a => a.Season >= SessionState.CurrentLeague.CurrentSeason && !isRegularDraftPick(a)).
+                Where(a => a.Season >= SessionState.CurrentLeague.GetCurrentSeason() && !isRegularDraftPick(a)).
                 OrderBy(a => a.Season).ThenBy(a => a.Round).ToList();
             foreach (DraftPick dp in picks)
             {
@@ -204,7 +204,7 @@ public sealed partial class TradeControl : UserControl
         else
         {
             var picks = pickingTeam.DraftPicks.
-                Where(a => a.Season > SessionState.CurrentLeague.CurrentSeason && !isRegularDraftPick(a)).
+                Where(a => a.Season > SessionState.CurrentLeague.GetCurrentSeason() && !isRegularDraftPick(a)).
                 OrderBy(a => a.Season).ThenBy(a => a.Round).ToList();
             foreach (DraftPick dp in picks)
             {
@@ -236,18 +236,18 @@ public sealed partial class TradeControl : UserControl
             lboTeam2.Items.Add(player);
         }
 
-        if (SessionState.CurrentLeague.LeagueState == LeagueState.BeginningOfSeason ||
-            SessionState.CurrentLeague.LeagueState == 0 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.Draft ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreSeason ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay1 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay2 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay3 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay4 ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.PreDraftFreeAgencyDay5)
+        if (SessionState.CurrentLeague.GetState() == LeagueState.BeginningOfSeason ||
+            SessionState.CurrentLeague.GetState() == 0 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.Draft ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreSeason ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay1 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay2 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay3 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay4 ||
+            SessionState.CurrentLeague.GetState() == LeagueState.PreDraftFreeAgencyDay5)
         {
             var picks = pickingTeam.DraftPicks.
-                Where(a => a.Season >= SessionState.CurrentLeague.CurrentSeason && !isRegularDraftPick(a)).
+                Where(a => a.Season >= SessionState.CurrentLeague.GetCurrentSeason() && !isRegularDraftPick(a)).
                 OrderBy(a => a.Season).ThenBy(a => a.Round).ToList();
             foreach (DraftPick dp in picks)
             {
@@ -258,7 +258,7 @@ public sealed partial class TradeControl : UserControl
         else
         {
             var picks = pickingTeam.DraftPicks.
-                Where(a => a.Season > SessionState.CurrentLeague.CurrentSeason && !isRegularDraftPick(a)).
+                Where(a => a.Season > SessionState.CurrentLeague.GetCurrentSeason() && !isRegularDraftPick(a)).
                 OrderBy(a => a.Season).ThenBy(a => a.Round).ToList();
             foreach (DraftPick dp in picks)
             {
@@ -311,7 +311,7 @@ public sealed partial class TradeControl : UserControl
     private void btnSubmit_Click(object sender, EventArgs e)
     {
         // Career leagues use the Normal path and all other league types use the Recruiting path.
-        if (SessionState.CurrentLeague.LeagueType == LeagueType.Career)
+        if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career)
             btnSubmit_Click_Normal(sender, e);
         else
             btnSubmit_Click_Recruiting(sender, e);
@@ -386,7 +386,7 @@ public sealed partial class TradeControl : UserControl
             return;
         }
 
-        if (SessionState.CurrentLeague.IsPreseason())
+        if (SessionState.CurrentLeague.GetUseSalaryEngine())
         {
             //check cap
             Team leftTeam = (Team)cboTeamLeft.SelectedItem;
@@ -575,8 +575,8 @@ public sealed partial class TradeControl : UserControl
         leftTeamProcessed.ResetInvalidDepthCharts();
         rightTeamProcessed.ResetInvalidDepthCharts();
 
-        if (SessionState.CurrentLeague.LeagueState == LeagueState.PreSeason ||
-            SessionState.CurrentLeague.LeagueState == LeagueState.RegularSeason)
+        if (SessionState.CurrentLeague.GetState() == LeagueState.PreSeason ||
+            SessionState.CurrentLeague.GetState() == LeagueState.RegularSeason)
         {
             leftTeamProcessed.AutoSetAllDepthCharts(true);
             rightTeamProcessed.AutoSetAllDepthCharts(true);
@@ -588,16 +588,16 @@ public sealed partial class TradeControl : UserControl
         cboTeam1_SelectedIndexChanged(sender, e);
         cboTeam2_SelectedIndexChanged(sender, e);
 
-        if (SessionState.CurrentLeague.GetCurrentLeagueYear() != null)
+        if (SessionState.CurrentLeague.GetCurrentDraft() != null)
         {
             // Takes the original team of each first-round pick, numbered 1 to the team count, in
             // pick order. That list is passed to SetDraftOrder so the draft order is rebuilt after
             // picks change hands. First throws if any first-round pick number is missing.
-            var teams = SessionState.CurrentLeague.Teams.
-                Select((a, index) => SessionState.CurrentLeague.GetCurrentLeagueYear().GetDraftOrder().First(b => b.Round == 1 && b.Pick == index + 1)).
-                Select(a => SessionState.CurrentLeague.GetTeam(a.OriginalTeamID)).ToList();
+            var teams = SessionState.CurrentLeague.GetTeams().
+                Select((a, index) => SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(b => b.Round == 1 && b.Pick == index + 1)).
+                Select(a => SessionState.CurrentLeague.GetTeamById(a.OriginalTeamID)).ToList();
 
-            SessionState.CurrentLeague.GetCurrentLeagueYear().SetDraftOrder(teams);
+            SessionState.CurrentLeague.GetCurrentDraft().AssignDraftPicks(teams);
         }
     }
 
@@ -610,7 +610,7 @@ public sealed partial class TradeControl : UserControl
             return;
         }
 
-        if (SessionState.CurrentLeague.IsPreseason())
+        if (SessionState.CurrentLeague.GetUseSalaryEngine())
         {
             //check cap
             Team leftTeam = (Team)cboTeamLeft.SelectedItem;
@@ -637,9 +637,9 @@ public sealed partial class TradeControl : UserControl
                             MessageBoxButtons.YesNo) == DialogResult.Yes)
         {
             // Online leagues get a new LeagueUniqueKey each time a trade is accepted.
-            if (SessionState.CurrentLeague.IsOnlineLeague())
+            if (SessionState.CurrentLeague.IsUnlocked())
             {
-                SessionState.CurrentLeague.LeagueUniqueKey = Guid.NewGuid();
+                SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
             }
 
             string playerTradeString = String.Empty;
@@ -769,8 +769,8 @@ public sealed partial class TradeControl : UserControl
                 leftTeamProcessed.ResetInvalidDepthCharts();
                 rightTeamProcessed.ResetInvalidDepthCharts();
 
-                if (SessionState.CurrentLeague.LeagueState == LeagueState.PreSeason ||
-                    SessionState.CurrentLeague.LeagueState == LeagueState.RegularSeason)
+                if (SessionState.CurrentLeague.GetState() == LeagueState.PreSeason ||
+                    SessionState.CurrentLeague.GetState() == LeagueState.RegularSeason)
                 {
                     leftTeamProcessed.AutoSetAllDepthCharts(true);
                     rightTeamProcessed.AutoSetAllDepthCharts(true);
@@ -781,20 +781,20 @@ public sealed partial class TradeControl : UserControl
                 cboTeam2_SelectedIndexChanged(sender, e);
             
 
-            if (SessionState.CurrentLeague.GetCurrentLeagueYear() != null)
+            if (SessionState.CurrentLeague.GetCurrentDraft() != null)
             {
                 var teams = new List<Team>();
                 // Walks the first round in pick order and adds each original team only once. This
                 // stops a team from appearing twice in the list passed to SetDraftOrder.
-                var firstRound = SessionState.CurrentLeague.GetCurrentLeagueYear().GetDraftOrder().Where(a => a.Round == 1).OrderBy(a => a.Pick);
+                var firstRound = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().Where(a => a.Round == 1).OrderBy(a => a.Pick);
                 foreach (DraftPick dp in firstRound)
                 {
-                    Team t = SessionState.CurrentLeague.GetTeam(dp.OriginalTeamID);
+                    Team t = SessionState.CurrentLeague.GetTeamById(dp.OriginalTeamID);
                     if (!teams.Contains(t))
                         teams.Add(t);
                 }
 
-                SessionState.CurrentLeague.GetCurrentLeagueYear().SetDraftOrder(teams);
+                SessionState.CurrentLeague.GetCurrentDraft().AssignDraftPicks(teams);
             }
         }
     }

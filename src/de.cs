@@ -38,7 +38,7 @@ public sealed class TeamEditorRow : UserControl
 		emailTextBox.Text = currentTeam.TeamEmail;
 		// The owner, email, AIM and password boxes stay editable even when giv() is false. Only
 		// these four fields are locked.
-		abbreviationTextBox.Enabled = cityTextBox.Enabled = mascotTextBox.Enabled = cpuCheckBox.Enabled = SessionState.CurrentLeague.giv();
+		abbreviationTextBox.Enabled = cityTextBox.Enabled = mascotTextBox.Enabled = cpuCheckBox.Enabled = SessionState.CurrentLeague.IsUnlocked();
 	}
 	/// <summary>
 	/// Returns string.Empty when the row may be saved, otherwise the message to show. SaveTeam and
@@ -46,12 +46,12 @@ public sealed class TeamEditorRow : UserControl
 	/// </summary>
 	public string ValidationError()
 	{
-		if (SessionState.CurrentLeague.giv() == true)
+		if (SessionState.CurrentLeague.IsUnlocked() == true)
 		{
 			// On an online league, a human-run team must end up with a password. The check fails
 			// only when the row has none typed and the team has none stored, so a team that
 			// already has a password may leave the box blank.
-			if (cpuCheckBox.Checked == false && passwordTextBox.Text.Length == 0 && SessionState.CurrentLeague.jam() == Enums.LeagueType.Online &&
+			if (cpuCheckBox.Checked == false && passwordTextBox.Text.Length == 0 && SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Online &&
 				currentTeam.TeamPassword.Length == 0)
 			{
 				return StringTable.efe(805484878) + currentTeam.Mascot;
@@ -86,7 +86,7 @@ public sealed class TeamEditorRow : UserControl
 				currentTeam.TeamPassword = passwordTextBox.Text;
 			}
 			// This runs once per saved row. The panel's save calls jew() again after the loop.
-			SessionState.CurrentLeague.jew();
+			SessionState.CurrentLeague.Save();
 		}
 	}
 	protected override void Dispose(bool disposing)
@@ -352,7 +352,7 @@ public sealed class TeamListPanel : UserControl
 		teamsPanel.SuspendLayout();
 		// Rows are rebuilt from scratch, so each one reloads its values from its Team.
 		teamsPanel.Controls.Clear();
-		IEnumerable<Team> teams = SessionState.CurrentLeague.jbb();
+		IEnumerable<Team> teams = SessionState.CurrentLeague.GetTeams();
 
 		// Rows are listed in City order. Two teams with the same city keep the order that jbb()
 		// gave them, because OrderBy is stable.
@@ -373,7 +373,7 @@ public sealed class TeamListPanel : UserControl
 	}
 	private void SaveButtonClick(object sender, EventArgs e)
 	{
-		if (SessionState.CurrentLeague.giv() == false)
+		if (SessionState.CurrentLeague.IsUnlocked() == false)
 		{
 			MessageBox.Show(StringTable.efe(805484616));
 			return;
@@ -394,7 +394,7 @@ public sealed class TeamListPanel : UserControl
 		{
 			t.SaveTeam();
 		}
-		SessionState.CurrentLeague.jew();
+		SessionState.CurrentLeague.Save();
 
 		((Pro_Football_Simulator)(this.FindForm())).LoadTeamMenu();
 		MessageBox.Show(StringTable.efe(805485479));
@@ -402,7 +402,7 @@ public sealed class TeamListPanel : UserControl
 
 	private void AllCpuButtonClick(object sender, EventArgs e)
 	{
-		if (SessionState.CurrentLeague.giv() == false)
+		if (SessionState.CurrentLeague.IsUnlocked() == false)
 		{
 			MessageBox.Show(StringTable.efe(805484616));
 			return;
@@ -410,7 +410,7 @@ public sealed class TeamListPanel : UserControl
 		// The flag is set on the Team objects directly and is not persisted until the next save.
 		// The RefreshTeams call below rebuilds every row from the teams, so any unsaved edits
 		// typed into the rows are lost.
-		foreach (Team Team in SessionState.CurrentLeague.jbb())
+		foreach (Team Team in SessionState.CurrentLeague.GetTeams())
 		{
 			Team.CPURun = true;
 		}
@@ -512,7 +512,7 @@ public sealed class TeamPasswordDialog : DraggableForm
 		if (passwordTextBox.Text.Equals(selectedTeam.TeamPassword, StringComparison.Ordinal))
 		{
 			// All teams are logged out first, so at most one team is ever logged in.
-			foreach (Team t in SessionState.CurrentLeague.jbb())
+			foreach (Team t in SessionState.CurrentLeague.GetTeams())
 			{
 				t.LoggedIn = false;
 			}
@@ -522,7 +522,7 @@ public sealed class TeamPasswordDialog : DraggableForm
 		else
 		{
 			// A wrong password also logs out whatever team was signed in before.
-			foreach (Team t in SessionState.CurrentLeague.jbb())
+			foreach (Team t in SessionState.CurrentLeague.GetTeams())
 			{
 				t.LoggedIn = false;
 			}
@@ -533,7 +533,7 @@ public sealed class TeamPasswordDialog : DraggableForm
 	private void CancelButtonClick(object sender, EventArgs e)
 	{
 		// Cancelling leaves no team logged in.
-		foreach (Team t in SessionState.CurrentLeague.jbb())
+		foreach (Team t in SessionState.CurrentLeague.GetTeams())
 		{
 			t.LoggedIn = false;
 		}
@@ -559,7 +559,7 @@ public sealed class SummaryBrowserView : UserControl
 	}
 	public void RefreshDocument()
 	{
-		browser.DocumentText = SessionState.CurrentLeague.gie(Enums.HtmlFormat.PublicStatReport);
+		browser.DocumentText = SessionState.CurrentLeague.BuildTeamSalaryReport(Enums.HtmlFormat.Internal);
 	}
 	/// <summary>
 	/// The report is regenerated whenever the view is re-enabled, so it reflects league changes
@@ -615,7 +615,7 @@ public sealed class ReportBrowserView : UserControl
 	}
 	public void RefreshDocument()
 	{
-		browser.DocumentText = SessionState.CurrentLeague.ghy(Enums.HtmlFormat.PublicStatReport, true);
+		browser.DocumentText = SessionState.CurrentLeague.FormatStandingsTable(Enums.HtmlFormat.Internal, true);
 	}
 	private void HandleEnabledChanged(object sender, EventArgs e)
 	{
@@ -720,7 +720,7 @@ public sealed class ReportWindow : DraggableForm
 	private void HandleLoad(object sender, EventArgs e)
 	{
 		// reportItem is passed through to ghy() to choose which report to render.
-		browser.DocumentText = SessionState.CurrentLeague.ghy(Enums.HtmlFormat.PublicStatReport, true, reportItem, false);
+		browser.DocumentText = SessionState.CurrentLeague.BuildFullReport(Enums.HtmlFormat.Internal, true, reportItem, false);
 	}
 }
 /// <summary>

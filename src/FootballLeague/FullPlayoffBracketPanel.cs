@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-namespace FootballLeague {
+namespace PFS {
     /// <summary>
     /// Bracket for the full playoff format: eleven games in the league's playoff game array, slots
     /// 0-3 first round, 4-7 second round, 8-9 third round, 10 the final.
@@ -37,10 +37,10 @@ namespace FootballLeague {
         private void FullPlayoffBracketPanel_Load(object sender, EventArgs e) {
             // With giu() true there is no final in this bracket, so the title, the champion label
             // and the final panel are hidden.
-            if (SessionState.CurrentLeague.giu()) {
+            if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 titleLabel.Visible = championLabel.Visible = finalGamePanel.Visible = false;
             }
-            titleLabel.Text = SessionState.CurrentLeague.ghz();
+            titleLabel.Text = SessionState.CurrentLeague.GetChampionshipGameName();
             RefreshBracket();
         }
         /// <summary>
@@ -49,53 +49,53 @@ namespace FootballLeague {
         /// so they must hold Game objects beforehand.
         /// </summary>
         public void RefreshBracket() {
-            if (SessionState.CurrentLeague.jbc().jpi()[0].Simmed && SessionState.CurrentLeague.jbc().jpi()[0].ShowScore && SessionState.CurrentLeague.jbc().jpi()[1].Simmed && SessionState.CurrentLeague.jbc().jpi()[1].ShowScore && SessionState.CurrentLeague.jbc().jpi()[2].Simmed && SessionState.CurrentLeague.jbc().jpi()[2].ShowScore && SessionState.CurrentLeague.jbc().jpi()[3].Simmed && SessionState.CurrentLeague.jbc().jpi()[3].ShowScore) {
-                if (SessionState.CurrentLeague.jbc().jpi()[4] == null || !SessionState.CurrentLeague.jbc().jpi()[4].Valid) {
-                    if (SessionState.CurrentLeague.jbc().jpi()[5] == null || !SessionState.CurrentLeague.jbc().jpi()[5].Valid) {
-                        if (SessionState.CurrentLeague.jbc().jpi()[6] == null || !SessionState.CurrentLeague.jbc().jpi()[6].Valid) {
-                            if (SessionState.CurrentLeague.jbc().jpi()[7] == null || !SessionState.CurrentLeague.jbc().jpi()[7].Valid) {
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore) {
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid) {
+                    if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid) {
+                        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) {
+                            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Valid) {
                                 CreateSecondRoundGames();
                             }
                         }
                     }
                 }
             }
-            if (SessionState.CurrentLeague.jbc().jpi()[4].Simmed && SessionState.CurrentLeague.jbc().jpi()[4].ShowScore && SessionState.CurrentLeague.jbc().jpi()[5].Simmed && SessionState.CurrentLeague.jbc().jpi()[5].ShowScore && SessionState.CurrentLeague.jbc().jpi()[6].Simmed && SessionState.CurrentLeague.jbc().jpi()[6].ShowScore && SessionState.CurrentLeague.jbc().jpi()[7].Simmed && SessionState.CurrentLeague.jbc().jpi()[7].ShowScore) {
-                if (SessionState.CurrentLeague.jbc().jpi()[8] == null || !SessionState.CurrentLeague.jbc().jpi()[8].Valid) {
-                    if (SessionState.CurrentLeague.jbc().jpi()[9] == null || !SessionState.CurrentLeague.jbc().jpi()[9].Valid) {
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].ShowScore) {
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Valid) {
+                    if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].Valid) {
                         CreateThirdRoundGames();
                     }
                 }
             }
             // Only slots 8 and 9 are checked here; slot 10 is built when both are done.
-            if (SessionState.CurrentLeague.jbc().jpi()[8].Simmed && SessionState.CurrentLeague.jbc().jpi()[9].Simmed && SessionState.CurrentLeague.jbc().jpi()[8].ShowScore && SessionState.CurrentLeague.jbc().jpi()[9].ShowScore) {
-                if (SessionState.CurrentLeague.jbc().jpi()[10] == null || !SessionState.CurrentLeague.jbc().jpi()[10].Valid) {
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].ShowScore) {
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10].Valid) {
                     CreateFinalGame();
                 }
             }
-            round1Game1Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[0]);
-            round1Game2Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[1]);
-            round1Game3Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[2]);
-            round1Game4Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[3]);
-            round2Game1Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[4]);
-            round2Game2Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[5]);
-            round2Game3Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[6]);
-            round2Game4Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[7]);
-            round3Game1Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[8]);
-            round3Game2Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[9]);
-            finalGamePanel.ezv(SessionState.CurrentLeague.jbc().jpi()[10]);
-            round1Game1Panel.ezw();
-            round1Game2Panel.ezw();
-            round1Game3Panel.ezw();
-            round1Game4Panel.ezw();
-            round2Game1Panel.ezw();
-            round2Game2Panel.ezw();
-            round2Game3Panel.ezw();
-            round2Game4Panel.ezw();
-            round3Game1Panel.ezw();
-            round3Game2Panel.ezw();
-            finalGamePanel.ezw();
-            Game finalGame = SessionState.CurrentLeague.jbc().jpi()[10];
+            round1Game1Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0]);
+            round1Game2Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1]);
+            round1Game3Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2]);
+            round1Game4Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3]);
+            round2Game1Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4]);
+            round2Game2Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5]);
+            round2Game3Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6]);
+            round2Game4Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7]);
+            round3Game1Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8]);
+            round3Game2Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9]);
+            finalGamePanel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10]);
+            round1Game1Panel.RefreshDisplay();
+            round1Game2Panel.RefreshDisplay();
+            round1Game3Panel.RefreshDisplay();
+            round1Game4Panel.RefreshDisplay();
+            round2Game1Panel.RefreshDisplay();
+            round2Game2Panel.RefreshDisplay();
+            round2Game3Panel.RefreshDisplay();
+            round2Game4Panel.RefreshDisplay();
+            round3Game1Panel.RefreshDisplay();
+            round3Game2Panel.RefreshDisplay();
+            finalGamePanel.RefreshDisplay();
+            Game finalGame = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10];
             // A tie is counted as an away win, since the home team needs a strictly higher score.
             if (finalGame.Simmed && finalGame.ShowScore) {
                 championLabel.Text = finalGame.HomeScore > finalGame.AwayScore ? finalGame.HomeTeam.TeamName : finalGame.AwayTeam.TeamName;
@@ -124,7 +124,7 @@ namespace FootballLeague {
             ShowGame(8);
             ShowGame(9);
             CreateFinalGame();
-            if (!SessionState.CurrentLeague.giu()) {
+            if (!SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 ShowGame(10);
             }
         }
@@ -133,25 +133,25 @@ namespace FootballLeague {
         /// twice, through RefreshBracket and then ShowAllScores, rebuilding slots 4-7 each time.
         /// </summary>
         private void CreateSecondRoundGames() {
-            if (!(SessionState.CurrentLeague.jbc().jpi()[0].Simmed && SessionState.CurrentLeague.jbc().jpi()[0].ShowScore && SessionState.CurrentLeague.jbc().jpi()[1].Simmed && SessionState.CurrentLeague.jbc().jpi()[1].ShowScore && SessionState.CurrentLeague.jbc().jpi()[2].Simmed && SessionState.CurrentLeague.jbc().jpi()[2].ShowScore && SessionState.CurrentLeague.jbc().jpi()[3].Simmed && SessionState.CurrentLeague.jbc().jpi()[3].ShowScore)) {
+            if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore)) {
                 return;
             }
             PlaySimulator.UpdateInjuries();
-            Game game = SessionState.CurrentLeague.jbc().jpi()[0];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0];
             Team winner1 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[1];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1];
             Team winner2 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[2];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2];
             Team winner3 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[3];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3];
             Team winner4 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            Team seedTeam1 = SessionState.CurrentLeague.jbc().jpk();
-            Team seedTeam2 = SessionState.CurrentLeague.jbc().jpw();
-            Team seedTeam3 = SessionState.CurrentLeague.jbc().jqj();
-            Team seedTeam4 = SessionState.CurrentLeague.jbc().jqk();
+            Team seedTeam1 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision1Team();
+            Team seedTeam2 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Team();
+            Team seedTeam3 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Team();
+            Team seedTeam4 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Team();
             // With gir() true each half of the bracket is reseeded by standings and paired best
             // against worst. For example, teams ranked A, B, C, D play A-D and B-C.
-            if (SessionState.CurrentLeague.gir()) {
+            if (SessionState.CurrentLeague.GetReseedPlayoffs()) {
                 List<Team> group1, group2;
                 Team[] ordered1, ordered2;
                 group1 = new List<Team>() {
@@ -170,16 +170,16 @@ namespace FootballLeague {
                 // indexes 0 to 3 are read.
                 ordered1 = Team.GetOrderedTeamListByStandings(group1).ToArray();
                 ordered2 = Team.GetOrderedTeamListByStandings(group2).ToArray();
-                SessionState.CurrentLeague.jbc().jpi()[4] = new Game(ordered1[0], ordered1[3], Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[5] = new Game(ordered1[1], ordered1[2], Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[6] = new Game(ordered2[0], ordered2[3], Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[7] = new Game(ordered2[1], ordered2[2], Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] = new Game(ordered1[0], ordered1[3], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] = new Game(ordered1[1], ordered1[2], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] = new Game(ordered2[0], ordered2[3], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] = new Game(ordered2[1], ordered2[2], Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
             }
             else {
-                SessionState.CurrentLeague.jbc().jpi()[4] = new Game(seedTeam2, winner1, Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[5] = new Game(seedTeam1, winner2, Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[6] = new Game(seedTeam4, winner3, Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
-                SessionState.CurrentLeague.jbc().jpi()[7] = new Game(seedTeam3, winner4, Enums.GameType.Playoff, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] = new Game(seedTeam2, winner1, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] = new Game(seedTeam1, winner2, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] = new Game(seedTeam4, winner3, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] = new Game(seedTeam3, winner4, Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
             }
         }
         /// <summary>
@@ -187,18 +187,18 @@ namespace FootballLeague {
         /// higher by standings passed first.
         /// </summary>
         private void CreateThirdRoundGames() {
-            if (!(SessionState.CurrentLeague.jbc().jpi()[4].Simmed && SessionState.CurrentLeague.jbc().jpi()[4].ShowScore && SessionState.CurrentLeague.jbc().jpi()[5].Simmed && SessionState.CurrentLeague.jbc().jpi()[5].ShowScore &&
-                  SessionState.CurrentLeague.jbc().jpi()[6].Simmed && SessionState.CurrentLeague.jbc().jpi()[6].ShowScore && SessionState.CurrentLeague.jbc().jpi()[7].Simmed && SessionState.CurrentLeague.jbc().jpi()[7].ShowScore)) {
+            if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore &&
+                  SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].ShowScore)) {
                 return;
             }
             PlaySimulator.UpdateInjuries();
-            Game game = SessionState.CurrentLeague.jbc().jpi()[4];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4];
             Team winner1 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[5];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5];
             Team winner2 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[6];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6];
             Team winner3 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[7];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7];
             Team winner4 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
             List<Team> group1, group2;
             Team[] ordered1, ordered2;
@@ -212,25 +212,25 @@ namespace FootballLeague {
             };
             ordered1 = Team.GetOrderedTeamListByStandings(group1).ToArray();
             ordered2 = Team.GetOrderedTeamListByStandings(group2).ToArray();
-            SessionState.CurrentLeague.jbc().jpi()[8] = new Game(ordered1[0], ordered1[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Division);
-            SessionState.CurrentLeague.jbc().jpi()[9] = new Game(ordered2[0], ordered2[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Division);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8] = new Game(ordered1[0], ordered1[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9] = new Game(ordered2[0], ordered2[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
         }
         private void CreateFinalGame() {
-            if (!(SessionState.CurrentLeague.jbc().jpi()[8].Simmed && SessionState.CurrentLeague.jbc().jpi()[9].Simmed && SessionState.CurrentLeague.jbc().jpi()[8].ShowScore && SessionState.CurrentLeague.jbc().jpi()[9].ShowScore)) {
+            if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].ShowScore)) {
                 return;
             }
             // With giu() true the season goes to RegularSeasonComplete once round three is done,
             // and no final is built.
-            if (SessionState.CurrentLeague.giu()) {
-                SessionState.CurrentLeague.jbc().jqg();
-                SessionState.CurrentLeague.ghy(Enums.LeagueState.RegularSeasonComplete);
+            if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
+                SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();
+                SessionState.CurrentLeague.SetState(Enums.LeagueState.ProBowl);
                 return;
             }
             PlaySimulator.UpdateInjuries();
             PlaySimulator.UpdateInjuries();
-            Game game = SessionState.CurrentLeague.jbc().jpi()[8];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8];
             Team winner1 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[9];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9];
             Team winner2 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
             List<Team> finalists;
             Team[] ordered;
@@ -239,14 +239,14 @@ namespace FootballLeague {
                 winner2
             };
             ordered = Team.GetOrderedTeamListByStandings(finalists).ToArray();
-            SessionState.CurrentLeague.jbc().jpi()[10] = new Game(ordered[0], ordered[1], Enums.GameType.Playoff, Enums.PlayoffGameType.SuperBowl);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10] = new Game(ordered[0], ordered[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.LeagueChampionship);
         }
         /// <summary>
         /// Only games not yet simmed are simulated, so showing a game again keeps its score; every
         /// call refreshes the whole bracket.
         /// </summary>
         private void ShowGame(int index) {
-            Game game = SessionState.CurrentLeague.jbc().jpi()[index];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[index];
             if (!game.Simmed) {
                 PlaySimulator.SimulateGame(game);
             }
@@ -293,77 +293,77 @@ namespace FootballLeague {
             championLabel.TabIndex = 83;
             championLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             finalGamePanel.BackColor = System.Drawing.Color.Transparent;
-            finalGamePanel.ezv(null);
+            finalGamePanel.SetGame(null);
             finalGamePanel.Location = new System.Drawing.Point(356, 154);
             finalGamePanel.Margin = new System.Windows.Forms.Padding(0);
             finalGamePanel.Name = StringTable.efe(805463411);
             finalGamePanel.Size = new System.Drawing.Size(288, 124);
             finalGamePanel.TabIndex = 95;
             round3Game2Panel.BackColor = System.Drawing.Color.Transparent;
-            round3Game2Panel.ezv(null);
+            round3Game2Panel.SetGame(null);
             round3Game2Panel.Location = new System.Drawing.Point(645, 284);
             round3Game2Panel.Margin = new System.Windows.Forms.Padding(0);
             round3Game2Panel.Name = StringTable.efe(805463388);
             round3Game2Panel.Size = new System.Drawing.Size(288, 124);
             round3Game2Panel.TabIndex = 94;
             round3Game1Panel.BackColor = System.Drawing.Color.Transparent;
-            round3Game1Panel.ezv(null);
+            round3Game1Panel.SetGame(null);
             round3Game1Panel.Location = new System.Drawing.Point(67, 284);
             round3Game1Panel.Margin = new System.Windows.Forms.Padding(0);
             round3Game1Panel.Name = StringTable.efe(805460534);
             round3Game1Panel.Size = new System.Drawing.Size(288, 124);
             round3Game1Panel.TabIndex = 93;
             round2Game4Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game4Panel.ezv(null);
+            round2Game4Panel.SetGame(null);
             round2Game4Panel.Location = new System.Drawing.Point(679, 414);
             round2Game4Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game4Panel.Name = StringTable.efe(805460496);
             round2Game4Panel.Size = new System.Drawing.Size(288, 124);
             round2Game4Panel.TabIndex = 92;
             round2Game3Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game3Panel.ezv(null);
+            round2Game3Panel.SetGame(null);
             round2Game3Panel.Location = new System.Drawing.Point(679, 154);
             round2Game3Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game3Panel.Name = StringTable.efe(805460602);
             round2Game3Panel.Size = new System.Drawing.Size(288, 124);
             round2Game3Panel.TabIndex = 91;
             round2Game2Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game2Panel.ezv(null);
+            round2Game2Panel.SetGame(null);
             round2Game2Panel.Location = new System.Drawing.Point(34, 414);
             round2Game2Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game2Panel.Name = StringTable.efe(805460580);
             round2Game2Panel.Size = new System.Drawing.Size(288, 124);
             round2Game2Panel.TabIndex = 90;
             round2Game1Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game1Panel.ezv(null);
+            round2Game1Panel.SetGame(null);
             round2Game1Panel.Location = new System.Drawing.Point(34, 154);
             round2Game1Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game1Panel.Name = StringTable.efe(805460558);
             round2Game1Panel.Size = new System.Drawing.Size(288, 124);
             round2Game1Panel.TabIndex = 89;
             round1Game4Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game4Panel.ezv(null);
+            round1Game4Panel.SetGame(null);
             round1Game4Panel.Location = new System.Drawing.Point(709, 544);
             round1Game4Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game4Panel.Name = StringTable.efe(805463464);
             round1Game4Panel.Size = new System.Drawing.Size(288, 124);
             round1Game4Panel.TabIndex = 88;
             round1Game3Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game3Panel.ezv(null);
+            round1Game3Panel.SetGame(null);
             round1Game3Panel.Location = new System.Drawing.Point(709, 24);
             round1Game3Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game3Panel.Name = StringTable.efe(805463442);
             round1Game3Panel.Size = new System.Drawing.Size(288, 124);
             round1Game3Panel.TabIndex = 87;
             round1Game2Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game2Panel.ezv(null);
+            round1Game2Panel.SetGame(null);
             round1Game2Panel.Location = new System.Drawing.Point(3, 544);
             round1Game2Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game2Panel.Name = StringTable.efe(805463548);
             round1Game2Panel.Size = new System.Drawing.Size(288, 124);
             round1Game2Panel.TabIndex = 86;
             round1Game1Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game1Panel.ezv(null);
+            round1Game1Panel.SetGame(null);
             round1Game1Panel.Location = new System.Drawing.Point(3, 24);
             round1Game1Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game1Panel.Name = StringTable.efe(805463526);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League
     {
@@ -265,12 +265,12 @@ namespace FootballLeague
         {
             public bool IncludeDetails;
 
-            public string FormatPerformance(PlayerStatPair<Player, PlayerStats> a)
+            public string FormatPerformance(Pair<Player, PlayerStats> a)
             {
                 return a.GetSecond().PerformanceDisplay(a.GetFirst(), true, IncludeDetails);
             }
 
-            public string FormatPerformanceB(PlayerStatPair<Player, PlayerStats> a)
+            public string FormatPerformanceB(Pair<Player, PlayerStats> a)
             {
                 return a.GetSecond().PerformanceDisplay(a.GetFirst(), true, IncludeDetails);
             }
@@ -389,7 +389,7 @@ namespace FootballLeague
             /// This compares the bid's PlayerID with the player's ID. It never looks at the team
             /// half of the pair.
             /// </summary>
-            public bool MatchesContractPlayer(Pair2<Team, ContractBid> a)
+            public bool MatchesContractPlayer(Pair<Team, ContractBid> a)
             {
                 return a.GetSecond().PlayerID == Player.PlayerID;
             }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace FootballLeague
+namespace PFS
 {
 	public sealed partial class League
 	{
@@ -14,14 +14,14 @@ namespace FootballLeague
   /// yields an empty string.
   /// </summary>
   public string GetStoragePaths(Enums.HtmlFormat type) {
-   if (type == Enums.HtmlFormat.Web) {
+   if (type == Enums.HtmlFormat.External) {
     string str = StringTable.GetString(805559504);
     str += String.Format(GetWebRootAlias() + StringTable.GetString(805559315), GetStyle());
     str += StringTable.GetString(805559504);
     str = str + GetWebRootAlias() + StringTable.GetString(805559419);
     return str;
    }
-   if (type == Enums.HtmlFormat.Local) {
+   if (type == Enums.HtmlFormat.Internal) {
     // Both local paths sit under the same two folders below the league data folder. Only the last
     // segment differs, and the first one includes the current style.
     string strDir = Path.Combine(Path.Combine(Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.GetString(805521706)), StringTable.GetString(805521703)), GetStyle() + StringTable.GetString(805539156));
@@ -39,13 +39,13 @@ namespace FootballLeague
   /// </summary>
   public string GetStorageSummary(Enums.HtmlFormat type) {
    string str = string.Empty;
-   if (type == Enums.HtmlFormat.Web) {
+   if (type == Enums.HtmlFormat.External) {
     str += StringTable.GetString(805560218);
     str += StringTable.GetString(805560097);
     str += String.Format(StringTable.GetString(805559981), GetWebRootAlias());
     str += String.Format(StringTable.GetString(805560022), GetWebRootAlias());
    }
-   else if (type == Enums.HtmlFormat.Local) {
+   else if (type == Enums.HtmlFormat.Internal) {
     string fileName = Path.Combine(Path.Combine(Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.GetString(805521706)), StringTable.GetString(805521703)), StringTable.GetString(805559904));
     string folderName = Path.Combine(Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.GetString(805539066)), StringTable.GetString(805559875));
     str += StringTable.GetString(805560218);
@@ -64,11 +64,16 @@ namespace FootballLeague
   public void SetLeagueKey(Guid leaguekey) { this.leaguekey = leaguekey; }
 
   public List<Conference> GetConferences() { return m_Conferences; }
-  public void GetPlayersByPosition(List<Conference> conferences) { this.m_Conferences = conferences; }
+  public void SetConferences(List<Conference> conferences) { this.m_Conferences = conferences; }
 
 
   public long GetFileSize() { return m_FileSize; }
   public void SetFileSize(long value) { this.m_FileSize = value; }
+  /// <summary>
+  /// Writes the league file now, on the calling thread: the same job as the save task that
+  /// ProgressForm runs, without the progress window.
+  /// </summary>
+  public void Save() { LeagueTasks.SaveLeagueFile(new System.ComponentModel.BackgroundWorker() { WorkerReportsProgress = true }); }
 
   public Records GetRecords() { return m_Records; }
   public void SetRecords(Records value) { this.m_Records = value; }
@@ -82,7 +87,7 @@ namespace FootballLeague
    }
    return m_GameHighlights;
   }
-  public void GetPlayersByPosition(List<PlayData> value) { this.m_GameHighlights = value; }
+  public void SetPlayData(List<PlayData> value) { this.m_GameHighlights = value; }
   /// <summary>
   /// Seeds all records on first access only; a value set through SetTop10Records is returned as is,
   /// without seeding.
@@ -380,7 +385,7 @@ namespace FootballLeague
 
 			// The state is reset only after standings, backup, cleanup and ageing have all
 			// completed. An exception earlier in this method leaves the state unchanged.
-			SetState(Enums.LeagueState.Start);
+			SetState(Enums.LeagueState.BeginningOfSeason);
 		}
  }
 }

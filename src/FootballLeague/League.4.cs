@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League
     {
@@ -92,9 +92,9 @@ namespace FootballLeague
         public void RunFreeAgencyBidding()
         {
             // When the league is unlocked, every state-changing pass issues a new export key.
-            if (LeagueContext.CurrentLeague.IsUnlocked())
+            if (SessionState.CurrentLeague.IsUnlocked())
             {
-                LeagueContext.CurrentLeague.SetExportKey(Guid.NewGuid());
+                SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
             }
 
             List<Player> availablePlayers;
@@ -123,19 +123,19 @@ namespace FootballLeague
                     // including the pre-draft days, an at-target team looks at none.
                     if (team.PositionCount(position) <= Draft.TargetPositionCountPerTeam(position))
                     {
-                        if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay1)
+                        if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay1)
                             availableNumberCount += 2;
 
-                        if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay2)
+                        if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay2)
                             availableNumberCount += 4;
 
-                        if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay3)
+                        if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay3)
                             availableNumberCount += 6;
 
-                        if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay4)
+                        if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay4)
                             availableNumberCount += 8;
 
-                        if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay5)
+                        if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.FreeAgencyDay5)
                             availableNumberCount += 10;
                     }
                     else
@@ -283,7 +283,7 @@ namespace FootballLeague
 
             System.Collections.Generic.List<ContractBid> tempOffers = new System.Collections.Generic.List<ContractBid>();
 
-            foreach (Team t2 in LeagueContext.CurrentLeague.GetTeams())
+            foreach (Team t2 in SessionState.CurrentLeague.GetTeams())
             {
                 tempOffers.AddRange(t2.ContractBids);
             }
@@ -328,7 +328,7 @@ namespace FootballLeague
                 // Every bid was flagged Processed above, so this considers all bids on the player,
                 // including those placed this call. The highest Offer wins, and ties go to the
                 // team name that sorts first.
-                ContractBid acceptedOffer = offers.Where(r => r.Processed).OrderByDescending(o => o.Offer).ThenBy(s => s.TeamName).FirstOrDefault<ContractBid>();
+                ContractBid acceptedOffer = offers.Where(r => r.Processed).OrderByDescending(o => o.Offer).ThenBy(s => s.Team.TeamName).FirstOrDefault<ContractBid>();
                 if (acceptedOffer != null)
                 {
                     string text = "";
@@ -400,7 +400,7 @@ namespace FootballLeague
                     player2.TeamID = acceptedOffer.TeamID;
                     player2.Salary = acceptedOffer.Offer;
                     player2.ContractYears = acceptedOffer.Years;
-                    if (LeagueContext.CurrentLeague.GetPersonalitiesEnabled())
+                    if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                     {
                         // Morale rises by 10 up to 10 times the contract years, then is clamped to
                         // 1 to 100. For example, a 3-year deal adds 10 to 30.
@@ -432,7 +432,7 @@ namespace FootballLeague
 
                     Message transactionMessage1 = new Message();
                     transactionMessage1.Type = Enums.MessageType.PlayerHistory;
-                    transactionMessage1.Text = string.Format("{0} signed the free agent for {1} years at {2:C}. Contract signed in week {3}.", new object[] { tempTeam.TeamName, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer), LeagueContext.CurrentLeague.GetCurrentSeason() });
+                    transactionMessage1.Text = string.Format("{0} signed the free agent for {1} years at {2:C}. Contract signed in week {3}.", new object[] { tempTeam.TeamName, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer), SessionState.CurrentLeague.GetCurrentSeason() });
                     Message transactionMessage2 = transactionMessage1;
                     player2.Messages.Add(transactionMessage2);
 
@@ -451,7 +451,7 @@ namespace FootballLeague
 
                     // League news is generated only for deals longer than 2 years with a salary
                     // above 75% of the league maximum salary.
-                    if (player2.ContractYears > 2 && player2.Salary > LeagueContext.CurrentLeague.GetMaxSalary() * 0.75)
+                    if (player2.ContractYears > 2 && player2.Salary > SessionState.CurrentLeague.GetMaxSalary() * 0.75)
                     {
                         NewsTemplate newsTemplate = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.BigContract, player2.Position);
                         if (newsTemplate != null)
@@ -472,7 +472,7 @@ namespace FootballLeague
                                     (current, placeholder) => current.Replace(placeholder.ToString(), Convert.ToString(GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, player2))))
                                     .Trim();
                                 NewsMessage _article = newsMessage;
-                                LeagueContext.CurrentLeague.GetNewsMessages().Add(_article);
+                                SessionState.CurrentLeague.GetNewsMessages().Add(_article);
                             }
                         }
 
@@ -537,7 +537,7 @@ namespace FootballLeague
             }
             // End of players deciding where to go
 
-            switch (LeagueContext.CurrentLeague.GetState())
+            switch (SessionState.CurrentLeague.GetState())
             {
                 case Enums.LeagueState.PreDraftFreeAgencyDay1:
                     SetState(Enums.LeagueState.PreDraftFreeAgencyDay2);
@@ -588,14 +588,14 @@ namespace FootballLeague
         /// </summary>
         public void ApplyAnnualProgression()
         {
-            if (LeagueContext.CurrentLeague.IsUnlocked())
+            if (SessionState.CurrentLeague.IsUnlocked())
             {
-                LeagueContext.CurrentLeague.SetExportKey(Guid.NewGuid());
+                SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
             }
             // The salary and bonus tables by rank are replaced with empty ones, so they get
             // recomputed from the new ratings.
-            LeagueContext.SalaryByRank = new Dictionary<short, double>();
-            LeagueContext.BonusByRank = new Dictionary<short, double>();
+            SessionState.SalaryByRank = new Dictionary<short, double>();
+            SessionState.BonusByRank = new Dictionary<short, double>();
 
             foreach (Player player in GetTeamAndDraftPlayers())
             {
@@ -742,7 +742,7 @@ namespace FootballLeague
 
                 player.AttributeProgression.Add(player.Attributes.Clone());
 
-                if (LeagueContext.CurrentLeague.GetPersonalitiesEnabled())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     player.UpdatePersonality();
                 }
@@ -760,13 +760,13 @@ namespace FootballLeague
         /// </summary>
         public void ApplyTrainingCampVariance()
         {
-            if (LeagueContext.CurrentLeague.IsUnlocked())
+            if (SessionState.CurrentLeague.IsUnlocked())
             {
-                LeagueContext.CurrentLeague.SetExportKey(Guid.NewGuid());
+                SessionState.CurrentLeague.SetExportKey(Guid.NewGuid());
             }
-            if (LeagueContext.CurrentLeague.GetUpcomingDraftPlayers() != null)
+            if (SessionState.CurrentLeague.GetUpcomingDraftPlayers() != null)
             {
-                foreach (Player player in LeagueContext.CurrentLeague.GetUpcomingDraftPlayers())
+                foreach (Player player in SessionState.CurrentLeague.GetUpcomingDraftPlayers())
                 {
                     player.Attributes.Accuracy = Math.Max(Math.Min(player.Attributes.Accuracy + GameDataUtilities.NextIntBetween(-2, 2), 100), 1);
                     player.Attributes.Agility = Math.Max(Math.Min(player.Attributes.Agility + GameDataUtilities.NextIntBetween(-2, 2), 100), 1);
@@ -785,8 +785,8 @@ namespace FootballLeague
 
                 // Cleared before ranking, so the draft evaluation is not tied to one position.
                 Player.EvaluationPosition = null;
-                List<Player> sortedPlayers = (from p in LeagueContext.CurrentLeague.GetUpcomingDraftPlayers()
-                                              orderby (p.DraftEvaluationValue(p.CurrentDraftRank ?? 1, false)) descending
+                List<Player> sortedPlayers = (from p in SessionState.CurrentLeague.GetUpcomingDraftPlayers()
+                                              orderby (p.DraftPlayerValue(0)) descending
                                               select p).ToList<Player>();
 
                 int i = 1;
@@ -808,7 +808,7 @@ namespace FootballLeague
         /// </summary>
         public void ProcessTeamsInRandomOrder()
         {
-            foreach (Team team in LeagueContext.CurrentLeague.GetTeams())
+            foreach (Team team in SessionState.CurrentLeague.GetTeams())
             {
                 team.RandomSeed = GameDataUtilities.NextIntBetween(1, 1000);
             }
@@ -832,7 +832,7 @@ namespace FootballLeague
             {
                 return;
             }
-            if (!LeagueContext.CurrentLeague.GetUseSalaryEngine())
+            if (!SessionState.CurrentLeague.GetUseSalaryEngine())
             {
                 return;
             }
@@ -852,7 +852,7 @@ namespace FootballLeague
                     // cut first. The list is rebuilt on every pass because the previous cut
                     // changed the roster.
                     System.Collections.Generic.List<Player> mediocrePlayers = (from P in currentTeam.Players
-                                                                               where P.Depth2 == null
+                                                                               where !P.IsStarter
                                                                                orderby (P.PlayerValue)
                                                                                select P).ToList();
 
@@ -869,7 +869,7 @@ namespace FootballLeague
 
                     Message playerCutMessage = new Message();
                     playerCutMessage.Type = Enums.MessageType.PlayerHistory;
-                    playerCutMessage.Text = string.Format("{0} has cut the player. Cut happened in week {1}.", currentTeam.TeamName, LeagueContext.CurrentLeague.GetCurrentSeason());
+                    playerCutMessage.Text = string.Format("{0} has cut the player. Cut happened in week {1}.", currentTeam.TeamName, SessionState.CurrentLeague.GetCurrentSeason());
                     Message cutPlayerMessage = playerCutMessage;
                     playerToCut.Messages.Add(cutPlayerMessage);
 

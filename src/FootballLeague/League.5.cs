@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League
     {
@@ -18,9 +18,9 @@ namespace FootballLeague
             // When the type ends with the first token, a second token is appended before any
             // lookup. This means the EndsWith test on line 58 and the Replace calls see the
             // extended string, not the caller's original.
-            if (viewingType.EndsWith(StringResources.efe(805540156)))
+            if (viewingType.EndsWith(StringTable.efe(805540156)))
             {
-                viewingType = viewingType + StringResources.efe(805540137);
+                viewingType = viewingType + StringTable.efe(805540137);
             }
             // This starts empty so that every early exit from the try, whether from an unknown
             // type or a thrown exception, still returns a non-null list.
@@ -36,8 +36,8 @@ namespace FootballLeague
                 // Season at 0.
                 if (inPablo)
                 {
-                    string eeeewww = viewingType.Replace(StringResources.efe(805540119), String.Empty);
-                    if (eeeewww == StringResources.efe(805561229))
+                    string eeeewww = viewingType.Replace(StringTable.efe(805540119), String.Empty);
+                    if (eeeewww == StringTable.efe(805561229))
                     {
                         // The list is known to be non-empty here because of the check on line 15.
                         // Max would throw on an empty sequence, so that early return must stay
@@ -55,34 +55,34 @@ namespace FootballLeague
                 // switch. Dictionary.Add throws on a duplicate key, and that exception is
                 // swallowed below, which would make every type return an empty list.
                 Dictionary<string, int> sortTypeIndexes = new Dictionary<string, int>(19);
-                sortTypeIndexes.Add(StringResources.efe(805512237), 0);
-                sortTypeIndexes.Add(StringResources.efe(805503941), 1);
-                sortTypeIndexes.Add(StringResources.efe(805540217), 2);
-                sortTypeIndexes.Add(StringResources.efe(805540203), 3);
-                sortTypeIndexes.Add(StringResources.efe(805540190), 4);
-                sortTypeIndexes.Add(StringResources.efe(805540030), 5);
-                sortTypeIndexes.Add(StringResources.efe(805539998), 6);
-                sortTypeIndexes.Add(StringResources.efe(805539974), 7);
-                sortTypeIndexes.Add(StringResources.efe(805540066), 8);
-                sortTypeIndexes.Add(StringResources.efe(805539892), 9);
-                sortTypeIndexes.Add(StringResources.efe(805539861), 10);
-                sortTypeIndexes.Add(StringResources.efe(805539954), 11);
-                sortTypeIndexes.Add(StringResources.efe(805539925), 12);
-                sortTypeIndexes.Add(StringResources.efe(805540799), 13);
-                sortTypeIndexes.Add(StringResources.efe(805540743), 14);
-                sortTypeIndexes.Add(StringResources.efe(805540775), 15);
-                sortTypeIndexes.Add(StringResources.efe(805561325), 16);
-                sortTypeIndexes.Add(StringResources.efe(805561229), 17);
-                sortTypeIndexes.Add(StringResources.efe(805561281), 18);
+                sortTypeIndexes.Add(StringTable.efe(805512237), 0);
+                sortTypeIndexes.Add(StringTable.efe(805503941), 1);
+                sortTypeIndexes.Add(StringTable.efe(805540217), 2);
+                sortTypeIndexes.Add(StringTable.efe(805540203), 3);
+                sortTypeIndexes.Add(StringTable.efe(805540190), 4);
+                sortTypeIndexes.Add(StringTable.efe(805540030), 5);
+                sortTypeIndexes.Add(StringTable.efe(805539998), 6);
+                sortTypeIndexes.Add(StringTable.efe(805539974), 7);
+                sortTypeIndexes.Add(StringTable.efe(805540066), 8);
+                sortTypeIndexes.Add(StringTable.efe(805539892), 9);
+                sortTypeIndexes.Add(StringTable.efe(805539861), 10);
+                sortTypeIndexes.Add(StringTable.efe(805539954), 11);
+                sortTypeIndexes.Add(StringTable.efe(805539925), 12);
+                sortTypeIndexes.Add(StringTable.efe(805540799), 13);
+                sortTypeIndexes.Add(StringTable.efe(805540743), 14);
+                sortTypeIndexes.Add(StringTable.efe(805540775), 15);
+                sortTypeIndexes.Add(StringTable.efe(805561325), 16);
+                sortTypeIndexes.Add(StringTable.efe(805561229), 17);
+                sortTypeIndexes.Add(StringTable.efe(805561281), 18);
                 int index;
                 // This branch uses the stripped type as the key and runs the first set of
                 // accessors. The else branch looks up the type unchanged and uses the
                 // "Second"/"Third" accessor variants. The two branches must keep the same
                 // index-to-sort mapping.
-                if (viewingType.EndsWith(StringResources.efe(805540132)))
+                if (viewingType.EndsWith(StringTable.efe(805540132)))
                 {
                     // An unknown key becomes -1 so that it reaches the default case.
-                    if (!sortTypeIndexes.TryGetValue(viewingType.Replace(StringResources.efe(805540119), String.Empty), out index))
+                    if (!sortTypeIndexes.TryGetValue(viewingType.Replace(StringTable.efe(805540119), String.Empty), out index))
                     {
                         index = -1;
                     }
@@ -147,7 +147,7 @@ namespace FootballLeague
                         case 17:
                             // Only players who pass the seasonCapture filter are ranked. With
                             // Season at 0 the filter sees no threshold set on line 34.
-                            TopPlayers = GetTeamAndDraftPlayers().Where(x => seasonCapture.gnp(x)).OrderByDescending(x => GetSeasonPassingRating(x)).ThenBy(x => GetLastNameBeforeIsNotQuarterback(x)).ThenBy(x => GetFirstNameBeforeIsNotQuarterback(x)).ToList();
+                            TopPlayers = GetTeamAndDraftPlayers().Where(x => seasonCapture.HasPassingAttempts(x)).OrderByDescending(x => GetSeasonPassingRating(x)).ThenBy(x => GetLastNameBeforeIsNotQuarterback(x)).ThenBy(x => GetFirstNameBeforeIsNotQuarterback(x)).ToList();
                             break;
                         case 18:
                             // Players are filtered by IsNotQuarterback before they are ranked by
@@ -156,7 +156,7 @@ namespace FootballLeague
                             break;
                         // The exception is caught at the end of the method, so an unrecognised
                         // type produces an empty list and is not passed to the caller.
-                        default: throw new Exception(StringResources.efe(805540832) + viewingType);
+                        default: throw new Exception(StringTable.efe(805540832) + viewingType);
                     }
                 }
                 else
@@ -226,14 +226,14 @@ namespace FootballLeague
                             // This mirrors case 17 above but filters through gnq and the "Second"
                             // rating accessor. It uses the same seasonCapture, whose Season is 0
                             // whenever the inPablo threshold was not set.
-                            TopPlayers = GetTeamAndDraftPlayers().Where(x => seasonCapture.gnq(x)).OrderByDescending(x => GetSeasonPassingRatingSecond(x)).ThenBy(x => GetLastNameBeforeIsNotQuarterbackSecond(x)).ThenBy(x => GetFirstNameBeforeIsNotQuarterbackSecond(x)).ToList();
+                            TopPlayers = GetTeamAndDraftPlayers().Where(x => seasonCapture.HasPassingAttempts(x)).OrderByDescending(x => GetSeasonPassingRatingSecond(x)).ThenBy(x => GetLastNameBeforeIsNotQuarterbackSecond(x)).ThenBy(x => GetFirstNameBeforeIsNotQuarterbackSecond(x)).ToList();
                             break;
                         case 18:
                             // Only players passing IsNotQuarterbackSecond are ranked by season
                             // points.
                             TopPlayers = GetTeamAndDraftPlayers().Where(x => IsNotQuarterbackSecond(x)).OrderByDescending(x => GetSeasonPointsSecond(x)).ThenBy(x => GetLastNameBeforePlayerNameThird(x)).ThenBy(x => GetFirstNameBeforePlayerNameThird(x)).ToList();
                             break;
-                        default: throw new Exception(StringResources.efe(805540832) + viewingType);
+                        default: throw new Exception(StringTable.efe(805540832) + viewingType);
                     }
                 }
             }

@@ -3,7 +3,7 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 
-namespace FootballLeague {
+namespace PFS {
     public sealed partial class League {
         /// <summary>
         /// Renders every team's (or one team's) contract sheet as HTML: a header row of seven
@@ -25,7 +25,7 @@ namespace FootballLeague {
             // The filter runs after sorting, so a single-team report keeps the same ordering rule
             // as the full one.
             if (teamId != 0) {
-                teams = teams.Where(candidate => candidate.gcr == teamId).ToList();
+                teams = teams.Where(candidate => candidate.TeamID == teamId).ToList();
             }
             foreach (Team team in teams) {
                 sb.Append("<tr><th colspan=\"12\" id=\"header\">" + team.Mascot + "</th></tr>");
@@ -123,7 +123,7 @@ namespace FootballLeague {
             sb.Append("</div>\n");
             // The report header output is appended after the closing table and div tags, so it
             // comes last in the returned string.
-            sb.Append(this.BuildReportHeader(format));
+            sb.Append(BuildReportHeader(format));
             return sb.ToString();
         }
 
@@ -138,7 +138,7 @@ namespace FootballLeague {
             List<Team> allTeams = SessionState.CurrentLeague.GetTeams();
             List<Team> teams = allTeams.OrderBy(SelectTeamCity3).ToList();
             if (teamId != 0) {
-                teams = teams.Where(candidate => candidate.gcr == teamId).ToList();
+                teams = teams.Where(candidate => candidate.TeamID == teamId).ToList();
             }
             foreach (Team team in teams) {
                 sb.Append("<tr><th colspan=\"12\" id=\"header\">" + team.Mascot + "</th></tr>");
@@ -230,7 +230,7 @@ namespace FootballLeague {
             List<Team> allTeams = SessionState.CurrentLeague.GetTeams();
             List<Team> teams = allTeams.OrderBy(SelectTeamCity4).ToList();
             if (teamId != 0) {
-                teams = teams.Where(candidate => candidate.gcr == teamId).ToList();
+                teams = teams.Where(candidate => candidate.TeamID == teamId).ToList();
             }
             // Checked separately from the filter above, so a single-team report skips the
             // league-wide section but keeps that team's lists.
@@ -327,7 +327,7 @@ namespace FootballLeague {
                 sb.Append("</table>\n</div>\n");
             }
 
-            sb.Append(this.BuildReportHeader(format));
+            sb.Append(BuildReportHeader(format));
             return sb.ToString();
         }
 

@@ -5,7 +5,7 @@ using System.Text;
 using System.Data;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {  
     /// <summary>
     /// The League class represents a league from a fictional sports world.
@@ -153,6 +153,15 @@ namespace FootballLeague
         }
 
         /// <summary>
+        /// The team's regular-season stats of the given season (its StatsCollection keeps one per
+        /// finished season), or null when it has none.
+        /// </summary>
+        private static PlayerStats FindRegularSeasonStats(Team t, int Season)
+        {
+            return t.StatsCollection.FirstOrDefault(s => s.Season == Season);
+        }
+
+        /// <summary>
         /// Gets the rank of the given team in the given stat category for the given season using the given method of grading.
         /// 
         /// 1 = best
@@ -173,35 +182,35 @@ namespace FootballLeague
                     l = new List<Team>();
                     if (StatCategory == StringTable.Get(805547029)) //StatCategories.PointsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.PointsForPerGame_DataGridView descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).PointsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547930)) //StatCategories.PointsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.PointsAgainstPerGame_DataGridView select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).PointsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547124)) //StatCategories.YardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.YardsForPerGame_DataGridView descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).YardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547918)) //StatCategories.YardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.YardsAgainstPerGame_DataGridView select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).YardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547111)) //StatCategories.RushingYardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.TotalRushingYardsForPerGame_DataGridView descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalRushingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805548022)) //StatCategories.RushingYardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.TotalRushingYardsAgainstPerGame_DataGridView select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalRushingYardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547080)) //StatCategories.PassingYardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.TotalPassingYardsForPerGame_DataGridView descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalPassingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547984)) //StatCategories.PassingYardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where !t.PlayoffStats && t.Season == Season orderby t.TotalPassingYardsAgainstPerGame_DataGridView select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalPassingYardsAgainstPerGame select t).ToList();
                     }
 
                     // FindIndex returns -1 when the team is absent, so the +1 turns "not found"
@@ -220,35 +229,35 @@ namespace FootballLeague
                     m = new List<Team>();
                     if (StatCategory == StringTable.Get(805547029)) //StatCategories.PointsFor
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.PointsForPerGame descending select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.PointsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547930)) //StatCategories.PointsAgainst
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.PointsAgainstPerGame select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.PointsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547124)) //StatCategories.YardsFor
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.YardsForPerGame descending select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.YardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547918)) //StatCategories.YardsAgainst
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.YardsAgainstPerGame select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.YardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547111)) //StatCategories.RushingYardsFor
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.TotalRushingYardsForPerGame descending select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.TotalRushingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805548022)) //StatCategories.RushingYardsAgainst
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.TotalRushingYardsAgainstPerGame select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.TotalRushingYardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547080)) //StatCategories.PassingYardsFor
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.TotalPassingYardsForPerGame descending select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.TotalPassingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547984)) //StatCategories.PassingYardsAgainst
                     {
-                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.TotalPassingYardsAgainstPerGame select t).ToList();
+                        m = (from t in SessionState.CurrentLeague.GetTeams() orderby t.SeasonStats.TotalPassingYardsAgainstPerGame select t).ToList();
                     }
 
                     return m.FindIndex(t => t.TeamID == a.TeamID) + 1;
@@ -355,7 +364,7 @@ namespace FootballLeague
             // current records.
             DataTable vs = BuildVersusRecordsTable(TeamID);
 
-            DataRow dr = Helpers.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805568485), TeamID, StringTable.Get(805568465), DestinationTeamName, StringTable.Get(805528014) })));
+            DataRow dr = Enumerable.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805568485), TeamID, StringTable.Get(805568465), DestinationTeamName, StringTable.Get(805528014) })));
 
             return dr;
         }
@@ -535,7 +544,7 @@ namespace FootballLeague
 
             // The report text is built for website output only when the destination is Website.
             // The destination is also passed through so the callee can choose its own formatting.
-            sb.Append(SessionState.CurrentLeague.BuildReportText(PublishDestination == Enums.HtmlFormat.Website, PublishDestination));
+            sb.Append(SessionState.CurrentLeague.BuildReportText(PublishDestination == Enums.HtmlFormat.External, PublishDestination));
             sb.Append(StringTable.Get(805527815));
             sb.Append(StringTable.Get(805568354));
 
@@ -550,7 +559,7 @@ namespace FootballLeague
             }
             else
             {
-                msgs = (from m in this.GetMessages() where m.TeamID == 0 orderby m.Week, m.WriterType, m.WriterNumber select m).ToList();
+                msgs = (from m in this.GetMessages() where m.TeamID == 0 orderby m.Week, m.Type, m.FromTeamID select m).ToList();
             }
 
             // An empty list still produces the surrounding page, report text and header. Only the
@@ -585,7 +594,7 @@ namespace FootballLeague
                     {
                         logo = teamLogos[msg.TeamID];
                     }
-                    else if (PublishDestination == Enums.HtmlFormat.Local)
+                    else if (PublishDestination == Enums.HtmlFormat.Internal)
                     {
                         logo = SessionState.CurrentLeague.GetTeamById(msg.TeamID).TeamLogo_Small_HTML_Internal;
                         teamLogos[msg.TeamID] = logo;

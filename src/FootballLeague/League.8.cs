@@ -16,7 +16,7 @@ using ProtoBuf;
 
 
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League
     {
@@ -178,7 +178,7 @@ namespace FootballLeague
 
             if (SessionState.CurrentLeague.GetCurrentDraft() != null)
             {
-                foreach (Player p in this.SortPlayers("all", SessionState.CurrentLeague.GetCurrentDraft().GetPlayers()))
+                foreach (Player p in this.SortPlayers("all", SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers()))
                 {
                     flag = !flag;
                     s.Append((flag ? "<tr class='bg-light'>" : "<tr>"));

@@ -10,7 +10,7 @@ using System.Linq;
 
 #endregion
 
-namespace FootballLeague {
+namespace PFS {
     public sealed partial class League {
 
         //auto sort players list

@@ -1,10 +1,10 @@
 using System;
-using static FootballLeague.Record;
+using static PFS.Records;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using static FootballLeague.Top10Records;
+using static PFS.Top10Records;
 
-namespace FootballLeague
+namespace PFS
 {
     [Serializable]
     [ProtoBuf.ProtoContract]

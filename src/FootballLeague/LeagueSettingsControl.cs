@@ -1,17 +1,15 @@
 using System;
 using System.ComponentModel;
-using FootballLeague;
-using FootballLeague.Enums;
+using PFS;
+using static PFS.Enums;
 using System.Windows.Forms;
-namespace FootballLeague
-{
     public sealed partial class LeagueSettingsControl:System.Windows.Forms.UserControl
     {
         private System.Windows.Forms.Panel MainPanel;
         private System.Windows.Forms.Button TopButton;
         private System.Windows.Forms.Splitter Divider;
         private System.Windows.Forms.Button BottomButton;
-        private FootballLeague.BorderedPanel OnlineOnlyGroup;
+        private PFS.BorderedPanel OnlineOnlyGroup;
         private System.Windows.Forms.TextBox NameTextBox;
         private System.Windows.Forms.Label NameLabel;
         private System.Windows.Forms.TextBox CodeTextBox;
@@ -22,13 +20,13 @@ namespace FootballLeague
         private System.Windows.Forms.Label AbbreviationLabel;
         private System.Windows.Forms.CheckBox EnabledCheckBox;
         private System.Windows.Forms.Label EnabledLabel;
-        private FootballLeague.BorderedPanel SecondaryGroup;
+        private PFS.BorderedPanel SecondaryGroup;
         private System.Windows.Forms.Label SecondaryLabel;
         private System.Windows.Forms.Button SecondaryButton;
         private System.Windows.Forms.TextBox SecondaryTextBox;
         private System.Windows.Forms.TextBox DescriptionTextBox;
         private System.Windows.Forms.Label DescriptionLabel;
-        private FootballLeague.BorderedPanel ThirdGroup;
+        private PFS.BorderedPanel ThirdGroup;
         private System.Windows.Forms.CheckBox ThirdCheckBox;
         private System.Windows.Forms.TextBox ThirdTextBox;
         private System.Windows.Forms.Label ThirdLabel;
@@ -44,7 +42,7 @@ namespace FootballLeague
         private System.Windows.Forms.Button SixthButton;
         private System.Windows.Forms.CheckBox SixthCheckBox;
         private System.Windows.Forms.Label SixthLabel;
-        private FootballLeague.BorderedPanel SeventhGroup;
+        private PFS.BorderedPanel SeventhGroup;
         private System.Windows.Forms.CheckBox SeventhCheckBox;
         private System.Windows.Forms.Label SeventhLabel;
         private System.Windows.Forms.Button EighthButton;
@@ -115,7 +113,7 @@ namespace FootballLeague
         private System.Windows.Forms.Button TiebreakButton;
         private System.Windows.Forms.CheckBox TiebreakCheckBox;
         private System.Windows.Forms.Label TiebreakLabel;
-        private FootballLeague.BorderedPanel SandboxGroup;
+        private PFS.BorderedPanel SandboxGroup;
         private System.Windows.Forms.Button TiebreakSecondButton;
         private System.Windows.Forms.CheckBox TiebreakSecondCheckBox;
         private System.Windows.Forms.Label TiebreakSecondLabel;
@@ -141,10 +139,10 @@ namespace FootballLeague
         private System.Windows.Forms.Label RatingTextLabel;
         private System.Windows.Forms.ComboBox PositionComboBox;
         private System.Windows.Forms.Label PositionLabel;
-        private FootballLeague.BorderedPanel CareerGroup;
+        private PFS.BorderedPanel CareerGroup;
         private System.Windows.Forms.Button CareerButton;
         private System.Windows.Forms.TabPage RosterTab;
-        private FootballLeague.BorderedPanel RosterGroup;
+        private PFS.BorderedPanel RosterGroup;
         private System.Windows.Forms.TextBox RosterTextBoxA;
         private System.Windows.Forms.Label RosterLabelA;
         private System.Windows.Forms.TextBox RosterTextBoxB;
@@ -167,8 +165,8 @@ namespace FootballLeague
         private System.Windows.Forms.TextBox LeagueNameBox;
         private System.Windows.Forms.Label RosterLabelJ;
         private System.Windows.Forms.Button RosterSecondButton;
-        private FootballLeague.BorderedPanel DraftGroup;
-        private System.Windows.Forms.Label DraftTitleLabel;
+        private PFS.BorderedPanel DraftGroup;
+        private System.Windows.Forms.Label AdjustLabel;
         private System.Windows.Forms.ComboBox AdjustMethodBox;
         private System.Windows.Forms.TextBox AdjustAmountBox;
         private System.Windows.Forms.ComboBox AdjustDirectionBox;
@@ -204,7 +202,7 @@ namespace FootballLeague
         private System.Windows.Forms.TextBox BonusPoolTextBox;
         private System.Windows.Forms.Label BonusPoolLabel;
         private System.Windows.Forms.TabPage LimitsTab;
-        private FootballLeague.BorderedPanel LimitsGroup;
+        private PFS.BorderedPanel LimitsGroup;
         private System.Windows.Forms.Label LimitsLabel;
         private System.Windows.Forms.Button LimitsButton;
         private System.Windows.Forms.NumericUpDown MaxRosterUpDown;
@@ -218,7 +216,7 @@ namespace FootballLeague
         private System.Windows.Forms.Button ThresholdButton2;
         private System.Windows.Forms.TrackBar MinTrackBar;
         private System.Windows.Forms.TrackBar MaxTrackBar;
-        private FootballLeague.BorderedPanel WeightGroup;
+        private PFS.BorderedPanel WeightGroup;
         private System.Windows.Forms.Label WeightLabel;
         private System.Windows.Forms.NumericUpDown SecondTotalUpDown;
         private System.Windows.Forms.Label WeightValueLabel;
@@ -256,12 +254,12 @@ namespace FootballLeague
         /// </summary>
         private void LoadDetailsForSandboxGame()
         {
-            NameTextBox.Text = SessionState.CurrentLeague.jdc();
-            DescriptionTextBox.Text = SessionState.CurrentLeague.jdh();
-            CodeTextBox.Text = SessionState.CurrentLeague.gia();
-            AbbreviationTextBox.Text = SessionState.CurrentLeague.jdm();
-            ShortNameTextBox.Text = SessionState.CurrentLeague.jdr();
-            EnabledCheckBox.Checked = SessionState.CurrentLeague.jeb();
+            NameTextBox.Text = SessionState.CurrentLeague.GetFtpRemoteDirectory();
+            DescriptionTextBox.Text = SessionState.CurrentLeague.GetWebRoot();
+            CodeTextBox.Text = SessionState.CurrentLeague.GetFtpServer();
+            AbbreviationTextBox.Text = SessionState.CurrentLeague.GetFtpUsername();
+            ShortNameTextBox.Text = SessionState.CurrentLeague.GetFtpPassword();
+            EnabledCheckBox.Checked = SessionState.CurrentLeague.GetFtpPassiveMode();
         }
 
         #endregion
@@ -303,32 +301,32 @@ namespace FootballLeague
             LoadDetailsForSandboxGame();
             // The online-only group, the secondary group and the fifth group stay enabled only for
             // online leagues. For other league types they remain visible but cannot be edited.
-            OnlineOnlyGroup.Enabled = SecondaryGroup.Enabled = FifthGroup.Enabled = (SessionState.CurrentLeague.jam() == LeagueType.Online);
-            ThirdCheckBox.Checked = SessionState.CurrentLeague.gip();
-            ScheduledCheckBox.Checked = SessionState.CurrentLeague.git();
-            ThirdTextBox.Text = SessionState.CurrentLeague.jak().ToString();
-            FifthTextBox.Text = SessionState.CurrentLeague.jbr().ToString();
-            MinimumSalaryTextBox.Text = SessionState.CurrentLeague.jch().ToString();
-            SalaryTextBox.Text = SessionState.CurrentLeague.gib().ToString();
-            ExpenseTextBox.Text = SessionState.CurrentLeague.gic().ToString();
-            RevenueTextBox.Text = SessionState.CurrentLeague.gid().ToString();
-            BonusPoolTextBox.Text = SessionState.CurrentLeague.gie().ToString();
-            FourthTextBox.Text = SessionState.CurrentLeague.gif().ToString();
-            RatingTextBox.Text = SessionState.CurrentLeague.gig().ToString();
-            FifthCheckBox.Checked = SessionState.CurrentLeague.jal();
-            NinthCheckBox.Checked = SessionState.CurrentLeague.jbs();
-            SixthCheckBox.Checked = SessionState.CurrentLeague.jci();
-            EighthCheckBox.Checked = SessionState.CurrentLeague.jda();
-            TenthCheckBox.Checked = SessionState.CurrentLeague.jdf();
-            GamesCheckBox.Checked = SessionState.CurrentLeague.jdk();
-            CurrencyTextBox.Text = SessionState.CurrentLeague.jfa();
-            SeasonNameTextBox.Text = SessionState.CurrentLeague.jai();
-            ScheduleTextBox.Text = SessionState.CurrentLeague.ghz();
-            SeventhCheckBox.Checked = SessionState.CurrentLeague.giq();
+            OnlineOnlyGroup.Enabled = SecondaryGroup.Enabled = FifthGroup.Enabled = (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Online);
+            ThirdCheckBox.Checked = SessionState.CurrentLeague.GetUseSalaryEngine();
+            ScheduledCheckBox.Checked = SessionState.CurrentLeague.GetEnableStrictCap();
+            ThirdTextBox.Text = SessionState.CurrentLeague.GetSalaryCap().ToString();
+            FifthTextBox.Text = SessionState.CurrentLeague.GetMinSalary95().ToString();
+            MinimumSalaryTextBox.Text = SessionState.CurrentLeague.GetMinSalary90().ToString();
+            SalaryTextBox.Text = SessionState.CurrentLeague.GetMinSalary80().ToString();
+            ExpenseTextBox.Text = SessionState.CurrentLeague.GetMinSalary70().ToString();
+            RevenueTextBox.Text = SessionState.CurrentLeague.GetMinSalary60().ToString();
+            BonusPoolTextBox.Text = SessionState.CurrentLeague.GetMinSalaryDraft().ToString();
+            FourthTextBox.Text = SessionState.CurrentLeague.GetMaxSalary().ToString();
+            RatingTextBox.Text = SessionState.CurrentLeague.GetMaxSalaryDraft().ToString();
+            FifthCheckBox.Checked = SessionState.CurrentLeague.GetExportPlayers();
+            NinthCheckBox.Checked = SessionState.CurrentLeague.GetExportPlayerPictures();
+            SixthCheckBox.Checked = SessionState.CurrentLeague.GetPublishHtml();
+            EighthCheckBox.Checked = SessionState.CurrentLeague.GetPublishPbp();
+            TenthCheckBox.Checked = SessionState.CurrentLeague.GetPublishZip();
+            GamesCheckBox.Checked = SessionState.CurrentLeague.GetArchiveHtml();
+            CurrencyTextBox.Text = SessionState.CurrentLeague.GetForumLink();
+            SeasonNameTextBox.Text = SessionState.CurrentLeague.GetNewspaperName();
+            ScheduleTextBox.Text = SessionState.CurrentLeague.GetChampionshipGameName();
+            SeventhCheckBox.Checked = SessionState.CurrentLeague.GetSerpentineDraft();
             // Only the values 40 and 53 are mapped. Any other value leaves LevelComboBox with
             // whatever index it already had, so the mapping and the box's item order must change
             // together.
-            switch (SessionState.CurrentLeague.jcx())
+            switch (SessionState.CurrentLeague.GetRosterSize())
             {
                 case 40:
                     LevelComboBox.SelectedIndex = 0;
@@ -339,50 +337,50 @@ namespace FootballLeague
             }
             // These selections match list items by equality. For string items, the stored value's
             // text must equal an entry exactly, or the box does not select that entry.
-            GamesComboBox.SelectedItem = SessionState.CurrentLeague.gij().ToString();
-            PlayoffComboBox.SelectedItem = SessionState.CurrentLeague.jcw();
-            SalaryCapComboBox.SelectedItem = SessionState.CurrentLeague.jey();
-            PositionComboBox.SelectedItem = SessionState.CurrentLeague.jez().ToString();
-            DraftCheckBox.Checked = SessionState.CurrentLeague.gis();
-            DraftSecondCheckBox.Checked = SessionState.CurrentLeague.giu();
-            CountTextBox.Text = SessionState.CurrentLeague.giw().ToString();
-            MinTextBox.Text = SessionState.CurrentLeague.giz().ToString();
-            MaxTextBox.Text = SessionState.CurrentLeague.gjb().ToString();
-            ThresholdTextBox.Text = SessionState.CurrentLeague.jfu().ToString();
-            RatioTextBox.Text = SessionState.CurrentLeague.gja().ToString();
-            ThresholdSecondTextBox.Text = SessionState.CurrentLeague.jfw().ToString();
-            ThresholdValueTextBox.Text = SessionState.CurrentLeague.jfv().ToString();
-            BonusTextBox.Text = SessionState.CurrentLeague.giy().ToString();
-            LimitTextBox.Text = SessionState.CurrentLeague.gix().ToString();
-            PlayoffTextBoxF.Text = SessionState.CurrentLeague.gjc().ToString();
-            PlayoffTextBoxD.Text = SessionState.CurrentLeague.gjd().ToString();
-            PlayoffTextBoxE.Text = SessionState.CurrentLeague.gje().ToString();
-            PlayoffTextBoxC.Text = SessionState.CurrentLeague.gjf().ToString();
-            PlayoffTextBoxA.Text = SessionState.CurrentLeague.gjg().ToString();
-            PlayoffTextBoxB.Text = SessionState.CurrentLeague.gjh().ToString();
+            GamesComboBox.SelectedItem = SessionState.CurrentLeague.GetPracticeSquadSize().ToString();
+            PlayoffComboBox.SelectedItem = SessionState.CurrentLeague.GetPlayerPhotoAssignmentMethod();
+            SalaryCapComboBox.SelectedItem = SessionState.CurrentLeague.GetPlayerBubbleText();
+            PositionComboBox.SelectedItem = SessionState.CurrentLeague.GetPreseasonGames().ToString();
+            DraftCheckBox.Checked = SessionState.CurrentLeague.GetPersonalitiesEnabled();
+            DraftSecondCheckBox.Checked = SessionState.CurrentLeague.GetDisableChampionshipGame();
+            CountTextBox.Text = SessionState.CurrentLeague.GetHofCatches().ToString();
+            MinTextBox.Text = SessionState.CurrentLeague.GetHofInterceptions().ToString();
+            MaxTextBox.Text = SessionState.CurrentLeague.GetHofPancakes().ToString();
+            ThresholdTextBox.Text = SessionState.CurrentLeague.GetHofPassingYards().ToString();
+            RatioTextBox.Text = SessionState.CurrentLeague.GetHofPoints().ToString();
+            ThresholdSecondTextBox.Text = SessionState.CurrentLeague.GetHofReceivingYards().ToString();
+            ThresholdValueTextBox.Text = SessionState.CurrentLeague.GetHofRushingYards().ToString();
+            BonusTextBox.Text = SessionState.CurrentLeague.GetHofSacks().ToString();
+            LimitTextBox.Text = SessionState.CurrentLeague.GetHofTackles().ToString();
+            PlayoffTextBoxF.Text = SessionState.CurrentLeague.GetHofPassTDs().ToString();
+            PlayoffTextBoxD.Text = SessionState.CurrentLeague.GetHofRushTDs().ToString();
+            PlayoffTextBoxE.Text = SessionState.CurrentLeague.GetHofRecTDs().ToString();
+            PlayoffTextBoxC.Text = SessionState.CurrentLeague.GetHofFieldGoalsMade().ToString();
+            PlayoffTextBoxA.Text = SessionState.CurrentLeague.GetHofExtraPointsMade().ToString();
+            PlayoffTextBoxB.Text = SessionState.CurrentLeague.GetHofPuntsInside20().ToString();
             // The roster button appears only while the league is at the beginning of the season.
-            RosterButton.Visible = (SessionState.CurrentLeague.jbh() == LeagueState.BeginningOfSeason);
-            PlayoffCheckBox.Checked = SessionState.CurrentLeague.jef();
-            PlayoffSecondCheckBox.Checked = SessionState.CurrentLeague.jeh();
-            PlayoffThirdCheckBox.Checked = SessionState.CurrentLeague.gil();
-            TiebreakCheckBox.Checked = SessionState.CurrentLeague.gim();
-            ScheduleCheckBox.Checked = SessionState.CurrentLeague.gin();
-            RatingCheckBox.Checked = SessionState.CurrentLeague.gir();
-            ActiveCheckBox.Checked = SessionState.CurrentLeague.jdy();
+            RosterButton.Visible = (SessionState.CurrentLeague.GetState() == LeagueState.BeginningOfSeason);
+            PlayoffCheckBox.Checked = SessionState.CurrentLeague.GetDisableInjuries();
+            PlayoffSecondCheckBox.Checked = SessionState.CurrentLeague.GetDisablePlayDisplay();
+            PlayoffThirdCheckBox.Checked = SessionState.CurrentLeague.GetDisableHtmlMenu();
+            TiebreakCheckBox.Checked = SessionState.CurrentLeague.GetDisableHiddenScores();
+            ScheduleCheckBox.Checked = SessionState.CurrentLeague.GetDisableCustomPlaybooks();
+            RatingCheckBox.Checked = SessionState.CurrentLeague.GetReseedPlayoffs();
+            ActiveCheckBox.Checked = SessionState.CurrentLeague.GetUnlockDepthChart();
             // LoadLeagueFields runs after the checkboxes and text fields above are filled and
             // before the group visibility is set.
             this.LoadLeagueFields();
             // The sandbox group and the career group are shown by league type. Since a league has
             // one type, at most one of them is visible.
-            SandboxGroup.Visible = (SessionState.CurrentLeague.jam() == LeagueType.Sandbox);
-            CareerGroup.Visible = (SessionState.CurrentLeague.jam() == LeagueType.Career);
+            SandboxGroup.Visible = (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox);
+            CareerGroup.Visible = (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career);
             // This box is checked when the league value is false, so it shows the inverse.
             // Whatever code writes the setting back must invert it again.
-            TiebreakSecondCheckBox.Checked = !SessionState.CurrentLeague.gio();
-            TiebreakComboBox.SelectedItem = SessionState.CurrentLeague.jcj().ToString();
+            TiebreakSecondCheckBox.Checked = !SessionState.CurrentLeague.GetDisallowTeamsExceedCapForExtensions();
+            TiebreakComboBox.SelectedItem = SessionState.CurrentLeague.GetPenaltyForDroppingPlayer().ToString();
             // Each format maps to a fixed index, so the combo box items must stay in this exact
             // order. A format without a case here keeps the previous selection.
-            switch (SessionState.CurrentLeague.jao())
+            switch (SessionState.CurrentLeague.GetOvertimeFormat())
             {
                 case OvertimeFormat.NoOvertime:
                     OvertimeFormatComboBox.SelectedIndex = 0;
@@ -402,7 +400,7 @@ namespace FootballLeague
             }
             // Relative is index 0 and Absolute is index 1. Any other method falls back to index 0,
             // so this box always ends up with a selection.
-            switch (SessionState.CurrentLeague.jbf())
+            switch (SessionState.CurrentLeague.GetPlayerRatingMethod())
             {
                 case RatingMethod.Relative:
                     RatingMethodComboBox.SelectedIndex = 0;
@@ -416,7 +414,7 @@ namespace FootballLeague
             }
             // This box lists only three formats, in the order SuddenDeath, ModifiedSuddenDeath,
             // UnlimitedExtraQuarters. Any other value leaves the current selection unchanged.
-            switch (SessionState.CurrentLeague.jbt())
+            switch (SessionState.CurrentLeague.GetPlayoffOvertimeFormat())
             {
                 case OvertimeFormat.SuddenDeath:
                     OvertimeComboBox.SelectedIndex = 0;
@@ -432,22 +430,22 @@ namespace FootballLeague
             // The list is rebuilt from scratch on every load and holds the whole numbers 1 through
             // the league maximum as strings. For example, a maximum of 4 gives "1", "2", "3" and
             // "4". A maximum below 1 leaves the list empty.
-            for (int a=1;a<=SessionState.CurrentLeague.jfq();a++)
+            for (int a=1;a<=SessionState.CurrentLeague.GetRegularSeasonWeeks();a++)
             {
                 GameCountComboBox.Items.Add(a.ToString());
             }
             // The selection is made only after the list is filled, because SelectedItem can match
             // only an existing item. The item is found by string equality, so the league value's
             // ToString must give the same text as the entries added above.
-            GameCountComboBox.SelectedItem = SessionState.CurrentLeague.jaj().ToString();
+            GameCountComboBox.SelectedItem = SessionState.CurrentLeague.GetTradeDeadlineWeek().ToString();
             {
                 // The draft group and the limits group below are both shown or hidden by the same
                 // league flag.
-                DraftGroup.Visible = SessionState.CurrentLeague.giv();
+                DraftGroup.Visible = SessionState.CurrentLeague.IsUnlocked();
                 // The first entry comes from the string table and comes before every position.
                 // Index 0, selected below, is therefore that entry rather than a position.
                 DraftComboBoxD.Items.Add(StringTable.efe(805503296));
-                foreach (FootballLeague.Enums.Position a in GameDataUtilities.AllPositions)
+                foreach (PFS.Enums.Position a in GameDataUtilities.AllPositions)
                     DraftComboBoxD.Items.Add(a.ToString());
                 // Setting SelectedIndex to 0 needs at least one item, which the string table entry
                 // added above guarantees.
@@ -461,22 +459,21 @@ namespace FootballLeague
                 // the control.
                 AdjustMethodBox.SelectedIndex = 0;
                 AdjustDirectionBox.SelectedIndex = 0;
-                NotesBox.Text = SessionState.CurrentLeague.jev();                
+                NotesBox.Text = SessionState.CurrentLeague.GetCustomCss();                
                 // NumericUpDown.Value throws ArgumentOutOfRangeException when the value is outside
                 // the control's Minimum and Maximum. The league values read here must fit the
                 // ranges set on these controls, or loading stops at this point.
-                MinRosterUpDown.Value = SessionState.CurrentLeague.jdb();
-                MaxRosterUpDown.Value = SessionState.CurrentLeague.jdg();
+                MinRosterUpDown.Value = SessionState.CurrentLeague.GetRunPassRatioBase();
+                MaxRosterUpDown.Value = SessionState.CurrentLeague.GetRunPassRatioModifier();
                 // TrackBar.Value also throws ArgumentOutOfRangeException outside Minimum and
                 // Maximum. Both track bars therefore need ranges wide enough for any stored league
                 // value.
-                MaxTrackBar.Value = SessionState.CurrentLeague.jdl();
-                MinTrackBar.Value = SessionState.CurrentLeague.jdq();
-                SecondTotalUpDown.Value = SessionState.CurrentLeague.gih();
-                ThirdTotalUpDown.Value = SessionState.CurrentLeague.gii();
-                FirstTotalUpDown.Value = SessionState.CurrentLeague.jdu();
-                LimitsGroup.Visible = SessionState.CurrentLeague.giv();
+                MaxTrackBar.Value = SessionState.CurrentLeague.GetRushingModifier();
+                MinTrackBar.Value = SessionState.CurrentLeague.GetPassingModifier();
+                SecondTotalUpDown.Value = SessionState.CurrentLeague.GetPlaybookRunMinimum();
+                ThirdTotalUpDown.Value = SessionState.CurrentLeague.GetPlaybookPassMinimum();
+                FirstTotalUpDown.Value = SessionState.CurrentLeague.GetPlaybookWeightMaximum();
+                LimitsGroup.Visible = SessionState.CurrentLeague.IsUnlocked();
             }
         }
     }
-}

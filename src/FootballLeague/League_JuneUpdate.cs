@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League
     {
@@ -109,9 +109,9 @@ namespace FootballLeague
                 // years stay apart.
                 currentTeam.StatsCollection.Add(currentTeam.SeasonStats);
                 currentTeam.PlayoffStatsCollection.Add(currentTeam.PlayoffStats);
-                currentTeam.SeasonStats = new PlayerStats(GetCurrentSeason());
+                currentTeam.SeasonStats = new PlayerStats(GetCurrentSeason(), null, null);
                 currentTeam.SeasonStats.Team = currentTeam.TeamID;
-                currentTeam.PlayoffStats = new PlayerStats(GetCurrentSeason());
+                currentTeam.PlayoffStats = new PlayerStats(GetCurrentSeason(), null, null);
                 currentTeam.PlayoffStats.Team = currentTeam.TeamID;
 
                 // Check to make sure the team has a pick in each round
@@ -328,9 +328,9 @@ namespace FootballLeague
                                     if (player.ResignContractYears > 2 && player.ResignSalary > (SessionState.CurrentLeague.GetMaxSalary() * 0.75))
                                     {
                                         NewsTemplate tempExtension = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.BigExtension, player.Position);
-                                        if (tempExtension != null && tempExtension.GetMessageText().Length > 0)
+                                        if (tempExtension != null && tempExtension.GetText().Length > 0)
                                         {
-                                            string baseText = tempExtension.GetMessageText();
+                                            string baseText = tempExtension.GetText();
                                             NewsMessage newNewsMessagePreseason = new NewsMessage();
                                             newNewsMessagePreseason.ArticleHeader = string.Format(StringTable.GetText(805558527),
                                                 player.Position, player.FullName, player.TeamAbbreviation);
@@ -341,7 +341,7 @@ namespace FootballLeague
                                             // Every placeholder token in the enum is replaced in
                                             // turn through a fold over the template text.
                                             baseText = ((Enums.NewsMessagePlaceholder[]) Enum.GetValues(typeof (Enums.NewsMessagePlaceholder))).Cast<Enums.NewsMessagePlaceholder>().Aggregate(baseText,
-                                                (current, tempPlaceholder) => current.Replace(EnumExtensions.ToDescription(tempPlaceholder), League.RetrievePlaceholderText(tempPlaceholder, SelectedTeam, player, null, true)));
+                                                (current, tempPlaceholder) => current.Replace(StringTable.GetString(805511256) + tempPlaceholder + StringTable.GetString(805511256), GameDataUtilities.ResolveNewsPlaceholder(tempPlaceholder, null, player)));
                                             newNewsMessagePreseason.ArticleText = baseText.Trim();
                                             // News messages were set to null at the start of this
                                             // method, so this only adds an article if something
@@ -460,9 +460,9 @@ namespace FootballLeague
                                 if (player.Experience >= 5)
                                 {
                                     NewsTemplate tempRetirement = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.Retirement, player.Position);
-                                    if (tempRetirement != null && tempRetirement.GetMessageText().Length > 0)
+                                    if (tempRetirement != null && tempRetirement.GetText().Length > 0)
                                     {
-                                        string baseText = tempRetirement.GetMessageText();
+                                        string baseText = tempRetirement.GetText();
                                         NewsMessage newNewsMessagePreseason = new NewsMessage();
                                         newNewsMessagePreseason.ArticleHeader = string.Format(StringTable.GetText(805558295),
                                             player.Position, player.FullName, player.TeamAbbreviation);
@@ -471,8 +471,8 @@ namespace FootballLeague
                                         newNewsMessagePreseason.Type = Enums.NewsMessageType.Retirement;
                                         newNewsMessagePreseason.ArticleDate = DateTime.Now;
                                         baseText = ((Enums.NewsMessagePlaceholder[]) Enum.GetValues(typeof (Enums.NewsMessagePlaceholder))).Cast<Enums.NewsMessagePlaceholder>().Aggregate(baseText,
-                                        (current, tempPlaceholder) => current.Replace(EnumExtensions.ToDescription(tempPlaceholder), League.RetrievePlaceholderText(tempPlaceholder, SelectedTeam, 
-                                        player, null, true)));
+                                        (current, tempPlaceholder) => current.Replace(StringTable.GetString(805511256) + tempPlaceholder + StringTable.GetString(805511256), GameDataUtilities.ResolveNewsPlaceholder(tempPlaceholder, null, 
+                                        player)));
                                         newNewsMessagePreseason.ArticleText = baseText.Trim();
                                         if ((SessionState.CurrentLeague.GetNewsMessages() != null))
                                         {
@@ -554,9 +554,9 @@ namespace FootballLeague
                             if (player.Experience >= 5)
                             {
                                 NewsTemplate tempRetirement = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.Retirement, player.Position);
-                                if (tempRetirement != null && tempRetirement.GetMessageText().Length > 0)
+                                if (tempRetirement != null && tempRetirement.GetText().Length > 0)
                                 {
-                                    string baseText = tempRetirement.GetMessageText();
+                                    string baseText = tempRetirement.GetText();
                                     NewsMessage newNewsMessagePreseason = new NewsMessage();
                                     newNewsMessagePreseason.ArticleHeader = string.Format(StringTable.GetText(805558295),
                                         player.Position, player.FullName, player.TeamAbbreviation);
@@ -565,8 +565,8 @@ namespace FootballLeague
                                     newNewsMessagePreseason.Type = Enums.NewsMessageType.Retirement;
                                     newNewsMessagePreseason.ArticleDate = DateTime.Now;
                                     baseText = ((Enums.NewsMessagePlaceholder[]) Enum.GetValues(typeof (Enums.NewsMessagePlaceholder))).Cast<Enums.NewsMessagePlaceholder>().Aggregate(baseText,
-                                        (current, tempPlaceholder) => current.Replace(EnumExtensions.ToDescription(tempPlaceholder), League.RetrievePlaceholderText(tempPlaceholder,
-                                        SelectedTeam, player, null, true)));
+                                        (current, tempPlaceholder) => current.Replace(StringTable.GetString(805511256) + tempPlaceholder + StringTable.GetString(805511256), GameDataUtilities.ResolveNewsPlaceholder(tempPlaceholder,
+                                        null, player)));
                                     newNewsMessagePreseason.ArticleText = baseText.Trim();
                                     if ((SessionState.CurrentLeague.GetNewsMessages() != null))
                                     {
@@ -608,9 +608,9 @@ namespace FootballLeague
                         if (player.Experience >= 5)
                         {
                             NewsTemplate tempRetirement = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.Retirement, player.Position);
-                            if (tempRetirement != null && tempRetirement.GetMessageText().Length > 0)
+                            if (tempRetirement != null && tempRetirement.GetText().Length > 0)
                             {
-                                string baseText = tempRetirement.GetMessageText();
+                                string baseText = tempRetirement.GetText();
                                 NewsMessage newNewsMessagePreseason = new NewsMessage();
                                 newNewsMessagePreseason.ArticleHeader = string.Format(StringTable.GetText(805558295),
                                     player.Position, player.FullName, player.TeamAbbreviation);
@@ -619,8 +619,8 @@ namespace FootballLeague
                                 newNewsMessagePreseason.Type = Enums.NewsMessageType.Retirement;
                                 newNewsMessagePreseason.ArticleDate = DateTime.Now;
                                 baseText = ((Enums.NewsMessagePlaceholder[]) Enum.GetValues(typeof (Enums.NewsMessagePlaceholder))).Cast<Enums.NewsMessagePlaceholder>().Aggregate(baseText,
-                                    (current, tempPlaceholder) => current.Replace(EnumExtensions.ToDescription(tempPlaceholder), League.RetrievePlaceholderText(tempPlaceholder,
-                                    SelectedTeam, player, null, true)));
+                                    (current, tempPlaceholder) => current.Replace(StringTable.GetString(805511256) + tempPlaceholder + StringTable.GetString(805511256), GameDataUtilities.ResolveNewsPlaceholder(tempPlaceholder,
+                                    null, player)));
                                 newNewsMessagePreseason.ArticleText = baseText.Trim();
                                 if ((SessionState.CurrentLeague.GetNewsMessages() != null))
                                 {
@@ -690,7 +690,7 @@ namespace FootballLeague
             // Otherwise the flow goes straight on to free agency and the rookie class.
             if (SessionState.CurrentLeague.GetUseSalaryEngine())
             {
-                SetState(Enums.LeagueState.OffseasonPart2);
+                SetState(Enums.LeagueState.PreDraftFreeAgencyDay1);
                 return;
             }
 
@@ -703,7 +703,7 @@ namespace FootballLeague
         private void GenerateFreeAgents()
         {
             // Update #2 After adding players
-            SetState(Enums.LeagueState.PreDraftFreeAgency);
+            SetState(Enums.LeagueState.Draft);
             if (SessionState.CurrentLeague.GetUpcomingDraftPlayers() != null)
             {
                 SessionState.CurrentLeague.GetUpcomingDraftPlayers().Clear();

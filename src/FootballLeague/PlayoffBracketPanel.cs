@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-namespace FootballLeague {
+namespace PFS {
     /// <summary>
     /// Bracket for the small playoff format: seven games held in the league's playoff game array,
     /// slots 0-3 first round, 4-5 second round, 6 the final.
@@ -57,49 +57,49 @@ namespace FootballLeague {
             championLabel.TabIndex = 83;
             championLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             round1Game3Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game3Panel.ezv(null);
+            round1Game3Panel.SetGame(null);
             round1Game3Panel.Location = new System.Drawing.Point(679, 265);
             round1Game3Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game3Panel.Name = StringTable.efe(805463442);
             round1Game3Panel.Size = new System.Drawing.Size(288, 124);
             round1Game3Panel.TabIndex = 91;
             round2Game2Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game2Panel.ezv(null);
+            round2Game2Panel.SetGame(null);
             round2Game2Panel.Location = new System.Drawing.Point(645, 395);
             round2Game2Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game2Panel.Name = StringTable.efe(805460580);
             round2Game2Panel.Size = new System.Drawing.Size(288, 124);
             round2Game2Panel.TabIndex = 94;
             round1Game4Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game4Panel.ezv(null);
+            round1Game4Panel.SetGame(null);
             round1Game4Panel.Location = new System.Drawing.Point(679, 525);
             round1Game4Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game4Panel.Name = StringTable.efe(805463464);
             round1Game4Panel.Size = new System.Drawing.Size(288, 124);
             round1Game4Panel.TabIndex = 92;
             finalGamePanel.BackColor = System.Drawing.Color.Transparent;
-            finalGamePanel.ezv(null);
+            finalGamePanel.SetGame(null);
             finalGamePanel.Location = new System.Drawing.Point(356, 158);
             finalGamePanel.Margin = new System.Windows.Forms.Padding(0);
             finalGamePanel.Name = StringTable.efe(805460602);
             finalGamePanel.Size = new System.Drawing.Size(288, 124);
             finalGamePanel.TabIndex = 95;
             round1Game2Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game2Panel.ezv(null);
+            round1Game2Panel.SetGame(null);
             round1Game2Panel.Location = new System.Drawing.Point(34, 525);
             round1Game2Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game2Panel.Name = StringTable.efe(805463548);
             round1Game2Panel.Size = new System.Drawing.Size(288, 124);
             round1Game2Panel.TabIndex = 90;
             round2Game1Panel.BackColor = System.Drawing.Color.Transparent;
-            round2Game1Panel.ezv(null);
+            round2Game1Panel.SetGame(null);
             round2Game1Panel.Location = new System.Drawing.Point(67, 395);
             round2Game1Panel.Margin = new System.Windows.Forms.Padding(0);
             round2Game1Panel.Name = StringTable.efe(805460558);
             round2Game1Panel.Size = new System.Drawing.Size(288, 124);
             round2Game1Panel.TabIndex = 93;
             round1Game1Panel.BackColor = System.Drawing.Color.Transparent;
-            round1Game1Panel.ezv(null);
+            round1Game1Panel.SetGame(null);
             round1Game1Panel.Location = new System.Drawing.Point(34, 265);
             round1Game1Panel.Margin = new System.Windows.Forms.Padding(0);
             round1Game1Panel.Name = StringTable.efe(805463526);
@@ -137,10 +137,10 @@ namespace FootballLeague {
         private void PlayoffBracketPanel_Load(object sender, EventArgs e) {
             // When giu() is true the final game is never created or shown here, so its panel and
             // the champion labels are hidden.
-            if (SessionState.CurrentLeague.giu()) {
+            if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 titleLabel.Visible = championLabel.Visible = finalGamePanel.Visible = false;
             }
-            titleLabel.Text = SessionState.CurrentLeague.ghz();
+            titleLabel.Text = SessionState.CurrentLeague.GetChampionshipGameName();
             RefreshBracket();
         }
         /// <summary>
@@ -149,36 +149,36 @@ namespace FootballLeague {
         /// not, before this runs.
         /// </summary>
         public void RefreshBracket() {
-            if (SessionState.CurrentLeague.jbc().jpi()[0].Simmed && SessionState.CurrentLeague.jbc().jpi()[0].ShowScore && SessionState.CurrentLeague.jbc().jpi()[1].Simmed && SessionState.CurrentLeague.jbc().jpi()[1].ShowScore && SessionState.CurrentLeague.jbc().jpi()[2].Simmed && SessionState.CurrentLeague.jbc().jpi()[2].ShowScore && SessionState.CurrentLeague.jbc().jpi()[3].Simmed && SessionState.CurrentLeague.jbc().jpi()[3].ShowScore) {
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore) {
                 // A later round is created only while its slots are empty or not Valid, so
                 // refreshing after games have been built never replaces them or their results.
-                if (SessionState.CurrentLeague.jbc().jpi()[4] ==
-                    null || !SessionState.CurrentLeague.jbc().jpi()[4].Valid) {
-                    if (SessionState.CurrentLeague.jbc().jpi()[5] == null || !SessionState.CurrentLeague.jbc().jpi()[5].Valid) {
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] ==
+                    null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid) {
+                    if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid) {
                         CreateSecondRoundGames();
                     }
                 }
             }
-            if (SessionState.CurrentLeague.jbc().jpi()[4].Simmed && SessionState.CurrentLeague.jbc().jpi()[5].Simmed && SessionState.CurrentLeague.jbc().jpi()[4].ShowScore && SessionState.CurrentLeague.jbc().jpi()[5].ShowScore) {
-                if (SessionState.CurrentLeague.jbc().jpi()[6] == null || !SessionState.CurrentLeague.jbc().jpi()[6].Valid) {
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore) {
+                if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) {
                     CreateFinalGame();
                 }
             }
-            round1Game1Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[0]);
-            round1Game2Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[1]);
-            round1Game3Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[2]);
-            round1Game4Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[3]);
-            round2Game1Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[4]);
-            round2Game2Panel.ezv(SessionState.CurrentLeague.jbc().jpi()[5]);
-            finalGamePanel.ezv(SessionState.CurrentLeague.jbc().jpi()[6]);
-            round1Game1Panel.ezw();
-            round1Game2Panel.ezw();
-            round1Game3Panel.ezw();
-            round1Game4Panel.ezw();
-            round2Game1Panel.ezw();
-            round2Game2Panel.ezw();
-            finalGamePanel.ezw();
-            Game finalGame = SessionState.CurrentLeague.jbc().jpi()[6];
+            round1Game1Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0]);
+            round1Game2Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1]);
+            round1Game3Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2]);
+            round1Game4Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3]);
+            round2Game1Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4]);
+            round2Game2Panel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5]);
+            finalGamePanel.SetGame(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6]);
+            round1Game1Panel.RefreshDisplay();
+            round1Game2Panel.RefreshDisplay();
+            round1Game3Panel.RefreshDisplay();
+            round1Game4Panel.RefreshDisplay();
+            round2Game1Panel.RefreshDisplay();
+            round2Game2Panel.RefreshDisplay();
+            finalGamePanel.RefreshDisplay();
+            Game finalGame = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6];
             // Ties go to the away team, because only a strictly higher home score counts as a home
             // win.
             if (finalGame.Simmed && finalGame.ShowScore) {
@@ -202,7 +202,7 @@ namespace FootballLeague {
             ShowGame(5);
             CreateFinalGame();
             // Slot 6 holds no freshly built final when giu() is true, so it is not shown.
-            if (!SessionState.CurrentLeague.giu()) {
+            if (!SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 ShowGame(6);
             }
         }
@@ -211,17 +211,17 @@ namespace FootballLeague {
         /// rebuilds slots 4 and 5 from the same winners and reruns UpdateInjuries.
         /// </summary>
         private void CreateSecondRoundGames() {
-            if (!(SessionState.CurrentLeague.jbc().jpi()[0].Simmed && SessionState.CurrentLeague.jbc().jpi()[0].ShowScore && SessionState.CurrentLeague.jbc().jpi()[1].Simmed && SessionState.CurrentLeague.jbc().jpi()[1].ShowScore && SessionState.CurrentLeague.jbc().jpi()[2].Simmed && SessionState.CurrentLeague.jbc().jpi()[2].ShowScore && SessionState.CurrentLeague.jbc().jpi()[3].Simmed && SessionState.CurrentLeague.jbc().jpi()[3].ShowScore)) {
+            if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore)) {
                 return;
             }
             PlaySimulator.UpdateInjuries();
-            Game game = SessionState.CurrentLeague.jbc().jpi()[0];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0];
             Team winner1 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[1];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1];
             Team winner2 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[2];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2];
             Team winner3 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[3];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3];
             Team winner4 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
             List<Team> group1, group2;
             Team[] ordered1, ordered2;
@@ -237,25 +237,25 @@ namespace FootballLeague {
             // passed first to the Game constructor.
             ordered1 = Team.GetOrderedTeamListByStandings(group1).ToArray();
             ordered2 = Team.GetOrderedTeamListByStandings(group2).ToArray();
-            SessionState.CurrentLeague.jbc().jpi()[4] = new Game(ordered1[0], ordered1[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Division);
-            SessionState.CurrentLeague.jbc().jpi()[5] = new Game(ordered2[0], ordered2[1], Enums.GameType.Playoff, Enums.PlayoffGameType.Division);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] = new Game(ordered1[0], ordered1[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] = new Game(ordered2[0], ordered2[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
         }
         private void CreateFinalGame() {
-            if (!(SessionState.CurrentLeague.jbc().jpi()[4].Simmed && SessionState.CurrentLeague.jbc().jpi()[4].ShowScore && SessionState.CurrentLeague.jbc().jpi()[5].Simmed && SessionState.CurrentLeague.jbc().jpi()[5].ShowScore)) {
+            if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore)) {
                 return;
             }
             // With giu() true the season goes to RegularSeasonComplete after round two, and no
             // final game is built.
-            if (SessionState.CurrentLeague.giu()) {
-                SessionState.CurrentLeague.jbc().jqg();
-                SessionState.CurrentLeague.ghy(Enums.LeagueState.RegularSeasonComplete);
+            if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
+                SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();
+                SessionState.CurrentLeague.SetState(Enums.LeagueState.ProBowl);
                 return;
             }
             PlaySimulator.UpdateInjuries();
             PlaySimulator.UpdateInjuries();
-            Game game = SessionState.CurrentLeague.jbc().jpi()[4];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4];
             Team winner1 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            game = SessionState.CurrentLeague.jbc().jpi()[5];
+            game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5];
             Team winner2 = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
             List<Team> finalists;
             Team[] ordered;
@@ -264,13 +264,13 @@ namespace FootballLeague {
                 winner2
             };
             ordered = Team.GetOrderedTeamListByStandings(finalists).ToArray();
-            SessionState.CurrentLeague.jbc().jpi()[6] = new Game(ordered[0], ordered[1], Enums.GameType.Playoff, Enums.PlayoffGameType.SuperBowl);
+            SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] = new Game(ordered[0], ordered[1], Enums.GameType.Playoffs, Enums.PlayoffGameType.LeagueChampionship);
         }
         /// <summary>
         /// Simulates only games not yet simmed, so revealing a game twice never replays it.
         /// </summary>
         private void ShowGame(int index) {
-            Game game = SessionState.CurrentLeague.jbc().jpi()[index];
+            Game game = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[index];
             if (!game.Simmed) {
                 PlaySimulator.SimulateGame(game);
             }

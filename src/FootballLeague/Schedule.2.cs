@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {
     [Serializable]
     [ProtoContract]
@@ -24,7 +24,7 @@ namespace FootballLeague
             // Eleven empty playoff game slots are created up front, so that code reading the
             // playoff array by index finds an object rather than null.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());

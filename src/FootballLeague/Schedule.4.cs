@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using FootballLeague;
+using PFS;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class Schedule
     {
@@ -26,7 +26,7 @@ namespace FootballLeague
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
 
             // create new lists
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             // These per-week and all-star lists start empty, so no values carry over from an
             // earlier season.
             SetDefensivePlayerOfWeek(new List<int>());
@@ -273,7 +273,7 @@ namespace FootballLeague
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
 
             // create new lists
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -420,7 +420,7 @@ namespace FootballLeague
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
 
             // create new lists
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             // These per-week and all-star lists start empty, so no values carry over from an
             // earlier season.
             SetDefensivePlayerOfWeek(new List<int>());

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FootballLeague
+namespace PFS
 {
     /// <summary>
     /// Handles the game schedule for the league.
@@ -13,7 +13,7 @@ namespace FootballLeague
             this.SetSeason(a); // stash year for which to make schedule
             this.SetGames(new List<Game>()); // starting schedule should be empty
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class Schedule
     {
@@ -15,7 +15,7 @@ namespace FootballLeague
             // The playoff slate is made as 11 empty Game instances, separate from the
             // regular-season list and untouched by the week shuffle.
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());

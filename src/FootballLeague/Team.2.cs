@@ -4,7 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Data;
 
-namespace FootballLeague
+namespace PFS
 {
     public partial class Team
     {
@@ -55,7 +55,7 @@ namespace FootballLeague
             {
                 // Leagues on default playbooks get a new empty list on every read, so anything
                 // added to it is dropped and the stored list is left untouched.
-                if (SessionState.CurrentLeague.UsesDefaultPlaybooks())
+                if (SessionState.CurrentLeague.GetDisableCustomPlaybooks())
                     return new List<Playbook>();
 
                 return _Playbooks ?? (_Playbooks = new List<Playbook>());
@@ -274,7 +274,7 @@ namespace FootballLeague
                 // read, not stored. Only played games count, and equal scores count as ties, not
                 // as wins or losses.
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore > x.AwayScore).Count();
             }
         }
@@ -285,7 +285,7 @@ namespace FootballLeague
             get
             {
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore < x.AwayScore).Count();
             }
         }
@@ -296,7 +296,7 @@ namespace FootballLeague
             get
             {
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore == x.AwayScore).Count();
             }
         }
@@ -307,7 +307,7 @@ namespace FootballLeague
             get
             {
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore > x.HomeScore).Count();
             }
         }
@@ -318,7 +318,7 @@ namespace FootballLeague
             get
             {
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore < x.HomeScore).Count();
             }
         }
@@ -329,7 +329,7 @@ namespace FootballLeague
             get
             {
                 return
-                    SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore == x.HomeScore).Count();
             }
         }
@@ -342,8 +342,8 @@ namespace FootballLeague
                 int wins = 0;
                 // Both team objects must resolve, because the conference is read from them. A game
                 // counts once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Conference == x.AwayTeam.Conference)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     if (g.HomeTeamID == TeamID && g.HomeScore > g.AwayScore)
@@ -361,8 +361,8 @@ namespace FootballLeague
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Conference == x.AwayTeam.Conference)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     if (g.HomeTeamID == TeamID && g.HomeScore < g.AwayScore)
@@ -381,8 +381,8 @@ namespace FootballLeague
             {
                 // Ties use the same filter as conference wins and losses, so the three always
                 // share one set of games.
-                return SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Conference == x.AwayTeam.Conference)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
             }
@@ -396,8 +396,8 @@ namespace FootballLeague
                 int wins = 0;
                 // The division is compared through the team objects, in the same way as the
                 // conference records above.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Division == x.AwayTeam.Division)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     if (g.HomeTeamID == TeamID && g.HomeScore > g.AwayScore)
@@ -415,8 +415,8 @@ namespace FootballLeague
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Division == x.AwayTeam.Division)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     if (g.HomeTeamID == TeamID && g.HomeScore < g.AwayScore)
@@ -433,8 +433,8 @@ namespace FootballLeague
         {
             get
             {
-                return SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
-                    .Where(x => x.Played && x.HomeTeam.Division == x.AwayTeam.Division)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                    .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
             }
@@ -551,8 +551,8 @@ namespace FootballLeague
                 {
                     // The whole played schedule is rescanned for each team in the list.
                     foreach (Game g in
-                        SessionState.CurrentLeague.GetSchedule().GetGames().Where(
-                            x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                        SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(
+                            x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                     {
                         if (g.HomeTeam.TeamID == t2.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
                         {
@@ -572,7 +572,7 @@ namespace FootballLeague
         {
             int wins = 0;
             // Home and away meetings both count, and ties give nothing.
-            foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+            foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
             {
                 if (g.HomeTeam.TeamID == t.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
                     wins++;
@@ -589,7 +589,7 @@ namespace FootballLeague
                int wins = 0;
                 // Counts division wins through the team objects' IDs rather than the game's stored
                 // IDs.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.AwayScore > g.HomeScore)                       
                            wins++;                       
@@ -608,7 +608,7 @@ namespace FootballLeague
                 int ties = 0;
                 int games = 0;
                 // Each division game is counted once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division)
                     {
@@ -639,7 +639,7 @@ namespace FootballLeague
             get
             {
                 int wins = 0;
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)
                         wins++;
@@ -658,7 +658,7 @@ namespace FootballLeague
                 int ties = 0;
                 int games = 0;
                 // Works the same way as the division percentage, with a tie worth half a win.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
@@ -719,7 +719,7 @@ namespace FootballLeague
                 // Walks this team's played games newest week first. Both team objects must
                 // resolve, or the game is skipped. The counter counts every game walked, including
                 // the one that ends the streak.
-                foreach (Game g in SessionState.CurrentLeague.GetSchedule().GetGames().OrderByDescending(x => x.Week).Where(x => x.Played).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().OrderByDescending(x => x.WeekNumber).Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     counter++;
                     // The newest game only sets the bare letter with no count. A count is appended
@@ -855,7 +855,7 @@ namespace FootballLeague
                 {
                     foreach (Conference d in SessionState.CurrentLeague.GetConferences())
                     {
-                        List<Team> confteam = SessionState.CurrentLeague.GetTeams().Where(s => s.Conference == d.ConferenceName).ToList();
+                        List<Team> confteam = SessionState.CurrentLeague.GetTeams().Where(s => s.Conference == d.GetName()).ToList();
                         int ctr = 0;
                         foreach (Team f in confteam)
                         {
@@ -875,6 +875,30 @@ namespace FootballLeague
         {
             get { return lastyearoverallstandings; }
             set { lastyearoverallstandings = value; }
+        }
+
+        /// <summary>
+        /// Lost the league championship game last season, going by last season's stats line.
+        /// </summary>
+        public bool SuperBowlLoss
+        {
+            get { return StatsCollection.Exists(b => b.Season == SessionState.CurrentLeague.GetCurrentSeason() - 1 && b.SBLosses > 0); }
+        }
+
+        /// <summary>
+        /// Lost a conference championship game last season.
+        /// </summary>
+        public bool ConferenceChampionshipLoss
+        {
+            get { return StatsCollection.Exists(b => b.Season == SessionState.CurrentLeague.GetCurrentSeason() - 1 && b.CCLosses > 0); }
+        }
+
+        /// <summary>
+        /// Lost a division championship game last season.
+        /// </summary>
+        public bool DivisionChampionshipLoss
+        {
+            get { return StatsCollection.Exists(b => b.Season == SessionState.CurrentLeague.GetCurrentSeason() - 1 && b.DCLosses > 0); }
         }
     }
 }

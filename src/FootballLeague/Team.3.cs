@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {
     public partial class Team
     {
@@ -168,5 +168,98 @@ namespace FootballLeague
             // changes to ListToSearch do not affect it.
             return ReturnList;
         }
+
+        // Key selectors of the sorts above, one per use.
+        private static string PlayerFullNameKey(Player a) { return a.PlayerName; }
+        private static Enums.Position PlayerPositionKey1(Player a) { return a.Position; }
+        private static double PlayerValueKey2(Player a) { return a.PlayerValue; }
+        private static double PlayerDraftValueKey(Player a) { return a.DraftPlayerValue(a.TeamID); }
+        private static double PlayerSalaryKey1(Player a) { return a.Salary; }
+        private static int PlayerInjurySeverityKey1(Player a) { return a.InjurySeverity; }
+        private static int PlayerInjurySeverityKey2(Player a) { return a.InjurySeverity; }
+        private static int PlayerPassingAttemptsKey1(Player a) { return a.GameStats.PassingAttempts; }
+        private static int PlayerPassingAttemptsKey2(Player a) { return a.GameStats.PassingAttempts; }
+        private static int PlayerRushingAttemptsKey1(Player a) { return a.GameStats.RushingAttempts; }
+        private static int PlayerRushingAttemptsKey2(Player a) { return a.GameStats.RushingAttempts; }
+        private static int PlayerCatchesKey1(Player a) { return a.GameStats.Catches; }
+        private static int PlayerCatchesKey2(Player a) { return a.GameStats.Catches; }
+        private static int PlayerFieldGoalsAttemptedKey1(Player a) { return a.GameStats.FGAttempted; }
+        private static int PlayerFieldGoalsAttemptedKey2(Player a) { return a.GameStats.FGAttempted; }
+        private static int PlayerGameTacklesKey1(Player a) { return a.GameStats.Tackles; }
+        private static int PlayerGameTacklesKey2(Player a) { return a.GameStats.Tackles; }
+        private static int PlayerSeasonPassingYardsKey1(Player a) { return a.SeasonStats.PassingYards; }
+        private static int PlayerSeasonPassingYardsKey2(Player a) { return a.SeasonStats.PassingYards; }
+        private static int PlayerSeasonRushingYardsKey1(Player a) { return a.SeasonStats.RushingYards; }
+        private static int PlayerSeasonRushingYardsKey2(Player a) { return a.SeasonStats.RushingYards; }
+        private static int PlayerSeasonReceivingYardsKey1(Player a) { return a.SeasonStats.ReceivingYards; }
+        private static int PlayerSeasonReceivingYardsKey2(Player a) { return a.SeasonStats.ReceivingYards; }
+        private static int PlayerSeasonTacklesKey1(Player a) { return a.SeasonStats.Tackles; }
+        private static int PlayerSeasonTacklesKey2(Player a) { return a.SeasonStats.Tackles; }
+        private static int PlayerSeasonSacksKey1(Player a) { return a.SeasonStats.Sacks; }
+        private static int PlayerSeasonSacksKey2(Player a) { return a.SeasonStats.Sacks; }
+        private static int PlayerSeasonSafetiesKey1(Player a) { return a.SeasonStats.Safeties; }
+        private static int PlayerSeasonSafetiesKey2(Player a) { return a.SeasonStats.Safeties; }
+        private static int PlayerSeasonInterceptionsKey1(Player a) { return a.SeasonStats.Interceptions; }
+        private static int PlayerSeasonInterceptionsKey2(Player a) { return a.SeasonStats.Interceptions; }
+        private static string PlayerLastNameKey1(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey1(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey2(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey2(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey3(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey3(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey4(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey4(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey5(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey5(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey6(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey6(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey7(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey7(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey8(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey8(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey9(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey9(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey10(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey10(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey11(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey11(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey12(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey12(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey13(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey13(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey14(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey14(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey15(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey15(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey16(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey16(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey17(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey17(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey18(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey18(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey19(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey19(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey20(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey20(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey21(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey21(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey22(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey22(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey23(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey23(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey24(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey24(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey25(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey25(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey26(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey26(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey27(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey27(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey28(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey28(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey29(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey29(Player a) { return a.FirstName; }
+        private static string PlayerLastNameKey30(Player a) { return a.LastName; }
+        private static string PlayerFirstNameKey30(Player a) { return a.FirstName; }
     }
 }

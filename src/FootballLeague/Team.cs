@@ -1,4 +1,4 @@
-namespace FootballLeague {
+namespace PFS {
     using ProtoBuf;
     using System;
     using System.Collections.Generic;

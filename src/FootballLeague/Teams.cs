@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using Microsoft.VisualBasic;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace PFS
 {
     public partial class Team
     {
@@ -262,6 +262,15 @@ namespace FootballLeague
 
             sb.Append(Constants.vbCrLf + "</table>");
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// A league team, as opposed to the Pro Bowl teams built with the negative ids -1000 and
+        /// -1001.
+        /// </summary>
+        public bool IsActive()
+        {
+            return TeamID > 0;
         }
 
         /// <summary>
@@ -531,7 +540,7 @@ namespace FootballLeague
             sb.Append("</tr>");
 
             // INSIDE LOOP: SELECT COMMAND ROW VALUES
-            foreach (Player player in GetPlayersSortedList("Injury", AllPlayers).Where(x => x.Injured == true))
+            foreach (Player player in GetPlayersSortedList("Injury", AllPlayers).Where(x => x.InjurySeverity > 0))
             {
                 alternate = !alternate;
                 sb.Append(alternate ? "<tr class=\'whbg\'>" : "<tr class=\'tblbg\'>");
@@ -630,7 +639,7 @@ namespace FootballLeague
             {
                 // Other message types are skipped without touching the row colour alternation, so
                 // the shading stays even.
-                if (message.Type == Enums.MessageType.Team)
+                if (message.Type == Enums.MessageType.Transaction)
                 {
                     alternate = !alternate;
                     sb.Append(alternate ? "<tr class=\'whbg\'>" : "<tr class=\'tblbg\'>");
@@ -660,7 +669,7 @@ namespace FootballLeague
 
             // INSIDE LOOP: SELECT COMMAND ROW VALUES
             
-            foreach (Message loopMessage in Messages.Where(x => x.Type == Enums.MessageType.GM))
+            foreach (Message loopMessage in Messages.Where(x => x.Type == Enums.MessageType.EMail))
             {
                 alternate = !alternate;
                 sb.Append(alternate ? "<tr class=\'whbg\'>" : "<tr class=\'tblbg\'>");

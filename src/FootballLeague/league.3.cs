@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using System.Linq;
 
-namespace FootballLeague
+namespace PFS
 {
     public sealed partial class League 
     {
@@ -61,24 +61,24 @@ namespace FootballLeague
                         // returns an empty list, for example when a conference has fewer teams
                         // than seeds, so there must always be at least six teams per conference.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         // The tracker is updated before the next pick, so the seed 2 call sees
                         // seed 1's division already taken.
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
@@ -86,14 +86,14 @@ namespace FootballLeague
                         // with only the winners list as context, so two wild cards can come from
                         // the same division.
                         aflSeed5 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed5(aflSeed5.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard1Id(aflSeed5.TeamID);
                         // The wild card's division is still recorded. No later call in this branch
                         // reads the tracker, so this does not change which teams are chosen.
                         conWinningTeamsDivisionTracker.Add(aflSeed5.Division);
                         aflWinners.Add(aflSeed5.TeamID);
 
                         aflSeed6 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed6(aflSeed6.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard2Id(aflSeed6.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed6.Division);
                         aflWinners.Add(aflSeed6.TeamID);
 
@@ -101,32 +101,32 @@ namespace FootballLeague
                         // own lists. It is independent of the first conference, so the two blocks
                         // could run in either order.
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         nflSeed5 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed5(nflSeed5.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard1Id(nflSeed5.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed5.Division);
                         nflWinners.Add(nflSeed5.TeamID);
 
                         nflSeed6 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed6(nflSeed6.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard2Id(nflSeed6.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed6.Division);
                         nflWinners.Add(nflSeed6.TeamID);
 
@@ -135,13 +135,13 @@ namespace FootballLeague
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed3(), this.FindFirstSchedule().GetFirstConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed4(), this.FindFirstSchedule().GetFirstConferenceSeed5(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision3Team(), this.FindFirstSchedule().GetNfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision4Team(), this.FindFirstSchedule().GetNfcWildcard1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                             // Slots 2 and 3 hold the second conference's games. Code that reads
                             // the schedule by index expects this order: first conference in 0 and
                             // 1, second in 2 and 3.
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed3(), this.FindFirstSchedule().GetSecondConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed4(), this.FindFirstSchedule().GetSecondConferenceSeed5(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision3Team(), this.FindFirstSchedule().GetAfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision4Team(), this.FindFirstSchedule().GetAfcWildcard1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                         }
                         break;
 
@@ -149,64 +149,64 @@ namespace FootballLeague
                         // Three division-winner seeds per conference, then three wild cards. The
                         // minimum is still six teams per conference, or First() throws.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         // Seed 4 is the first wild card in this format, unlike the branch above
                         // where seed 4 is still a division pick.
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         aflSeed5 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed5(aflSeed5.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard1Id(aflSeed5.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed5.Division);
                         aflWinners.Add(aflSeed5.TeamID);
 
                         aflSeed6 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed6(aflSeed6.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard2Id(aflSeed6.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed6.Division);
                         aflWinners.Add(aflSeed6.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         nflSeed5 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed5(nflSeed5.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard1Id(nflSeed5.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed5.Division);
                         nflWinners.Add(nflSeed5.TeamID);
 
                         nflSeed6 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed6(nflSeed6.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard2Id(nflSeed6.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed6.Division);
                         nflWinners.Add(nflSeed6.TeamID);
 
@@ -215,11 +215,11 @@ namespace FootballLeague
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed3(), this.FindFirstSchedule().GetFirstConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision3Team(), this.FindFirstSchedule().GetNfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                             // Both teams in this pairing are wild cards.
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed5(), this.FindFirstSchedule().GetFirstConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed3(), this.FindFirstSchedule().GetSecondConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed5(), this.FindFirstSchedule().GetSecondConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcWildcard1Team(), this.FindFirstSchedule().GetNfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision3Team(), this.FindFirstSchedule().GetAfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcWildcard1Team(), this.FindFirstSchedule().GetAfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                         }
                         break;
 
@@ -230,74 +230,74 @@ namespace FootballLeague
                         // giving six seeds per conference. The pairings below reuse the 3 v 6 and
                         // 4 v 5 shape even though seeds 3 to 6 are all wild cards here.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         // The first wild card becomes seed 3, which in this format is an
                         // opening-round home side.
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         aflSeed5 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed5(aflSeed5.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard1Id(aflSeed5.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed5.Division);
                         aflWinners.Add(aflSeed5.TeamID);
 
                         aflSeed6 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed6(aflSeed6.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard2Id(aflSeed6.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed6.Division);
                         aflWinners.Add(aflSeed6.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         nflSeed5 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed5(nflSeed5.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard1Id(nflSeed5.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed5.Division);
                         nflWinners.Add(nflSeed5.TeamID);
 
                         nflSeed6 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed6(nflSeed6.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard2Id(nflSeed6.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed6.Division);
                         nflWinners.Add(nflSeed6.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed3(), this.FindFirstSchedule().GetFirstConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed4(), this.FindFirstSchedule().GetFirstConferenceSeed5(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed3(), this.FindFirstSchedule().GetSecondConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed4(), this.FindFirstSchedule().GetSecondConferenceSeed5(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision3Team(), this.FindFirstSchedule().GetNfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision4Team(), this.FindFirstSchedule().GetNfcWildcard1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision3Team(), this.FindFirstSchedule().GetAfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision4Team(), this.FindFirstSchedule().GetAfcWildcard1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                         }
                         break;
 
@@ -308,17 +308,17 @@ namespace FootballLeague
                         // SetFirstConferenceSeed4 or SetSecondConferenceSeed4. Whatever the
                         // schedule already holds for seed 4 stays there after ResetLeagueCounters.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
@@ -326,37 +326,37 @@ namespace FootballLeague
                         // picks plus two wild cards make five seeds per conference, so each
                         // conference needs at least five teams.
                         aflSeed5 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed5(aflSeed5.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard1Id(aflSeed5.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed5.Division);
                         aflWinners.Add(aflSeed5.TeamID);
 
                         aflSeed6 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed6(aflSeed6.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard2Id(aflSeed6.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed6.Division);
                         aflWinners.Add(aflSeed6.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed5 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed5(nflSeed5.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard1Id(nflSeed5.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed5.Division);
                         nflWinners.Add(nflSeed5.TeamID);
 
                         nflSeed6 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed6(nflSeed6.TeamID);
+                        this.FindFirstSchedule().SetAfcWildcard2Id(nflSeed6.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed6.Division);
                         nflWinners.Add(nflSeed6.TeamID);
 
@@ -364,8 +364,8 @@ namespace FootballLeague
                         // 1. Slots 2 and 3 are not written by this branch.
                         if (addPlayoffGames == true) {
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed5(), this.FindFirstSchedule().GetFirstConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed5(), this.FindFirstSchedule().GetSecondConferenceSeed6(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcWildcard1Team(), this.FindFirstSchedule().GetNfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetAfcWildcard1Team(), this.FindFirstSchedule().GetAfcWildcard2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.WildCard);
                         }
                         break;
 
@@ -374,45 +374,45 @@ namespace FootballLeague
                         // every other branch. Seeds 1 to 3 are ranked without reference to
                         // divisions already taken; only the winners list grows between calls.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         // The tracker is still filled here, but no call in this branch reads it.
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         // Seed 4 is the only pick with true in this branch; the first three use
                         // false.
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
@@ -421,10 +421,10 @@ namespace FootballLeague
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed2(), this.FindFirstSchedule().GetFirstConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed2(), this.FindFirstSchedule().GetSecondConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision2Team(), this.FindFirstSchedule().GetNfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision2Team(), this.FindFirstSchedule().GetAfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
                         }
                         break;
 
@@ -449,56 +449,56 @@ namespace FootballLeague
                         // true, so the four seeds are simply taken in ranking order. Divisions
                         // play no part, and two or more seeds can share a division.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         // This tracker is written but never passed to a ranking call in this
                         // branch.
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         // Four seeds per conference, so each conference needs at least four teams
                         // before First() can succeed on the last call.
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed2(), this.FindFirstSchedule().GetFirstConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed2(), this.FindFirstSchedule().GetSecondConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision2Team(), this.FindFirstSchedule().GetNfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision2Team(), this.FindFirstSchedule().GetAfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
                         }
                         break;
 
@@ -510,30 +510,30 @@ namespace FootballLeague
                         // Two seeds per conference, both taken in pure ranking order with null and
                         // true, so divisions are ignored.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed2(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed2(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
                         }
                         break;
 
@@ -542,30 +542,30 @@ namespace FootballLeague
                         // These formats take the two seeds per conference from the division-winner
                         // calls. Seed 2's call already sees seed 1's division in the tracker.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed2(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed2(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision2Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
                         }
                         break;
 
@@ -575,12 +575,12 @@ namespace FootballLeague
                         // conference gets one. The fourth playoff team is a single wild card drawn
                         // from both conferences.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
@@ -588,7 +588,7 @@ namespace FootballLeague
                         // here. That leaves its seed 1 unconstrained by the first conference's
                         // winners.
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
@@ -597,7 +597,7 @@ namespace FootballLeague
                         // The wild card is always stored as the first conference's seed 5, even
                         // when the team belongs to the second conference. Code reading seeds must
                         // not take the slot as proof of conference membership.
-                        this.FindFirstSchedule().SetFirstConferenceSeed5(wildCardWLAF.TeamID);
+                        this.FindFirstSchedule().SetNfcWildcard1Id(wildCardWLAF.TeamID);
                         // Whichever conference the wild card came from, it is recorded in the
                         // second conference's tracker and winners list. Neither is read again in
                         // this branch.
@@ -607,8 +607,8 @@ namespace FootballLeague
                         if (addPlayoffGames == true) {
                             // Leave Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed5(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed2(), this.FindFirstSchedule().GetSecondConferenceSeed1(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Conference);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcWildcard1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision2Team(), this.FindFirstSchedule().GetAfcDivision1Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.ConferenceChampionship);
                         }
                         break;
 
@@ -616,54 +616,54 @@ namespace FootballLeague
                         // Two division-winner seeds and two wild cards per conference. The
                         // division tracker is passed only to the first two calls.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         // Seed 3 is the first wild card here, so an opening pairing of 2 against 3
                         // sets a division winner against a wild card.
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed2(), this.FindFirstSchedule().GetFirstConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed2(), this.FindFirstSchedule().GetSecondConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision2Team(), this.FindFirstSchedule().GetNfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision2Team(), this.FindFirstSchedule().GetAfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
                         }
                         break;
 
@@ -675,54 +675,54 @@ namespace FootballLeague
                         // gives the same four-seed layout as Custom66Team30Game but passes the
                         // division tracker to the first three picks.
                         aflSeed1 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed1(aflSeed1.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision1Id(aflSeed1.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed1.Division);
                         aflWinners.Add(aflSeed1.TeamID);
 
                         aflSeed2 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed2(aflSeed2.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision2Id(aflSeed2.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed2.Division);
                         aflWinners.Add(aflSeed2.TeamID);
 
                         aflSeed3 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, conWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed3(aflSeed3.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision3Id(aflSeed3.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed3.Division);
                         aflWinners.Add(aflSeed3.TeamID);
 
                         // The only wild card per conference becomes seed 4 and meets seed 1 in the
                         // games below.
                         aflSeed4 = Team.GetOrderedTeamListByStandings(aflOrderedTeamList, aflWinners, null, true).First();
-                        this.FindFirstSchedule().SetFirstConferenceSeed4(aflSeed4.TeamID);
+                        this.FindFirstSchedule().SetNfcDivision4Id(aflSeed4.TeamID);
                         conWinningTeamsDivisionTracker.Add(aflSeed4.Division);
                         aflWinners.Add(aflSeed4.TeamID);
 
                         nflSeed1 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed1(nflSeed1.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision1Id(nflSeed1.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed1.Division);
                         nflWinners.Add(nflSeed1.TeamID);
 
                         nflSeed2 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed2(nflSeed2.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision2Id(nflSeed2.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed2.Division);
                         nflWinners.Add(nflSeed2.TeamID);
 
                         nflSeed3 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, noncWinningTeamsDivisionTracker, false).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed3(nflSeed3.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision3Id(nflSeed3.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed3.Division);
                         nflWinners.Add(nflSeed3.TeamID);
 
                         nflSeed4 = Team.GetOrderedTeamListByStandings(nflOrderedTeamList, nflWinners, null, true).First();
-                        this.FindFirstSchedule().SetSecondConferenceSeed4(nflSeed4.TeamID);
+                        this.FindFirstSchedule().SetAfcDivision4Id(nflSeed4.TeamID);
                         noncWinningTeamsDivisionTracker.Add(nflSeed4.Division);
                         nflWinners.Add(nflSeed4.TeamID);
 
                         if (addPlayoffGames == true) {
                             // Leave Conference Championship games open.
                             // Set games
-                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed1(), this.FindFirstSchedule().GetFirstConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetFirstConferenceSeed2(), this.FindFirstSchedule().GetFirstConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed1(), this.FindFirstSchedule().GetSecondConferenceSeed4(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
-                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetSecondConferenceSeed2(), this.FindFirstSchedule().GetSecondConferenceSeed3(), Enums.GameType.Playoffs, Enums.PlayoffGameType.Divisional);
+                            this.FindFirstSchedule().GetPlayoffGames()[0] = new Game(this.FindFirstSchedule().GetNfcDivision1Team(), this.FindFirstSchedule().GetNfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[1] = new Game(this.FindFirstSchedule().GetNfcDivision2Team(), this.FindFirstSchedule().GetNfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[2] = new Game(this.FindFirstSchedule().GetAfcDivision1Team(), this.FindFirstSchedule().GetAfcDivision4Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
+                            this.FindFirstSchedule().GetPlayoffGames()[3] = new Game(this.FindFirstSchedule().GetAfcDivision2Team(), this.FindFirstSchedule().GetAfcDivision3Team(), Enums.GameType.Playoffs, Enums.PlayoffGameType.DivisionChampionship);
                         }
                         break;
                 }

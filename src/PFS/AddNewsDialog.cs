@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 namespace PFS
 {
@@ -30,7 +30,7 @@ namespace PFS
 		public AddNewsDialog(int teamid) : base()
 		{
 			FormInit();
-			t = SessionState.CurrentLeague.GetTeam(teamid);
+			t = SessionState.CurrentLeague.GetTeamById(teamid);
 		}
 		protected override void Dispose(bool disposing)
 		{

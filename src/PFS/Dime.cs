@@ -42,13 +42,13 @@ namespace PFS
                     break;
                 case 5:
                     Pos.Add(Enums.Position.LB);
-                    Pos.Add(Enums.Position.OLB);
+                    Pos.Add(Enums.Position.LB);
                     Pos.Add(Enums.Position.DE);
                     break;
                 case 6:
                 case 7:
                     Pos.Add(Enums.Position.SS);
-                    Pos.Add(Enums.Position.OLB);
+                    Pos.Add(Enums.Position.LB);
                     Pos.Add(Enums.Position.CB);
                     Pos.Add(Enums.Position.LB);
                     break;
@@ -59,11 +59,11 @@ namespace PFS
                     break;
                 case 10:
                     Pos.Add(Enums.Position.SS);
-                    Pos.Add(Enums.Position.OLB);
+                    Pos.Add(Enums.Position.LB);
                     break;
                 case 11:
                     Pos.Add(Enums.Position.SS);
-                    Pos.Add(Enums.Position.OLB);
+                    Pos.Add(Enums.Position.LB);
                     Pos.Add(Enums.Position.LB);
                     break;
             }

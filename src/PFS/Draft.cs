@@ -1001,7 +1001,7 @@ namespace PFS
 
             bool PlayerDrafted(DraftPick Pick)
             {
-                return Pick.Round == LastRound && Pick.Pick == LastPick;
+                return Pick.Round == LastRound + 1 && Pick.Pick == LastPick + 1;
             }
 
             // First throws if no pick matches these values.
@@ -1577,7 +1577,7 @@ namespace PFS
                     // Outside player mode every imported player joins the pool as unsigned. In
                     // player mode, a player with a team goes to that roster and the rest go to
                     // free agents.
-                    if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                    if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     {
                         #region *** Free Agent. ***
                         ImportedPlayer.TeamID = 0;
@@ -1621,7 +1621,7 @@ namespace PFS
             // on teams or in the draft also count against the target.
             int intPlayersNeeded = (SessionState.CurrentLeague.GetTeams().Count * (SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize() + 15)) - DraftPlayers().Count;
 
-            if(SessionState.PlayoffRule == Enums.LeagueMode.Player)
+            if(SessionState.PlayoffRule == Enums.LeagueMode.Roster)
                 intPlayersNeeded -= SessionState.CurrentLeague.GetTeamAndDraftPlayers().Count;
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
@@ -1629,7 +1629,7 @@ namespace PFS
                 Player Plyr = new Player("No-Name-Draftee", SalaryCap);
                 Plyr.TeamID = 0;
 
-                if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     DraftPlayers().Add(Plyr);
                 else
                     SessionState.CurrentLeague.GetFreeAgents().Add(Plyr);
@@ -1815,7 +1815,7 @@ namespace PFS
 
                     Player ImportedPlayer       = new Player("No-Name-Veteran", SalaryCap, Details, Number, FirstName, LastName, ePosition, Age, Weight, intHeight, Experience, College, STR, AGI, ARM, SPD, HND, ACC, RBK, PBK, INT, TK, ENU, KDK, KAK, KD, KA, Enums.PlayerFlags.None);
 
-                    if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                    if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     {
                         #region *** Free Agent. ***
                         ImportedPlayer.TeamID = 0;
@@ -1853,7 +1853,7 @@ namespace PFS
             #region *** Add No Name Players if too few. ***
             int intPlayersNeeded = (SessionState.CurrentLeague.GetTeams().Count * (SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize() + 15)) - DraftPlayers().Count;
 
-            if(SessionState.PlayoffRule == Enums.LeagueMode.Player)
+            if(SessionState.PlayoffRule == Enums.LeagueMode.Roster)
                 intPlayersNeeded -= SessionState.CurrentLeague.GetTeamAndDraftPlayers().Count;
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
@@ -1861,7 +1861,7 @@ namespace PFS
                 Player Plyr = new Player("No-Name-Draftee", SalaryCap);
                 Plyr.TeamID = 0;
 
-                if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     DraftPlayers().Add(Plyr);
                 else
                     SessionState.CurrentLeague.GetFreeAgents().Add(Plyr);
@@ -2087,7 +2087,7 @@ namespace PFS
 
                     Player ImportedPlayer       = new Player("No-Name-Veteran", SalaryCap, Details, Number, FirstName, LastName, ePosition, Age, Weight, intHeight, Experience, College, STR, AGI, ARM, SPD, HND, ACC, RBK, PBK, INT, TK, ENU, KDK, KAK, KD, KA, Flags);
 
-                    if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                    if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     {
                         #region *** Free Agent. ***
                         // Duplicates are matched by full name with position, so a name repeated in
@@ -2126,7 +2126,7 @@ namespace PFS
             #region *** Add No Name Players if too few. ***
             int intPlayersNeeded = (SessionState.CurrentLeague.GetTeams().Count * (SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize() + 15)) - DraftPlayers().Count;
 
-            if(SessionState.PlayoffRule == Enums.LeagueMode.Player)
+            if(SessionState.PlayoffRule == Enums.LeagueMode.Roster)
                 intPlayersNeeded -= SessionState.CurrentLeague.GetTeamAndDraftPlayers().Count;
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
@@ -2134,7 +2134,7 @@ namespace PFS
                 Player Plyr = new Player("No-Name-Draftee", SalaryCap);
                 Plyr.TeamID = 0;
 
-                if(SessionState.PlayoffRule != Enums.LeagueMode.Player)
+                if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
                     DraftPlayers().Add(Plyr);
                 else
                     SessionState.CurrentLeague.GetFreeAgents().Add(Plyr);
@@ -2150,7 +2150,7 @@ namespace PFS
         private static void AssignMissingSalaries()
         {
             #region *** Add in Salaries for SAS. ***
-            if(SessionState.PlayoffRule == Enums.LeagueMode.Player)
+            if(SessionState.PlayoffRule == Enums.LeagueMode.Roster)
             {
                 // The rank caches and evaluation position are cleared first, so the negotiated
                 // salaries use current values.
@@ -3625,9 +3625,9 @@ namespace PFS
             {
                 NewsTemplate LookupType                                  = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.DraftPick, TransferPlayer.Position);
 
-                if(LookupType != null && LookupType.ivi().Length > 0)
+                if(LookupType != null && LookupType.GetText().Length > 0)
                 {
-                    string str                                           = LookupType.ivi();
+                    string str                                           = LookupType.GetText();
 
                     NewsMessage nm = new NewsMessage();
                     // The header uses format arguments {0} and {2}. The full name passed as {1} is

@@ -80,8 +80,8 @@ namespace PFS
             // *1.0 casts.
             try
             {
-                Team _team = LeagueContext.CurrentLeague.GetTeam(OriginalTeamID);
-                var _multipler = 0.5 + _team.LastYearOverallStandings*1.0/(LeagueContext.CurrentLeague.GetTeams().Count*1.0);
+                Team _team = SessionState.CurrentLeague.GetTeamById(OriginalTeamID);
+                var _multipler = 0.5 + _team.LastYearOverallStandings*1.0/(SessionState.CurrentLeague.GetTeams().Count*1.0);
                 _value *= _multipler;
             }
             catch
@@ -104,19 +104,19 @@ namespace PFS
             switch (Round)
             {
                 case 1:
-                    _string = string.Format("{0}'s 1st round pick in the {1} Draft", LeagueContext.CurrentLeague.GetTeam(OriginalTeamID).Mascot, Season, Round);
+                    _string = string.Format("{0}'s 1st round pick in the {1} Draft", SessionState.CurrentLeague.GetTeamById(OriginalTeamID).Mascot, Season, Round);
                     break;
                 case 2:
-                    _string = string.Format("{0}'s 2nd round pick in the {1} Draft", LeagueContext.CurrentLeague.GetTeam(OriginalTeamID).Mascot, Season, Round);
+                    _string = string.Format("{0}'s 2nd round pick in the {1} Draft", SessionState.CurrentLeague.GetTeamById(OriginalTeamID).Mascot, Season, Round);
                     break;
                 case 3:
-                    _string = string.Format("{0}'s 3rd round pick in the {1} Draft", LeagueContext.CurrentLeague.GetTeam(OriginalTeamID).Mascot, Season, Round);
+                    _string = string.Format("{0}'s 3rd round pick in the {1} Draft", SessionState.CurrentLeague.GetTeamById(OriginalTeamID).Mascot, Season, Round);
                     break;
 
                 default:
                     // Only this format uses the third argument; the earlier cases pass Round but
                     // never reference {2}.
-                    _string = string.Format("{0}'s {2}th round pick in the {1} Draft", LeagueContext.CurrentLeague.GetTeam(OriginalTeamID).Mascot, Season, Round);
+                    _string = string.Format("{0}'s {2}th round pick in the {1} Draft", SessionState.CurrentLeague.GetTeamById(OriginalTeamID).Mascot, Season, Round);
                     break;
             }
 

@@ -88,7 +88,7 @@ namespace PFS
         /// </summary>
         public string Team
         {
-            get { return LeagueContext.CurrentLeague.GetTeam(TeamID).Mascot; }
+            get { return SessionState.CurrentLeague.GetTeamById(TeamID).Mascot; }
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PFS
         /// </summary>
         public string Player
         {
-            get { return LeagueContext.CurrentLeague.getPlayer(PlayerID).FullName; }
+            get { return SessionState.CurrentLeague.FindPlayer(PlayerID).FullName; }
         }
 
         #endregion

@@ -299,7 +299,22 @@ namespace PFS
             SeasonXPAttempted,
             SeasonXPMade,
             SeasonXPPct,
-            SeasonPassingAttempts
+            SeasonPassingAttempts,
+            GAMINGNUMBER,
+            INDUSTRYNAMES,
+            INDUSTRYNUMBER,
+            PLAYERNAMES,
+            PLAYERNUMBER,
+            TEAMNAMES,
+            TEAMNUMBER,
+            ARTICLEOPINIONMEDIA,
+            ARTICLEOPINIONMEDIAORG,
+            ARTICLEOPINIONMEDIAPERSON,
+            ARTICLEOPINIONMEDIAPERSONNAME,
+            ARTICLEOPINIONFAN,
+            ARTICLEOPINIONFANTYPE,
+            ARTICLEOPINIONFANTEAM,
+            ARTICLEOPINION
         }
 
         #endregion
@@ -588,7 +603,13 @@ namespace PFS
             [Description("Consecutive Games with Sack")]
             GamesWSack,
             [Description("Consecutive Games without an Int")]
-            GamesWNoInt
+            GamesWNoInt,
+            [Description("Winning Streak")]
+            WinningStreak,
+            [Description("Consecutive Games with 2 Pass TD")]
+            GamesWith2PassTD,
+            [Description("Consecutive 200 Yard Passing Games")]
+            GamesWith200Yards
         }
 
         #endregion
@@ -688,6 +709,77 @@ namespace PFS
             KickoffReturn, // 13
             PuntReturn, // 14
             TwoTE // 15
+        }
+
+        #endregion
+
+        #region Nested type: HtmlFormat
+
+        /// <summary>
+        /// Internal pages are shown in the program's own browsers; External pages are the web
+        /// export. Internal is 0, so default(HtmlFormat) is an in-program page.
+        /// </summary>
+        public enum HtmlFormat
+        {
+            Internal,
+            External,
+            FantasyFootball,
+            Dashboard,
+            Standalone
+        }
+
+        #endregion
+
+        #region Nested type: LeagueMode
+
+        /// <summary>
+        /// How a new league gets its rosters: None holds a creation draft; Roster and
+        /// DownloadFromWeb take the rosters as imported and skip it.
+        /// </summary>
+        public enum LeagueMode
+        {
+            None,
+            Multiplayer,
+            Roster,
+            DownloadFromWeb
+        }
+
+        #endregion
+
+        #region Nested type: ScheduleKind
+
+        /// <summary>
+        /// Column layout of a draft class csv file.
+        /// </summary>
+        public enum ScheduleKind
+        {
+            Standard,
+            NFL,
+            Midseason
+        }
+
+        #endregion
+
+        #region Nested type: PlayerStatus
+
+        /// <summary>
+        /// None is 0, so a player with no status set counts as available.
+        /// </summary>
+        public enum PlayerStatus
+        {
+            None,
+            Cut,
+            OtherTeam,
+            RestrictedFA_OtherTeam
+        }
+
+        #endregion
+
+        #region Nested type: RestrictedFreeAgentStatus
+
+        public enum RestrictedFreeAgentStatus
+        {
+            None
         }
 
         #endregion

@@ -183,24 +183,24 @@ namespace PFS
             {
                 // t is used without a null check further down, so TeamID must belong to a team in
                 // the current league whenever the player is still a free agent.
-                Team t = SessionState.CurrentLeague.GetTeamByID(TeamID);
+                Team t = SessionState.CurrentLeague.GetTeamById(TeamID);
                 Player p = SessionState.CurrentLeague.GetFreeAgents().FirstOrDefault(a => a.PlayerID == PlayerID);
                 if (p == null)
                     return 0;
 
                 // Returning zero here keeps out-of-range offers below every valid bid, because
                 // valid bids are floored at 0.1.
-                if (Offer < SessionState.CurrentLeague.GetMinSalary(p) || Offer > SessionState.CurrentLeague.GetSalaryCap())
+                if (Offer < SessionState.CurrentLeague.GetMinSalaryForPlayer(p) || Offer > SessionState.CurrentLeague.GetSalaryCap())
                     return 0;
 
                 // An offer at exactly the player's minimum salary skips the cap-room check, so a
                 // team with too little SalaryRemaining can still make a minimum offer.
-                if (Offer > SessionState.CurrentLeague.GetMinSalary(p) && t.SalaryRemaining < Offer)
+                if (Offer > SessionState.CurrentLeague.GetMinSalaryForPlayer(p) && t.SalaryRemaining < Offer)
                     return 0;
 
                 double estimate = Player.GetNegotiatedSalary(p, true);
 
-                if (SessionState.CurrentLeague.IsMultiTeam())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     if (p.Personality.Money < 40) estimate *= 0.95;
                     if (p.Personality.Money < 20) estimate *= 0.95;
@@ -220,7 +220,7 @@ namespace PFS
                 // it.
                 if (p.Age > 28)
                     YearChange = 1.05;
-                if (SessionState.CurrentLeague.IsMultiTeam())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     if (p.Personality.Security > 60)
                         YearChange = 1.10;
@@ -237,7 +237,7 @@ namespace PFS
                     percent *= YearChange;
 
                 double playingtimechange = 1.05;
-                if (SessionState.CurrentLeague.IsMultiTeam())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     if (p.Personality.PlayingTime > 60)
                         playingtimechange = 1.10;
@@ -267,7 +267,7 @@ namespace PFS
                 else
                     percent *= 0.95;
 
-                if (SessionState.CurrentLeague.IsMultiTeam())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     // LastYearStandings below 3 is what counts as a successful team here. The two
                     // Winning thresholds stack, so Winning above 80 gives 1.05 × 1.05.
@@ -277,7 +277,7 @@ namespace PFS
                         percent *= 1.05;
                 }
 
-                if (SessionState.CurrentLeague.IsMultiTeam())
+                if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
                 {
                     // The loyalty bonus applies only when the bidding team is the player's last
                     // team. The two thresholds stack in the same way as the Winning bonus.
@@ -305,7 +305,7 @@ namespace PFS
                 // A TeamID of zero or below means the bid has no team.
                 if (TeamID <= 0)
                     return null;
-                return SessionState.CurrentLeague.GetTeamByID(TeamID);
+                return SessionState.CurrentLeague.GetTeamById(TeamID);
             }
         }
         public int PlayerID
@@ -338,7 +338,7 @@ namespace PFS
             {
                 if (PlayerID == 0)
                     return "No Bid";
-                Player p = SessionState.CurrentLeague.GetPlayerByID(PlayerID);
+                Player p = SessionState.CurrentLeague.FindPlayer(PlayerID);
                 if (p == null)
                     return "No Bid";
 

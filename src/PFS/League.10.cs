@@ -153,16 +153,16 @@ namespace PFS
                     int strength = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Strength, Enums.PlayerFlags.None);
                     int speed = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Speed, Enums.PlayerFlags.None);
                     int agility = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Agility, Enums.PlayerFlags.None);
-                    int jumping = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Jumping, Enums.PlayerFlags.None);
+                    int jumping = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Speed, Enums.PlayerFlags.None);
                     int hands = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Hands, Enums.PlayerFlags.None);
                     int accuracy = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Accuracy, Enums.PlayerFlags.None);
-                    int receiving = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Receiving, Enums.PlayerFlags.None);
-                    int throwing = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Throwing, Enums.PlayerFlags.None);
+                    int receiving = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Accuracy, Enums.PlayerFlags.None);
+                    int throwing = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.PassBlocking, Enums.PlayerFlags.None);
                     int tackling = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Tackling, Enums.PlayerFlags.None);
-                    int blocking = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Blocking, Enums.PlayerFlags.None);
-                    int coverage = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Coverage, Enums.PlayerFlags.None);
-                    int kicking = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Kicking, Enums.PlayerFlags.None);
-                    int punting = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Punting, Enums.PlayerFlags.None);
+                    int blocking = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Tackling, Enums.PlayerFlags.None);
+                    int coverage = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.KickDistance, Enums.PlayerFlags.None);
+                    int kicking = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.KickAccuracy, Enums.PlayerFlags.None);
+                    int punting = GameDataUtilities.GetBaseAttributeRating(Position, Enums.PlayerAttribute.Endurance, Enums.PlayerFlags.None);
 
                     // These figures only choose the size of the random adjustment for each rating.
                     // Several read the same column (13, 14 and 16 are each used more than once).
@@ -397,16 +397,16 @@ namespace PFS
                     int strength = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Strength, Enums.PlayerFlags.None);
                     int speed = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Speed, Enums.PlayerFlags.None);
                     int agility = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Agility, Enums.PlayerFlags.None);
-                    int jumping = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Jumping, Enums.PlayerFlags.None);
+                    int jumping = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Speed, Enums.PlayerFlags.None);
                     int hands = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Hands, Enums.PlayerFlags.None);
                     int accuracy = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Accuracy, Enums.PlayerFlags.None);
-                    int receiving = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Receiving, Enums.PlayerFlags.None);
-                    int throwing = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Throwing, Enums.PlayerFlags.None);
+                    int receiving = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Accuracy, Enums.PlayerFlags.None);
+                    int throwing = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.PassBlocking, Enums.PlayerFlags.None);
                     int tackling = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Tackling, Enums.PlayerFlags.None);
-                    int blocking = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Blocking, Enums.PlayerFlags.None);
-                    int coverage = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Coverage, Enums.PlayerFlags.None);
-                    int kicking = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Kicking, Enums.PlayerFlags.None);
-                    int punting = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Punting, Enums.PlayerFlags.None);
+                    int blocking = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Tackling, Enums.PlayerFlags.None);
+                    int coverage = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.KickDistance, Enums.PlayerFlags.None);
+                    int kicking = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.KickAccuracy, Enums.PlayerFlags.None);
+                    int punting = GameDataUtilities.GetBaseAttributeRating(position, Enums.PlayerAttribute.Endurance, Enums.PlayerFlags.None);
 
                     // Baseline plus the age-based low and high adjustments, drawn at random and
                     // clamped to 1..100. A baseline of 50 with adjustments of -3 and +4 gives
@@ -503,8 +503,8 @@ namespace PFS
         private static double GetPlayerValue(Player player) { return player.PlayerValue; }
         private static int GetPlayerRating(Player player) { return player.PlayerRating; }
         private static IEnumerable<ContractBid> GetTeamContractBids(Team team) { return team.ContractBids; }
-        private static Pair2<Team, ContractBid> CreateTeamBidPair(Team team, ContractBid bid) { return new Pair2<Team, ContractBid>(team, bid); }
-        private static ContractBid SelectPairBid(Pair2<Team, ContractBid> pair) { return pair.GetSecond(); }
+        private static Pair<Team, ContractBid> CreateTeamBidPair(Team team, ContractBid bid) { return new Pair<Team, ContractBid>(team, bid); }
+        private static ContractBid SelectPairBid(Pair<Team, ContractBid> pair) { return pair.GetSecond(); }
         /// <summary>
         /// Only a bid value strictly above 1.75 counts; exactly 1.75 does not.
         /// </summary>

@@ -232,12 +232,12 @@ namespace PFS
         {
             // The current season is read from the current league on every call, so results follow
             // a season change immediately.
-            return a.Season == LeagueContext.CurrentLeague.GetCurrentSeason();
+            return a.Season == SessionState.CurrentLeague.GetCurrentSeason();
         }
 
         static bool IsCurrentSeasonRecord(PlayerStats a)
         {
-            return a.Season == LeagueContext.CurrentLeague.GetCurrentSeason();
+            return a.Season == SessionState.CurrentLeague.GetCurrentSeason();
         }
 
         static int SelectPlayerIdKey1(Player a)
@@ -260,17 +260,17 @@ namespace PFS
             return a.GetDivisions();
         }
 
-        static ConferenceDivisionPair<Conference, Division> MakeConferenceDivisionPair(Conference a, Division f)
+        static Pair<Conference, Division> MakeConferenceDivisionPair(Conference a, Division f)
         {
-            return new ConferenceDivisionPair<Conference, Division>(a, f);
+            return new Pair<Conference, Division>(a, f);
         }
 
-        static IEnumerable<Team> SelectPairTeams(ConferenceDivisionPair<Conference, Division> a)
+        static IEnumerable<Team> SelectPairTeams(Pair<Conference, Division> a)
         {
             return a.GetSecond().Teams;
         }
 
-        static Team SelectPairTeam(ConferenceDivisionPair<Conference, Division> a, Team f)
+        static Team SelectPairTeam(Pair<Conference, Division> a, Team f)
         {
             return f;
         }
@@ -303,17 +303,17 @@ namespace PFS
             return a.Games;
         }
 
-        static PlayerStatPair<Player, PlayerStats> MakePlayerStatsPair(Player a, PlayerStats f)
+        static Pair<Player, PlayerStats> MakePlayerStatsPair(Player a, PlayerStats f)
         {
-            return new PlayerStatPair<Player, PlayerStats>(a, f);
+            return new Pair<Player, PlayerStats>(a, f);
         }
 
-        static int SelectPairPerformance(PlayerStatPair<Player, PlayerStats> a)
+        static int SelectPairPerformance(Pair<Player, PlayerStats> a)
         {
             return a.GetSecond().PerformanceValue;
         }
 
-        static Player SelectPairPlayer(PlayerStatPair<Player, PlayerStats> a)
+        static Player SelectPairPlayer(Pair<Player, PlayerStats> a)
         {
             return a.GetFirst();
         }
@@ -328,17 +328,17 @@ namespace PFS
             return a.Games;
         }
 
-        static PlayerStatPair<Player, PlayerStats> MakePlayerStatsPairAlt(Player a, PlayerStats f)
+        static Pair<Player, PlayerStats> MakePlayerStatsPairAlt(Player a, PlayerStats f)
         {
-            return new PlayerStatPair<Player, PlayerStats>(a, f);
+            return new Pair<Player, PlayerStats>(a, f);
         }
 
-        static int SelectPairPerformanceAlt(PlayerStatPair<Player, PlayerStats> a)
+        static int SelectPairPerformanceAlt(Pair<Player, PlayerStats> a)
         {
             return a.GetSecond().PerformanceValue;
         }
 
-        static Player SelectPairPlayerAlt(PlayerStatPair<Player, PlayerStats> a)
+        static Player SelectPairPlayerAlt(Pair<Player, PlayerStats> a)
         {
             return a.GetFirst();
         }
@@ -358,14 +358,14 @@ namespace PFS
             // Relies on GetConferences returning the conferences in a fixed order with at least
             // two entries. Index 0 is taken as the first conference. Fewer conferences make the
             // indexer throw.
-            return a.Conference == LeagueContext.CurrentLeague.GetConferences()[0].GetName();
+            return a.Conference == SessionState.CurrentLeague.GetConferences()[0].GetName();
         }
 
         static bool IsInSecondConference(Team a)
         {
             // Index 1 of GetConferences is taken as the second conference. Reordering the
             // conference list swaps which teams this selects.
-            return a.Conference == LeagueContext.CurrentLeague.GetConferences()[1].GetName();
+            return a.Conference == SessionState.CurrentLeague.GetConferences()[1].GetName();
         }
 
         static bool IsInConference2Division4(Team a)
@@ -373,44 +373,44 @@ namespace PFS
             // Needs at least four divisions in the second conference. Matching is by division
             // name, so two divisions with the same name would both match. A null team Division
             // throws on Equals.
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[1].GetDivisions()[3].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[3].Name);
         }
 
         static bool IsInConference2Division3(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[1].GetDivisions()[2].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[2].Name);
         }
 
         static bool IsInConference2Division2(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[1].GetDivisions()[1].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[1].Name);
         }
 
         static bool IsInConference2Division1(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[1].GetDivisions()[0].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0].Name);
         }
 
         static bool IsInConference1Division4(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[0].GetDivisions()[3].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[3].Name);
         }
 
         static bool IsInConference1Division3(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[0].GetDivisions()[2].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[2].Name);
         }
 
         static bool IsInConference1Division2(Team a)
         {
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[0].GetDivisions()[1].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[1].Name);
         }
 
         static bool IsInConference1Division1(Team a)
         {
             // Division positions 0 to 3 of each conference feed the eight per-division filters.
             // Adding or reordering divisions changes their membership.
-            return a.Division.Equals(LeagueContext.CurrentLeague.GetConferences()[0].GetDivisions()[0].Name);
+            return a.Division.Equals(SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0].Name);
         }
 
         static IEnumerable<Team> SelectDivisionTeams(Division a)
@@ -440,7 +440,7 @@ namespace PFS
 
         static Player FindPlayerById(int a)
         {
-            return LeagueContext.CurrentLeague.FindPlayer(a);
+            return SessionState.CurrentLeague.FindPlayer(a);
         }
 
         static bool IsPlayerPresent(Player a)
@@ -931,14 +931,14 @@ namespace PFS
             return a.Games;
         }
 
-        static PlayerStatPair<Player, PlayerStats> MakePlayerStatsPairThird(Player a, PlayerStats f)
+        static Pair<Player, PlayerStats> MakePlayerStatsPairThird(Player a, PlayerStats f)
         {
-            return new PlayerStatPair<Player, PlayerStats>(a, f);
+            return new Pair<Player, PlayerStats>(a, f);
         }
 
-        static bool HasPositivePerformanceWithWeek(PlayerStatPair<Player, PlayerStats> a)
+        static bool HasPositivePerformanceWithWeek(Pair<Player, PlayerStats> a)
         {
-            PlayerStatPair<Player, PlayerStats> tp = a;
+            Pair<Player, PlayerStats> tp = a;
             // Only entries with a positive performance value reach the week check. Zero or
             // negative performances are dropped before the week is read.
             if (tp.GetSecond().PerformanceValue > 0)
@@ -953,7 +953,7 @@ namespace PFS
                 return false;
         }
 
-        static int SelectPairPerformanceThird(PlayerStatPair<Player, PlayerStats> a)
+        static int SelectPairPerformanceThird(Pair<Player, PlayerStats> a)
         {
             return a.GetSecond().PerformanceValue;
         }
@@ -968,14 +968,14 @@ namespace PFS
             return a.Games;
         }
 
-        static PlayerStatPair<Player, PlayerStats> MakePlayerStatsPairFourth(Player a, PlayerStats f)
+        static Pair<Player, PlayerStats> MakePlayerStatsPairFourth(Player a, PlayerStats f)
         {
-            return new PlayerStatPair<Player, PlayerStats>(a, f);
+            return new Pair<Player, PlayerStats>(a, f);
         }
 
-        static bool HasPositivePerformanceWithWeekAlt(PlayerStatPair<Player, PlayerStats> a)
+        static bool HasPositivePerformanceWithWeekAlt(Pair<Player, PlayerStats> a)
         {
-            PlayerStatPair<Player, PlayerStats> tp = a;
+            Pair<Player, PlayerStats> tp = a;
             if (tp.GetSecond().PerformanceValue > 0)
             {
                 int? nullable = tp.GetSecond().WeekNumber;
@@ -987,7 +987,7 @@ namespace PFS
                 return false;
         }
 
-        static int SelectPairPerformanceFourth(PlayerStatPair<Player, PlayerStats> a)
+        static int SelectPairPerformanceFourth(Pair<Player, PlayerStats> a)
         {
             return a.GetSecond().PerformanceValue;
         }
@@ -1002,7 +1002,7 @@ namespace PFS
             // Reads a named attribute from the node and tests whether it contains a given
             // substring. A node without that attribute makes the indexer return null and the Value
             // access fails.
-            return a.Attributes[StringResources.efe(805445710)].Value.ToString().Contains(StringResources.efe(805525775));
+            return a.Attributes[StringTable.efe(805445710)].Value.ToString().Contains(StringTable.efe(805525775));
         }
 
         static string ReplaceNodeHtml(string a, HtmlNode f)
@@ -1087,7 +1087,7 @@ namespace PFS
         {
             // The player must appear in the first schedule's AFC Pro Bowl id list. The schedule is
             // looked up again for every player tested.
-            return LeagueContext.CurrentLeague.FindFirstSchedule().GetAfcProBowl().Contains(a.PlayerID);
+            return SessionState.CurrentLeague.FindFirstSchedule().GetAfcProBowl().Contains(a.PlayerID);
         }
 
         static Enums.Position SelectPlayerPosition4(Player a)
@@ -1105,7 +1105,7 @@ namespace PFS
         static bool IsInOtherPlayerIdList(Player a)
         {
             // Same as IsInPlayerIdList but against the NFC Pro Bowl list of the first schedule.
-            return LeagueContext.CurrentLeague.FindFirstSchedule().GetNfcProBowl().Contains(a.PlayerID);
+            return SessionState.CurrentLeague.FindFirstSchedule().GetNfcProBowl().Contains(a.PlayerID);
         }
 
         static Enums.Position SelectPlayerPosition5(Player a)
@@ -1239,6 +1239,15 @@ namespace PFS
         sealed class SeasonCapture
         {
             public int Season;
+
+            /// <summary>
+            /// Passes players with at least Season passing attempts this season. With Season at 0
+            /// every player passes.
+            /// </summary>
+            public bool HasPassingAttempts(Player a)
+            {
+                return GetSeasonPassingAttempts(a) >= Season;
+            }
         }
 
         sealed class DraftPickMatcher
@@ -1293,7 +1302,7 @@ namespace PFS
                 // The placeholder is the enum name wrapped in the same delimiter string on both
                 // sides. Its value is resolved from the captured game and PlayerTwo, and every
                 // occurrence is replaced.
-                return a.Replace(StringResources.efe(805511256) + f.ToString() + StringResources.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, Context.PlayerTwo));
+                return a.Replace(StringTable.efe(805511256) + f.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, Context.PlayerTwo));
             }
         }
 
@@ -1354,12 +1363,25 @@ namespace PFS
             {
                 public GameSets Owner;
                 public PlayerStats Stat;
+
+                /// <summary>
+                /// A game's stat line carries the game id in ID.
+                /// </summary>
+                public bool IsStatGame(Game a)
+                {
+                    return a.GameID == Stat.ID;
+                }
             }
 
             internal sealed partial class SecondSetClosure
             {
                 public GameSets Owner;
                 public PlayerStats Stat;
+
+                public bool IsStatGame(Game a)
+                {
+                    return a.GameID == Stat.ID;
+                }
             }
         }
 
@@ -1376,7 +1398,7 @@ namespace PFS
             {
                 // Same delimiter form as the game news placeholders. No game is passed, so values
                 // are resolved from the player alone.
-                return a.Replace(StringResources.efe(805511256) + f + StringResources.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
             }
         }
 
@@ -1575,12 +1597,12 @@ namespace PFS
             public string ReplaceNewsTokensAlt(string a, Enums.NewsMessagePlaceholder f)
             {
                 // Player-only substitution with a null game, identical to ReplaceNewsTokensThird.
-                return a.Replace(StringResources.efe(805511256) + f + StringResources.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
             }
 
             public string ReplaceNewsTokensThird(string a, Enums.NewsMessagePlaceholder f)
             {
-                return a.Replace(StringResources.efe(805511256) + f + StringResources.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
             }
         }
 
@@ -1592,22 +1614,22 @@ namespace PFS
             {
                 // One fixed code matches every player; any other code must equal the position enum
                 // name exactly, with case counted.
-                return PositionCode == StringResources.efe(805503296) || PositionCode == a.Position.ToString();
+                return PositionCode == StringTable.efe(805503296) || PositionCode == a.Position.ToString();
             }
 
             public bool MatchesPositionCodeAlt(Player a)
             {
-                return PositionCode == StringResources.efe(805503296) || PositionCode == a.Position.ToString();
+                return PositionCode == StringTable.efe(805503296) || PositionCode == a.Position.ToString();
             }
 
             public bool MatchesPositionCodeSecond(Player a)
             {
-                return PositionCode == StringResources.efe(805503296) || PositionCode == a.Position.ToString();
+                return PositionCode == StringTable.efe(805503296) || PositionCode == a.Position.ToString();
             }
 
             public bool MatchesPositionCodeThird(Player a)
             {
-                return PositionCode == StringResources.efe(805503296) || PositionCode == a.Position.ToString();
+                return PositionCode == StringTable.efe(805503296) || PositionCode == a.Position.ToString();
             }
         }
 
@@ -1632,7 +1654,7 @@ namespace PFS
                 return Enum.GetValues(typeof(Enums.NewsMessagePlaceholder)).Cast<Enums.NewsMessagePlaceholder>().Aggregate(NewsTemplate.GetText(), new Func<string, Enums.NewsMessagePlaceholder, string>(closure.ReplacePlaceholder));
             }
 
-            public bool IsWeekOneStat(PlayerStatPair<Player, PlayerStats> a)
+            public bool IsWeekOneStat(Pair<Player, PlayerStats> a)
             {
                 int? week = a.GetSecond().WeekNumber;
                 // Requires both a week equal to WeekOne and positive performance. A null week
@@ -1640,7 +1662,7 @@ namespace PFS
                 return week.GetValueOrDefault() == WeekOne && week.HasValue && a.GetSecond().PerformanceValue > 0;
             }
 
-            public bool IsWeekTwoStat(PlayerStatPair<Player, PlayerStats> a)
+            public bool IsWeekTwoStat(Pair<Player, PlayerStats> a)
             {
                 int? week = a.GetSecond().WeekNumber;
                 // Same rule as IsWeekOneStat, using WeekTwo.
@@ -1652,6 +1674,15 @@ namespace PFS
                 public NewsWeekFilter Owner;
                 public WeekFilter Filter;
                 public Game Game;
+
+                /// <summary>
+                /// Replaces one placeholder (the enum name between the delimiter strings) with its
+                /// value for the captured game. A game recap names no player.
+                /// </summary>
+                public string ReplacePlaceholder(string a, Enums.NewsMessagePlaceholder f)
+                {
+                    return a.Replace(StringTable.efe(805511256) + f.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, null));
+                }
             }
         }
 

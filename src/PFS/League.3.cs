@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Windows.Forms;
-using PFS.Enums;
+using static PFS.Enums;
 using ProtoBuf;
 namespace PFS
 {
@@ -163,6 +163,13 @@ namespace PFS
 
 		#region Loaders
 
+		/// <summary>
+		/// The folder under the resource folder, and the file in it (or in the data folder), that
+		/// list each format's conferences, divisions and teams as Page elements keyed by CSV.
+		/// </summary>
+		private const string LEAGUES = "Leagues";
+		private const string CSVLIST = "CSVList.xml";
+
 		public void LoadLeagueFromXml(int defaultplayerbudget, int defaultplayercap, string filename)
 		{
 			try
@@ -262,33 +269,33 @@ namespace PFS
 		{
 			// Each draft gets enough rounds to fill the roster plus the practice squad, e.g. 53 +
 			// 8 gives 61.
-			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), "FoS", SessionState.CurrentLeague.GetCurrentSeason()));
+			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), StringTable.efe(805529368), SessionState.CurrentLeague.GetCurrentSeason()));
 			GetCurrentDraft().BuildDraftOrder(true);
 			// Only multiplayer leagues release undrafted players at setup, and all three draft
 			// kinds release them with the "FoS" tag.
 			if (SessionState.PlayoffRule == LeagueMode.Multiplayer)
 			{
-				GetCurrentDraft().ReleaseUndraftedPlayers("FoS");
+				GetCurrentDraft().ReleaseUndraftedPlayers(StringTable.efe(805529368));
 			}
 		}
 
 		public void AddSupplementalDraft(int defaultplayerbudget)
 		{
-			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), "XML", SessionState.CurrentLeague.GetCurrentSeason()));
+			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), "csv", SessionState.CurrentLeague.GetCurrentSeason()));
 			GetCurrentDraft().BuildDraftOrder(true);
 			if (SessionState.PlayoffRule == LeagueMode.Multiplayer)
 			{
-				GetCurrentDraft().ReleaseUndraftedPlayers("FoS");
+				GetCurrentDraft().ReleaseUndraftedPlayers(StringTable.efe(805529368));
 			}
 		}
 
 		public void AddDispersalDraft(int defaultplayerbudget)
 		{
-			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), "PFF", SessionState.CurrentLeague.GetCurrentSeason()));
+			this.SetCurrentDraft(new Draft(SessionState.CurrentLeague.GetRosterSize() + SessionState.CurrentLeague.GetPracticeSquadSize(), "espn", SessionState.CurrentLeague.GetCurrentSeason()));
 			GetCurrentDraft().BuildDraftOrder(true);
 			if (SessionState.PlayoffRule == LeagueMode.Multiplayer)
 			{
-				GetCurrentDraft().ReleaseUndraftedPlayers("FoS");
+				GetCurrentDraft().ReleaseUndraftedPlayers(StringTable.efe(805529368));
 			}
 		}
 
@@ -308,7 +315,7 @@ namespace PFS
 
 		public void ResetSeasonState()
 		{
-			SessionState.CurrentLeague.GetTop10Records().Reprocess();
+			SessionState.CurrentLeague.GetTop10Records().TrimToTopTen();
 		}
 
 		/// <summary>
@@ -327,7 +334,7 @@ namespace PFS
 					Team t = SessionState.CurrentLeague.GetTeamById(ds.CurrentTeamID);
 					// Picks are matched by pick in round only, so the team is assumed to hold one
 					// pick per slot number.
-					DraftPick dp = t.DraftPicks.FirstOrDefault(difap => difap.PickInRound == ds.PickInRound);
+					DraftPick dp = t.DraftPicks.FirstOrDefault(difap => difap.Pick == ds.Pick);
 					if (dp != null)
 					{
 						if (dp.PlayerID == 0 && ds.PlayerID != 0)
@@ -340,7 +347,7 @@ namespace PFS
 						}
 						else if (dp.PlayerID == 0 && ds.PlayerID == 0)
 						{
-							Player p = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(fap => fap.TeamAbbreviation.Length > 0 && (fap.PlayerFirstName + " " + fap.PlayerLastName + " " + fap.Position).ToUpper() == (ds.FirstName + " " + ds.LastName + " " + ds.Position).ToUpper());
+							Player p = SessionState.CurrentLeague.GetEveryPlayer().FirstOrDefault(fap => fap.TeamAbbreviation.Length > 0 && fap.DraftSeason == ds.Season && fap.DraftRound == ds.Round && fap.DraftPick == ds.Pick && fap.DraftedByTeamID == ds.OriginalTeamID);
 							if (p != null)
 							{
 								ds.PlayerID = dp.PlayerID = p.PlayerID;
@@ -349,10 +356,10 @@ namespace PFS
 					}
 
 				}
-				// Teams are collected once each, in order of their earliest restricted free agent
+				// Teams are collected once each, in order of their earliest round-one
 				// pick, before picks are assigned.
 				List<Team> RFAEligibleTeams = new List<Team>();
-				IEnumerable<DraftPick> eligibleRFASelections = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().Where(ds => ds.RFAStatus != RestrictedFreeAgentStatus.None).OrderBy(ds => ds.OverallPick);
+				IEnumerable<DraftPick> eligibleRFASelections = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().Where(ds => ds.Round == 1).OrderBy(ds => ds.Pick);
 				foreach (DraftPick ds in eligibleRFASelections)
 				{
 					Team t = SessionState.CurrentLeague.GetTeamById(ds.OriginalTeamID);
@@ -368,7 +375,7 @@ namespace PFS
 		public void UpdateGamesPlayed()
 		{
 			List<Team> allTeams = SessionState.CurrentLeague.GetTeams();
-			foreach (PlayerStats t in allTeams.SelectMany(at => at.Records.Stats.RecordSummaryList))
+			foreach (PlayerStats t in allTeams.SelectMany(at => at.StatsCollection))
 			{
 				// Games is rebuilt from the record, e.g. 10 wins, 6 losses and 1 tie give 17.
 				t.Games = (short)(t.Wins + t.Losses + t.Ties);
@@ -383,12 +390,12 @@ namespace PFS
 		/// </summary>
 		public void RollbackStatsToSeason()
 		{
-			List<Game> regularSeasonGames = SessionState.CurrentLeague.FindScheduleBySeason(SessionState.CurrentLeague.GetCurrentSeason()).GetGames().Where(g => !g.IsPlayoff).ToList();
+			List<Game> regularSeasonGames = SessionState.CurrentLeague.FindScheduleBySeason(SessionState.CurrentLeague.GetCurrentSeason()).GetGames().Where(g => g.GameType != Enums.GameType.Playoffs).ToList();
 
-			List<Game> PlayoffGames = SessionState.CurrentLeague.FindScheduleBySeason(SessionState.CurrentLeague.GetCurrentSeason()).GetGames().Where(g => g.IsPlayoff).ToList();
+			List<Game> PlayoffGames = SessionState.CurrentLeague.FindScheduleBySeason(SessionState.CurrentLeague.GetCurrentSeason()).GetGames().Where(g => g.GameType == Enums.GameType.Playoffs).ToList();
 			foreach (Player rp in SessionState.CurrentLeague.GetRetiredPlayers())
 			{
-				Message historyMessage = rp.Messages.FirstOrDefault(m => m.MessageType == MessageType.PlayerHistory);
+				Message historyMessage = rp.Messages.FirstOrDefault(m => m.Type == MessageType.PlayerHistory);
 				if (historyMessage != null)
 				{
 					int lastSeason = 0;
@@ -425,7 +432,7 @@ namespace PFS
 				{
 					PlayerStats currentCareerStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), null, p.PlayerID) { Team = p.TeamID };
 					p.StatsCollection.Add(currentCareerStats);
-					foreach (PlayerStats g in p.Games.Where(ga => regularSeasonGames.Select(rsg => rsg.GameID).Contains(ga.GameID)))
+					foreach (PlayerStats g in p.Games.Where(ga => regularSeasonGames.Select(rsg => rsg.GameID).Contains(ga.ID)))
 					{
 						p.AddGameToSeason(g, currentCareerStats);
 					}
@@ -436,7 +443,7 @@ namespace PFS
 				{
 					PlayerStats currentCareerStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), null, p.PlayerID) { Team = p.TeamID };
 					p.PlayoffStatsCollection.Add(currentCareerStats);
-					foreach (PlayerStats g in p.Games.Where(ga => PlayoffGames.Select(pog => pog.GameID).Contains(ga.GameID)))
+					foreach (PlayerStats g in p.Games.Where(ga => PlayoffGames.Select(pog => pog.GameID).Contains(ga.ID)))
 					{
 						p.AddGameToSeason(g, currentCareerStats);
 					}
@@ -585,7 +592,7 @@ namespace PFS
 		{
 			// Despite the name, this returns the current season's schedule, or null when there is
 			// none.
-			return GetSchedules().FirstOrDefault(s => s.Season == GetCurrentSeason());
+			return GetSchedules().FirstOrDefault(s => s.GetSeason() == GetCurrentSeason());
 		}
 
 		public Conference FindConference(string conferencename)
@@ -600,7 +607,7 @@ namespace PFS
 
 		public Schedule FindScheduleBySeason(int season)
 		{
-			return GetSchedules().FirstOrDefault(s => s.Season == season);
+			return GetSchedules().FirstOrDefault(s => s.GetSeason() == season);
 		}
 
 		public List<Schedule> GetSchedules() 

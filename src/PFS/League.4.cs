@@ -18,7 +18,7 @@ namespace PFS
 	    if (FindFirstSchedule() == null)
 		return 0;
 	    // Both checks come before the loop because every later step reads this game list.
-	    if (FindFirstSchedule().jpg() == null)
+	    if (FindFirstSchedule().GetGames() == null)
 		return 0;
 
 	    // Walk through the weeks looking for the first one that still has unplayed games
@@ -29,7 +29,7 @@ namespace PFS
 
 		// If we find any week with an unplayed game, return that week
 		// as the first unfinished gameweek
-		bool f = FindFirstSchedule().jpg().Exists(weekFilter.IsUnsimmedGameInWeek);
+		bool f = FindFirstSchedule().GetGames().Exists(weekFilter.IsUnsimmedGameInWeek);
 		// Returning here means no later week is processed. Weeks after an unfinished one never get
 		// news until this week is fully played.
 		if (f)
@@ -55,13 +55,13 @@ namespace PFS
 		    // week still stays marked as processed.
 		    this.SetMostRecentWeekProcessed(wk);
 
-		    IEnumerable<Game> weekGames = FindFirstSchedule().jpg().Where(gm => IsGameInCurrentWeek(gm));
+		    IEnumerable<Game> weekGames = FindFirstSchedule().GetGames().Where(gm => IsGameInCurrentWeek(gm));
 		    string recapText = string.Empty;
 
-		    news.NewsTemplate = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.GameRecap, Enums.Position.Empty);
+		    news.NewsTemplate = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.GameRecap, Enums.Position.None);
 		    // A missing or empty template skips the recap entirely. The player awards below still
 		    // run.
-		    if ((news.NewsTemplate != null) && (news.NewsTemplate.ivi().Length > 0))
+		    if ((news.NewsTemplate != null) && (news.NewsTemplate.GetText().Length > 0))
 		    {
 			NewsMessage g = new NewsMessage() { ArticleHeader = String.Format(StringTable.efe(805563703), GameDataUtilities.GetYardsDescription(GetMostRecentWeekProcessed())), PlayerID = 0, TeamID = 0, Type = Enums.NewsMessageType.GameRecap, ArticleDate = DateTime.Now };
 			// Each game's text is appended onto the running string through ConcatStrings. With no
@@ -100,23 +100,23 @@ namespace PFS
 			}
 			// The winner's ID is recorded on the schedule. The second award is recorded in a
 			// separate list.
-			SessionState.CurrentLeague.FindFirstSchedule().jpv().Add(m.PlayerID);
+			SessionState.CurrentLeague.FindFirstSchedule().GetDefensivePlayerOfWeek().Add(m.PlayerID);
 			Message n = new Message() { Type = Enums.MessageType.PlayerHistory, Text = StringTable.efe(805563665) };
 			m.Messages.Add(n);
 
 			NewsTemplate o = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.DefensivePlayerOfTheWeek, m.Position);
 			// Without a usable template, no article is written. The counter, morale and history
 			// message above have already been applied.
-			if ((o != null) && (o.ivi().Length > 0))
+			if ((o != null) && (o.GetText().Length > 0))
 			{
 			    DefensiveAwardContext award = new DefensiveAwardContext();
 			    award.TeamContext = news;
 			    award.OtherContext = weekFilter;
-			    string s = o.ivi();
+			    string s = o.GetText();
 			    award.Week = wk;
 			    // Looks up the game this award belongs to. The header takes its week from that
 			    // game.
-			    award.Game = FindFirstSchedule().jpg().FirstOrDefault(gm => award.IsGameInWeek(gm));
+			    award.Game = FindFirstSchedule().GetGames().FirstOrDefault(gm => award.IsGameInWeek(gm));
 			    // The award cannot be reported without its game, so an exception is thrown.
 			    // Because the week marker is already set, this week will not be retried.
 			    if (award.Game == null)
@@ -144,19 +144,19 @@ namespace PFS
 			    q.Personality.Morale += GameDataUtilities.NextIntBetween(10, 20);
 			    q.Personality.Morale = GameDataUtilities.Clamp(q.Personality.Morale, 1, 100);
 			}
-			SessionState.CurrentLeague.FindFirstSchedule().jpj().Add(q.PlayerID);
+			SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfWeek().Add(q.PlayerID);
 			Message r = new Message() { Type = Enums.MessageType.PlayerHistory, Text = StringTable.efe(805563566) };
 			q.Messages.Add(r);
 
 			NewsTemplate s = GameDataUtilities.GetRandomNewsMessage(Enums.NewsMessageType.OffensivePlayerOfTheWeek, q.Position);
-			if ((s != null) && (s.ivi().Length > 0))
+			if ((s != null) && (s.GetText().Length > 0))
 			{
 			    NewsCapture capture = new NewsCapture();
 			    capture.Context = news;
 			    capture.Filter = weekFilter;
-			    string v = s.ivi();
+			    string v = s.GetText();
 			    capture.Week = wk;
-			    capture.Game = FindFirstSchedule().jpg().FirstOrDefault(gm => capture.IsGameInWeek(gm));
+			    capture.Game = FindFirstSchedule().GetGames().FirstOrDefault(gm => capture.IsGameInWeek(gm));
 			    if (capture.Game == null)
 				throw new Exception(StringTable.efe(805563753));
 
@@ -172,7 +172,7 @@ namespace PFS
 	    }
 
 	    // No unfinished week was found in the loop, so look for the earliest unplayed game
-	    Game foundGame = FindFirstSchedule().jpg().Where(gm => IsNotSimmed(gm)).OrderBy(gm => SelectGameWeekNumber(gm)).FirstOrDefault();
+	    Game foundGame = FindFirstSchedule().GetGames().Where(gm => IsNotSimmed(gm)).OrderBy(gm => SelectGameWeekNumber(gm)).FirstOrDefault();
 	    if (foundGame != null)
 	    {
 		// This repeats the preseason-to-regular-season switch for games found outside the loop.
@@ -201,6 +201,17 @@ namespace PFS
 	    this.state = a;
 	}
 
+	/// <summary>
+	/// True between seasons: games are only played in preseason, training camps, the regular
+	/// season, the playoffs and the Pro Bowl.
+	/// </summary>
+	public bool IsOffseason()
+	{
+	    Enums.LeagueState s = this.GetState();
+	    return s != Enums.LeagueState.PreSeason && s != Enums.LeagueState.TrainingCamps && s != Enums.LeagueState.RegularSeason
+		&& s != Enums.LeagueState.Playoffs && s != Enums.LeagueState.ProBowl;
+	}
+
 
 
 	public string GetLeaguePassword()
@@ -223,11 +234,11 @@ namespace PFS
 	    // The league counts as unlocked when the flag is set, when the league type is 0, or when
 	    // the current session league is a career league. The last check reads the session league,
 	    // not this instance.
-	    return frq || (this.GetLeagueType() == 0) || (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career);
+	    return m_RuntimeFlag || (this.GetLeagueType() == 0) || (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career);
 	}
 	public void SetUnlocked(bool a)
 	{
-	    frq = a;
+	    m_RuntimeFlag = a;
 	}
 	public List<Player> GetRetiredPlayers()
 	{
@@ -558,41 +569,41 @@ namespace PFS
 	    a.Append(StringTable.efe(805540423));
 	    // An empty seed slot is skipped, so early in the season a section may show fewer than six
 	    // seeded teams.
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jpk() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision1Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jpk()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision1Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jpw() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jpw()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqb() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision3Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqb()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision3Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqf() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision4Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqf()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision4Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqh() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard1Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqh()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard1Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqi() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard2Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqi()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard2Team()));
 	    }
 	    a.Append(StringTable.efe(805564281));
 	    foreach (Team t in Team.GetOrderedTeamListByStandings(AL))
 	    {
 		// The six IDs checked here keep the seeded teams from appearing twice. These are the
 		// schedule's ID accessors, not the team slots used above.
-		if (t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqf() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqg() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqh() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqi() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqj() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqk())
+		if (t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision1Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision3Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision4Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard1Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetNfcWildcard2Id())
 		{
 		    a.Append(BuildTeamSummary(t));
 		}
@@ -604,40 +615,40 @@ namespace PFS
 	    a.Append(StringTable.efe(805545874));
 	    a.Append(StringTable.efe(805563401));
 	    a.Append(StringTable.efe(805540423));
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqj() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqj()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqk() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqk()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jql() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision3Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jql()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision3Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqm() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision4Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqm()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision4Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqn() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard1Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqn()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard1Team()));
 	    }
-	    if (SessionState.CurrentLeague.FindFirstSchedule().jqo() != null)
+	    if (SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard2Team() != null)
 	    {
-		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().jqo()));
+		a.Append(BuildTeamSummary(SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard2Team()));
 	    }
 	    a.Append(StringTable.efe(805564281));
 	    foreach (Team t in Team.GetOrderedTeamListByStandings(NL))
 	    {
 		// Same exclusion for the second conference, using its own six IDs.
-		if (t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hql() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqm() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqn() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqo() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqp() &&
-		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().hqq())
+		if (t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision3Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision4Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard1Id() &&
+		    t.TeamID != SessionState.CurrentLeague.FindFirstSchedule().GetAfcWildcard2Id())
 		{
 		    a.Append(BuildTeamSummary(t));
 		}

@@ -16,36 +16,36 @@ namespace PFS
         private static string BuildTeamSummary(Team team) {
             StringBuilder html = new StringBuilder();
             if (team.CPURun) {
-                html.Append(StringResources.GetString(805564049) + LeagueContext.CurrentLeague.GetWebRootAlias() + StringResources.GetString(805525846) + team.TeamID + StringResources.GetString(805564153));
+                html.Append(StringTable.GetString(805564049) + SessionState.CurrentLeague.GetWebRootAlias() + StringTable.GetString(805525846) + team.TeamID + StringTable.GetString(805564153));
             } else {
-                html.Append(StringResources.GetString(805564151) + LeagueContext.CurrentLeague.GetWebRootAlias() + StringResources.GetString(805525846) + team.TeamID + StringResources.GetString(805564153));
+                html.Append(StringTable.GetString(805564151) + SessionState.CurrentLeague.GetWebRootAlias() + StringTable.GetString(805525846) + team.TeamID + StringTable.GetString(805564153));
             }
             html.Append(team.TeamName);
-            html.Append(StringResources.GetString(805564108));
+            html.Append(StringTable.GetString(805564108));
             html.Append(team.Wins);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805543517));
             html.Append(team.Losses);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805543517));
             html.Append(team.Ties);
-            html.Append(StringResources.GetString(805543517));
-            html.Append(team.WinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805543517));
+            html.Append(team.WinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805543517));
             html.Append(team.PointsFor);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805543517));
             html.Append(team.PointsAgainst);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805543517));
             // Split records are written as wins, losses and ties joined by the same separator,
             // e.g. 5, 3 and 0 become three numbers in one cell.
-            html.Append(team.HomeWins + StringResources.GetString(805512085) + team.HomeLosses + StringResources.GetString(805512085) + team.HomeTies);
-            html.Append(StringResources.GetString(805543517));
-            html.Append(team.AwayWins + StringResources.GetString(805512085) + team.AwayLosses + StringResources.GetString(805512085) + team.AwayTies);
-            html.Append(StringResources.GetString(805543517));
-            html.Append(team.ConferenceWins + StringResources.GetString(805512085) + team.ConferenceLosses + StringResources.GetString(805512085) + team.ConferenceTies);
-            html.Append(StringResources.GetString(805543517));
-            html.Append(team.DivisionWins + StringResources.GetString(805512085) + team.DivisionLosses + StringResources.GetString(805512085) + team.DivisionTies);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(team.HomeWins + StringTable.GetString(805512085) + team.HomeLosses + StringTable.GetString(805512085) + team.HomeTies);
+            html.Append(StringTable.GetString(805543517));
+            html.Append(team.AwayWins + StringTable.GetString(805512085) + team.AwayLosses + StringTable.GetString(805512085) + team.AwayTies);
+            html.Append(StringTable.GetString(805543517));
+            html.Append(team.ConferenceWins + StringTable.GetString(805512085) + team.ConferenceLosses + StringTable.GetString(805512085) + team.ConferenceTies);
+            html.Append(StringTable.GetString(805543517));
+            html.Append(team.DivisionWins + StringTable.GetString(805512085) + team.DivisionLosses + StringTable.GetString(805512085) + team.DivisionTies);
+            html.Append(StringTable.GetString(805543517));
             html.Append(team.Streak);
-            html.Append(StringResources.GetString(805545977));
+            html.Append(StringTable.GetString(805545977));
             return html.ToString();
         }
         /// <summary>
@@ -57,50 +57,50 @@ namespace PFS
             // three season blocks.
             bool alternate = false;
             StringBuilder html = new StringBuilder();
-            html.Append(LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(StringResources.GetString(805527815));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.GetString(805527815));
             // Seasons are offsets 0, 1 and 2 from GetCurrentSeason(). With a current season S, the
             // blocks are S, S+1 and S+2.
             for (var yearOffset = 0; yearOffset < 3; yearOffset++) {
-                var season = LeagueContext.CurrentLeague.GetCurrentSeason() + yearOffset;
-                html.Append(StringResources.GetString(805563948) + season + StringResources.GetString(805563922));
-                html.Append(StringResources.GetString(805564015));
+                var season = SessionState.CurrentLeague.GetCurrentSeason() + yearOffset;
+                html.Append(StringTable.GetString(805563948) + season + StringTable.GetString(805563922));
+                html.Append(StringTable.GetString(805564015));
                 // Picks are collected from every team, not just the filtered ones. Each row then
                 // matches picks by OriginalTeamID, so a pick still shows under its original team
                 // even when another team now holds it.
                 List<DraftPick> picks = new List<DraftPick>();
-                foreach (Team owner in LeagueContext.CurrentLeague.GetTeams()) {
+                foreach (Team owner in SessionState.CurrentLeague.GetTeams()) {
                     picks.AddRange(owner.DraftPicks);
                 }
                 // teamId is nullable; null means no filter. Because the query is lazy, it is
                 // re-run for each season.
-                var filteredTeams = LeagueContext.CurrentLeague.GetTeams().Where(x => teamId == null || x.TeamID == teamId);
+                var filteredTeams = SessionState.CurrentLeague.GetTeams().Where(x => teamId == null || x.TeamID == teamId);
                 var sortedTeams = filteredTeams.OrderBy(SelectTeamName);
                 foreach (Team team in sortedTeams) {
                     var currentTeamId = team.TeamID;
                     alternate = !(alternate);
                     // Nested conditional: the outer choice is CPU-run or not, and the inner choice
                     // is the alternate shade. Four row styles are possible.
-                    html.AppendFormat(StringResources.GetString(805551114), team.CPURun ? alternate == true ? StringResources.GetString(805527670) : StringResources.GetString(805527553) : alternate == true ? StringResources.GetString(805527591) : StringResources.GetString(805527609));
-                    html.AppendFormat(StringResources.GetString(805562752), team.TeamName);
+                    html.AppendFormat(StringTable.GetString(805551114), team.CPURun ? alternate == true ? StringTable.GetString(805527670) : StringTable.GetString(805527553) : alternate == true ? StringTable.GetString(805527591) : StringTable.GetString(805527609));
+                    html.AppendFormat(StringTable.GetString(805562752), team.TeamName);
                     for (int round = 1; round <= 7; round++) {
-                        html.Append(StringResources.GetString(805543347));
+                        html.Append(StringTable.GetString(805543347));
                         // The separator goes only between picks in the same cell, never before the
                         // first one. A round with no matching picks leaves an empty cell.
                         bool hasPrevious = false;
-                        foreach (DraftPick pick in picks.Where(b => b.DraftYear == season && b.Round == round && b.OriginalTeamID == currentTeamId)) {
+                        foreach (DraftPick pick in picks.Where(b => b.Season == season && b.Round == round && b.OriginalTeamID == currentTeamId)) {
                             if (hasPrevious) {
-                                html.Append(StringResources.GetString(805551255));
+                                html.Append(StringTable.GetString(805551255));
                             }
-                            html.AppendFormat(StringResources.GetString(805551114), LeagueContext.CurrentLeague.GetTeamById(pick.OriginalTeamID).Abbreviation);
+                            html.AppendFormat(StringTable.GetString(805551114), SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID).Abbreviation);
                             hasPrevious = true;
                         }
-                        html.Append(StringResources.GetString(805543316));
+                        html.Append(StringTable.GetString(805543316));
                     }
-                    html.Append(StringResources.GetString(805540423));
+                    html.Append(StringTable.GetString(805540423));
                 }
             }
-            html.Append(StringResources.GetString(805527646));
+            html.Append(StringTable.GetString(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -109,23 +109,23 @@ namespace PFS
         /// </summary>
         public string FormatDivisionStandings(Enums.HtmlFormat format) {
             StringBuilder html = new StringBuilder();
-            html.Append(LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(StringResources.GetString(805527815));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.GetString(805527815));
             foreach (Conference conference in GetConferences()) {
                 foreach (Division division in conference.GetDivisions()) {
                     // When a division has the same name as its conference, the name is shown once
                     // instead of as conference plus division.
                     if (conference.GetName() == division.Name) {
-                        html.Append(StringResources.GetString(805562869) + division.Name + StringResources.GetString(805564182));
+                        html.Append(StringTable.GetString(805562869) + division.Name + StringTable.GetString(805564182));
                     } else {
-                        html.Append(StringResources.GetString(805562869) + conference.GetName() + StringResources.GetString(805529828) + division.Name + StringResources.GetString(805564182));
+                        html.Append(StringTable.GetString(805562869) + conference.GetName() + StringTable.GetString(805529828) + division.Name + StringTable.GetString(805564182));
                     }
-                    html.Append(StringResources.GetString(805545874));
+                    html.Append(StringTable.GetString(805545874));
                     // The header variant depends on the league format. A format in neither list
                     // gets no extra header row. FormatTeamCareerStats adds its wild-card cells
                     // with its own separate format switch, so the columns only line up where the
                     // two lists agree.
-                    switch (LeagueContext.CurrentLeague.GetLeagueFormat()) {
+                    switch (SessionState.CurrentLeague.GetLeagueFormat()) {
                         case Enums.LeagueFormat.NFL:
                         case Enums.LeagueFormat.Custom24Team26Game:
                         case Enums.LeagueFormat.Custom24Team16Game:
@@ -140,7 +140,7 @@ namespace PFS
                         case Enums.LeagueFormat.Custom32Team16Game:
                         case Enums.LeagueFormat.Custom31Team16Game:
                         case Enums.LeagueFormat.Custom72Team16Game:
-                            html.Append(StringResources.GetString(805562824));
+                            html.Append(StringTable.GetString(805562824));
                             break;
                         case Enums.LeagueFormat.USFL14:
                         case Enums.LeagueFormat.USFL18:
@@ -174,18 +174,18 @@ namespace PFS
                         case Enums.LeagueFormat.Custom20Team16Game:
                         case Enums.LeagueFormat.Custom6Team14Game:
                         case Enums.LeagueFormat.Custom28Team14Game:
-                            html.Append(StringResources.GetString(805562535));
+                            html.Append(StringTable.GetString(805562535));
                             break;
                     }
-                    html.Append(StringResources.GetString(805540423));
+                    html.Append(StringTable.GetString(805540423));
                     var sortedTeams = division.Teams.OrderByDescending(SelectTeamCareerWins).ToList();
                     foreach (Team team in sortedTeams) {
                         html.Append(FormatTeamCareerStats(team));
                     }
-                    html.Append(StringResources.GetString(805562489));
+                    html.Append(StringTable.GetString(805562489));
                 }
             }
-            html.Append(StringResources.GetString(805527646));
+            html.Append(StringTable.GetString(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -198,25 +198,25 @@ namespace PFS
             PlayerStats playoffStats = team.CareerPlayoffStats;
             // The builder starts with the same fragment that line 167 may append again for CPU
             // teams.
-            StringBuilder html = new StringBuilder(StringResources.GetString(805527670));
-            html.Append(team.CPURun ? StringResources.GetString(805527670) : StringResources.GetString(805527591));
-            html.AppendFormat(StringResources.GetString(805562451), team.TeamLogo_Small_HTML_Internal);
-            html.Append(StringResources.GetString(805563295) + LeagueContext.CurrentLeague.GetWebRootAlias() + StringResources.GetString(805525846) + team.TeamID + StringResources.GetString(805564153));
+            StringBuilder html = new StringBuilder(StringTable.GetString(805527670));
+            html.Append(team.CPURun ? StringTable.GetString(805527670) : StringTable.GetString(805527591));
+            html.AppendFormat(StringTable.GetString(805562451), team.TeamLogo_Small_HTML_Internal);
+            html.Append(StringTable.GetString(805563295) + SessionState.CurrentLeague.GetWebRootAlias() + StringTable.GetString(805525846) + team.TeamID + StringTable.GetString(805564153));
             html.Append(team.TeamName);
-            html.Append(StringResources.GetString(805564108));
-            html.AppendFormat(StringResources.GetString(805563267), careerStats.Wins, careerStats.Losses, careerStats.Ties, careerStats.WinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805543517));
-            html.AppendFormat(StringResources.GetString(805551114), careerStats.MadePlayoffs);
-            html.Append(StringResources.GetString(805543517));
+            html.Append(StringTable.GetString(805564108));
+            html.AppendFormat(StringTable.GetString(805563267), careerStats.Wins, careerStats.Losses, careerStats.Ties, careerStats.WinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805543517));
+            html.AppendFormat(StringTable.GetString(805551114), careerStats.MadePlayoffs);
+            html.Append(StringTable.GetString(805543517));
             // When the league has no championship game, the title count comes from CCWins, since
             // the conference round is then the last round played.
-            html.AppendFormat(StringResources.GetString(805551114), LeagueContext.CurrentLeague.GetDisableChampionshipGame() ? careerStats.CCWins : careerStats.Championships);
-            html.Append(StringResources.GetString(805543517));
-            html.AppendFormat(StringResources.GetString(805563371), playoffStats.Wins, playoffStats.Losses, playoffStats.WinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805543517));
+            html.AppendFormat(StringTable.GetString(805551114), SessionState.CurrentLeague.GetDisableChampionshipGame() ? careerStats.CCWins : careerStats.Championships);
+            html.Append(StringTable.GetString(805543517));
+            html.AppendFormat(StringTable.GetString(805563371), playoffStats.Wins, playoffStats.Losses, playoffStats.WinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805543517));
             // Wild-card win and loss cells are written only for the formats listed here. All other
             // formats skip straight to the division round.
-            switch (LeagueContext.CurrentLeague.GetLeagueFormat()) {
+            switch (SessionState.CurrentLeague.GetLeagueFormat()) {
                 case Enums.LeagueFormat.NFL:
                 case Enums.LeagueFormat.Custom24Team26Game:
                 case Enums.LeagueFormat.Custom24Team16Game:
@@ -229,16 +229,16 @@ namespace PFS
                 case Enums.LeagueFormat.Custom50Team16Game:
                 case Enums.LeagueFormat.Custom56Team16Game:
                 case Enums.LeagueFormat.Custom72Team16Game:
-                    html.AppendFormat(StringResources.GetString(805563371), careerStats.WCWins, careerStats.WCLosses, careerStats.WCWinPct.ToString(StringResources.GetString(805563952)));
-                    html.Append(StringResources.GetString(805543517));
+                    html.AppendFormat(StringTable.GetString(805563371), careerStats.WCWins, careerStats.WCLosses, careerStats.WCWinPct.ToString(StringTable.GetString(805563952)));
+                    html.Append(StringTable.GetString(805543517));
                     break;
             }
-            html.AppendFormat(StringResources.GetString(805563371), careerStats.DCWins, careerStats.DCLosses, careerStats.DCWinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805543517));
-            html.AppendFormat(StringResources.GetString(805563371), careerStats.CCWins, careerStats.CCLosses, careerStats.CCWinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805543517));
-            html.AppendFormat(StringResources.GetString(805563371), careerStats.SBWins, careerStats.SBLosses, careerStats.SBWinPct.ToString(StringResources.GetString(805563952)));
-            html.Append(StringResources.GetString(805545977));
+            html.AppendFormat(StringTable.GetString(805563371), careerStats.DCWins, careerStats.DCLosses, careerStats.DCWinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805543517));
+            html.AppendFormat(StringTable.GetString(805563371), careerStats.CCWins, careerStats.CCLosses, careerStats.CCWinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805543517));
+            html.AppendFormat(StringTable.GetString(805563371), careerStats.SBWins, careerStats.SBLosses, careerStats.SBWinPct.ToString(StringTable.GetString(805563952)));
+            html.Append(StringTable.GetString(805545977));
             return html.ToString();
         }
         /// <summary>
@@ -248,30 +248,30 @@ namespace PFS
         public PlayerList<Player> FindPlayers(string listType, bool eligibleOnly) {
             var result = new PlayerList<Player>();
             List<Player> players = new List<Player>();
-            if (listType == StringResources.GetString(805563359)) {
+            if (listType == StringTable.GetString(805563359)) {
                 // Only the first logged-in team's watch list is used. With no logged-in team, the
                 // watch list is empty.
-                var userTeam = LeagueContext.CurrentLeague.GetTeams().FirstOrDefault(IsTeamLoggedIn);
+                var userTeam = SessionState.CurrentLeague.GetTeams().FirstOrDefault(IsTeamLoggedIn);
                 if (userTeam != null) {
                     // Watch-list ids are resolved to players, and ids that no longer resolve are
                     // dropped.
                     players.AddRange(userTeam.WatchList.Select(FindPlayerById).Where(IsPlayerPresent));
                 }
-            } else if (listType == StringResources.GetString(805506228)) {
+            } else if (listType == StringTable.GetString(805506228)) {
                 players.AddRange(GetEveryPlayer());
-            } else if (listType == StringResources.GetString(805503156)) {
+            } else if (listType == StringTable.GetString(805503156)) {
                 foreach (Team team in GetTeams()) {
                     players.AddRange(team.AllPlayers);
                 }
-            } else if (listType == StringResources.GetString(805563343)) {
+            } else if (listType == StringTable.GetString(805563343)) {
                 players.AddRange(GetEveryPlayer().Where(IsOnTradeBlock));
-            } else if (listType == StringResources.GetString(805563191)) {
+            } else if (listType == StringTable.GetString(805563191)) {
                 players.AddRange(GetRetiredPlayers());
-            } else if (listType == StringResources.GetString(805555736)) {
+            } else if (listType == StringTable.GetString(805555736)) {
                 players.AddRange(GetRetiredPlayers().Where(IsHallOfFameMember));
-            } else if (listType == StringResources.GetString(805536730)) {
+            } else if (listType == StringTable.GetString(805536730)) {
                 players.AddRange(GetFreeAgents());
-            } else if (listType == StringResources.GetString(805563172)) {
+            } else if (listType == StringTable.GetString(805563172)) {
                 foreach (Team team in GetTeams()) {
                     players.AddRange(team.Players.Where(HasStartedGames));
                 }
@@ -318,29 +318,29 @@ namespace PFS
         /// columns.
         /// </summary>
         public DataTable BuildPlayerDataTable(int teamId) {
-            DataTable table = new DataTable(StringResources.GetString(805541067));
+            DataTable table = new DataTable(StringTable.GetString(805541067));
             // Only the first column and the numeric columns are typed as int. The three columns
             // after the first default to string.
-            table.Columns.Add(StringResources.GetString(805539409), typeof (int));
-            table.Columns.Add(StringResources.GetString(805504724));
-            table.Columns.Add(StringResources.GetString(805503984));
-            table.Columns.Add(StringResources.GetString(805503794));
-            table.Columns.Add(StringResources.GetString(805503748), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563157), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563151), typeof (int));
-            table.Columns.Add(StringResources.GetString(805503730), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563257), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563251), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563245), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563239), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563217), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563211), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563205), typeof (int));
-            table.Columns.Add(StringResources.GetString(805563071), typeof (int));
-            table.Columns.Add(StringResources.GetString(805506342), typeof (int));
+            table.Columns.Add(StringTable.GetString(805539409), typeof (int));
+            table.Columns.Add(StringTable.GetString(805504724));
+            table.Columns.Add(StringTable.GetString(805503984));
+            table.Columns.Add(StringTable.GetString(805503794));
+            table.Columns.Add(StringTable.GetString(805503748), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563157), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563151), typeof (int));
+            table.Columns.Add(StringTable.GetString(805503730), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563257), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563251), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563245), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563239), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563217), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563211), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563205), typeof (int));
+            table.Columns.Add(StringTable.GetString(805563071), typeof (int));
+            table.Columns.Add(StringTable.GetString(805506342), typeof (int));
             foreach (Team team in GetTeams()) {
                 if (teamId == 0) {
-                    foreach (Player player in Team.GetPlayersSortedList(StringResources.GetString(805503941), team.Players)) {
+                    foreach (Player player in Team.GetPlayersSortedList(StringTable.GetString(805503941), team.Players)) {
                         // NewRow gives a row with this table's schema. The player fills it, and
                         // then it is added.
                         table.Rows.Add(player.PlayerAttributeAndTeamDataRow(table.NewRow()));
@@ -350,7 +350,7 @@ namespace PFS
                     continue;
                 }
                 if (teamId == team.TeamID) {
-                    foreach (Player player in Team.GetPlayersSortedList(StringResources.GetString(805503941), team.Players)) {
+                    foreach (Player player in Team.GetPlayersSortedList(StringTable.GetString(805503941), team.Players)) {
                         table.Rows.Add(player.PlayerAttributeAndTeamDataRow(table.NewRow()));
                     }
                 }
@@ -364,51 +364,51 @@ namespace PFS
         public string FormatTeamRosters(Enums.HtmlFormat format, bool includeLinks, int teamId) {
             var alternate = false;
             StringBuilder html = new StringBuilder();
-            html.Append(LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(StringResources.GetString(805563062));
-            html.Append(StringResources.GetString(805547394));
-            html.Append(StringResources.GetString(805527815));
-            List<Team> teams = LeagueContext.CurrentLeague.GetTeams().OrderBy(SelectTeamCity1).ToList();
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.GetString(805563062));
+            html.Append(StringTable.GetString(805547394));
+            html.Append(StringTable.GetString(805527815));
+            List<Team> teams = SessionState.CurrentLeague.GetTeams().OrderBy(SelectTeamCity1).ToList();
             if (teamId != 0) {
                 // The filter is applied after sorting, so the city order still holds when only one
                 // team is kept.
                 teams = teams.Where(candidate => candidate.TeamID == teamId).ToList();
             }
             foreach (Team team in teams) {
-                html.Append(StringResources.GetString(805563126) + team.Mascot + StringResources.GetString(805563091) + string.Format(StringResources.GetString(805551114), GameDataUtilities.FormatNumber(team.TeamSalary)) + StringResources.GetString(805564182));
-                html.Append(StringResources.GetString(805562927));
-                foreach (Player player in Team.GetPlayersSortedList(StringResources.GetString(805562957), team.AllPlayers)) {
+                html.Append(StringTable.GetString(805563126) + team.Mascot + StringTable.GetString(805563091) + string.Format(StringTable.GetString(805551114), GameDataUtilities.FormatNumber(team.TeamSalary)) + StringTable.GetString(805564182));
+                html.Append(StringTable.GetString(805562927));
+                foreach (Player player in Team.GetPlayersSortedList(StringTable.GetString(805562957), team.AllPlayers)) {
                     // The row shade carries on from team to team and includes each team's
                     // dead-money row.
                     alternate = !(alternate);
-                    html.Append(alternate == true ? StringResources.GetString(805527670) : StringResources.GetString(805545874));
-                    html.Append(StringResources.GetString(805543347));
+                    html.Append(alternate == true ? StringTable.GetString(805527670) : StringTable.GetString(805545874));
+                    html.Append(StringTable.GetString(805543347));
                     html.Append(player.ShortNameWithLink(includeLinks));
-                    html.Append(StringResources.GetString(805543517));
+                    html.Append(StringTable.GetString(805543517));
                     html.Append(player.Position);
-                    html.Append(StringResources.GetString(805543517));
+                    html.Append(StringTable.GetString(805543517));
                     html.Append(player.ContractYears);
-                    html.Append(StringResources.GetString(805565877));
-                    html.AppendFormat(StringResources.GetString(805551114), player.SalaryDisplay);
-                    html.Append(StringResources.GetString(805545977));
+                    html.Append(StringTable.GetString(805565877));
+                    html.AppendFormat(StringTable.GetString(805551114), player.SalaryDisplay);
+                    html.Append(StringTable.GetString(805545977));
                 }
                 alternate = !(alternate);
-                html.Append(alternate == true ? StringResources.GetString(805527670) : StringResources.GetString(805545874));
-                html.Append(StringResources.GetString(805565841));
-                html.Append(StringResources.GetString(805565948));
+                html.Append(alternate == true ? StringTable.GetString(805527670) : StringTable.GetString(805545874));
+                html.Append(StringTable.GetString(805565841));
+                html.Append(StringTable.GetString(805565948));
                 // Dead money is listed for seven seasons, offsets 0 to 6, so team.CutSalaries must
                 // have at least seven entries. With a current season S, the row lists S to S+6.
                 for (int yearOffset = 0; yearOffset <= 6; yearOffset++) {
                     // The separator goes only between seasons, not before the first one.
                     if (yearOffset > 0) {
-                        html.Append(StringResources.GetString(805551255));
+                        html.Append(StringTable.GetString(805551255));
                     }
-                    html.AppendFormat(StringResources.GetString(805510331), LeagueContext.CurrentLeague.GetCurrentSeason() + yearOffset, GameDataUtilities.FormatNumber(team.CutSalaries[yearOffset]));
+                    html.AppendFormat(StringTable.GetString(805510331), SessionState.CurrentLeague.GetCurrentSeason() + yearOffset, GameDataUtilities.FormatNumber(team.CutSalaries[yearOffset]));
                 }
-                html.Append(StringResources.GetString(805545977));
+                html.Append(StringTable.GetString(805545977));
             }
-            html.Append(StringResources.GetString(805527646));
-            html.Append(StringResources.GetString(805545319));
+            html.Append(StringTable.GetString(805527646));
+            html.Append(StringTable.GetString(805545319));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -419,71 +419,71 @@ namespace PFS
         public string FormatStandingsTable(Enums.HtmlFormat format, bool includeLinks) {
             var alternate = false;
             StringBuilder html = new StringBuilder();
-            html.Append(LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(StringResources.GetString(805527815));
-            var rankedTeams = LeagueContext.CurrentLeague.GetTeams().OrderByDescending(SelectTeamPowerRanking).ToList();
-            html.Append(StringResources.GetString(805565919));
-            html.Append(StringResources.GetString(805565732));
-            html.Append(StringResources.GetString(805565811));
-            html.Append(StringResources.GetString(805565777));
-            html.Append(StringResources.GetString(805565627));
-            html.Append(StringResources.GetString(805565605));
-            html.Append(StringResources.GetString(805565583));
-            html.Append(StringResources.GetString(805565675));
-            html.Append(StringResources.GetString(805565652));
-            html.Append(StringResources.GetString(805565489));
-            html.Append(StringResources.GetString(805565468));
-            html.Append(StringResources.GetString(805565563));
-            html.Append(StringResources.GetString(805565542));
-            html.Append(StringResources.GetString(805565506));
-            html.Append(StringResources.GetString(805566382));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.GetString(805527815));
+            var rankedTeams = SessionState.CurrentLeague.GetTeams().OrderByDescending(SelectTeamPowerRanking).ToList();
+            html.Append(StringTable.GetString(805565919));
+            html.Append(StringTable.GetString(805565732));
+            html.Append(StringTable.GetString(805565811));
+            html.Append(StringTable.GetString(805565777));
+            html.Append(StringTable.GetString(805565627));
+            html.Append(StringTable.GetString(805565605));
+            html.Append(StringTable.GetString(805565583));
+            html.Append(StringTable.GetString(805565675));
+            html.Append(StringTable.GetString(805565652));
+            html.Append(StringTable.GetString(805565489));
+            html.Append(StringTable.GetString(805565468));
+            html.Append(StringTable.GetString(805565563));
+            html.Append(StringTable.GetString(805565542));
+            html.Append(StringTable.GetString(805565506));
+            html.Append(StringTable.GetString(805566382));
             foreach (Team team in rankedTeams) {
                 alternate = !(alternate);
                 // The shade alternates per row, and the CPU-run flag picks between two styles for
                 // each shade.
                 if (alternate == true) {
-                    html.Append(team.CPURun == false ? StringResources.GetString(805527591) : StringResources.GetString(805527670));
+                    html.Append(team.CPURun == false ? StringTable.GetString(805527591) : StringTable.GetString(805527670));
                 } else {
-                    html.Append(team.CPURun == false ? StringResources.GetString(805527609) : StringResources.GetString(805527553));
+                    html.Append(team.CPURun == false ? StringTable.GetString(805527609) : StringTable.GetString(805527553));
                 }
                 // A logo cell is written only for Internal or External format. Any other format
                 // omits it, and the header row is not adjusted to match.
                 if (format == Enums.HtmlFormat.Internal) {
-                    html.AppendFormat(StringResources.GetString(805566338), team.TeamLogo_Small_HTML_Internal);
+                    html.AppendFormat(StringTable.GetString(805566338), team.TeamLogo_Small_HTML_Internal);
                 }
                 if (format == Enums.HtmlFormat.External) {
-                    html.AppendFormat(StringResources.GetString(805566338), team.TeamLogo_Small_HTML_External);
+                    html.AppendFormat(StringTable.GetString(805566338), team.TeamLogo_Small_HTML_External);
                 }
-                html.Append(StringResources.GetString(805543347));
+                html.Append(StringTable.GetString(805543347));
                 html.Append(team.TeamNameWithRecord);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.Wins);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.Losses);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.Ties);
-                html.Append(StringResources.GetString(805543517));
-                html.Append(team.WinPct.ToString(StringResources.GetString(805563952)));
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
+                html.Append(team.WinPct.ToString(StringTable.GetString(805563952)));
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.PointsFor);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.PointsAgainst);
-                html.Append(StringResources.GetString(805543517));
-                html.Append(team.HomeWins + StringResources.GetString(805512085) + team.HomeLosses + StringResources.GetString(805512085) + team.HomeTies);
-                html.Append(StringResources.GetString(805543517));
-                html.Append(team.AwayWins + StringResources.GetString(805512085) + team.AwayLosses + StringResources.GetString(805512085) + team.AwayTies);
-                html.Append(StringResources.GetString(805543517));
-                html.Append(team.ConferenceWins + StringResources.GetString(805512085) + team.ConferenceLosses + StringResources.GetString(805512085) + team.ConferenceTies);
-                html.Append(StringResources.GetString(805543517));
-                html.Append(team.DivisionWins + StringResources.GetString(805512085) + team.DivisionLosses + StringResources.GetString(805512085) + team.DivisionTies);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
+                html.Append(team.HomeWins + StringTable.GetString(805512085) + team.HomeLosses + StringTable.GetString(805512085) + team.HomeTies);
+                html.Append(StringTable.GetString(805543517));
+                html.Append(team.AwayWins + StringTable.GetString(805512085) + team.AwayLosses + StringTable.GetString(805512085) + team.AwayTies);
+                html.Append(StringTable.GetString(805543517));
+                html.Append(team.ConferenceWins + StringTable.GetString(805512085) + team.ConferenceLosses + StringTable.GetString(805512085) + team.ConferenceTies);
+                html.Append(StringTable.GetString(805543517));
+                html.Append(team.DivisionWins + StringTable.GetString(805512085) + team.DivisionLosses + StringTable.GetString(805512085) + team.DivisionTies);
+                html.Append(StringTable.GetString(805543517));
                 html.Append(team.Streak);
-                html.Append(StringResources.GetString(805543517));
+                html.Append(StringTable.GetString(805543517));
                 // Power ranking is the last cell; it is also the sort key for this table.
-                html.AppendFormat(StringResources.GetString(805566416), team.PowerRanking);
-                html.Append(StringResources.GetString(805545977));
+                html.AppendFormat(StringTable.GetString(805566416), team.PowerRanking);
+                html.Append(StringTable.GetString(805545977));
             }
-            html.Append(StringResources.GetString(805527646));
+            html.Append(StringTable.GetString(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }

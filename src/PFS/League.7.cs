@@ -21,21 +21,21 @@ namespace PFS {
         
         private static System.Func<PFS.Player, System.Collections.Generic.IEnumerable<PFS.PlayerStats>> PlayerStatsSelectorC;
         
-        private static System.Func<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>> PlayerStatsPairSelectorC;
+        private static System.Func<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>> PlayerStatsPairSelectorC;
         
-        private static System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, bool> PlayerStatsPairFilterA;
+        private static System.Func<Pair<PFS.Player, PFS.PlayerStats>, bool> PlayerStatsPairFilterA;
         
-        private static System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int> PlayerStatsPairCountSelectorC;
+        private static System.Func<Pair<PFS.Player, PFS.PlayerStats>, int> PlayerStatsPairCountSelectorC;
         
         private static System.Func<PFS.Player, bool> PlayerFlagFilterAe;
         
         private static System.Func<PFS.Player, System.Collections.Generic.IEnumerable<PFS.PlayerStats>> PlayerStatsSelectorD;
         
-        private static System.Func<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>> PlayerStatsPairSelectorD;
+        private static System.Func<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>> PlayerStatsPairSelectorD;
         
-        private static System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, bool> PlayerStatsPairFilterB;
+        private static System.Func<Pair<PFS.Player, PFS.PlayerStats>, bool> PlayerStatsPairFilterB;
         
-        private static System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int> PlayerStatsPairCountSelectorD;
+        private static System.Func<Pair<PFS.Player, PFS.PlayerStats>, int> PlayerStatsPairCountSelectorD;
         
         /// <summary>
         /// Builds the free-agent signing message page. It covers either every team or one team when
@@ -51,9 +51,9 @@ namespace PFS {
             filter.TeamId = teamId;
             alternate = false;
             html = new System.Text.StringBuilder();
-            html.Append(PFS.LeagueContext.CurrentLeague.BuildReportText((format == Enums.HtmlFormat.External), format));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805568354));
+            html.Append(SessionState.CurrentLeague.BuildReportText((format == Enums.HtmlFormat.External), format));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805568354));
             if (filter.TeamId.HasValue) {
                 // With a team id, only the messages that FreeAgentTeamFilter accepts for that team
                 // are listed. Without one, the league-wide free-agent-signing filter is used
@@ -81,7 +81,7 @@ namespace PFS {
             // An empty list still produces the table frame and footer, with a single placeholder
             // row added here.
             if ((messages.Count == 0)) {
-                html.Append(PFS.StringResources.efe(805568168));
+                html.Append(StringTable.efe(805568168));
             }
             // The cache is per call and keyed by TeamID. Each team's logo markup is looked up
             // once, however many messages the team has. A TeamID with no team throws when its logo
@@ -90,28 +90,28 @@ namespace PFS {
             foreach (PFS.Message message in messages) {
                 // The flag flips before it is used, so the first row always gets the first style.
                 alternate = !alternate;
-                html.Append(alternate ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805545874));
-                html.Append(PFS.StringResources.efe(805568250));
+                html.Append(alternate ? StringTable.efe(805527670) : StringTable.efe(805545874));
+                html.Append(StringTable.efe(805568250));
                 if (logos.ContainsKey(message.TeamID)) {
                     logo = logos[message.TeamID];
                 }
                 else {
                     if ((format == Enums.HtmlFormat.Internal)) {
-                        logo = PFS.LeagueContext.CurrentLeague.GetTeamById(message.TeamID).TeamLogo_Small_HTML_Internal;
+                        logo = SessionState.CurrentLeague.GetTeamById(message.TeamID).TeamLogo_Small_HTML_Internal;
                         logos[message.TeamID] = logo;
                     }
                     else {
-                        logo = PFS.LeagueContext.CurrentLeague.GetTeamById(message.TeamID).TeamLogo_Small_HTML_External;
+                        logo = SessionState.CurrentLeague.GetTeamById(message.TeamID).TeamLogo_Small_HTML_External;
                         logos[message.TeamID] = logo;
                     }
                 }
-                html.AppendFormat(PFS.StringResources.efe(805568221), logo);
-                html.Append(PFS.StringResources.efe(805543316));
-                html.Append(PFS.StringResources.efe(805568195));
+                html.AppendFormat(StringTable.efe(805568221), logo);
+                html.Append(StringTable.efe(805543316));
+                html.Append(StringTable.efe(805568195));
                 html.Append(message.Text);
-                html.Append(PFS.StringResources.efe(805545977));
+                html.Append(StringTable.efe(805545977));
             }
-            html.Append(PFS.StringResources.efe(805527646));
+            html.Append(StringTable.efe(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -124,34 +124,34 @@ namespace PFS {
         public string BuildTeamRoster(Enums.HtmlFormat format) {
             // Offline and Career leagues have no shared FTP area, so no owner table is produced
             // and callers receive an empty string.
-            if (((PFS.LeagueContext.CurrentLeague.GetLeagueType() == Enums.LeagueType.Offline) 
-                        || (PFS.LeagueContext.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career))) {
+            if (((SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Sandbox) 
+                        || (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career))) {
                 return string.Empty;
             }
-            string remoteDirectory = PFS.LeagueContext.CurrentLeague.GetFtpRemoteDirectory();
+            string remoteDirectory = SessionState.CurrentLeague.GetFtpRemoteDirectory();
             System.Collections.Generic.Dictionary<string, string> fileTimes = new System.Collections.Generic.Dictionary<string, string>();
             try {
                 EnterpriseDT.Net.Ftp.FTPConnection connection;
                 connection = new EnterpriseDT.Net.Ftp.FTPConnection();
-                connection.ServerAddress = PFS.LeagueContext.CurrentLeague.GetFtpServer();
-                connection.UserName = PFS.LeagueContext.CurrentLeague.GetFtpUsername();
-                connection.Password = PFS.LeagueContext.CurrentLeague.GetFtpPassword();
+                connection.ServerAddress = SessionState.CurrentLeague.GetFtpServer();
+                connection.UserName = SessionState.CurrentLeague.GetFtpUsername();
+                connection.Password = SessionState.CurrentLeague.GetFtpPassword();
                 // Passive mode is used only when the league setting is exactly true; otherwise the
                 // connection is active.
-                connection.ConnectMode = (PFS.LeagueContext.CurrentLeague.GetFtpPassiveMode() == true) ? EnterpriseDT.Net.Ftp.FTPConnectMode.PASV : EnterpriseDT.Net.Ftp.FTPConnectMode.ACTIVE;
+                connection.ConnectMode = (SessionState.CurrentLeague.GetFtpPassiveMode() == true) ? EnterpriseDT.Net.Ftp.FTPConnectMode.PASV : EnterpriseDT.Net.Ftp.FTPConnectMode.ACTIVE;
                 connection.Connect();
                 connection.TransferType = EnterpriseDT.Net.Ftp.FTPTransferType.BINARY;
                 try {
-                    connection.ChangeWorkingDirectory((remoteDirectory + PFS.StringResources.efe(805568054)));
+                    connection.ChangeWorkingDirectory((remoteDirectory + StringTable.efe(805568054)));
                 }
                 catch {
-                    connection.CreateDirectory((remoteDirectory + PFS.StringResources.efe(805568054)));
-                    connection.ChangeWorkingDirectory((remoteDirectory + PFS.StringResources.efe(805568054)));
+                    connection.CreateDirectory((remoteDirectory + StringTable.efe(805568054)));
+                    connection.ChangeWorkingDirectory((remoteDirectory + StringTable.efe(805568054)));
                 }
                 // The listing is requested by full path, so it does not depend on the working
                 // directory set above. Changing into the directory matters here only to create it
                 // when it is missing.
-                EnterpriseDT.Net.Ftp.FTPFile[] files = connection.GetFileInfos((remoteDirectory + PFS.StringResources.efe(805568054)));
+                EnterpriseDT.Net.Ftp.FTPFile[] files = connection.GetFileInfos((remoteDirectory + StringTable.efe(805568054)));
                 foreach (EnterpriseDT.Net.Ftp.FTPFile file in files) {
                     // Subdirectories are skipped so that only uploaded files can supply a team's
                     // time.
@@ -169,12 +169,12 @@ namespace PFS {
             catch {
             }
             System.Text.StringBuilder html = new System.Text.StringBuilder();
-            html.Append(PFS.LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805568038));
-            html.Append(PFS.StringResources.efe(805568099));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805568038));
+            html.Append(StringTable.efe(805568099));
             bool alternate = false;
-            System.Collections.Generic.List<PFS.Team> teams = PFS.LeagueContext.CurrentLeague.GetTeams();
+            System.Collections.Generic.List<PFS.Team> teams = SessionState.CurrentLeague.GetTeams();
             if ((PFS.League.TeamTextSelectorF == null)) {
                 PFS.League.TeamTextSelectorF = new System.Func<PFS.Team, string>(PFS.League.SelectTeamCity5);
             }
@@ -185,7 +185,7 @@ namespace PFS {
                     // A team's upload time comes from the file whose name is its TeamID plus a
                     // fixed suffix. With no match, lastModified stays empty and the cell is blank.
                     // This is a linear scan per team, so cost grows with teams times files.
-                    if ((fileName == (team.TeamID + PFS.StringResources.efe(805566930)))) {
+                    if ((fileName == (team.TeamID + StringTable.efe(805566930)))) {
                         lastModified = fileTimes[fileName];
                         break;
                     }
@@ -194,35 +194,35 @@ namespace PFS {
                 // Four row styles are used: odd or even rows crossed with CPU or human control.
                 // This keeps the striping readable while still marking who runs each team.
                 if (alternate) {
-                    html.Append((team.CPURun ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805527591)));
+                    html.Append((team.CPURun ? StringTable.efe(805527670) : StringTable.efe(805527591)));
                 }
                 else {
-                    html.Append((team.CPURun ? PFS.StringResources.efe(805527553) : PFS.StringResources.efe(805527609)));
+                    html.Append((team.CPURun ? StringTable.efe(805527553) : StringTable.efe(805527609)));
                 }
                 // Internal and External differ only in which logo markup is used. Any other format
                 // value writes a styled row opener with no row body.
                 if ((format == Enums.HtmlFormat.Internal)) {
-                    html.AppendFormat(PFS.StringResources.efe(805566927), new object[] {
+                    html.AppendFormat(StringTable.efe(805566927), new object[] {
                                 team.TeamLogo_Small_HTML_Internal,
                                 team.TeamName,
-                                (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? string.Empty)),
+                                (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? string.Empty)),
                                 (team.TeamEmail ?? string.Empty),
                                 (team.TeamAIM ?? string.Empty),
                                 lastModified,
                                 team.LastImportStatus});
                 }
                 if ((format == Enums.HtmlFormat.External)) {
-                    html.AppendFormat(PFS.StringResources.efe(805566927), new object[] {
+                    html.AppendFormat(StringTable.efe(805566927), new object[] {
                                 team.TeamLogo_Small_HTML_External,
                                 team.TeamName,
-                                (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? string.Empty)),
+                                (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? string.Empty)),
                                 (team.TeamEmail ?? string.Empty),
                                 (team.TeamAIM ?? string.Empty),
                                 lastModified,
                                 team.LastImportStatus});
                 }
             }
-            html.Append(PFS.StringResources.efe(805527646));
+            html.Append(StringTable.efe(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -234,18 +234,18 @@ namespace PFS {
         /// </summary>
         public string BuildTeamSalaryReport(Enums.HtmlFormat format) {
             System.Text.StringBuilder html = new System.Text.StringBuilder();
-            html.Append(PFS.LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(PFS.StringResources.efe(805527815));
-            if (PFS.LeagueContext.CurrentLeague.GetUseSalaryEngine()) {
-                html.Append(PFS.StringResources.efe(805566786));
-                html.Append(PFS.StringResources.efe(805566622));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.efe(805527815));
+            if (SessionState.CurrentLeague.GetUseSalaryEngine()) {
+                html.Append(StringTable.efe(805566786));
+                html.Append(StringTable.efe(805566622));
             }
             else {
-                html.Append(PFS.StringResources.efe(805566591));
-                html.Append(PFS.StringResources.efe(805566539));
+                html.Append(StringTable.efe(805566591));
+                html.Append(StringTable.efe(805566539));
             }
             bool alternate = false;
-            System.Collections.Generic.List<PFS.Team> teams = PFS.LeagueContext.CurrentLeague.GetTeams();
+            System.Collections.Generic.List<PFS.Team> teams = SessionState.CurrentLeague.GetTeams();
             if ((PFS.League.TeamTextSelectorG == null)) {
                 PFS.League.TeamTextSelectorG = new System.Func<PFS.Team, string>(PFS.League.SelectTeamCity6);
             }
@@ -254,28 +254,28 @@ namespace PFS {
                 if ((format == Enums.HtmlFormat.Internal)) {
                     alternate = !alternate;
                     if (alternate) {
-                        html.Append((team.CPURun ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805527591)));
+                        html.Append((team.CPURun ? StringTable.efe(805527670) : StringTable.efe(805527591)));
                     }
                     else {
-                        html.Append((team.CPURun ? PFS.StringResources.efe(805527553) : PFS.StringResources.efe(805527609)));
+                        html.Append((team.CPURun ? StringTable.efe(805527553) : StringTable.efe(805527609)));
                     }
                     // The salary engine flag is read again for every row. If it changed during the
                     // loop, the rows could disagree with the header written above.
-                    if (PFS.LeagueContext.CurrentLeague.GetUseSalaryEngine()) {
-                        html.AppendFormat(PFS.StringResources.efe(805567442), new object[] {
+                    if (SessionState.CurrentLeague.GetUseSalaryEngine()) {
+                        html.AppendFormat(StringTable.efe(805567442), new object[] {
                                     team.TeamLogo_Small_HTML_Internal,
                                     team.TeamName,
-                                    (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? PFS.StringResources.efe(805543150))),
+                                    (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? StringTable.efe(805543150))),
                                     GameDataUtilities.FormatNumber(team.TeamSalary),
                                     GameDataUtilities.FormatNumber(team.SalaryRemaining),
                                     team.AllPlayers.Count,
                                     team.Players.Count});
                     }
                     else {
-                        html.AppendFormat(PFS.StringResources.efe(805567161), new object[] {
+                        html.AppendFormat(StringTable.efe(805567161), new object[] {
                                     team.TeamLogo_Small_HTML_Internal,
                                     team.TeamName,
-                                    (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? PFS.StringResources.efe(805543150))),
+                                    (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? StringTable.efe(805543150))),
                                     team.AllPlayers.Count,
                                     team.Players.Count});
                     }
@@ -283,32 +283,32 @@ namespace PFS {
                 else {
                     alternate = !alternate;
                     if (alternate) {
-                        html.Append((team.CPURun ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805527591)));
+                        html.Append((team.CPURun ? StringTable.efe(805527670) : StringTable.efe(805527591)));
                     }
                     else {
-                        html.Append((team.CPURun ? PFS.StringResources.efe(805527553) : PFS.StringResources.efe(805527609)));
+                        html.Append((team.CPURun ? StringTable.efe(805527553) : StringTable.efe(805527609)));
                     }
-                    if (PFS.LeagueContext.CurrentLeague.GetUseSalaryEngine()) {
-                        html.AppendFormat(PFS.StringResources.efe(805567442), new object[] {
+                    if (SessionState.CurrentLeague.GetUseSalaryEngine()) {
+                        html.AppendFormat(StringTable.efe(805567442), new object[] {
                                     team.TeamLogo_Small_HTML_External,
                                     team.TeamName,
-                                    (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? PFS.StringResources.efe(805543150))),
+                                    (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? StringTable.efe(805543150))),
                                     GameDataUtilities.FormatNumber(team.TeamSalary),
                                     GameDataUtilities.FormatNumber(team.SalaryRemaining),
                                     team.AllPlayers.Count,
                                     team.Players.Count});
                     }
                     else {
-                        html.AppendFormat(PFS.StringResources.efe(805567161), new object[] {
+                        html.AppendFormat(StringTable.efe(805567161), new object[] {
                                     team.TeamLogo_Small_HTML_External,
                                     team.TeamName,
-                                    (team.CPURun ? PFS.StringResources.efe(805566792) : (team.TeamOwner ?? PFS.StringResources.efe(805543150))),
+                                    (team.CPURun ? StringTable.efe(805566792) : (team.TeamOwner ?? StringTable.efe(805543150))),
                                     team.AllPlayers.Count,
                                     team.Players.Count});
                     }
                 }
             }
-            html.Append(PFS.StringResources.efe(805527646));
+            html.Append(StringTable.efe(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -320,68 +320,68 @@ namespace PFS {
         /// </summary>
         public string BuildLeadersReport(Enums.HtmlFormat format, bool includeLinks) {
             System.Text.StringBuilder html = new System.Text.StringBuilder();
-            html.Append(PFS.LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(PFS.StringResources.efe(805567196));
-            html.Append(PFS.StringResources.efe(805567002));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805567088));
-            html.Append(PFS.StringResources.efe(805567042));
-            AppendLeaderRows(html, PFS.StringResources.efe(805438917), includeLinks, player => player.SeasonStats.PassingYards, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805438798));
-            html.Append(PFS.StringResources.efe(805438615));
-            AppendLeaderRows(html, PFS.StringResources.efe(805438485), includeLinks, player => player.SeasonStats.PassingTouchdowns, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805438562));
-            html.Append(PFS.StringResources.efe(805439415));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.efe(805567196));
+            html.Append(StringTable.efe(805567002));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805567088));
+            html.Append(StringTable.efe(805567042));
+            AppendLeaderRows(html, StringTable.efe(805438917), includeLinks, player => player.SeasonStats.PassingYards, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805438798));
+            html.Append(StringTable.efe(805438615));
+            AppendLeaderRows(html, StringTable.efe(805438485), includeLinks, player => player.SeasonStats.PassingTouchdowns, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805438562));
+            html.Append(StringTable.efe(805439415));
             // Passing rating passes a different even-row style for human teams than the other
             // categories.
-            AppendLeaderRows(html, PFS.StringResources.efe(805439273), includeLinks, player => player.SeasonStats.PassingRating, PFS.StringResources.efe(805528365));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805439234));
-            html.Append(PFS.StringResources.efe(805567002));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805439349));
-            html.Append(PFS.StringResources.efe(805567042));
-            AppendLeaderRows(html, PFS.StringResources.efe(805439303), includeLinks, player => player.SeasonStats.RushingYards, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805439121));
-            html.Append(PFS.StringResources.efe(805567042));
-            AppendLeaderRows(html, PFS.StringResources.efe(805439205), includeLinks, player => player.SeasonStats.ReceivingYards, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805439025));
-            html.Append(PFS.StringResources.efe(805438976));
-            AppendLeaderRows(html, PFS.StringResources.efe(805437826), includeLinks, player => player.SeasonStats.Points, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805439234));
-            html.Append(PFS.StringResources.efe(805567002));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805437926));
-            html.Append(PFS.StringResources.efe(805437746));
-            AppendLeaderRows(html, PFS.StringResources.efe(805437623), includeLinks, player => player.SeasonStats.Tackles, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805437578));
-            html.Append(PFS.StringResources.efe(805437668));
-            AppendLeaderRows(html, PFS.StringResources.efe(805437543), includeLinks, player => player.SeasonStats.Sacks, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438825));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805438392));
-            html.Append(PFS.StringResources.efe(805438346));
-            AppendLeaderRows(html, PFS.StringResources.efe(805438218), includeLinks, player => player.SeasonStats.Interceptions, PFS.StringResources.efe(805527609));
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805439234));
-            html.Append(PFS.StringResources.efe(805438311));
+            AppendLeaderRows(html, StringTable.efe(805439273), includeLinks, player => player.SeasonStats.PassingRating, StringTable.efe(805528365));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805439234));
+            html.Append(StringTable.efe(805567002));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805439349));
+            html.Append(StringTable.efe(805567042));
+            AppendLeaderRows(html, StringTable.efe(805439303), includeLinks, player => player.SeasonStats.RushingYards, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805439121));
+            html.Append(StringTable.efe(805567042));
+            AppendLeaderRows(html, StringTable.efe(805439205), includeLinks, player => player.SeasonStats.ReceivingYards, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805439025));
+            html.Append(StringTable.efe(805438976));
+            AppendLeaderRows(html, StringTable.efe(805437826), includeLinks, player => player.SeasonStats.Points, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805439234));
+            html.Append(StringTable.efe(805567002));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805437926));
+            html.Append(StringTable.efe(805437746));
+            AppendLeaderRows(html, StringTable.efe(805437623), includeLinks, player => player.SeasonStats.Tackles, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805437578));
+            html.Append(StringTable.efe(805437668));
+            AppendLeaderRows(html, StringTable.efe(805437543), includeLinks, player => player.SeasonStats.Sacks, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438825));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805438392));
+            html.Append(StringTable.efe(805438346));
+            AppendLeaderRows(html, StringTable.efe(805438218), includeLinks, player => player.SeasonStats.Interceptions, StringTable.efe(805527609));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805439234));
+            html.Append(StringTable.efe(805438311));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }
@@ -398,34 +398,34 @@ namespace PFS {
                 // A player with no Team counts as CPU-controlled for shading.
                 bool humanTeam = ((player.Team != null) && !player.Team.CPURun);
                 if (alternate) {
-                    html.Append((humanTeam ? PFS.StringResources.efe(805527591) : PFS.StringResources.efe(805527670)));
+                    html.Append((humanTeam ? StringTable.efe(805527591) : StringTable.efe(805527670)));
                 }
                 else {
-                    html.Append((humanTeam ? evenUserRowStyle : PFS.StringResources.efe(805527553)));
+                    html.Append((humanTeam ? evenUserRowStyle : StringTable.efe(805527553)));
                 }
-                html.AppendFormat(PFS.StringResources.efe(805438751), player.ShortNameWithLink(includeLinks), player.Position);
-                html.Append(PFS.StringResources.efe(805543347));
+                html.AppendFormat(StringTable.efe(805438751), player.ShortNameWithLink(includeLinks), player.Position);
+                html.Append(StringTable.efe(805543347));
                 // A TeamID of zero or less means no team, which writes a placeholder instead of a
                 // team link. A positive id with no matching team throws on team.TeamID.
                 if ((player.TeamID > 0)) {
                     PFS.Team team = GetTeamById(player.TeamID);
                     html.Append(string.Concat(new object[] {
-                                PFS.StringResources.efe(805548178),
-                                PFS.LeagueContext.CurrentLeague.GetWebRootAlias(),
-                                PFS.StringResources.efe(805525846),
+                                StringTable.efe(805548178),
+                                SessionState.CurrentLeague.GetWebRootAlias(),
+                                StringTable.efe(805525846),
                                 team.TeamID,
-                                PFS.StringResources.efe(805564153)}));
+                                StringTable.efe(805564153)}));
                     html.Append(team.Abbreviation);
-                    html.Append(PFS.StringResources.efe(805438844));
+                    html.Append(StringTable.efe(805438844));
                 }
                 else {
-                    html.Append(PFS.StringResources.efe(805543150));
+                    html.Append(StringTable.efe(805543150));
                 }
-                html.Append(PFS.StringResources.efe(805565877));
+                html.Append(StringTable.efe(805565877));
                 // The stat value is appended as an object, so its own ToString decides the
                 // formatting, for example of a fractional rating.
                 html.Append(statValue(player));
-                html.Append(PFS.StringResources.efe(805545977));
+                html.Append(StringTable.efe(805545977));
             }
         }
         
@@ -435,8 +435,8 @@ namespace PFS {
         /// and formats each one as a line.
         /// </summary>
         public string BuildPlayerRankings(Enums.HtmlFormat format, bool includeDetails) {
-            System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string> firstFormatter = null;
-            System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string> secondFormatter = null;
+            System.Func<Pair<PFS.Player, PFS.PlayerStats>, string> firstFormatter = null;
+            System.Func<Pair<PFS.Player, PFS.PlayerStats>, string> secondFormatter = null;
             PFS.League.PerformanceFormatter formatter = new PFS.League.PerformanceFormatter();
             formatter.IncludeDetails = includeDetails;
             System.Collections.Generic.List<string> firstRanking = new System.Collections.Generic.List<string>();
@@ -455,27 +455,27 @@ namespace PFS {
                 // are ranked with team players.
                 System.Func<PFS.Player, System.Collections.Generic.IEnumerable<PFS.PlayerStats>> gamesSelector = PFS.League.PlayerStatsSelectorC;
                 if ((PFS.League.PlayerStatsPairSelectorC == null)) {
-                    PFS.League.PlayerStatsPairSelectorC = new System.Func<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>>(PFS.League.MakePlayerStatsPairThird);
+                    PFS.League.PlayerStatsPairSelectorC = new System.Func<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>>(PFS.League.MakePlayerStatsPairThird);
                 }
-                System.Collections.Generic.IEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> pairs = System.Linq.Enumerable.SelectMany<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>>(selectedPlayers, gamesSelector, PFS.League.PlayerStatsPairSelectorC);
+                System.Collections.Generic.IEnumerable<Pair<PFS.Player, PFS.PlayerStats>> pairs = System.Linq.Enumerable.SelectMany<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>>(selectedPlayers, gamesSelector, PFS.League.PlayerStatsPairSelectorC);
                 if ((PFS.League.PlayerStatsPairFilterA == null)) {
-                    PFS.League.PlayerStatsPairFilterA = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, bool>(PFS.League.HasPositivePerformanceWithWeek);
+                    PFS.League.PlayerStatsPairFilterA = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, bool>(PFS.League.HasPositivePerformanceWithWeek);
                 }
-                System.Collections.Generic.IEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> filteredPairs = System.Linq.Enumerable.Where<PlayerStatPair<PFS.Player, PFS.PlayerStats>>(pairs, PFS.League.PlayerStatsPairFilterA);
+                System.Collections.Generic.IEnumerable<Pair<PFS.Player, PFS.PlayerStats>> filteredPairs = System.Linq.Enumerable.Where<Pair<PFS.Player, PFS.PlayerStats>>(pairs, PFS.League.PlayerStatsPairFilterA);
                 if ((PFS.League.PlayerStatsPairCountSelectorC == null)) {
-                    PFS.League.PlayerStatsPairCountSelectorC = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int>(PFS.League.SelectPairPerformanceThird);
+                    PFS.League.PlayerStatsPairCountSelectorC = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, int>(PFS.League.SelectPairPerformanceThird);
                 }
                 // OrderByDescending is a stable sort, so equal performances keep the order in
                 // which players and games were listed.
-                System.Linq.IOrderedEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> orderedPairs = System.Linq.Enumerable.OrderByDescending<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int>(filteredPairs, PFS.League.PlayerStatsPairCountSelectorC);
+                System.Linq.IOrderedEnumerable<Pair<PFS.Player, PFS.PlayerStats>> orderedPairs = System.Linq.Enumerable.OrderByDescending<Pair<PFS.Player, PFS.PlayerStats>, int>(filteredPairs, PFS.League.PlayerStatsPairCountSelectorC);
                 // The formatter delegate is local and captures this call's IncludeDetails, which
                 // is why it is not cached statically like the other selectors.
                 if ((firstFormatter == null)) {
-                    firstFormatter = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string>(formatter.FormatPerformance);
+                    firstFormatter = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, string>(formatter.FormatPerformance);
                 }
                 // ToList forces the whole query here, inside the try. Errors in filtering, sorting
                 // or formatting are therefore caught here and not later while the HTML is written.
-                firstRanking = System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>(System.Linq.Enumerable.Select<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string>(orderedPairs, firstFormatter), 30));
+                firstRanking = System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>(System.Linq.Enumerable.Select<Pair<PFS.Player, PFS.PlayerStats>, string>(orderedPairs, firstFormatter), 30));
             }
             catch {
             }
@@ -491,55 +491,55 @@ namespace PFS {
                 }
                 System.Func<PFS.Player, System.Collections.Generic.IEnumerable<PFS.PlayerStats>> gamesSelector = PFS.League.PlayerStatsSelectorD;
                 if ((PFS.League.PlayerStatsPairSelectorD == null)) {
-                    PFS.League.PlayerStatsPairSelectorD = new System.Func<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>>(PFS.League.MakePlayerStatsPairFourth);
+                    PFS.League.PlayerStatsPairSelectorD = new System.Func<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>>(PFS.League.MakePlayerStatsPairFourth);
                 }
-                System.Collections.Generic.IEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> pairs = System.Linq.Enumerable.SelectMany<PFS.Player, PFS.PlayerStats, PlayerStatPair<PFS.Player, PFS.PlayerStats>>(selectedPlayers, gamesSelector, PFS.League.PlayerStatsPairSelectorD);
+                System.Collections.Generic.IEnumerable<Pair<PFS.Player, PFS.PlayerStats>> pairs = System.Linq.Enumerable.SelectMany<PFS.Player, PFS.PlayerStats, Pair<PFS.Player, PFS.PlayerStats>>(selectedPlayers, gamesSelector, PFS.League.PlayerStatsPairSelectorD);
                 if ((PFS.League.PlayerStatsPairFilterB == null)) {
-                    PFS.League.PlayerStatsPairFilterB = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, bool>(PFS.League.HasPositivePerformanceWithWeekAlt);
+                    PFS.League.PlayerStatsPairFilterB = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, bool>(PFS.League.HasPositivePerformanceWithWeekAlt);
                 }
-                System.Collections.Generic.IEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> filteredPairs = System.Linq.Enumerable.Where<PlayerStatPair<PFS.Player, PFS.PlayerStats>>(pairs, PFS.League.PlayerStatsPairFilterB);
+                System.Collections.Generic.IEnumerable<Pair<PFS.Player, PFS.PlayerStats>> filteredPairs = System.Linq.Enumerable.Where<Pair<PFS.Player, PFS.PlayerStats>>(pairs, PFS.League.PlayerStatsPairFilterB);
                 if ((PFS.League.PlayerStatsPairCountSelectorD == null)) {
-                    PFS.League.PlayerStatsPairCountSelectorD = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int>(PFS.League.SelectPairPerformanceFourth);
+                    PFS.League.PlayerStatsPairCountSelectorD = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, int>(PFS.League.SelectPairPerformanceFourth);
                 }
-                System.Linq.IOrderedEnumerable<PlayerStatPair<PFS.Player, PFS.PlayerStats>> orderedPairs = System.Linq.Enumerable.OrderByDescending<PlayerStatPair<PFS.Player, PFS.PlayerStats>, int>(filteredPairs, PFS.League.PlayerStatsPairCountSelectorD);
+                System.Linq.IOrderedEnumerable<Pair<PFS.Player, PFS.PlayerStats>> orderedPairs = System.Linq.Enumerable.OrderByDescending<Pair<PFS.Player, PFS.PlayerStats>, int>(filteredPairs, PFS.League.PlayerStatsPairCountSelectorD);
                 if ((secondFormatter == null)) {
-                    secondFormatter = new System.Func<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string>(formatter.FormatPerformanceB);
+                    secondFormatter = new System.Func<Pair<PFS.Player, PFS.PlayerStats>, string>(formatter.FormatPerformanceB);
                 }
-                secondRanking = System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>(System.Linq.Enumerable.Select<PlayerStatPair<PFS.Player, PFS.PlayerStats>, string>(orderedPairs, secondFormatter), 30));
+                secondRanking = System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>(System.Linq.Enumerable.Select<Pair<PFS.Player, PFS.PlayerStats>, string>(orderedPairs, secondFormatter), 30));
             }
             catch {
             }
             System.Text.StringBuilder html = new System.Text.StringBuilder();
-            html.Append(PFS.LeagueContext.CurrentLeague.BuildReportText(true, format));
-            html.Append(PFS.StringResources.efe(805438292));
-            html.Append(PFS.StringResources.efe(805438098));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805438184));
+            html.Append(SessionState.CurrentLeague.BuildReportText(true, format));
+            html.Append(StringTable.efe(805438292));
+            html.Append(StringTable.efe(805438098));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805438184));
             bool alternate = false;
             foreach (string line in firstRanking) {
                 alternate = !alternate;
-                html.Append((alternate ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805545874)));
-                html.Append(PFS.StringResources.efe(805543347));
+                html.Append((alternate ? StringTable.efe(805527670) : StringTable.efe(805545874)));
+                html.Append(StringTable.efe(805543347));
                 html.Append(line);
-                html.Append(PFS.StringResources.efe(805545977));
+                html.Append(StringTable.efe(805545977));
             }
-            html.Append(PFS.StringResources.efe(805527646));
-            html.Append(PFS.StringResources.efe(805438002));
-            html.Append(PFS.StringResources.efe(805527815));
-            html.Append(PFS.StringResources.efe(805437963));
+            html.Append(StringTable.efe(805527646));
+            html.Append(StringTable.efe(805438002));
+            html.Append(StringTable.efe(805527815));
+            html.Append(StringTable.efe(805437963));
             // Striping restarts for the second table so that both begin with the same row style.
             alternate = false;
             foreach (string line in secondRanking) {
                 alternate = !alternate;
-                html.Append((alternate ? PFS.StringResources.efe(805527670) : PFS.StringResources.efe(805545874)));
-                html.Append(PFS.StringResources.efe(805543347));
+                html.Append((alternate ? StringTable.efe(805527670) : StringTable.efe(805545874)));
+                html.Append(StringTable.efe(805543347));
                 html.Append(line);
-                html.Append(PFS.StringResources.efe(805545977));
+                html.Append(StringTable.efe(805545977));
             }
-            html.Append(PFS.StringResources.efe(805527646));
+            html.Append(StringTable.efe(805527646));
             // This closes the outer layout around both ranking tables.
-            html.Append(PFS.StringResources.efe(805545977));
-            html.Append(PFS.StringResources.efe(805527646));
+            html.Append(StringTable.efe(805545977));
+            html.Append(StringTable.efe(805527646));
             html.Append(BuildReportHeader(format));
             return html.ToString();
         }

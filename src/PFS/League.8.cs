@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using PFS;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using ProtoBuf;
 
 namespace PFS {
@@ -144,34 +145,34 @@ namespace PFS {
 
             // A nonzero id already stored on the first schedule beats the computed pick. This
             // keeps a saved or hand-picked winner on every later build, and 0 means none stored.
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetMvpPlayerId() != 0) {
-                mvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetMvpPlayerId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetMvp() != 0) {
+                mvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetMvp());
             }
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvpPlayerId() != 0) {
-                pmvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvpPlayerId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp() != 0) {
+                pmvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp());
             }
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfYearId() != 0) {
-                opoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfYearId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp() != 0) {
+                opoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp());
             }
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetDefensivePlayerOfYearId() != 0) {
-                dpoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensivePlayerOfYearId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp() != 0) {
+                dpoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp());
             }
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRookieOfYearId() != 0) {
-                oroy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRookieOfYearId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy() != 0) {
+                oroy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy());
             }
-            if (SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRookieOfYearId() != 0) {
-                droy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRookieOfYearId());
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy() != 0) {
+                droy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy());
             }
 
             // Saving first writes the picks, with 0 for a missing winner. It then reads them back,
             // so any change made in the dialog is what gets credited.
             if (SaveAwards) {
-                SessionState.CurrentLeague.FindFirstSchedule().SetMvpPlayerId(mvp == null ? 0 : mvp.PlayerID);
-                SessionState.CurrentLeague.FindFirstSchedule().SetPlayoffMvpPlayerId(pmvp == null ? 0 : pmvp.PlayerID);
-                SessionState.CurrentLeague.FindFirstSchedule().SetOffensivePlayerOfYearId(opoy == null ? 0 : opoy.PlayerID);
-                SessionState.CurrentLeague.FindFirstSchedule().SetDefensivePlayerOfYearId(dpoy == null ? 0 : dpoy.PlayerID);
-                SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveRookieOfYearId(oroy == null ? 0 : oroy.PlayerID);
-                SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveRookieOfYearId(droy == null ? 0 : droy.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetMvp(mvp == null ? 0 : mvp.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetPlayoffMvp(pmvp == null ? 0 : pmvp.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveMvp(opoy == null ? 0 : opoy.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveMvp(dpoy == null ? 0 : dpoy.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveRoy(oroy == null ? 0 : oroy.PlayerID);
+                SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveRoy(droy == null ? 0 : droy.PlayerID);
 
                 // The confirm dialog is shown only when the session has no unsaved changes.
                 // Otherwise the computed or stored picks are kept without asking.
@@ -183,19 +184,19 @@ namespace PFS {
 
                 // These reads happen after the dialog on purpose. An id of 0 must give null from
                 // FindPlayer for the null checks below to skip that award.
-                mvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetMvpPlayerId());
-                pmvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvpPlayerId());
-                opoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensivePlayerOfYearId());
-                dpoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensivePlayerOfYearId());
-                oroy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRookieOfYearId());
-                droy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRookieOfYearId());
+                mvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetMvp());
+                pmvp = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp());
+                opoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp());
+                dpoy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp());
+                oroy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy());
+                droy = SessionState.CurrentLeague.FindPlayer(SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy());
 
                 if (oroy != null) {
                     // The season flag is set to 1, not incremented, so saving twice in one season
                     // does not double it. The career counter is incremented every time, and each
                     // call also adds another history message and news item.
                     oroy.SeasonStats.RookieOfYear = 1;
-                    oroy.CareerStats.RookieOfYear = oroy.CareerStats.RookieOfYear + 1;
+                    oroy.CareerStats.RookieOfYear = (short)(oroy.CareerStats.RookieOfYear + 1);
 
                     Message rookie1 = new Message();
                     rookie1.Type = Enums.MessageType.PlayerHistory;
@@ -230,7 +231,7 @@ namespace PFS {
 
                 if (droy != null) {
                     droy.SeasonStats.RookieOfYear = 1;
-                    droy.CareerStats.RookieOfYear = droy.CareerStats.RookieOfYear + 1;
+                    droy.CareerStats.RookieOfYear = (short)(droy.CareerStats.RookieOfYear + 1);
 
                     Message rookie2 = new Message();
                     rookie2.Type = Enums.MessageType.PlayerHistory;
@@ -258,7 +259,7 @@ namespace PFS {
 
                 if (opoy != null) {
                     opoy.SeasonStats.PlayerOfYear = 1;
-                    opoy.CareerStats.PlayerOfYear = opoy.CareerStats.PlayerOfYear + 1;
+                    opoy.CareerStats.PlayerOfYear = (short)(opoy.CareerStats.PlayerOfYear + 1);
 
                     Message poty1 = new Message();
                     poty1.Type = Enums.MessageType.PlayerHistory;
@@ -286,7 +287,7 @@ namespace PFS {
 
                 if (dpoy != null) {
                     dpoy.SeasonStats.PlayerOfYear = 1;
-                    dpoy.CareerStats.PlayerOfYear = dpoy.CareerStats.PlayerOfYear + 1;
+                    dpoy.CareerStats.PlayerOfYear = (short)(dpoy.CareerStats.PlayerOfYear + 1);
 
                     Message poty2 = new Message();
                     poty2.Type = Enums.MessageType.PlayerHistory;
@@ -314,7 +315,7 @@ namespace PFS {
 
                 if (pmvp != null) {
                     pmvp.SeasonStats.PlayoffMVP = 1;
-                    pmvp.CareerStats.PlayoffMVP = pmvp.CareerStats.PlayoffMVP + 1;
+                    pmvp.CareerStats.PlayoffMVP = (short)(pmvp.CareerStats.PlayoffMVP + 1);
 
                     Message mvp2 = new Message();
                     mvp2.Type = Enums.MessageType.PlayerHistory;
@@ -344,7 +345,7 @@ namespace PFS {
 
                 if (mvp != null) {
                     mvp.SeasonStats.MVP = 1;
-                    mvp.CareerStats.MVP = mvp.CareerStats.MVP + 1;
+                    mvp.CareerStats.MVP = (short)(mvp.CareerStats.MVP + 1);
 
                     Message mvp1 = new Message();
                     mvp1.Type = Enums.MessageType.PlayerHistory;

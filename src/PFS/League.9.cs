@@ -53,7 +53,7 @@ namespace PFS
             if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.EndOfSeason)
             {
                 html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805444046);
-                html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805546152) + SessionState.CurrentLeague.FindFirstSchedule().jph().GameID + StringTable.efe(805443860);
+                html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805546152) + SessionState.CurrentLeague.FindFirstSchedule().GetFirstMatchingGame().GameID + StringTable.efe(805443860);
             }
             html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805443948);
             html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805443761);
@@ -569,19 +569,19 @@ namespace PFS
                         int attr15 = 375;
                         // Base ratings by position, taken before the file's values are applied.
                         // Each one is later paired with one input in the spread below.
-                        int att16 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Str, Enums.PlayerFlags.None);
-                        int att17 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Agi, Enums.PlayerFlags.None);
+                        int att16 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Strength, Enums.PlayerFlags.None);
+                        int att17 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Agility, Enums.PlayerFlags.None);
                         int att18 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Arm, Enums.PlayerFlags.None);
-                        int att19 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Spd, Enums.PlayerFlags.None);
-                        int att20 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Han, Enums.PlayerFlags.None);
-                        int att22 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Kiq, Enums.PlayerFlags.None);
-                        int att24 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Blo, Enums.PlayerFlags.None);
-                        int att23 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Blp, Enums.PlayerFlags.None);
-                        int att21 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Tac, Enums.PlayerFlags.None);
-                        int att25 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.End, Enums.PlayerFlags.None);
-                        int att28 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Dis, Enums.PlayerFlags.None);
-                        int att27 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Acc, Enums.PlayerFlags.None);
-                        int att26 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Kis, Enums.PlayerFlags.None);
+                        int att19 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Speed, Enums.PlayerFlags.None);
+                        int att20 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Hands, Enums.PlayerFlags.None);
+                        int att22 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Intelligence, Enums.PlayerFlags.None);
+                        int att24 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Accuracy, Enums.PlayerFlags.None);
+                        int att23 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.PassBlocking, Enums.PlayerFlags.None);
+                        int att21 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.RunBlocking, Enums.PlayerFlags.None);
+                        int att25 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Tackling, Enums.PlayerFlags.None);
+                        int att28 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.KickDistance, Enums.PlayerFlags.None);
+                        int att27 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.KickAccuracy, Enums.PlayerFlags.None);
+                        int att26 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Endurance, Enums.PlayerFlags.None);
                         Enums.Position positionEnum3 = positionEnum2;
                         // The source columns differ by position group. For example, defenders
                         // reuse column 41 for several inputs, and kickers and punters read the

@@ -96,7 +96,7 @@ namespace PFS
         private List<Player> m_UpcomingDraftPlayers = new List<Player>();
 
         [ProtoMember(73)]
-        private string m_PlayerPhotoAssignmentMethod = "Number";
+        private string m_PlayerPhotoAssignmentMethod = StringTable.efe(805514834);
 
         [ProtoMember(80)]
         private List<NewsMessage> _NewsMessages = new List<NewsMessage>();
@@ -170,7 +170,7 @@ namespace PFS
             this.SetConferences(new List<Conference>());
             this.SetStyle("/public_html/pfs/");
             this.SetDraftRounds(7);
-            this.SetState(Enums.LeagueState.Uninitialized);
+            this.SetState(Enums.LeagueState.CreationDraft);
             this.SetLeagueFormat(Format);
             this.SetRosterSize(RosterSize);
             this.SetPracticeSquadSize(PracticeSquadSize);
@@ -233,7 +233,7 @@ namespace PFS
         {
             // Flattens every team's messages into one new list. Adding to the result does not
             // change any team.
-            return this.GetTeams().SelectMany<Team, Message>(this.GetTeamMessages).ToList<Message>();
+            return this.GetTeams().SelectMany<Team, Message>(GetTeamMessages).ToList<Message>();
         }        
 
         public List<NewsMessage> GetNewsMessages()
@@ -525,7 +525,7 @@ namespace PFS
         /// </summary>
         public bool GetPublishPbp()
         {
-            if (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Internet)
+            if (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Sandbox)
             {
                 return true;
             }
@@ -583,7 +583,7 @@ namespace PFS
         /// </summary>
         public Enums.OvertimeFormat GetOvertimeFormat()
         {
-            if (this._LeagueOvertimeFormat == Enums.OvertimeFormat.None)
+            if (this._LeagueOvertimeFormat == Enums.OvertimeFormat.NotSet)
             {
                 this._LeagueOvertimeFormat = Enums.OvertimeFormat.OneExtraQuarter;
             }
@@ -601,7 +601,7 @@ namespace PFS
         /// </summary>
         public Enums.OvertimeFormat GetPlayoffOvertimeFormat()
         {
-            if (this._LeaguePlayoffOvertimeFormat == Enums.OvertimeFormat.None)
+            if (this._LeaguePlayoffOvertimeFormat == Enums.OvertimeFormat.NotSet)
             {
                 this._LeaguePlayoffOvertimeFormat = Enums.OvertimeFormat.SuddenDeath;
             }
@@ -670,7 +670,7 @@ namespace PFS
         {
             if (string.IsNullOrEmpty(this.m_PlayerPhotoAssignmentMethod))
             {
-                this.m_PlayerPhotoAssignmentMethod = "Number";
+                this.m_PlayerPhotoAssignmentMethod = StringTable.efe(805514834);
             }
             return this.m_PlayerPhotoAssignmentMethod;
         }
@@ -907,6 +907,20 @@ namespace PFS
             this.m_DraftRounds = value;
         }
 
+        /// <summary>
+        /// Current-season rounds a team gets on top of GetDraftRounds when it is created. While the
+        /// league is being created its creation draft (AddRegularDraft and the like) runs roster
+        /// plus practice squad rounds, so the teams need a pick in each of them; later, none.
+        /// </summary>
+        public int GetAddDraftRounds()
+        {
+            if (this.GetState() == Enums.LeagueState.CreationDraft)
+            {
+                return this.GetRosterSize() + this.GetPracticeSquadSize() - this.GetDraftRounds();
+            }
+            return 0;
+        }
+
         public Draft GetCurrentDraft()
         {
             return this.m_CurrentDraft;
@@ -928,7 +942,7 @@ namespace PFS
         /// </summary>
         public string GetDataDirectory()
         {
-            if (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Internet || SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career)
+            if (SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == Enums.LeagueType.Career)
             {
                 return Path.Combine(GameDataUtilities.GetLeagueDataFolder(), "Leagues");
             }

@@ -144,15 +144,16 @@ namespace PFS {
 			}
 		}
 		/// <summary>
-		/// Down is the third '|'-separated field of PlayByPlayData and ToGo the fourth; both return
-		/// 0 when the data is null or empty. For "a|b|3|7", Down is 3 and ToGo is 7.
+		/// Down is the number that starts the fifth '|'-separated field of PlayByPlayData and ToGo
+		/// the one that ends it: for "3 & 7" (see PlaySimulator.FillPlayData), Down is 3 and ToGo is
+		/// 7. Both return 0 when the data is null or empty.
 		/// </summary>
 		public int Down {
 			get {
 				if (System.String.IsNullOrEmpty(this.PlayByPlayData) == false) {
-					// Throws if the data has fewer than three fields or the field is not an
+					// Throws if the data has fewer than five fields or the field is not an
 					// integer, since nothing here guards the index or the parse.
-					return System.Int32.Parse( this.PlayByPlayData.Split( '|' )[2]);
+					return System.Int32.Parse( this.PlayByPlayData.Split( '|' )[4].Split( ' ' )[0]);
 				}
 				return 0;
 			}
@@ -160,7 +161,7 @@ namespace PFS {
 		public int ToGo {
 			get {
 				if (System.String.IsNullOrEmpty(this.PlayByPlayData) == false) {
-					return System.Int32.Parse( this.PlayByPlayData.Split( '|' )[3]);
+					return System.Int32.Parse( this.PlayByPlayData.Split( '|' )[4].Split( ' ' )[2]);
 				}
 				return 0;
 			}

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PFS.Enums;
+using static PFS.Enums;
+using PFS;
 
-namespace PFS
-{
     public static partial class PlaySimulator
     {
         /// <summary>
@@ -92,11 +91,11 @@ namespace PFS
                     //CYCLE THROUGH EACH FRAME--
                     RunPlayerTurn(O, Ball, frame, offensePlay);
 
-                    if (!SessionState.CurrentLeague.IsQuickSimulation())
+                    if (!SessionState.CurrentLeague.GetDisablePlayDisplay())
                     {
                         // Positions are only stored when a human controls a team, in standard or
                         // career leagues, or in playoffs; other games skip the storage.
-                        if (!G.HomeTeam.CPURun || !G.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Standard || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || G.GameType == GameType.Playoffs)
+                        if (!G.HomeTeam.CPURun || !G.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || G.GameType == GameType.Playoffs)
                         {
                             // PLAYERS AT A DEAD STOP ARE NOT RECORDED UNTIL THEY ARE IN MOTION AGAIN.
                             if (frame == 1 || !(GameDataUtilities.IsApproximatelyFloat(O.Velocity.X, 0f) && GameDataUtilities.IsApproximatelyFloat(O.Velocity.Y, 0f)))
@@ -192,9 +191,9 @@ namespace PFS
 
                         UpdatePlayerTurn(D, frame, offensePlay);
 
-                        if (!G.HomeTeam.CPURun || !G.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Standard || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || G.GameType == GameType.Playoffs)
+                        if (!G.HomeTeam.CPURun || !G.AwayTeam.CPURun || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Sandbox || SessionState.CurrentLeague.GetLeagueType() == LeagueType.Career || G.GameType == GameType.Playoffs)
                         {
-                            if (!SessionState.CurrentLeague.IsQuickSimulation())
+                            if (!SessionState.CurrentLeague.GetDisablePlayDisplay())
                             {
                                 if (frame == 1 || !(GameDataUtilities.IsApproximatelyFloat(D.Velocity.X, 0f) && GameDataUtilities.IsApproximatelyFloat(D.Velocity.Y, 0f)))
                                 {
@@ -297,10 +296,10 @@ namespace PFS
 
             // Only gains of 50 yards or more in regular-season or playoff games, outside quick
             // simulation, go into the league's big plays.
-            if (!SessionState.CurrentLeague.IsQuickSimulation())
+            if (!SessionState.CurrentLeague.GetDisablePlayDisplay())
                 if (gain >= 50)
                     if (G.GameType != GameType.Preseason && G.GameType != GameType.Exhibition && G.GameType != GameType.ProBowl)
-                        SessionState.CurrentLeague.GetBigPlays().Add(play);
+                        SessionState.CurrentLeague.GetGameHighlights().Add(play);
 
             if (!boolEndZone)
             {
@@ -357,4 +356,3 @@ namespace PFS
 
         }
     }
-}

@@ -138,7 +138,7 @@ namespace PFS
             // Potential is random 25–100. For free agents it is redrawn by age, lower for older
             // players.
             this.Attributes.Potential = GameDataUtilities.NextIntBetween(25, 100);
-            if (type == Constant.PlayerTypes.FreeAgent)
+            if (type.ToUpper() == Constant.PlayerTypes.FreeAgent)
             {
                 if (Age < 24)
                 {
@@ -2264,7 +2264,7 @@ namespace PFS
                 // Lookups that throw are treated as not found.
                 foreach (Formation offForm in team.OffensiveFormations.Concat(team.SpecialTeamsFormations))
                 {
-                    if (offForm.Name == Enums.Formation.Normal)
+                    if (offForm.Name == Enums.Formation.ProSet)
                     {
                         for (int i = 1; i <= 11; i++)
                         {
@@ -4377,10 +4377,10 @@ namespace PFS
             strXML.Append(this.StatsToHTML(htmltype, true));
             strXML.Append("<br>");
             strXML.Append("<TABLE style=\"background-color: transparent\" BORDER=\"0\" WIDTH=\"500\"><TH>SINGLE GAME RECORD(S)</TH>");
-            strXML.Append(this.Records.PlayerToExternalHTML(Enums.HtmlFormat.ForPrint, Enums.RecordType.Game, false));
+            strXML.Append(this.Records.PlayerToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Game, false));
             strXML.Append("</TABLE>");
             strXML.Append("<TABLE style=\"background-color: transparent\" BORDER=\"0\" WIDTH=\"500\"><TH>SEASON RECORD(S)</TH>");
-            strXML.Append(this.Records.PlayerToExternalHTML(Enums.HtmlFormat.ForPrint, Enums.RecordType.Season, false));
+            strXML.Append(this.Records.PlayerToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Season, false));
             strXML.Append("</TABLE>");
             strXML.Append("<br>");
             strXML.Append(League.BuildReportHeader(htmltype));
@@ -5191,7 +5191,7 @@ namespace PFS
             System.Collections.Generic.Dictionary<int, string> gamedata = new System.Collections.Generic.Dictionary<int, string>();
             // Super Bowl and unsaved games, with ID 0 or below, are left out. Duplicate game IDs
             // would throw on Add.
-            foreach (PlayerStats gamestats in this.Games.Where(theGame => theGame.ID > 0 && theGame.SuperBowl == 0))
+            foreach (PlayerStats gamestats in this.Games.Where(theGame => theGame.ID > 0 && theGame.SBWins == 0))
             {
                 gamedata.Add(gamestats.ID, gamestats.PerformanceDisplay(this, true, false));
             }

@@ -26,6 +26,14 @@ namespace PFS
             public int FirstTeamId;
             public int SecondTeamId;
             public int Week;
+            public bool MatchesWeek(Game a)
+            {
+                return a.WeekNumber == this.Week;
+            }
+            public bool ExcludesBothTeams(Game a)
+            {
+                return a.HomeTeamID != this.FirstTeamId && a.HomeTeamID != this.SecondTeamId && a.AwayTeamID != this.FirstTeamId && a.AwayTeamID != this.SecondTeamId;
+            }
 
         }
 
@@ -183,10 +191,10 @@ namespace PFS
                 // Each placeholder is written as the enum name in angle brackets. For a member
                 // named X, every "<X>" in the text is replaced, and text with no such token comes
                 // back unchanged.
-                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, NameMap.fdd()));
+                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, NameMap.GetFirst()));
             }
 
-            public PlayerNameMap<Player, string> NameMap;
+            public Pair<Player, string> NameMap;
         }
 
         private sealed class NewsFormatStateA
@@ -195,10 +203,10 @@ namespace PFS
             {
                 // The replacement rule is the same as in NewsFormatStateB. The only difference is
                 // that the name source is taken from PlayerNameMapSource.
-                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, this.PlayerNameMapSource.fdi()));
+                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, this.PlayerNameMapSource.GetSecond()));
             }
 
-            public PlayerNameMapSource<PlayerNameMap<Player, string>, Player> PlayerNameMapSource;
+            public Pair<Pair<Player, string>, Player> PlayerNameMapSource;
         }
 
         private sealed class WeekTeamExclusionFilter
@@ -633,8 +641,8 @@ namespace PFS
             // Both accessors go through TextCodec, so m_Summary holds whatever the setter produced
             // rather than the caller's text. Anything reading or writing the field directly,
             // including serialization, sees that stored form.
-            get { return TextCodec.eet(m_Summary); }
-            set { m_Summary = TextCodec.ees(value); }
+            get { return TextCodec.Decode(m_Summary); }
+            set { m_Summary = TextCodec.Encode(value); }
         }
 
         [DisplayColumn(true, "HomeScore")]
@@ -974,7 +982,7 @@ namespace PFS
                 if (PlayerID == 0)
                     return "N/A";
                 else
-                    return SessionState.CurrentLeague.jcd(PlayerID).FullNameWithPosition;
+                    return SessionState.CurrentLeague.FindPlayer(PlayerID).FullNameWithPosition;
             }
         }
 
@@ -983,10 +991,10 @@ namespace PFS
             get 
             {
                 // A TeamID of 0 is shown as "N/A" instead of looking up a mascot.
-                if (SessionState.CurrentLeague.jcd(PlayerID).TeamID == 0)
+                if (SessionState.CurrentLeague.FindPlayer(PlayerID).TeamID == 0)
                     return "N/A";
                 else
-                    return SessionState.CurrentLeague.jcc(SessionState.CurrentLeague.jcd(PlayerID).TeamID).Mascot;
+                    return SessionState.CurrentLeague.GetTeamById(SessionState.CurrentLeague.FindPlayer(PlayerID).TeamID).Mascot;
             }
         }
 

@@ -44,13 +44,13 @@ namespace PFS
         private int playerid;
 
         /// <summary>
-        /// Every new instance takes the next id from the current league, so a league must be
-        /// current before one is built. A deserializer that runs this constructor still uses up an
-        /// id before the stored sequence replaces it.
+        /// Every new instance is stamped with the current league's season, so a league must be
+        /// current before one is built. A deserializer that runs this constructor then replaces it
+        /// with the stored sequence.
         /// </summary>
         public PlayerAttributes()
         {
-            this.Sequence = LeagueContext.CurrentLeague.NextId();
+            this.Sequence = SessionState.CurrentLeague.GetCurrentSeason();
         }
 
         #region ICloneable Members
@@ -69,7 +69,7 @@ namespace PFS
             // MemberwiseClone copies every field. All of them are ints, so the copy shares no
             // state with the source.
             PlayerAttributes myplayerAtts = this.MemberwiseClone() as PlayerAttributes;
-            myplayerAtts.Sequence = LeagueContext.CurrentLeague.NextId(); //clones get their own Sequence, so reserve a new Id.
+            myplayerAtts.Sequence = SessionState.CurrentLeague.GetCurrentSeason(); //clones are stamped with the current season.
 
             return myplayerAtts;
         }

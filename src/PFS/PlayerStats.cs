@@ -130,7 +130,7 @@ namespace PFS
 		{
 		}
 
-        public PlayerStats(int season, int? Week, int? pid)
+        public PlayerStats(int season, int? Week = null, int? pid = null)
         {
             this.Season = season;
             if (Week.HasValue) this.WeekNumber = Week;
@@ -1849,9 +1849,9 @@ namespace PFS
 			performance = performance.Replace("Rush/Att", "Rush");
 			performance = performance.Replace("PancakeBlocks/Att", "Pancakes");
 			performance = performance.Replace("Yds", "yards");
-			string week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 1);
+			string week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 1);
 			performance = performance.Replace(week_rank, "(next week)");
-			week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 2);
+			week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 2);
 			performance = performance.Replace(week_rank, "(in two weeks)");
 			if (p.Team != null && !p.Team.CPURun)
 			{
@@ -2017,9 +2017,9 @@ namespace PFS
 			performance = performance.Replace("Rush/Att", "Rush");
 			performance = performance.Replace("PancakeBlocks/Att", "Pancakes");
 			performance = performance.Replace("Yds", "yards");
-			string week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 1);
+			string week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 1);
 			performance = performance.Replace(week_rank, "(next week)");
-			week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 2);
+			week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 2);
 			performance = performance.Replace(week_rank, "(in two weeks)");
 			return performance;
 		}
@@ -2141,9 +2141,9 @@ namespace PFS
 			performance = performance.Replace("Rush/Att", "Rush");
 			performance = performance.Replace("PancakeBlocks/Att", "Pancakes");
 			performance = performance.Replace("Yds", "yards");
-			string week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 1);
+			string week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 1);
 			performance = performance.Replace(week_rank, "(next week)");
-			week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 2);
+			week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 2);
 			performance = performance.Replace(week_rank, "(in two weeks)");
             if (p.Team != null && !p.Team.CPURun)
             {
@@ -2276,9 +2276,9 @@ namespace PFS
 			performance = performance.Replace("Rush/Att", "Rush");
 			performance = performance.Replace("PancakeBlocks/Att", "Pancakes");
 			performance = performance.Replace("Yds", "yards");
-			string week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 1);
+			string week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 1);
 			performance = performance.Replace(week_rank, "(next week)");
-			week_rank = string.Format("({0})", SessionState.CurrentLeague.GetCurrentWeek() + 2);
+			week_rank = string.Format("({0})", SessionState.CurrentLeague.ProcessWeek() + 2);
 			performance = performance.Replace(week_rank, "(in two weeks)");
 			return performance;
 		}

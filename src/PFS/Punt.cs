@@ -100,34 +100,34 @@ namespace PFS
         {
             DepthChart = new PFS.DepthChart(true);
             Name = Enums.Formation.Punt;
-            Type = StringResources.GetString(805526682);
+            Type = StringTable.GetString(805526682);
 
             // Each slot holds three depth entries, and every entry starts with the same label and
             // primary position.
             for (int i = 0; i < 3; i++)
             {
-                DepthChart.Slot_1[i].SlotLabel = StringResources.GetString(805527936);
+                DepthChart.Slot_1[i].SlotLabel = StringTable.GetString(805527936);
                 DepthChart.Slot_1[i].PrimaryPosition = Enums.Position.P;
-                DepthChart.Slot_2[i].SlotLabel = StringResources.GetString(805529201);
+                DepthChart.Slot_2[i].SlotLabel = StringTable.GetString(805529201);
                 // The default primary positions always fall within that slot's position list.
                 DepthChart.Slot_2[i].PrimaryPosition = Enums.Position.RB;
-                DepthChart.Slot_3[i].SlotLabel = StringResources.GetString(805527945);
+                DepthChart.Slot_3[i].SlotLabel = StringTable.GetString(805527945);
                 DepthChart.Slot_3[i].PrimaryPosition = Enums.Position.FB;
-                DepthChart.Slot_4[i].SlotLabel = StringResources.GetString(805534022);
+                DepthChart.Slot_4[i].SlotLabel = StringTable.GetString(805534022);
                 DepthChart.Slot_4[i].PrimaryPosition = Enums.Position.WR;
-                DepthChart.Slot_5[i].SlotLabel = StringResources.GetString(805533872);
+                DepthChart.Slot_5[i].SlotLabel = StringTable.GetString(805533872);
                 DepthChart.Slot_5[i].PrimaryPosition = Enums.Position.WR;
-                DepthChart.Slot_6[i].SlotLabel = StringResources.GetString(805529154);
+                DepthChart.Slot_6[i].SlotLabel = StringTable.GetString(805529154);
                 DepthChart.Slot_6[i].PrimaryPosition = Enums.Position.TE;
-                DepthChart.Slot_7[i].SlotLabel = StringResources.GetString(805529315);
+                DepthChart.Slot_7[i].SlotLabel = StringTable.GetString(805529315);
                 DepthChart.Slot_7[i].PrimaryPosition = Enums.Position.T;
-                DepthChart.Slot_8[i].SlotLabel = StringResources.GetString(805529329);
+                DepthChart.Slot_8[i].SlotLabel = StringTable.GetString(805529329);
                 DepthChart.Slot_8[i].PrimaryPosition = Enums.Position.G;
-                DepthChart.Slot_9[i].SlotLabel = StringResources.GetString(805529255);
+                DepthChart.Slot_9[i].SlotLabel = StringTable.GetString(805529255);
                 DepthChart.Slot_9[i].PrimaryPosition = Enums.Position.C;
-                DepthChart.Slot_10[i].SlotLabel = StringResources.GetString(805529320);
+                DepthChart.Slot_10[i].SlotLabel = StringTable.GetString(805529320);
                 DepthChart.Slot_10[i].PrimaryPosition = Enums.Position.G;
-                DepthChart.Slot_11[i].SlotLabel = StringResources.GetString(805529306);
+                DepthChart.Slot_11[i].SlotLabel = StringTable.GetString(805529306);
                 DepthChart.Slot_11[i].PrimaryPosition = Enums.Position.T;
             }
         }

@@ -90,33 +90,33 @@ namespace PFS
         {
             DepthChart = new PFS.DepthChart(true);
             Name = Enums.Formation.PuntReturn;
-            Type = StringResources.GetString(805521609);
+            Type = StringTable.GetString(805521609);
 
             // Three depth entries per slot, each given the same default label and primary
             // position.
             for (int i = 0; i < 3; i++)
             {
-                DepthChart.Slot_1[i].SlotLabel = StringResources.GetString(805555036);
+                DepthChart.Slot_1[i].SlotLabel = StringTable.GetString(805555036);
                 DepthChart.Slot_1[i].PrimaryPosition = Enums.Position.CB;
-                DepthChart.Slot_2[i].SlotLabel = StringResources.GetString(805521457);
+                DepthChart.Slot_2[i].SlotLabel = StringTable.GetString(805521457);
                 DepthChart.Slot_2[i].PrimaryPosition = Enums.Position.DE;
-                DepthChart.Slot_3[i].SlotLabel = StringResources.GetString(805521451);
+                DepthChart.Slot_3[i].SlotLabel = StringTable.GetString(805521451);
                 DepthChart.Slot_3[i].PrimaryPosition = Enums.Position.DT;
-                DepthChart.Slot_4[i].SlotLabel = StringResources.GetString(805521445);
+                DepthChart.Slot_4[i].SlotLabel = StringTable.GetString(805521445);
                 DepthChart.Slot_4[i].PrimaryPosition = Enums.Position.DT;
-                DepthChart.Slot_5[i].SlotLabel = StringResources.GetString(805521417);
+                DepthChart.Slot_5[i].SlotLabel = StringTable.GetString(805521417);
                 DepthChart.Slot_5[i].PrimaryPosition = Enums.Position.LB;
-                DepthChart.Slot_6[i].SlotLabel = StringResources.GetString(805521439);
+                DepthChart.Slot_6[i].SlotLabel = StringTable.GetString(805521439);
                 DepthChart.Slot_6[i].PrimaryPosition = Enums.Position.LB;
-                DepthChart.Slot_7[i].SlotLabel = StringResources.GetString(805521411);
+                DepthChart.Slot_7[i].SlotLabel = StringTable.GetString(805521411);
                 DepthChart.Slot_7[i].PrimaryPosition = Enums.Position.LB;
-                DepthChart.Slot_8[i].SlotLabel = StringResources.GetString(805521533);
+                DepthChart.Slot_8[i].SlotLabel = StringTable.GetString(805521533);
                 DepthChart.Slot_8[i].PrimaryPosition = Enums.Position.CB;
-                DepthChart.Slot_9[i].SlotLabel = StringResources.GetString(805521527);
+                DepthChart.Slot_9[i].SlotLabel = StringTable.GetString(805521527);
                 DepthChart.Slot_9[i].PrimaryPosition = Enums.Position.CB;
-                DepthChart.Slot_10[i].SlotLabel = StringResources.GetString(805521505);
+                DepthChart.Slot_10[i].SlotLabel = StringTable.GetString(805521505);
                 DepthChart.Slot_10[i].PrimaryPosition = Enums.Position.FS;
-                DepthChart.Slot_11[i].SlotLabel = StringResources.GetString(805525643);
+                DepthChart.Slot_11[i].SlotLabel = StringTable.GetString(805525643);
                 // Slot 11 defaults to SS, which its position list allows alongside FS and LB.
                 DepthChart.Slot_11[i].PrimaryPosition = Enums.Position.SS;
             }

@@ -57,9 +57,9 @@ namespace PFS
         {
             get
             {
-                if (PlayerID == 0) { return StringResources.GetString(805543150); }
-                Player p = LeagueContext.CurrentLeague.GetPlayerFromList(PlayerID);
-                if (p == null) { return StringResources.GetString(805543150); }
+                if (PlayerID == 0) { return StringTable.GetString(805543150); }
+                Player p = SessionState.CurrentLeague.FindPlayer(PlayerID);
+                if (p == null) { return StringTable.GetString(805543150); }
                 return p.FullNameWithPosition;
             }
         }
@@ -71,10 +71,10 @@ namespace PFS
         {
             get
             {
-                if (TeamID == 0) { return StringResources.GetString(805543150); }
-                Team t = LeagueContext.CurrentLeague.GetTeamFromList(TeamID);
+                if (TeamID == 0) { return StringTable.GetString(805543150); }
+                Team t = SessionState.CurrentLeague.GetTeamById(TeamID);
                 if (t != null) { return t.Mascot; }
-                else { return StringResources.GetString(805543150); }
+                else { return StringTable.GetString(805543150); }
             }
         }
 
@@ -82,10 +82,10 @@ namespace PFS
         {
             get
             {
-                if (TeamID == 0) { return StringResources.GetString(805543150); }
-                Team t = LeagueContext.CurrentLeague.GetTeamFromList(TeamID);
+                if (TeamID == 0) { return StringTable.GetString(805543150); }
+                Team t = SessionState.CurrentLeague.GetTeamById(TeamID);
                 if (t != null) { return t.Abbreviation; }
-                else { return StringResources.GetString(805543150); }
+                else { return StringTable.GetString(805543150); }
             }
         }
 
@@ -97,12 +97,12 @@ namespace PFS
         {
             get
             {
-                if (TeamID != 0) { return LeagueContext.CurrentLeague.GetTeamFromList(TeamID); }
+                if (TeamID != 0) { return SessionState.CurrentLeague.GetTeamById(TeamID); }
                 // With no team ID, the player's current team is used, which is not necessarily the
                 // team held at the time of the record.
                 if (PlayerID != 0)
                 {
-                    Player p = LeagueContext.CurrentLeague.GetPlayerFromList(PlayerID);
+                    Player p = SessionState.CurrentLeague.FindPlayer(PlayerID);
                     if (p != null && p.Team != null) { return p.Team; }
                     else { return null; }
                 }
@@ -117,10 +117,10 @@ namespace PFS
         {
             get
             {
-                if (VsTeamID == 0) { return StringResources.GetString(805543150); }
-                Team t = LeagueContext.CurrentLeague.GetTeamFromList(VsTeamID);
+                if (VsTeamID == 0) { return StringTable.GetString(805543150); }
+                Team t = SessionState.CurrentLeague.GetTeamById(VsTeamID);
                 if (t != null) { return t.Mascot; }
-                else { return StringResources.GetString(805543150); }
+                else { return StringTable.GetString(805543150); }
             }
         }
 

@@ -154,7 +154,7 @@ namespace PFS
                         list.Add(new RecordDetail(Enums.Records.RecoveredFumbles, recordtype, playerid));
                         list.Add(new RecordDetail(Enums.Records.InterceptionReturnYards, recordtype, playerid));
                         list.Add(new RecordDetail(Enums.Records.Interceptions, recordtype, playerid));
-                        list.Add(new RecordDetail(Enums.Records.PassesDefended, recordtype, playerid));
+                        list.Add(new RecordDetail(Enums.Records.FumbleReturnYards, recordtype, playerid));
                         list.Add(new RecordDetail(Enums.Records.DefensiveTouchdowns, recordtype, playerid));
                     }
                     return;
@@ -177,7 +177,7 @@ namespace PFS
                     // The marker for punters is PuntAverage, the last record added in this group.
                     if (!list.Exists(a => (a.Record == Enums.Records.PuntAverage)))
                     {
-                        list.Add(new RecordDetail(Enums.Records.Punts, recordtype, playerid));
+                        list.Add(new RecordDetail(Enums.Records.PuntYards, recordtype, playerid));
                         list.Add(new RecordDetail(Enums.Records.LongestPunt, recordtype, playerid));
                         list.Add(new RecordDetail(Enums.Records.PuntAverage, recordtype, playerid));
                     }
@@ -244,7 +244,7 @@ namespace PFS
                             // Players are rendered as links when the league exports player pages,
                             // and always for PDF output. ShortNameWithLink receives that as a
                             // single flag.
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.VsTeam, detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.VsTeam, detail.RecordValue });
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player2 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -322,7 +322,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player3 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -360,7 +360,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player4 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -425,7 +425,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.VsTeam, detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.VsTeam, detail.RecordValue });
                         }
                         else
                         {
@@ -470,7 +470,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player2 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -517,7 +517,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player3 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -562,7 +562,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player4 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -623,7 +623,7 @@ namespace PFS
                     if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                     {
                         Player player = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                        builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.VsTeam, detail.RecordValue });
+                        builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.VsTeam, detail.RecordValue });
                     }
                     else
                     {
@@ -665,7 +665,7 @@ namespace PFS
                     if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                     {
                         Player player2 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                        builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                        builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                     }
                     else
                     {
@@ -710,7 +710,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.VsTeam, detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align = center>{2}</TD><TD align=center>{3}</TD><TD><div align=left>{4}</div></TD><TD align=center>{5}</TD><TD style='COLOR: red' align=center>{6}</TD>", new object[] { detail.RecordName, detail.Season, detail.Week, detail.TeamMascot, player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.VsTeam, detail.RecordValue });
                         }
                         else
                         {
@@ -748,7 +748,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player2 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player2.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -787,7 +787,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player3 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player3.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {
@@ -828,7 +828,7 @@ namespace PFS
                         if ((detail.PlayerID > 0) && (SessionState.CurrentLeague.FindPlayer(detail.PlayerID) != null))
                         {
                             Player player4 = SessionState.CurrentLeague.FindPlayer(detail.PlayerID);
-                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.PDF)), detail.RecordValue });
+                            builder.AppendFormat("<TD align = left>{0}</TD><TD align = center>{1}</TD><TD align=center>{2}</TD><TD><div align=left>{3}</div></TD><TD align=center>{4}</TD>", new object[] { detail.RecordName, detail.Season, detail.TeamMascot, player4.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || (htmltype == Enums.HtmlFormat.External)), detail.RecordValue });
                         }
                         else
                         {

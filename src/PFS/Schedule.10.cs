@@ -24,7 +24,7 @@ namespace PFS
             // Nine empty playoff game objects are created up front, so the playoff slots exist
             // before any results are known. The regular-season fixtures below do not touch them.
             this.SetPlayoffGames((Game[]) GameDataUtilities.CreateInstances(9, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             // The weekly award and Pro Bowl lists start empty. They are filled only as the season
             // is played.
             this.SetDefensivePlayerOfWeek(new List<int>());

@@ -21,9 +21,8 @@ namespace PFS
             // Seven playoff game objects are created now, so later code can fill them in by index
             // without creating them.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            // This SetGames overload takes a List<int>, not a List<Game>, so it resets a different
-            // list from the one on line 15.
-            SetGames(new List<int>());
+            // The offensive player-of-the-week list starts empty.
+            SetOffensivePlayerOfWeek(new List<int>());
             // Weekly awards and Pro Bowl selections from any earlier season are cleared so they
             // cannot carry into this one.
             SetDefensivePlayerOfWeek(new List<int>());

@@ -23,7 +23,7 @@ namespace PFS
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
             // This overload takes a list of int, so it resets a different per-season list from the
             // Game list set two lines above.
-            this.SetGames(new System.Collections.Generic.List<int>());
+            this.SetOffensivePlayerOfWeek(new System.Collections.Generic.List<int>());
             // Weekly award and all-star lists start empty and are filled as the season is played.
             this.SetDefensivePlayerOfWeek(new System.Collections.Generic.List<int>());
             this.SetAfcProBowl(new System.Collections.Generic.List<int>());

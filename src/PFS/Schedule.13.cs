@@ -15,7 +15,7 @@ namespace PFS
             SetSeason(season);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -23,8 +23,8 @@ namespace PFS
             // Flattens conferences into divisions and divisions into teams. Every team in every
             // division of the current league is paired, whatever the league argument holds.
             List<Team> teams = SessionState.CurrentLeague.GetConferences()
-                .SelectMany<Conference, Division, ConferenceDivisionPair<Conference, Division>>(GetDivisionsJ, CreateConferenceDivisionJ)
-                .SelectMany<ConferenceDivisionPair<Conference, Division>, Team, Team>(GetPairTeams, SelectPairTeam)
+                .SelectMany<Conference, Division, Pair<Conference, Division>>(GetDivisionsJ, CreateConferenceDivisionJ)
+                .SelectMany<Pair<Conference, Division>, Team, Team>(GetDivisionTeamsByCityH, SelectTeamJ)
                 .ToList();
 
             foreach (Team homeTeam in teams)
@@ -143,7 +143,7 @@ namespace PFS
             SetSeason(season);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -232,7 +232,7 @@ namespace PFS
             SetSeason(season);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -373,7 +373,7 @@ namespace PFS
             SetSeason(season);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());

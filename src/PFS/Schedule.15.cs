@@ -23,7 +23,7 @@ namespace PFS
             // Seven empty playoff game slots are created for the new season, so later code can
             // fill existing entries rather than grow a list.
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());
@@ -31,13 +31,13 @@ namespace PFS
             // Conference index 0 and division indexes 0 to 2 are read straight from the current
             // league, so the league must already have both conferences with three divisions each.
             // The l parameter is not used for this lookup.
-            Division afcFirst = SessionState.CurrentLeague.GetConferences()[0].iwd()[0];
-            Division afcSecond = SessionState.CurrentLeague.GetConferences()[0].iwd()[1];
-            Division afcThird = SessionState.CurrentLeague.GetConferences()[0].iwd()[2];
+            Division afcFirst = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0];
+            Division afcSecond = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[1];
+            Division afcThird = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[2];
 
-            Division nfcFirst = SessionState.CurrentLeague.GetConferences()[1].iwd()[0];
-            Division nfcSecond = SessionState.CurrentLeague.GetConferences()[1].iwd()[1];
-            Division nfcThird = SessionState.CurrentLeague.GetConferences()[1].iwd()[2];
+            Division nfcFirst = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0];
+            Division nfcSecond = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[1];
+            Division nfcThird = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[2];
 
             // The second argument to FindTeamInDivision is a team's position in its division. Only
             // the afcFirst and nfcFirst divisions use position 5; the others stop at 4. That gives
@@ -366,7 +366,7 @@ namespace PFS
         /// </summary>
         /// <param name="i">Represents an integer.</param>
         /// <returns>Returns the pair, or null for any other input.</returns>
-        private static IEnumerable<int> GetPairingGroup(int i)
+        private IEnumerable<int> GetPairingGroup(int i)
         {
             // Values 1 and 2 pair together, as do 3 and 4. Anything else, including 0 and 5,
             // returns null.
@@ -397,7 +397,7 @@ namespace PFS
             // This is the same per-season reset as the fixed schedule: seven blank playoff slots
             // and empty award and honor lists.
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());

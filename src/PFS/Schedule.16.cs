@@ -20,7 +20,7 @@ namespace PFS
 			SetSeason(season);
 			SetGames(new List<Game>());
 			SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-			SetGames(new List<int>());
+			SetOffensivePlayerOfWeek(new List<int>());
 			SetDefensivePlayerOfWeek(new List<int>());
 			SetAfcProBowl(new List<int>());
 			SetNfcProBowl(new List<int>());
@@ -207,16 +207,16 @@ namespace PFS
 			SetSeason(season);
 			SetGames(new List<Game>());
 			SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-			SetGames(new List<int>());
+			SetOffensivePlayerOfWeek(new List<int>());
 			SetDefensivePlayerOfWeek(new List<int>());
 			SetAfcProBowl(new List<int>());
 			SetNfcProBowl(new List<int>());
 			// Each conference must have at least two divisions, and there must be at least two
 			// conferences. Otherwise these index lookups throw.
-			Division div1 = SessionState.CurrentLeague.GetConferences()[0].iwd()[0];
-			Division div2 = SessionState.CurrentLeague.GetConferences()[0].iwd()[1];
-			Division div3 = SessionState.CurrentLeague.GetConferences()[1].iwd()[0];
-			Division div4 = SessionState.CurrentLeague.GetConferences()[1].iwd()[1];
+			Division div1 = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0];
+			Division div2 = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[1];
+			Division div3 = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0];
+			Division div4 = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[1];
 			// In each game, the first team is home and the second is away. The last argument is
 			// the week number, so weeks 1 to 16 are set directly and no swapping follows.
 			GetGames().Add(new Game(FindTeamInDivision(div3, 5), FindTeamInDivision(div4, 2), Enums.GameType.RegularSeason, 1));

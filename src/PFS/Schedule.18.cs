@@ -19,7 +19,7 @@ namespace PFS
             // Seven empty playoff games are created up front, so playoff slots exist before any
             // playoff matchups are known.
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());
@@ -41,258 +41,258 @@ namespace PFS
 
             // Week 1 holds only three games, all between teams from the two NFC divisions. Every
             // AFC team is idle this week.
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 1));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 1));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 1));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 1));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 1));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 1));
 
             #endregion
 
             #region Week 2 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 2));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 2));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 2));
 
             #endregion
 
             #region Week 3 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 3));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 3));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 3));
 
             #endregion
 
             #region Week 4 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 4));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 4));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 4));
 
             #endregion
 
             #region Week 5 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 5));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 5));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 5));
 
             #endregion
 
             #region Week 6 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 6));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 6));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 6));
 
             #endregion
 
             #region Week 7 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 7));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 7));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 7));
 
             #endregion
 
             #region Week 8 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 8));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 8));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 8));
 
             #endregion
 
             #region Week 9 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 9));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 9));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 9));
 
             #endregion
 
             #region Week 10 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 10));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 10));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 10));
 
             #endregion
 
             #region Week 11 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 11));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 3), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 11));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 11));
 
             #endregion
 
             #region Week 12 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 12));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 4), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcSouth, 2), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 5), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 12));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 12));
 
             #endregion
 
             #region Week 13 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 4), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 4), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 3), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 1), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 4), Enums.GameType.Regular, 13));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 3), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 1), FindTeamInDivision(afcNorth, 4), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 4), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 3), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 2), FindTeamInDivision(nfcEast, 1), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcEast, 4), Enums.GameType.RegularSeason, 13));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 5), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 13));
 
             #endregion
 
             #region Week 14 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 2), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcEast, 3), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcWest, 4), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 3), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 3), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 4), Enums.GameType.Regular, 14));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 5), Enums.GameType.Regular, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 1), FindTeamInDivision(afcEast, 2), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 2), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 2), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 3), FindTeamInDivision(afcEast, 3), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcWest, 4), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 1), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcWest, 1), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcSouth, 3), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 3), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 1), FindTeamInDivision(nfcNorth, 4), Enums.GameType.RegularSeason, 14));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 2), FindTeamInDivision(nfcNorth, 5), Enums.GameType.RegularSeason, 14));
 
             #endregion
 
             #region Week 15 Games
 
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcNorth, 1), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 4), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcNorth, 3), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 3), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 2), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcWest, 2), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 2), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 1), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 2), Enums.GameType.Regular, 15));
-            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 5), Enums.GameType.Regular, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 2), FindTeamInDivision(afcNorth, 1), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcEast, 3), FindTeamInDivision(afcEast, 4), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 1), FindTeamInDivision(afcNorth, 3), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcWest, 4), FindTeamInDivision(afcWest, 3), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcNorth, 4), FindTeamInDivision(afcNorth, 2), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 2), FindTeamInDivision(afcSouth, 1), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 3), FindTeamInDivision(afcEast, 1), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(afcSouth, 4), FindTeamInDivision(afcWest, 2), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 4), FindTeamInDivision(nfcNorth, 2), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcNorth, 3), FindTeamInDivision(nfcNorth, 1), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 4), FindTeamInDivision(nfcEast, 2), Enums.GameType.RegularSeason, 15));
+            this.GetGames().Add(new Game(FindTeamInDivision(nfcEast, 1), FindTeamInDivision(nfcEast, 5), Enums.GameType.RegularSeason, 15));
 
             #endregion
 
@@ -302,16 +302,16 @@ namespace PFS
         }
 
         /// <summary>Gets the first team in the specified division that matches the specified last-year standing.</summary>
-        private static Team FindTeamInDivision(Division division, int lastYearStanding)
+        private Team FindTeamInDivision(Division division, int lastYearStanding)
         {
             // First throws InvalidOperationException when no team in the division has this
             // standing. Every standing used below must therefore exist in its division, and if two
             // teams share a standing only the first one is used.
-            return division.Teams.First(t => t.LastYearStanding == lastYearStanding);
+            return division.Teams.First(t => t.LastYearStandings == lastYearStanding);
         }
 
         /// <summary>Gets the team from the current league's teams that matches the specified team ID.</summary>
-        private static Team FindTeamById(int teamID)
+        private Team FindTeamById(int teamID)
         {
             // The team is looked up in SessionState.CurrentLeague, so it must belong to the league
             // currently held there.
@@ -324,7 +324,7 @@ namespace PFS
             // First throws InvalidOperationException when no team in the league matches both the
             // conference and the conference standing. The conference is matched by string
             // equality.
-            return SessionState.CurrentLeague.GetTeams().First(t => t.Conference == conference && t.ConferenceStanding == conferenceStanding);
+            return SessionState.CurrentLeague.GetTeams().First(t => t.Conference == conference && t.LastYearConferenceStandings == conferenceStanding);
         }
 
         private int FindOpenWeek(int awayTeamID, int homeTeamID)

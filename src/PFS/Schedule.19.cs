@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using ProtoBuf;
-using PFS.Enums;
+using static PFS.Enums;
 
 namespace PFS
 {
@@ -505,10 +505,10 @@ namespace PFS
         {
             LeagueHistory leaguehistory = new LeagueHistory();
             leaguehistory.Season(SessionState.CurrentLeague.GetCurrentSeason());
-            leaguehistory.HistoryType(HistoryType.SBMVP);
-            leaguehistory.Html(SessionState.CurrentLeague.ApplySeasonAwards(HtmlFormat.League, true).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+            leaguehistory.HistoryType(HistoryType.Awards);
+            leaguehistory.Html(SessionState.CurrentLeague.ApplySeasonAwards(HtmlFormat.Internal, true).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
             SessionState.CurrentLeague.GetHistory().Add(leaguehistory);
-            SessionState.CurrentLeague.SetState(LeagueState.PlayoffsCompleted);
+            SessionState.CurrentLeague.SetState(LeagueState.ProBowl);
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace PFS
             foreach (Position pos in Enum.GetValues(typeof(Position)))
             {
                 int num = Draft.TargetPositionCountPerTeam(pos);
-                var eligibleproballplayers = SessionState.CurrentLeague.GetTeamAndDraftPlayers().Where(x => x.Position1 == pos).ToList();
+                var eligibleproballplayers = SessionState.CurrentLeague.GetTeamAndDraftPlayers().Where(x => x.Position == pos).ToList();
                 this.GetNfcProBowl().AddRange((from p in eligibleproballplayers where nfcteams.Contains(p.TeamID) orderby GetPerformanceValueB(p) descending select GetPlayerIdB(p)).Take(num));
                 this.GetAfcProBowl().AddRange((from p in eligibleproballplayers where afcteams.Contains(p.TeamID) orderby GetPerformanceValueA(p) descending select GetPlayerIdA(p)).Take(num));
 
@@ -560,6 +560,23 @@ namespace PFS
                 this.ApplyProBowlRosters(true);
                 return;
             }
+        }
+
+        /// <summary>
+        /// Set by the Pro Bowl roster dialog (RosterForm): true when the user asks for the rosters
+        /// to be selected again (Reset), false when the dialog is cancelled. Not saved.
+        /// </summary>
+        [NonSerialized]
+        private bool updateflag;
+
+        public bool GetUpdateFlag()
+        {
+            return updateflag;
+        }
+
+        public void SetUpdateFlag(bool value)
+        {
+            updateflag = value;
         }
 
         /// <summary>
@@ -612,8 +629,8 @@ namespace PFS
             text = nfcprobowlplayers.Where(IsInPlayerIdSetC)
                 .OrderBy(GetPlayerPosition)
                 .Select(CreatePlayerNewsText)
-                .Select(PairPlayerNewsText)
-                .Select(GetPairedNewsText)
+                .Select(CreatePlayerTextPair)
+                .Select(BuildPlayerNewsMessageA)
                 .Aggregate(text, ConcatenateStrings);
             message.ArticleText = text.Trim();
             SessionState.CurrentLeague.GetNewsMessages().Add(message);
@@ -656,21 +673,21 @@ namespace PFS
             }
             LeagueHistory leaguehistory = new LeagueHistory();
             leaguehistory.Season(SessionState.CurrentLeague.GetCurrentSeason());
-            leaguehistory.HistoryType(HistoryType.ProBowlPlayers);
+            leaguehistory.HistoryType(HistoryType.ProBowl);
             // The league data folder path is replaced with a space in the stored HTML, so history
             // entries do not carry the local path.
-            leaguehistory.Html(SessionState.CurrentLeague.BuildLineupsHtml(HtmlFormat.League).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+            leaguehistory.Html(SessionState.CurrentLeague.BuildLineupsHtml(HtmlFormat.Internal).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
             SessionState.CurrentLeague.GetHistory().Add(leaguehistory);
             // The state change comes last, after simulation and history, so the league is marked
             // ProBowlCompleted only once all of it has run.
-            SessionState.CurrentLeague.SetState(LeagueState.ProBowlCompleted);
+            SessionState.CurrentLeague.SetState(LeagueState.EndOfYearAwards);
         }
 
         public void AdvanceToPlayoffsIfComplete()
         {
             if (this.IsSeasonComplete())
             {
-                SessionState.CurrentLeague.SetState(LeagueState.RegularSeasonCompleted);
+                SessionState.CurrentLeague.SetState(LeagueState.Playoffs);
             }
         }
 
@@ -697,11 +714,11 @@ namespace PFS
                         team.Records.EvaluateRecord(player.SeasonStats, RecordType.Season, player.TeamID, 0, 0, num, player.PlayerID, true, "Regular");
                         team.Records.EvaluateRecord(player.GetCareerStats(team.TeamID), RecordType.Career, player.TeamID, 0, 0, num, player.PlayerID, true, "Regular");
                     }
-                    SessionState.CurrentLeague.GetTop10Records().EvaluateRecord(player.SeasonStats, RecordType.Season, player.TeamID, 0, 0, num, player.PlayerID, true, "Regular");
+                    SessionState.CurrentLeague.GetTop10Records().UpdateRecords(player.SeasonStats, RecordType.Season, player.TeamID, 0, 0, num, player.PlayerID, true, "Regular");
                 }
             }
             // School records are evaluated only after all season entries have been fed in.
-            SessionState.CurrentLeague.GetTop10Records().EvaluateSchoolRecords();
+            SessionState.CurrentLeague.GetTop10Records().SeedCareerRecords();
             foreach (Player player in SessionState.CurrentLeague.GetEveryPlayer())
             {
                 if (player.StatsCollection.Count != 0 && player.CareerStats.Games != 0)
@@ -714,10 +731,10 @@ namespace PFS
                     {
                         teamID = player.StatsCollection.Last(HasTeamA).Team;
                     }
-                    SessionState.CurrentLeague.GetTop10Records().EvaluateRecord(player.CareerStats, RecordType.School, teamID, 0, 0, year, player.PlayerID, true, "Regular");
+                    SessionState.CurrentLeague.GetTop10Records().UpdateRecords(player.CareerStats, RecordType.Career, teamID, 0, 0, year, player.PlayerID, true, "Regular");
                 }
             }
-            SessionState.CurrentLeague.GetTop10Records().EvaluateSchoolRecordsSchool();
+            SessionState.CurrentLeague.GetTop10Records().SeedCareerPlayoffRecords();
             foreach (Player player in SessionState.CurrentLeague.GetEveryPlayer())
             {
                 if (player.PlayoffStatsCollection.Count != 0 && player.CareerPlayoffStats.Games != 0)
@@ -730,15 +747,15 @@ namespace PFS
                         // playoff entry qualifies.
                         teamID = player.PlayoffStatsCollection.Last(HasTeamB).Team;
                     }
-                    SessionState.CurrentLeague.GetTop10Records().EvaluateRecord(player.CareerPlayoffStats, RecordType.SchoolPlayoff, teamID, 0, 0, year, player.PlayerID, true, "Regular");
+                    SessionState.CurrentLeague.GetTop10Records().UpdateRecords(player.CareerPlayoffStats, RecordType.CareerPlayoff, teamID, 0, 0, year, player.PlayerID, true, "Regular");
                 }
             }
             // Each call appends new history entries for this season. Calling it twice duplicates
             // them.
             LeagueHistory leaguehistory = new LeagueHistory();
             leaguehistory.Season(num);
-            leaguehistory.HistoryType(HistoryType.Leaders);
-            leaguehistory.Html(SessionState.CurrentLeague.BuildStandingsReport(HtmlFormat.League).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+            leaguehistory.HistoryType(HistoryType.Standings);
+            leaguehistory.Html(SessionState.CurrentLeague.BuildStandingsReport(HtmlFormat.Internal).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
             SessionState.CurrentLeague.GetHistory().Add(leaguehistory);
             // The school-leaders history entry is written only when a current draft exists and
             // CountRoundTeams returns 0.
@@ -746,19 +763,19 @@ namespace PFS
             {
                 LeagueHistory leaguehistory2 = new LeagueHistory();
                 leaguehistory2.Season(num);
-                leaguehistory2.HistoryType(HistoryType.SchoolLeaders);
-                leaguehistory2.Html(SessionState.CurrentLeague.GetCurrentDraft().BuildDraftReport(HtmlFormat.League).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+                leaguehistory2.HistoryType(HistoryType.Draft);
+                leaguehistory2.Html(SessionState.CurrentLeague.GetCurrentDraft().BuildDraftReport(HtmlFormat.Internal).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
                 SessionState.CurrentLeague.GetHistory().Add(leaguehistory2);
             }
             LeagueHistory leaguehistory3 = new LeagueHistory();
             leaguehistory3.Season(num);
-            leaguehistory3.HistoryType(HistoryType.Records);
-            leaguehistory3.Html(SessionState.CurrentLeague.FindFirstSchedule().BuildBoxscoreHtml(HtmlFormat.League).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+            leaguehistory3.HistoryType(HistoryType.Playoffs);
+            leaguehistory3.Html(SessionState.CurrentLeague.FindFirstSchedule().BuildBoxscoreHtml(HtmlFormat.Internal).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
             SessionState.CurrentLeague.GetHistory().Add(leaguehistory3);
             LeagueHistory leaguehistory4 = new LeagueHistory();
             leaguehistory4.Season(num);
-            leaguehistory4.HistoryType(HistoryType.Streaks);
-            leaguehistory4.Html(SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.League, true).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
+            leaguehistory4.HistoryType(HistoryType.Leaders);
+            leaguehistory4.Html(SessionState.CurrentLeague.BuildLeadersReport(HtmlFormat.Internal, true).Replace(GameDataUtilities.GetLeagueDataFolder(), " "));
             SessionState.CurrentLeague.GetHistory().Add(leaguehistory4);
         }
 
@@ -770,7 +787,7 @@ namespace PFS
         {
             return (from g in this.GetGames()
                     where g.WeekNumber == week
-                    select g).All(x => x.Played);
+                    select g).All(x => x.Simmed);
         }
     }
 }

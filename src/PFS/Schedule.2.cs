@@ -10,7 +10,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());
@@ -281,7 +281,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof(Game), new object[0]));
-            this.SetGames(new List<int>());
+            this.SetOffensivePlayerOfWeek(new List<int>());
             this.SetDefensivePlayerOfWeek(new List<int>());
             this.SetAfcProBowl(new List<int>());
             this.SetNfcProBowl(new List<int>());

@@ -19,8 +19,8 @@ namespace PFS
         {
             // The current league is activated before its reference is read, so the report header
             // and the conference and schedule lookups below all act on that activated league.
-            LeagueContext.CurrentLeague.ActivateLeague();
-            League league = LeagueContext.CurrentLeague;
+            SessionState.CurrentLeague.ActivateLeague();
+            League league = SessionState.CurrentLeague;
             StringBuilder sb = new StringBuilder();
             sb.Append(league.BuildReportText(true, bf));
             IList<Game> playoffGames;
@@ -40,16 +40,16 @@ namespace PFS
                 case Enums.LeagueFormat.Custom31Team16Game:
                 case Enums.LeagueFormat.Custom72Team16Game:
                     {
-                        sb.Append(StringResources.GetString(805476649));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805476714));
-                        sb.Append(StringResources.GetString(805476519));
-                        sb.Append(StringResources.GetString(805476556));
+                        sb.Append(StringTable.GetString(805476649));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805476714));
+                        sb.Append(StringTable.GetString(805476519));
+                        sb.Append(StringTable.GetString(805476556));
                         if (!league.GetDisableChampionshipGame())
-                            sb.AppendFormat(StringResources.GetString(805476471), league.GetChampionshipGameName());
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805477290));
+                            sb.AppendFormat(StringTable.GetString(805476471), league.GetChampionshipGameName());
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805477290));
                         // GetConferences() must return at least two conferences. Index 0 is used
                         // as the first conference and index 1 as the second, both here and in
                         // IsInFirstConference and IsInSecondConference.
@@ -59,7 +59,7 @@ namespace PFS
                         // this instance, so the page always shows that schedule's playoffs
                         // whichever Schedule object is asked to build it.
                         playoffGames = league.FindFirstSchedule().GetPlayoffGames();
-                        sb.Append(StringResources.GetString(805477256) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477256) + firstConference + StringTable.GetString(805477375));
                         // This layout expects at least ten playoff games, or eleven with the
                         // championship enabled. Indexes 0-1 and 2-3 are the first round of the
                         // first and second conference, 4-5 and 6-7 the second round, 8 and 9 the
@@ -67,34 +67,34 @@ namespace PFS
                         // ArgumentOutOfRangeException partway through the build.
                         sb.Append(playoffGames[0].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[1].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477359) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477359) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[2].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[3].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
-                        sb.Append(StringResources.GetString(805477290));
-                        sb.Append(StringResources.GetString(805477316) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805543316));
+                        sb.Append(StringTable.GetString(805477290));
+                        sb.Append(StringTable.GetString(805477316) + firstConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[4].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[5].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477316) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477316) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[6].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[7].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
-                        sb.Append(StringResources.GetString(805477290));
-                        sb.Append(StringResources.GetString(805477153) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805543316));
+                        sb.Append(StringTable.GetString(805477290));
+                        sb.Append(StringTable.GetString(805477153) + firstConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[8].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477120) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477120) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[9].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
+                        sb.Append(StringTable.GetString(805543316));
                         // With the championship disabled, the last game index is never read, so
                         // the playoff list can be one game shorter.
                         if (!league.GetDisableChampionshipGame())
                         {
-                            sb.Append(StringResources.GetString(805477233));
+                            sb.Append(StringTable.GetString(805477233));
                             sb.Append(playoffGames[10].SimpleBoxscoreHTML(bf));
-                            sb.Append(StringResources.GetString(805543316));
+                            sb.Append(StringTable.GetString(805543316));
                         }
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527646));
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527646));
                         break;
                     }
                 case Enums.LeagueFormat.UFL:
@@ -107,33 +107,33 @@ namespace PFS
                 case Enums.LeagueFormat.Custom12Team16Game3Divisions:
                 case Enums.LeagueFormat.Custom6Team14Game:
                     {
-                        sb.Append(StringResources.GetString(805476649));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805477191));
+                        sb.Append(StringTable.GetString(805476649));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805477191));
                         if (!league.GetDisableChampionshipGame())
-                            sb.AppendFormat(StringResources.GetString(805477107), league.GetChampionshipGameName());
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805476918));
+                            sb.AppendFormat(StringTable.GetString(805477107), league.GetChampionshipGameName());
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805476918));
                         firstConference = league.GetConferences()[0].GetName();
                         secondConference = league.GetConferences()[1].GetName();
                         playoffGames = league.FindFirstSchedule().GetPlayoffGames();
-                        sb.Append(StringResources.GetString(805477153) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477153) + firstConference + StringTable.GetString(805477375));
                         // This layout has a single playoff round before the championship. Index 0
                         // is the first conference final, index 1 the second, and index 2 the
                         // championship. It needs two games, or three with the championship.
                         sb.Append(playoffGames[0].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477120) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477120) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[1].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
+                        sb.Append(StringTable.GetString(805543316));
                         if (!league.GetDisableChampionshipGame())
                         {
-                            sb.Append(StringResources.GetString(805476884));
+                            sb.Append(StringTable.GetString(805476884));
                             sb.Append(playoffGames[2].SimpleBoxscoreHTML(bf));
-                            sb.Append(StringResources.GetString(805543316));
+                            sb.Append(StringTable.GetString(805543316));
                         }
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527646));
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527646));
                         break;
                     }
                 case Enums.LeagueFormat.USFL14:
@@ -160,92 +160,92 @@ namespace PFS
                 case Enums.LeagueFormat.Custom20Team16Game:
                 case Enums.LeagueFormat.Custom28Team14Game:
                     {
-                        sb.Append(StringResources.GetString(805476649));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805476954));
-                        sb.Append(StringResources.GetString(805479819));
+                        sb.Append(StringTable.GetString(805476649));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805476954));
+                        sb.Append(StringTable.GetString(805479819));
                         if (!league.GetDisableChampionshipGame())
-                            sb.AppendFormat(StringResources.GetString(805479879), league.GetChampionshipGameName());
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805479802));
+                            sb.AppendFormat(StringTable.GetString(805479879), league.GetChampionshipGameName());
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805479802));
                         firstConference = league.GetConferences()[0].GetName();
                         secondConference = league.GetConferences()[1].GetName();
                         playoffGames = league.FindFirstSchedule().GetPlayoffGames();
-                        sb.Append(StringResources.GetString(805477316) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477316) + firstConference + StringTable.GetString(805477375));
                         // This layout has three rounds. Indexes 0-1 and 2-3 are each conference's
                         // first round, 4 and 5 the conference finals, and 6 the championship. It
                         // needs six games, or seven with the championship.
                         sb.Append(playoffGames[0].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[1].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477316) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477316) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[2].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[3].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
-                        sb.Append(StringResources.GetString(805479802));
-                        sb.Append(StringResources.GetString(805477153) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805543316));
+                        sb.Append(StringTable.GetString(805479802));
+                        sb.Append(StringTable.GetString(805477153) + firstConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[4].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477120) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477120) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[5].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
+                        sb.Append(StringTable.GetString(805543316));
                         if (!league.GetDisableChampionshipGame())
                         {
-                            sb.Append(StringResources.GetString(805479768));
+                            sb.Append(StringTable.GetString(805479768));
                             sb.Append(playoffGames[6].SimpleBoxscoreHTML(bf));
-                            sb.Append(StringResources.GetString(805543316));
+                            sb.Append(StringTable.GetString(805543316));
                         }
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527646));
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527646));
                         break;
                     }
                 case Enums.LeagueFormat.Custom28Team16Game:
                 case Enums.LeagueFormat.Custom30Team16Game:
                 case Enums.LeagueFormat.Custom36Team18Game:
                     {
-                        sb.Append(StringResources.GetString(805476649));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805476714));
-                        sb.Append(StringResources.GetString(805476519));
-                        sb.Append(StringResources.GetString(805476556));
+                        sb.Append(StringTable.GetString(805476649));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805476714));
+                        sb.Append(StringTable.GetString(805476519));
+                        sb.Append(StringTable.GetString(805476556));
                         if (!league.GetDisableChampionshipGame())
-                            sb.AppendFormat(StringResources.GetString(805476471), league.GetChampionshipGameName());
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527670));
-                        sb.Append(StringResources.GetString(805477290));
+                            sb.AppendFormat(StringTable.GetString(805476471), league.GetChampionshipGameName());
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527670));
+                        sb.Append(StringTable.GetString(805477290));
                         firstConference = league.GetConferences()[0].GetName();
                         secondConference = league.GetConferences()[1].GetName();
                         playoffGames = league.FindFirstSchedule().GetPlayoffGames();
-                        sb.Append(StringResources.GetString(805477256) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477256) + firstConference + StringTable.GetString(805477375));
                         // This layout opens with one game per conference at indexes 0 and 1,
                         // followed by four second-round games at 2-5, conference finals at 6 and
                         // 7, and the championship at 8. It needs eight games, or nine with the
                         // championship.
                         sb.Append(playoffGames[0].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805479598) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805479598) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[1].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
-                        sb.Append(StringResources.GetString(805477290));
-                        sb.Append(StringResources.GetString(805477316) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805543316));
+                        sb.Append(StringTable.GetString(805477290));
+                        sb.Append(StringTable.GetString(805477316) + firstConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[2].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[3].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477316) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477316) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[4].SimpleBoxscoreHTML(bf));
                         sb.Append(playoffGames[5].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
-                        sb.Append(StringResources.GetString(805477290));
-                        sb.Append(StringResources.GetString(805477153) + firstConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805543316));
+                        sb.Append(StringTable.GetString(805477290));
+                        sb.Append(StringTable.GetString(805477153) + firstConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[6].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805477120) + secondConference + StringResources.GetString(805477375));
+                        sb.Append(StringTable.GetString(805477120) + secondConference + StringTable.GetString(805477375));
                         sb.Append(playoffGames[7].SimpleBoxscoreHTML(bf));
-                        sb.Append(StringResources.GetString(805543316));
+                        sb.Append(StringTable.GetString(805543316));
                         if (!league.GetDisableChampionshipGame())
                         {
-                            sb.Append(StringResources.GetString(805477233));
+                            sb.Append(StringTable.GetString(805477233));
                             sb.Append(playoffGames[8].SimpleBoxscoreHTML(bf));
-                            sb.Append(StringResources.GetString(805543316));
+                            sb.Append(StringTable.GetString(805543316));
                         }
-                        sb.Append(StringResources.GetString(805540423));
-                        sb.Append(StringResources.GetString(805527646));
+                        sb.Append(StringTable.GetString(805540423));
+                        sb.Append(StringTable.GetString(805527646));
                         break;
                     }
             }
@@ -279,7 +279,7 @@ namespace PFS
             ds.Tables["tSchedule"].Columns.Add("SeedView");
             // During preseason only games of type Preseason are listed. In every other league
             // state all games are listed, including any remaining preseason games.
-            if (LeagueContext.CurrentLeague.GetState() == Enums.LeagueState.PreSeason)
+            if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.PreSeason)
             {
                 List<Game> games = GetGames();
                 // The selector delegates are cached in static fields the first time they are
@@ -312,6 +312,28 @@ namespace PFS
             return ds;
         }
         #endregion
+        #region Cached selector delegates
+        // Filled on first use by BuildScheduleTable, the division-team selectors below and
+        // GenerateWeeklySchedule, and reused afterwards.
+        private static Func<Game, bool> gameToBool175;
+        private static Func<Game, int> gameSeedKeyA;
+        private static Func<Game, int> gameSeedKeyB;
+        private static Func<Team, string> teamCityKeyA;
+        private static Func<Team, string> teamCityKeyB;
+        private static Func<Team, string> teamCityKeyC;
+        private static Func<Team, string> teamCityKeyD;
+        private static Func<Team, string> teamCityKeyE;
+        private static Func<Team, string> teamCityKeyF;
+        private static Func<Team, string> teamCityKeyG;
+        private static Func<Team, string> teamCityKeyH;
+        private static Func<Team, int> teamIdKeyA;
+        private static Func<Team, int> teamIdKeyB;
+        private static Func<Team, int> teamOrderKey3;
+        private static Func<Team, bool> teamFilterFirst;
+        private static Func<Team, bool> teamFilterSecond;
+        private static Func<Game, int> gameOrderKey;
+        private static Func<Game, bool> gameFilter2;
+        #endregion
         #region Methods
         /// <summary>
         /// The private static members from here on are single-purpose selectors and predicates,
@@ -322,22 +344,22 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionA(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionA(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
         /// <summary>
         /// Sorts a division's teams by city, using the default string comparer of the current
         /// culture. Teams that share a city keep the order they have in the list.
         /// </summary>
-        private static IEnumerable<Team> GetDivisionTeamsByCityA(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityA(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyA == null)
                 teamCityKeyA = GetTeamCityA;
             return teams.OrderBy(teamCityKeyA);
         }
-        private static Team SelectTeamA(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamA(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -357,18 +379,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionB(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionB(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityB(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityB(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyB == null)
                 teamCityKeyB = GetTeamCityB;
             return teams.OrderBy(teamCityKeyB);
         }
-        private static Team SelectTeamB(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamB(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -388,22 +410,22 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionC(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionC(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
         /// <summary>
         /// Sorts a division's teams by TeamID, so the order of teams does not depend on their
         /// names.
         /// </summary>
-        private static IEnumerable<Team> GetDivisionTeamsByIdA(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByIdA(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamIdKeyA == null)
                 teamIdKeyA = GetTeamIdA;
             return teams.OrderBy(teamIdKeyA);
         }
-        private static Team SelectTeamC(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamC(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -423,18 +445,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionD(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionD(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByIdB(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByIdB(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamIdKeyB == null)
                 teamIdKeyB = GetTeamIdB;
             return teams.OrderBy(teamIdKeyB);
         }
-        private static Team SelectTeamD(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamD(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -718,18 +740,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionE(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionE(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityC(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityC(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyC == null)
                 teamCityKeyC = GetTeamCityC;
             return teams.OrderBy(teamCityKeyC);
         }
-        private static Team SelectTeamE(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamE(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -749,18 +771,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionF(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionF(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityD(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityD(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyD == null)
                 teamCityKeyD = GetTeamCityD;
             return teams.OrderBy(teamCityKeyD);
         }
-        private static Team SelectTeamF(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamF(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -780,18 +802,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionG(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionG(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityE(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityE(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyE == null)
                 teamCityKeyE = GetTeamCityE;
             return teams.OrderBy(teamCityKeyE);
         }
-        private static Team SelectTeamG(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamG(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -811,18 +833,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionH(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionH(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityF(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityF(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyF == null)
                 teamCityKeyF = GetTeamCityF;
             return teams.OrderBy(teamCityKeyF);
         }
-        private static Team SelectTeamH(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamH(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -842,18 +864,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionI(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionI(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityG(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityG(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyG == null)
                 teamCityKeyG = GetTeamCityG;
             return teams.OrderBy(teamCityKeyG);
         }
-        private static Team SelectTeamI(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamI(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -889,18 +911,18 @@ namespace PFS
         {
             return i.GetDivisions();
         }
-        private static ConferenceDivisionPair<Conference, Division> CreateConferenceDivisionJ(Conference i, Division s)
+        private static Pair<Conference, Division> CreateConferenceDivisionJ(Conference i, Division s)
         {
-            return new ConferenceDivisionPair<Conference, Division>(i, s);
+            return new Pair<Conference, Division>(i, s);
         }
-        private static IEnumerable<Team> GetDivisionTeamsByCityH(ConferenceDivisionPair<Conference, Division> i)
+        private static IEnumerable<Team> GetDivisionTeamsByCityH(Pair<Conference, Division> i)
         {
             List<Team> teams = i.GetSecond().Teams;
             if (teamCityKeyH == null)
                 teamCityKeyH = GetTeamCityH;
             return teams.OrderBy(teamCityKeyH);
         }
-        private static Team SelectTeamJ(ConferenceDivisionPair<Conference, Division> i, Team s)
+        private static Team SelectTeamJ(Pair<Conference, Division> i, Team s)
         {
             return s;
         }
@@ -962,11 +984,11 @@ namespace PFS
         /// </summary>
         private static Boolean IsInFirstConference(Team i)
         {
-            return i.Conference == LeagueContext.CurrentLeague.GetConferences()[0].GetName();
+            return i.Conference == SessionState.CurrentLeague.GetConferences()[0].GetName();
         }
         private static Boolean IsInSecondConference(Team i)
         {
-            return i.Conference == LeagueContext.CurrentLeague.GetConferences()[1].GetName();
+            return i.Conference == SessionState.CurrentLeague.GetConferences()[1].GetName();
         }
         private static Int32 GetGameSeedW(Game i)
         {
@@ -1036,15 +1058,15 @@ namespace PFS
         /// Pairs a player with a template made of "N" and a newline. Its placeholders are filled in
         /// later by BuildPlayerNewsMessageA or BuildPlayerNewsMessageB.
         /// </summary>
-        private static PlayerText<Player, string> CreatePlayerNewsText(Player i)
+        private static Pair<Player, string> CreatePlayerNewsText(Player i)
         {
-            return new PlayerText<Player, string>(i, "N" + Environment.NewLine);
+            return new Pair<Player, string>(i, "N" + Environment.NewLine);
         }
-        private static PlayerTextPair<PlayerText<Player, string>, Player> CreatePlayerTextPair(PlayerText<Player, string> i)
+        private static Pair<Pair<Player, string>, Player> CreatePlayerTextPair(Pair<Player, string> i)
         {
-            return new PlayerTextPair<PlayerText<Player, string>, Player>(i, i.GetFirst());
+            return new Pair<Pair<Player, string>, Player>(i, i.GetFirst());
         }
-        private static String BuildPlayerNewsMessageA(PlayerTextPair<PlayerText<Player, string>, Player> i)
+        private static String BuildPlayerNewsMessageA(Pair<Pair<Player, string>, Player> i)
         {
             NewsFormatStateA state = new NewsFormatStateA();
             state.PlayerNameMapSource = i;
@@ -1065,11 +1087,11 @@ namespace PFS
         {
             return i.Position;
         }
-        private static PlayerText<Player, string> CreatePlayerNewsTextB(Player i)
+        private static Pair<Player, string> CreatePlayerNewsTextB(Player i)
         {
-            return new PlayerText<Player, string>(i, "N" + Environment.NewLine);
+            return new Pair<Player, string>(i, "N" + Environment.NewLine);
         }
-        private static String BuildPlayerNewsMessageB(PlayerText<Player, string> i)
+        private static String BuildPlayerNewsMessageB(Pair<Player, string> i)
         {
             NewsFormatStateB state = new NewsFormatStateB();
             state.NameMap = i;

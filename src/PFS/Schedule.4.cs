@@ -37,7 +37,7 @@ namespace PFS
             // Eleven empty playoff slots are created up front, so later code can fill them by
             // index.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof (Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -188,7 +188,7 @@ namespace PFS
             // Eleven empty playoff slots are created up front, so later code can fill them by
             // index.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof (Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());

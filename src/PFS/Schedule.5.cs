@@ -19,16 +19,15 @@ namespace PFS
             SetGames(new List<Game>());
             // Seven playoff game slots are created empty here and filled later.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            // This overload takes a List<int>, so it sets a different list from the game list set
-            // above. Both calls are needed.
-            SetGames(new List<int>());
+            // The weekly award lists and the Pro Bowl lists start empty.
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
             // Only the first division of each conference takes part in this template. Lookups use
             // slots 1 to 4 within each division.
-            var AFC = SessionState.CurrentLeague.GetConferences()[0].Divisions()[0];
-            var NFC = SessionState.CurrentLeague.GetConferences()[1].Divisions()[0];
+            var AFC = SessionState.CurrentLeague.GetConferences()[0].GetDivisions()[0];
+            var NFC = SessionState.CurrentLeague.GetConferences()[1].GetDivisions()[0];
             GetGames().Add(new Game(FindTeamInDivision(NFC, 4), FindTeamInDivision(NFC, 1), GameType.RegularSeason, 1));
             GetGames().Add(new Game(FindTeamInDivision(NFC, 2), FindTeamInDivision(AFC, 4), GameType.RegularSeason, 1));
             GetGames().Add(new Game(FindTeamInDivision(AFC, 3), FindTeamInDivision(NFC, 3), GameType.RegularSeason, 1));
@@ -116,7 +115,7 @@ namespace PFS
             SetSeason(gameYear);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());

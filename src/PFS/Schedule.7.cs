@@ -26,7 +26,7 @@ namespace PFS
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
             // This overload takes an Int32 list and is a separate call from the Game list reset
             // above. Both run before any game is added.
-            this.SetGames(new List<Int32>());
+            this.SetOffensivePlayerOfWeek(new List<Int32>());
             this.SetDefensivePlayerOfWeek(new List<Int32>());
             this.SetAfcProBowl(new List<Int32>());
             this.SetNfcProBowl(new List<Int32>());
@@ -218,7 +218,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<Int32>());
+            this.SetOffensivePlayerOfWeek(new List<Int32>());
             this.SetDefensivePlayerOfWeek(new List<Int32>());
             this.SetAfcProBowl(new List<Int32>());
             this.SetNfcProBowl(new List<Int32>());
@@ -331,7 +331,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<Int32>());
+            this.SetOffensivePlayerOfWeek(new List<Int32>());
             this.SetDefensivePlayerOfWeek(new List<Int32>());
             this.SetAfcProBowl(new List<Int32>());
             this.SetNfcProBowl(new List<Int32>());
@@ -541,7 +541,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<Int32>());
+            this.SetOffensivePlayerOfWeek(new List<Int32>());
             this.SetDefensivePlayerOfWeek(new List<Int32>());
             this.SetAfcProBowl(new List<Int32>());
             this.SetNfcProBowl(new List<Int32>());
@@ -719,7 +719,7 @@ namespace PFS
             this.SetSeason(season);
             this.SetGames(new List<Game>());
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(7, typeof(Game), new object[0]));
-            this.SetGames(new List<Int32>());
+            this.SetOffensivePlayerOfWeek(new List<Int32>());
             this.SetDefensivePlayerOfWeek(new List<Int32>());
             this.SetAfcProBowl(new List<Int32>());
             this.SetNfcProBowl(new List<Int32>());

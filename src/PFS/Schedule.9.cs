@@ -14,7 +14,7 @@ namespace PFS
             SetGames(new List<Game>());
             // The regular build creates 11 empty playoff game slots; the fixed build creates 9.
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(11, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());
@@ -22,7 +22,7 @@ namespace PFS
             // The league's teams are flattened into one list, conference by conference and
             // division by division. Both pairing loops below run over every ordered pair from this
             // list.
-            List<Team> teams = SessionState.CurrentLeague.GetConferences().SelectMany(conference => conference.GetDivisions(), (conference, division) => new { conference, division }).SelectMany(pair => pair.division.GetTeams(), (pair, team) => team).ToList();
+            List<Team> teams = SessionState.CurrentLeague.GetConferences().SelectMany(conference => conference.GetDivisions(), (conference, division) => new { conference, division }).SelectMany(pair => pair.division.Teams, (pair, team) => team).ToList();
 
             // create the games between the teams of the same division.
             Game game;
@@ -184,7 +184,7 @@ namespace PFS
             SetSeason(seasonYear);
             SetGames(new List<Game>());
             SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(9, typeof(Game), new object[0]));
-            SetGames(new List<int>());
+            SetOffensivePlayerOfWeek(new List<int>());
             SetDefensivePlayerOfWeek(new List<int>());
             SetAfcProBowl(new List<int>());
             SetNfcProBowl(new List<int>());

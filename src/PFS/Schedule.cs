@@ -4,7 +4,6 @@ namespace PFS
     using System;
     using System.Collections.Generic;
 
-    [Serializable, ProtoContract]
     public sealed partial class Schedule
     {
         /// <summary>

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PFS;
-using PFS.Enums;
+using static PFS.Enums;
 
 namespace PFS
 {
@@ -20,13 +20,13 @@ namespace PFS
 		System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ComboBox cboTeam;
 		private System.Windows.Forms.Button cmdNow;
-		private PFS.PlayerGridView dataGrid;
+		private PlayerGridView dataGrid;
 		private System.Windows.Forms.DataGridViewTextBoxColumn GameID;
 		private System.Windows.Forms.DataGridViewTextBoxColumn Week;
 		private System.Windows.Forms.DataGridViewTextBoxColumn linkColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn AwayTeam;
 		private System.Windows.Forms.DataGridViewTextBoxColumn HomeTeam;
-		private PFS.PlayerLinkColumn view;
+		private PlayerLinkColumn view;
 		private System.Windows.Forms.ComboBox cboWeek;
 
 		public ScheduleView()
@@ -49,7 +49,7 @@ namespace PFS
 			// filter.
 			cboTeam.SelectedIndex = 0;
 			cboWeek.Items.Add(StringTable.GetString(805479448));
-			for(int x=1; x<=SessionState.CurrentLeague.GetCurrentWeek(); x++)
+			for(int x=1; x<=SessionState.CurrentLeague.ProcessWeek(); x++)
 				cboWeek.Items.Add(x);
 
 			cboWeek.SelectedIndex = 0;
@@ -61,7 +61,7 @@ namespace PFS
 			ds = new DataSet();
 			// The table is copied so the view works on a snapshot and the schedule's own table is
 			// not renamed or rebound.
-			DataTable table = SessionState.CurrentLeague.GetSchedule().GetViewableDataSet().Tables[0].Copy();
+			DataTable table = SessionState.CurrentLeague.FindFirstSchedule().BuildScheduleTable().Tables[0].Copy();
 			table.TableName = StringTable.GetString(805479432);
 			ds.Tables.Add(table);
 		}
@@ -126,13 +126,13 @@ namespace PFS
 			this.cmdNow = new System.Windows.Forms.Button();
 			this.cboWeek = new System.Windows.Forms.ComboBox();
 			this.cboTeam = new System.Windows.Forms.ComboBox();
-			this.dataGrid = new PFS.PlayerGridView(this.components);
+			this.dataGrid = new PlayerGridView(this.components);
 			this.GameID = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Week = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.AwayTeam = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.HomeTeam = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.linkColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.view = new PFS.PlayerLinkColumn();
+			this.view = new PlayerLinkColumn();
 			this.panel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
 			this.SuspendLayout();
@@ -275,12 +275,12 @@ namespace PFS
 			// 
 			this.view.DataPropertyName = StringTable.GetString(805541427);
 			this.view.HeaderText = StringTable.GetString(805541427);
-			this.view.HighlightColor(System.Drawing.Color.Blue);
+			this.view.HighlightColor = System.Drawing.Color.Blue;
 			this.view.Name = StringTable.GetString(805480392);
 			this.view.ReadOnly = true;
 			this.view.Resizable = System.Windows.Forms.DataGridViewTriState.True;
 			this.view.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-			this.view.HighlightColor(false);
+			this.view.IsTrackingVisited = false;
 			// 
 			// ScheduleView
 			// 
@@ -332,8 +332,8 @@ namespace PFS
 				int id = Int32.Parse(o.ToString());
 
 				// show html box score
-				var g = SessionState.CurrentLeague.GetSchedule().GetGames().First(m => (m.GameID == id));
-				var b = new GameCenterDialog(g.AwayTeam.Mascot + StringTable.GetString(805506873) + g.HomeTeam.Mascot, g.BoxScoreHTML(HtmlFormat.ModalDialog, true), g);
+				var g = SessionState.CurrentLeague.FindFirstSchedule().GetGames().First(m => (m.GameID == id));
+				var b = new GameCenterDialog(g.AwayTeam.Mascot + StringTable.GetString(805506873) + g.HomeTeam.Mascot, g.BoxScoreHTML(HtmlFormat.Internal, true), g);
 				b.ShowDialog(this);
 				// ShowDialog does not dispose the form on close, so it is disposed here.
 				b.Dispose();

@@ -179,7 +179,7 @@ namespace PFS
 			// ID 0 never matches, even if a player carries it. Only the main roster is searched,
 			// not the practice squad or injured reserve.
 			if (id != 0)
-				return Players.FirstOrDefault(p => p.ID == id);
+				return Players.FirstOrDefault(p => p.PlayerID == id);
 			else
 				return null;
 		}
@@ -202,7 +202,7 @@ namespace PFS
             // Sets a static on Player, so the last position asked for by any team stays in place
             // for later evaluations.
             Player.EvaluationPosition = pos;
-            var list = Players.Where(p => p.PositionOne == pos).OrderByDescending(p => p.Skill).ToList();
+            var list = Players.Where(p => p.Position == pos).OrderByDescending(p => p.PlayerValue).ToList();
 
             return list;
         }
@@ -210,7 +210,7 @@ namespace PFS
         public List<Player> GetAllPlayersByPosition(Enums.Position pos)
         {
             var list = (from p in AllPlayers
-                        where (p.PositionOne == pos)
+                        where (p.Position == pos)
                         select p).ToList();
             return list;
         }
@@ -218,40 +218,40 @@ namespace PFS
         public List<Player> GetPlayersByPosition(Enums.Position pos)
         {
             var list = (from p in Players
-						where (p.PositionOne == pos)
+						where (p.Position == pos)
 						select p).ToList();
 			return list;
 		}
 
         public List<Player> GetPlayersByPositionList(List<Enums.Position> list)
         {
-            // Sorted by Skill, unlike the Ordered overloads, which sort by EvaluationNumber.
-            var playerresults = Players.Where(p => list.Contains(p.PositionOne)).OrderByDescending(p => p.Skill).ToList();
+            // Sorted by PlayerValue, unlike the Ordered overloads, which sort by GamePlayerValue.
+            var playerresults = Players.Where(p => list.Contains(p.Position)).OrderByDescending(p => p.PlayerValue).ToList();
             return playerresults;
         }
 
         public List<Player> GetPlayersByPositionListOrdered(List<Enums.Position> list)
         {
 
-            var playerresults = Players.Where(p => list.Contains(p.PositionOne)).OrderByDescending(p => p.EvaluationNumber).ToList();
+            var playerresults = Players.Where(p => list.Contains(p.Position)).OrderByDescending(p => p.GamePlayerValue).ToList();
             return playerresults;
 		}
 
         public List<Player> GetPlayersByPositionListOrdered(Enums.Position[] list)
         {
 
-            var playerresults = Players.Where(p => list.Contains(p.PositionOne)).OrderByDescending(p => p.EvaluationNumber).ToList();
+            var playerresults = Players.Where(p => list.Contains(p.Position)).OrderByDescending(p => p.GamePlayerValue).ToList();
             return playerresults;
         }
 
 		/// <summary>
 		/// Keeps roster order without sorting.
 		/// </summary>
-		public List<Player> GetPlayersByPositionList(Enums.Position[] list)
+		public List<Player> GetPlayersByPositionList(params Enums.Position[] list)
 		{
 
 			var playerresults = (from p in Players
-							   where (list.Contains(p.PositionOne))
+							   where (list.Contains(p.Position))
 							   select p).ToList();
 			return playerresults;
 		}
@@ -260,7 +260,7 @@ namespace PFS
         {
             PlayerList<Player> retplayers = new PlayerList<Player>();
             // Sorts by position first and then by name within each position.
-            foreach (Player p in Players.OrderBy(p => p.PositionOne).ThenBy(p => p.Name).ToList())
+            foreach (Player p in Players.OrderBy(p => p.Position).ThenBy(p => p.PlayerName).ToList())
             {
                 retplayers.Add(p);
             }
@@ -269,7 +269,7 @@ namespace PFS
         public PlayerList<Player> RostersToSortedList(List<Player> listtosort)
         {
             PlayerList<Player> retplayers = new PlayerList<Player>();
-            foreach (Player p in listtosort.OrderBy(p => p.PositionOne).ThenBy(p => p.Name).ToList())
+            foreach (Player p in listtosort.OrderBy(p => p.Position).ThenBy(p => p.PlayerName).ToList())
             {
                 retplayers.Add(p);
             }

@@ -17,20 +17,19 @@ namespace PFS
             int num = 0;
             try
             {
-                num = Players.Where(p => p.PrimaryPosition == position).Count();
+                num = Players.Where(p => p.Position == position).Count();
             }
             catch { }
             return num;
         }
 
         /// <summary>
-        /// A player counts if PctMadeUp for the position is at least 0.3333, which is about one
-        /// third, whatever his primary position.
+        /// A player counts if the position is his own or his alternate position.
         /// </summary>
         public int AvailablePositionCount(PFS.Enums.Position position)
         {
             List<Player> players = (from p in Players
-                                    where p.PctMadeUp(position) >= 0.3333d
+                                    where p.Position == position || p.AlternatePosition == position
                                     select p).ToList();
 
             return players.Count;
@@ -38,7 +37,7 @@ namespace PFS
 
         public List<Player> InjuredPlayers()
         {
-            List<Player> list = Players.Where(p => p.InjuryWeeksLeft > 0).ToList();
+            List<Player> list = Players.Where(p => p.InjurySeverity > 0).ToList();
             return (list);
         }
 
@@ -48,15 +47,15 @@ namespace PFS
         /// </summary>
         public Formation GetFormation(Enums.Formation formation)
         {
-            foreach (Formation f in OffensiveFormations.Where(o => o.FormationEnum == formation))
+            foreach (Formation f in OffensiveFormations.Where(o => o.Name == formation))
             {
                 return f;
             }
-            foreach (Formation f in DefensiveFormations.Where(o => o.FormationEnum == formation))
+            foreach (Formation f in DefensiveFormations.Where(o => o.Name == formation))
             {
                 return f;
             }
-            return SpecialTeamsFormations.FirstOrDefault(o => o.FormationEnum == formation);
+            return SpecialTeamsFormations.FirstOrDefault(o => o.Name == formation);
         }
 
         /// <summary>
@@ -71,69 +70,69 @@ namespace PFS
             {
                 return;
             }
-            if (OffensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.I_Form) == null)
+            if (OffensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.IFormation) == null)
             {
                 OffensiveFormations.Add(new IFormation(true));
             }
-            if (OffensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Spread) == null)
+            if (OffensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.Spread) == null)
             {
                 OffensiveFormations.Add(new Spread(true));
             }
-            if (OffensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.ProSet) == null)
+            if (OffensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.ProSet) == null)
             {
                 OffensiveFormations.Add(new ProSet(true));
             }
-            if (OffensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Shotgun) == null)
+            if (OffensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.Shotgun) == null)
             {
                 OffensiveFormations.Add(new Shotgun(true));
             }
             // The Twins enum is filled by a TwoTE formation. GetFormation(Twins) returns that
             // object.
-            if (OffensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Twins) == null)
+            if (OffensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.TwoTE) == null)
             {
                 OffensiveFormations.Add(new TwoTE(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Punt) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.Punt) == null)
             {
                 SpecialTeamsFormations.Add(new Punt(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.FieldGoal) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.FG) == null)
             {
                 SpecialTeamsFormations.Add(new FG(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Kickoff) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.Kickoff) == null)
             {
                 SpecialTeamsFormations.Add(new Kickoff(true));
             }
-            if (DefensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Base43) == null)
+            if (DefensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.D43) == null)
             {
                 DefensiveFormations.Add(new Defense43(true));
             }
-            if (DefensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Base34) == null)
+            if (DefensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.D34) == null)
             {
                 DefensiveFormations.Add(new Defense34(true));
             }
-            if (DefensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Nickel) == null)
+            if (DefensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.Nickel) == null)
             {
                 DefensiveFormations.Add(new Nickel(true));
             }
-            if (DefensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Dime) == null)
+            if (DefensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.Dime) == null)
             {
                 DefensiveFormations.Add(new Dime(true));
             }
-            if (DefensiveFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.Cover2) == null)
+            if (DefensiveFormations.FirstOrDefault(f => f.Name == Enums.Formation.Cover2) == null)
             {
                 DefensiveFormations.Add(new Cover2(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.FieldGoalDefense) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.FGDefense) == null)
             {
                 SpecialTeamsFormations.Add(new FGDefense(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.PuntReturn) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.PuntReturn) == null)
             {
                 SpecialTeamsFormations.Add(new PuntReturn(true));
             }
-            if (SpecialTeamsFormations.FirstOrDefault(f => f.FormationEnum == Enums.Formation.KickoffReturn) == null)
+            if (SpecialTeamsFormations.FirstOrDefault(f => f.Name == Enums.Formation.KickoffReturn) == null)
             {
                 SpecialTeamsFormations.Add(new KickoffReturn(true));
             }
@@ -151,14 +150,14 @@ namespace PFS
             if (StrategyPrimaryReceiver == 0)
             {
                 List<int> strategyprimary = (from p in GetPlayersByPositionList(Enums.Position.RB, Enums.Position.TE, Enums.Position.WR)
-                                             orderby p.Catching descending
-                                             select p.RosterSpot).ToList();
+                                             orderby p.Hands descending
+                                             select p.PlayerID).ToList();
                 if (strategyprimary.Count > 0)
                 {
                     StrategyPrimaryReceiver = (strategyprimary.First());
                 }
             }
-            StrategyBackfield = Players.Any(p => p.PrimaryPosition == Enums.Position.FB) ? 0 : 1;
+            StrategyBackfield = Players.Any(p => p.Position == Enums.Position.FB) ? 0 : 1;
         }
 
         /// <summary>
@@ -246,13 +245,13 @@ namespace PFS
                         // computed for whatever it holds. It must be set to pos1 before
                         // GetPlayersByPositionOrdered is called.
                         Player.EvaluationPosition = pos1;
-                        // Players with the OtherTeam, RestrictedFA_OtherTeam or Cut status are
-                        // never placed in a chart.
-                        List<Player> players = GetPlayersByPositionOrdered(pos1).Where(p => p.Status != Enums.PlayerStatus.RestrictedFA_OtherTeam && p.Status != Enums.PlayerStatus.OtherTeam && p.Status != Enums.PlayerStatus.Cut).ToList();
+                        // Players carrying another team's ID, or 0 once cut, are never placed in
+                        // a chart.
+                        List<Player> players = GetPlayersByPositionOrdered(pos1).Where(p => p.TeamID == TeamID).ToList();
                         // A player who already holds any spot in this formation's chart is
                         // skipped. A player therefore appears at most once per formation. Because
                         // strings fill in order, earlier slots and earlier strings get first pick.
-                        foreach (Player pl in players.Where(p => f.DepthChart.GetPosition(p.PlayerID) == null))
+                        foreach (Player pl in players.Where(p => !f.DepthChart.ListedOnDepthChart(p.PlayerID, 2)))
                         {
                             f.DepthChart.GetSlot(i)[j].PlayerID = pl.PlayerID;
                             added = true;
@@ -263,9 +262,9 @@ namespace PFS
                         // stays as it was, which is empty after a reset.
                         if (!added)
                         {
-                            var l = GetPlayersByPositionListOrdered(f.GetPositionList(i)).Where(p => p.Status != Enums.PlayerStatus.RestrictedFA_OtherTeam && p.Status != Enums.PlayerStatus.OtherTeam && p.Status != Enums.PlayerStatus.Cut).ToList(); ;
+                            var l = GetPlayersByPositionListOrdered(f.GetPositionList(i)).Where(p => p.TeamID == TeamID).ToList(); ;
                             players = l;
-                            foreach (Player pl in players.Where(p => f.DepthChart.GetPosition(p.PlayerID) == null))
+                            foreach (Player pl in players.Where(p => !f.DepthChart.ListedOnDepthChart(p.PlayerID, 2)))
                             {
                                 f.DepthChart.GetSlot(i)[j].PlayerID = pl.PlayerID;
                                 break;
@@ -340,7 +339,7 @@ namespace PFS
         {
             get
             {
-                return LeagueContext.CurrentLeague.GetSalaryCap() - TeamSalary;
+                return SessionState.CurrentLeague.GetSalaryCap() - TeamSalary;
             }
         }
 
@@ -529,12 +528,12 @@ namespace PFS
         public string ToHTML(Enums.HtmlFormat htmltype, bool UsePlayerLink)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(LeagueContext.CurrentLeague.BuildReportText(true, htmltype));
+            sb.Append(SessionState.CurrentLeague.BuildReportText(true, htmltype));
             sb.Append("<div class=\"PageDescription\">Team Page</div>");
             sb.Append("<table width=\"100%\"><tr><td width=\"25%\" valign=\"top\">");
             sb.Append(TeamMenuHTML(htmltype));
             sb.Append("<div>");
-            sb.Append(LeagueContext.CurrentLeague.GetDivisionStandings(this));
+            sb.Append(SessionState.CurrentLeague.GetDivisionStandings(this));
             sb.Append("</div>");
             sb.Append("<div>");
             sb.Append(PublicMessagesHTML());
@@ -565,7 +564,7 @@ namespace PFS
         public string ExternalHTML(Enums.HtmlFormat htmltype, bool UsePlayerLink)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(LeagueContext.CurrentLeague.BuildReportBody(true, htmltype, true, "Fan Guide:"));
+            sb.Append(SessionState.CurrentLeague.BuildReportBody(true, htmltype, true, "Fan Guide:"));
             sb.Append("<div>");
 
             sb.Append("<style type=\"text/css\">");
@@ -585,7 +584,7 @@ namespace PFS
             sb.Append("<span class=\"NewWebHeader\">");
             sb.AppendFormat("{0}", this.TeamName + "&#160;</span><br />" + this.Wins + "-" + this.Losses + "-" + this.Ties + "<br />");
 
-            if (LeagueContext.CurrentLeague.GetUseSalaryEngine())
+            if (SessionState.CurrentLeague.GetUseSalaryEngine())
             {
                 sb.AppendFormat("Team Salary: {0}<br />", GameDataUtilities.FormatNumber(this.TeamSalary));
             }
@@ -598,7 +597,7 @@ namespace PFS
             sb.Append("<div class=\"glyphicon glyphicon-th-large\">&#160;<strong>Stats</strong></div>");
             sb.Append("<div class=\"tablecontainer CareerStats\">");
             sb.Append("<div class=\"careerrow NewWebHeaderRow-Stats\">");
-            if (LeagueContext.CurrentLeague.GetUseSalaryEngine())
+            if (SessionState.CurrentLeague.GetUseSalaryEngine())
             {
                 sb.Append("<div align=\"right\">Salary</div>");
             }
@@ -610,7 +609,7 @@ namespace PFS
             sb.Append("<div>Passes Defended</div>");
             sb.Append("</div>");
             sb.Append("</div><table><tr><td valign=\"top\">");
-            sb.Append(LeagueContext.CurrentLeague.GetDivisionStandings(this));
+            sb.Append(SessionState.CurrentLeague.GetDivisionStandings(this));
             sb.Append("</div>");
             sb.Append("<div>");
             sb.Append(PublicMessagesHTML());
@@ -630,26 +629,26 @@ namespace PFS
             sb.Append("<div class=\"glyphicon glyphicon-stats\">&#160;<strong>Player Stats</strong></div>");
             sb.Append(TeamRosterDetailedHTML(htmltype, UsePlayerLink));
             sb.Append("<br />");
-            if (LeagueContext.CurrentLeague.GetUseSalaryEngine())
+            if (SessionState.CurrentLeague.GetUseSalaryEngine())
             {
                 sb.Append("    <div>");
-                sb.Append(LeagueContext.CurrentLeague.BuildSummaryReport(UsePlayerLink, TeamID, false));
+                sb.Append(SessionState.CurrentLeague.BuildSummaryReport(UsePlayerLink, TeamID, false));
                 sb.Append("    </div>");
             }
             sb.Append("<div class=\"glyphicon glyphicon-record\">&#160;<strong>Team Records</strong></div>");
-            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.Web, Enums.RecordType.Game, true, TeamID));
+            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Game, true, TeamID));
             sb.Append("<br />");
 
             sb.Append("<div class=\"glyphicon glyphicon-record\">&#160;Season Records</div>");
-            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.Web, Enums.RecordType.Season, true, TeamID));
+            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Season, true, TeamID));
             sb.Append("<br />");
 
             sb.Append("<div class=\"glyphicon glyphicon-record\">&#160;Playoff Records</div>");
-            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.Web, Enums.RecordType.Playoff, true, TeamID));
+            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Playoff, true, TeamID));
             sb.Append("<br />");
 
             sb.Append("<div class=\"glyphicon glyphicon-record\">&#160;Career Records</div>");
-            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.Web, Enums.RecordType.Career, true, TeamID));
+            sb.Append(this.Records.ToExternalHTML(Enums.HtmlFormat.External, Enums.RecordType.Career, true, TeamID));
             sb.Append("<br />");
 
             sb.Append("<div class=\"glyphicon glyphicon-info-sign\">&#160;<strong>Credits</strong></div>");

@@ -183,7 +183,7 @@ namespace PFS
                 builder.AppendFormat("<span style=\"font-size: 9pt\">{0}", string.Concat(new object[] { this.TeamName, "<br/>", this.Wins, "-", this.Losses, "-", this.Ties, "</span>" }));
                 // The salary line and the Payroll link appear only in leagues that use a salary
                 // cap.
-                if (SessionState.CurrentLeague.UsesSalaryCap())
+                if (SessionState.CurrentLeague.GetUseSalaryEngine())
                 {
                     builder.AppendFormat("<br/><span style=\"font-size: 9pt\">{0}</span>", GameDataUtilities.FormatNumber(this.TeamSalary));
                 }
@@ -192,7 +192,7 @@ namespace PFS
                 // page opens for this team in this league.
                 builder.Append("<a style=\"display: block;\" onclick=\"pfs.main.viewstream('" + SessionState.CurrentLeague.GetLeagueKey() + "', '" + this.TeamID + "', 'dashboard.aspx', false);\">Dashboard</a>");
                 builder.Append("<a style=\"display: block;\" onclick=\"pfs.main.viewstream('" + SessionState.CurrentLeague.GetLeagueKey() + "', '" + this.TeamID + "', 'schedule.aspx', false);\">Schedule</a>");
-                if (SessionState.CurrentLeague.UsesSalaryCap())
+                if (SessionState.CurrentLeague.GetUseSalaryEngine())
                 {
                     builder.Append("<a style=\"display: block;\" onclick=\"pfs.main.viewstream('" + SessionState.CurrentLeague.GetLeagueKey() + "', '" + this.TeamID + "', 'payroll.aspx', false);\">Payroll</a>");
                 }
@@ -261,15 +261,15 @@ namespace PFS
                 // Upload happens only when compression produced the archive.
                 if (File.Exists(Path.Combine(path, t.TeamID + ".pfsexport")))
                 {
-                    string remotePath = SessionState.CurrentLeague.GetFtpFolder();
+                    string remotePath = SessionState.CurrentLeague.GetFtpRemoteDirectory();
                     FTPConnection conn = new FTPConnection
                     {
                         ServerAddress = SessionState.CurrentLeague.GetFtpServer(),
-                        UserName = SessionState.CurrentLeague.GetFtpUserName()
+                        UserName = SessionState.CurrentLeague.GetFtpUsername()
                     };
                     // Both branches set the same password and differ only in connect mode: passive
                     // or active, as the league setting chooses.
-                    if (SessionState.CurrentLeague.UsePassiveFtp())
+                    if (SessionState.CurrentLeague.GetFtpPassiveMode())
                     {
                         conn.Password = SessionState.CurrentLeague.GetFtpPassword();
                         conn.ConnectMode = FTPConnectMode.PASV;
@@ -329,9 +329,9 @@ namespace PFS
             // already loaded and leaves it unchanged.
             if (!File.Exists(Path.Combine(pathToArchive, TeamID + ".pfsexport")))
             {
-                SessionState.CurrentLeague.ProcessPendingEvents();
-                SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeam(TeamID).Mascot, "Failure - No Roster File");
-                SessionState.CurrentLeague.GetTeam(TeamID).LastImportStatus = "Failure - No Roster File";
+                Application.DoEvents();
+                SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeamById(TeamID).Mascot, "Failure - No Roster File");
+                SessionState.CurrentLeague.GetTeamById(TeamID).LastImportStatus = "Failure - No Roster File";
             }
             else
             {
@@ -344,8 +344,8 @@ namespace PFS
                 }
                 catch
                 {
-                    SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeam(TeamID).Mascot, "Failed to import because file extractions failed");
-                    SessionState.CurrentLeague.GetTeam(TeamID).LastImportStatus = "Failure - An error occurred in extracting the export file";
+                    SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeamById(TeamID).Mascot, "Failed to import because file extractions failed");
+                    SessionState.CurrentLeague.GetTeamById(TeamID).LastImportStatus = "Failure - An error occurred in extracting the export file";
                     // Returning here leaves the .pfsexport archive on disk, because the delete
                     // steps below are skipped.
                     return;
@@ -372,14 +372,14 @@ namespace PFS
                             {
                                 // Pending events are processed on each step so the UI stays
                                 // responsive during a long search.
-                                SessionState.CurrentLeague.ProcessPendingEvents();
+                                Application.DoEvents();
                                 if (flag)
                                 {
                                     break;
                                 }
                                 for (int j = 0; j < division.Teams().Count; j++)
                                 {
-                                    SessionState.CurrentLeague.ProcessPendingEvents();
+                                    Application.DoEvents();
                                     if (division.Teams()[j].TeamID == TeamID)
                                     {
                                         // The deserialized object takes the slot in the division's
@@ -426,21 +426,21 @@ namespace PFS
                         }
                         else if (!string.IsNullOrEmpty(team.ExportVersion) && !string.IsNullOrEmpty(GameDataUtilities.GetAssemblyVersion()) && (team.ExportVersion != GameDataUtilities.GetAssemblyVersion()))
                         {
-                            SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeam(TeamID).Mascot, "Failure - Version Mismatch");
-                            SessionState.CurrentLeague.GetTeam(TeamID).LastImportStatus = "Failure - Version Mismatch";
+                            SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeamById(TeamID).Mascot, "Failure - Version Mismatch");
+                            SessionState.CurrentLeague.GetTeamById(TeamID).LastImportStatus = "Failure - Version Mismatch";
                         }
                         else
                         {
-                            SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeam(TeamID).Mascot, "An Unknown Error Occurred.");
-                            SessionState.CurrentLeague.GetTeam(TeamID).LastImportStatus = "Failure - Unknown Error";
+                            SessionState.LastError = SessionState.LastError + string.Format("{0} - {1}<br>", SessionState.CurrentLeague.GetTeamById(TeamID).Mascot, "An Unknown Error Occurred.");
+                            SessionState.CurrentLeague.GetTeamById(TeamID).LastImportStatus = "Failure - Unknown Error";
                         }
                     }
                     catch
                     {
                         // A failure to deserialize, or any exception thrown while swapping the
                         // team in, is recorded as a corrupt export file.
-                        SessionState.LastError = SessionState.LastError + SessionState.CurrentLeague.GetTeam(TeamID).Mascot + " - Failed to import because the export file was invalid.<br>";
-                        SessionState.CurrentLeague.GetTeam(TeamID).LastImportStatus = "Failure - Corrupt Export File";
+                        SessionState.LastError = SessionState.LastError + SessionState.CurrentLeague.GetTeamById(TeamID).Mascot + " - Failed to import because the export file was invalid.<br>";
+                        SessionState.CurrentLeague.GetTeamById(TeamID).LastImportStatus = "Failure - Corrupt Export File";
                     }
                     serializationStream.Close();
                 }
@@ -984,6 +984,125 @@ namespace PFS
         private static string FirstNameFilter(Player a)
         {
             return a.FirstName;
+        }
+
+        private static IEnumerable<Division> ConferenceDivisions(Conference a)
+        {
+            return a.GetDivisions();
+        }
+
+        private static int TeamIdKey2(Team a)
+        {
+            return a.TeamID;
+        }
+
+        private static int TeamRawIdKey(Team a)
+        {
+            return a.TeamID;
+        }
+
+        private static double TeamWinPctKey(Team a)
+        {
+            return a.WinPct;
+        }
+
+        private static int TeamWinsAgainstDivisionKey1(Team a) { return a.WinsAgainstDivision; }
+        private static int TeamWinsAgainstDivisionKey2(Team a) { return a.WinsAgainstDivision; }
+        private static int TeamWinsAgainstDivisionKey3(Team a) { return a.WinsAgainstDivision; }
+        private static int TeamWinsAgainstConferenceKey1(Team a) { return a.WinsAgainstConference; }
+        private static int TeamWinsAgainstConferenceKey2(Team a) { return a.WinsAgainstConference; }
+        private static int TeamWinsAgainstConferenceKey3(Team a) { return a.WinsAgainstConference; }
+        private static int TeamPointsForKey1(Team a) { return a.PointsFor; }
+        private static int TeamPointsForKey2(Team a) { return a.PointsFor; }
+        private static int TeamPointsForKey3(Team a) { return a.PointsFor; }
+
+        /// <summary>
+        /// The last tiebreak is a coin toss: a new Guid per team and per sort.
+        /// </summary>
+        private static string GenerateTeamGuidKey1(Team a) { return Guid.NewGuid().ToString(); }
+        private static string GenerateTeamGuidKey2(Team a) { return Guid.NewGuid().ToString(); }
+        private static string GenerateTeamGuidKey3(Team a) { return Guid.NewGuid().ToString(); }
+
+        /// <summary>
+        /// State of FindTeamIdForPlayer: the player looked for and the team to skip.
+        /// </summary>
+        private sealed class PlayerTeamFilterClosure
+        {
+            public int PlayerId;
+            public int TeamId;
+
+            public bool IsNotTeam(Team a)
+            {
+                return a.TeamID != TeamId;
+            }
+
+            public bool HasPlayerNotOnTeam(Team a)
+            {
+                return a.Players.Exists(p => p.PlayerID == PlayerId);
+            }
+        }
+
+        /// <summary>
+        /// The exclusions of GetOrderedTeamListByStandings: team IDs already placed and divisions
+        /// already won.
+        /// </summary>
+        private sealed class StandingsFilter
+        {
+            public List<int> ExcludedIds;
+            public List<string> ExcludedNames;
+
+            public bool IsNotExcluded(Team a)
+            {
+                return !ExcludedIds.Contains(a.TeamID) && !ExcludedNames.Contains(a.Division);
+            }
+        }
+
+        /// <summary>
+        /// One pass of GetOrderedTeamListByStandings: the teams placed so far, the win percentage
+        /// of this group and the group itself, which the head-to-head keys read.
+        /// </summary>
+        private sealed class StandingsState
+        {
+            public StandingsFilter ExclusionHolder;
+            public IEnumerable<int> TeamIds;
+            public double Threshold;
+            public List<Team> Teams;
+
+            public bool IsNotInTeamIds(Team a)
+            {
+                return !TeamIds.Contains(a.TeamID);
+            }
+
+            public bool IsWithinWinPctThreshold(Team a)
+            {
+                return a.WinPct.IsApproximately(Threshold);
+            }
+
+            /// <summary>
+            /// Head-to-head wins against the whole tied group.
+            /// </summary>
+            public int WinsAgainstAllTeams(Team a)
+            {
+                return a.WinsAgainst(Teams);
+            }
+
+            /// <summary>
+            /// Head-to-head wins against the tied teams of the team's own division.
+            /// </summary>
+            public int WinsAgainstFilteredTeams(Team a)
+            {
+                return a.WinsAgainst(Teams.Where(t => t.Division == a.Division).ToList());
+            }
+
+            public int WinsAgainstFilteredTeamsB(Team a)
+            {
+                return a.WinsAgainst(Teams);
+            }
+
+            public int WinsAgainstFilteredTeamsC(Team a)
+            {
+                return a.WinsAgainst(Teams);
+            }
         }
     }
 }

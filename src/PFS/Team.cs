@@ -18,7 +18,7 @@ namespace PFS
             // mascots get the same str_Vikings suffix.
             if (teamid == -1000)
             {
-                string sbteampickvikings = SessionState.CurrentLeague.GetTeams()[0].GetCityName();
+                string sbteampickvikings = SessionState.CurrentLeague.GetTeams()[0].City;
                 City = sbteampickvikings;
                 // The abbreviation is the first three characters of the city, trimmed, or the
                 // whole city when it is shorter than three characters; "Boston" gives "Bos".
@@ -27,7 +27,7 @@ namespace PFS
             }
             else if (teamid == -1001)
             {
-                string sbteampickbears = SessionState.CurrentLeague.GetTeams()[1].GetCityName();
+                string sbteampickbears = SessionState.CurrentLeague.GetTeams()[1].City;
                 City = sbteampickbears;
                 Abbreviation = (City.Length < 3 ? City : City.Substring(0, 3).Trim());
                 Mascot = sbteampickbears + Language.str_Vikings;
@@ -62,11 +62,11 @@ namespace PFS
             StatsCollection = new List<PlayerStats>();
             PlayoffStatsCollection = new List<PlayerStats>();
 
-            SeasonStats = new PlayerStats(SessionState.CurrentLeague.GetSeason(), null, null);
+            SeasonStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), null, null);
             // Playoff stats, messages, contract bids and draft picks are only created for positive
             // ids, so teams built with zero or negative ids leave those members unset.
             if (teamid > 0)
-                PlayoffStats = new PlayerStats(SessionState.CurrentLeague.GetSeason(), null, null);
+                PlayoffStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), null, null);
 
             Records = new Records();
             Records.InitRecords();
@@ -87,13 +87,13 @@ namespace PFS
                 // Current-season picks cover the normal draft rounds plus the added rounds; with 7
                 // and 2 that gives rounds 1 to 9 for this season.
                 for (int i = 1; i <= SessionState.CurrentLeague.GetDraftRounds() + SessionState.CurrentLeague.GetAddDraftRounds(); i++)
-                    DraftPicks.Add(new DraftPick(SessionState.CurrentLeague.GetSeason(), TeamID, i, 0));
+                    DraftPicks.Add(new DraftPick(SessionState.CurrentLeague.GetCurrentSeason(), TeamID, i, 0));
 
                 // The next three seasons each get rounds 1 to GetDraftRoundsFuture(); with season
                 // 2020 and 7 future rounds that adds 21 picks for 2021, 2022 and 2023.
-                for (int y = SessionState.CurrentLeague.GetSeason() + 1; y <= SessionState.CurrentLeague.GetSeason() + 3; y++)
+                for (int y = SessionState.CurrentLeague.GetCurrentSeason() + 1; y <= SessionState.CurrentLeague.GetCurrentSeason() + 3; y++)
                 {
-                    for (int i = 1; i <= SessionState.CurrentLeague.GetDraftRoundsFuture(); i++)
+                    for (int i = 1; i <= SessionState.CurrentLeague.GetDraftRounds(); i++)
                     {
                         DraftPicks.Add(new DraftPick(y, TeamID, i, 0));
                     }
@@ -102,8 +102,8 @@ namespace PFS
 
             // The league logo folder must exist before the resized png files are saved into it
             // further down.
-            if (!Directory.Exists(SessionState.CurrentLeague.GetTeamLogoFolder()))
-                Directory.CreateDirectory(SessionState.CurrentLeague.GetTeamLogoFolder());
+            if (!Directory.Exists(SessionState.CurrentLeague.GetDefaultPicturesFolder()))
+                Directory.CreateDirectory(SessionState.CurrentLeague.GetDefaultPicturesFolder());
 
             string path = Path.Combine(Path.Combine(Path.Combine(GameDataUtilities.GetResourceFolder(), Language.str_Logos), Language.str_NFL), Language.str_NFL);
             string newlogo = string.Empty;
@@ -158,15 +158,15 @@ namespace PFS
                     Bitmap logoBitmap = new Bitmap(newlogo);
                     OverrideTeamLogo = GameDataUtilities.ResizeBitmap(logoBitmap, 100, 100);
                     
-                    string logopng = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png);
+                    string logopng = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png);
 
                     OverrideTeamLogo.Save(logopng, ImageFormat.Png);
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif));
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg));
                 }
             }
             catch { }
@@ -178,15 +178,15 @@ namespace PFS
                     Bitmap logoBitmapsmall = new Bitmap(newlogosmall);
 
                     OverrideTeamLogoSmall = GameDataUtilities.ResizeBitmap(logoBitmapsmall, 25, 25);
-                    string logopngsmall = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small);
+                    string logopngsmall = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small);
 
                     OverrideTeamLogoSmall.Save(logopngsmall, ImageFormat.Png);
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif));
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg));
                 }
             }
             catch { }
@@ -286,8 +286,8 @@ namespace PFS
                 }
             }
 
-            if (!Directory.Exists(SessionState.CurrentLeague.GetTeamLogoFolder()))
-                Directory.CreateDirectory(SessionState.CurrentLeague.GetTeamLogoFolder());
+            if (!Directory.Exists(SessionState.CurrentLeague.GetDefaultPicturesFolder()))
+                Directory.CreateDirectory(SessionState.CurrentLeague.GetDefaultPicturesFolder());
 
             string newlogo = string.Empty;
             string newlogosmall = string.Empty;
@@ -343,15 +343,15 @@ namespace PFS
                     Bitmap logoBitmap = new Bitmap(newlogo);
                     OverrideTeamLogo = GameDataUtilities.ResizeBitmap(logoBitmap, 100, 100);
 
-                    string logopng = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png);
+                    string logopng = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png);
 
                     OverrideTeamLogo.Save(logopng, ImageFormat.Png);
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif));
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg));
                 }
             }
             catch { }
@@ -363,15 +363,15 @@ namespace PFS
                     Bitmap logoBitmapsmall = new Bitmap(newlogosmall);
 
                     OverrideTeamLogoSmall = GameDataUtilities.ResizeBitmap(logoBitmapsmall, 25, 25);
-                    string logopngsmall = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small);
+                    string logopngsmall = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small);
 
                     OverrideTeamLogoSmall.Save(logopngsmall, ImageFormat.Png);
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif));
 
-                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg)))
-                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg));
+                    if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg)))
+                        File.Delete(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg));
                 }
             }
             catch { }
@@ -583,17 +583,17 @@ namespace PFS
                 // Files are tried in a fixed order of png, gif, jpg and then the shared default
                 // logo, and the first one that exists wins, so the png written by the constructors
                 // shadows any older gif or jpg.
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1);
 
                 if (string.IsNullOrEmpty(fileName))
                     return null;
@@ -617,17 +617,17 @@ namespace PFS
                     return OverrideTeamLogoSmall;
 
                 string fileName = string.Empty;
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg);
 
-                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1small)))
-                    fileName = Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1small);
+                if (string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1small)))
+                    fileName = Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1small);
 
                 if (string.IsNullOrEmpty(fileName))
                     return null;
@@ -645,17 +645,17 @@ namespace PFS
         {
             get
             {
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_png));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_png));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_gif));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_gif));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_jpg));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_jpg));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1));
 
                 return string.Empty;
             }
@@ -666,17 +666,17 @@ namespace PFS
             get
             {
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_small));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_small));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smallgif));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smallgif));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), TeamID + Language.str_smalljpg));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), TeamID + Language.str_smalljpg));
 
-                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1small)))
-                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetTeamLogoFolder(), Language.str_file1small));
+                if (File.Exists(Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1small)))
+                    return string.Format("<img src='file://{0}' />", Path.Combine(SessionState.CurrentLeague.GetDefaultPicturesFolder(), Language.str_file1small));
 
                 return string.Empty;
             }
@@ -691,18 +691,18 @@ namespace PFS
                 // These paths are checked under the league data folder, not the team logo folder
                 // used by the other logo properties.
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_png)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_png);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_png);
 
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_gif)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_gif);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_gif);
 
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_jpg)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_jpg);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_jpg);
 
                 // For the default logo the format gets str_file1 and the str_gif extension rather
                 // than a team id.
                 if (File.Exists(Path.Combine(path, Language.str_file1)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, Language.str_file1, Language.str_gif);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, Language.str_file1, Language.str_gif);
 
                 return string.Empty;
             }
@@ -715,18 +715,18 @@ namespace PFS
                 string path = Path.Combine(Path.Combine(Path.Combine(GameDataUtilities.GetLeagueDataFolder(), Language.str_Logos), Language.str_NFL), Language.str_NFL);
 
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_small)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_small);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_small);
 
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_smallgif)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_smallgif);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_smallgif);
 
                 if (File.Exists(Path.Combine(path, TeamID + Language.str_smalljpg)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, TeamID, Language.str_smalljpg);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, TeamID, Language.str_smalljpg);
 
                 // The small default logo is checked as str_file1small but referenced with
                 // str_file1 and str_smallgif.
                 if (File.Exists(Path.Combine(path, Language.str_file1small)))
-                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetUseProtocol() + Language.str_furl, Language.str_file1, Language.str_smallgif);
+                    return string.Format(Language.str_externalPath + SessionState.CurrentLeague.GetWebRootAlias() + Language.str_furl, Language.str_file1, Language.str_smallgif);
 
                 return string.Empty;
             }

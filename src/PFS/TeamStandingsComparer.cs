@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using PFS.Enums;
+using static PFS.Enums;
 
 namespace PFS
 {

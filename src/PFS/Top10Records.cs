@@ -409,7 +409,7 @@ public sealed class Top10Records
                         Player Player = SessionState.CurrentLeague.FindPlayer(rd.PlayerID);
                         // A link is rendered when players are being exported or the theme is
                         // Online.
-                        sb.AppendFormat(HTML.HTML.RecordTournamentRow, rd.Season, rd.TeamAbbreviation, Player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || theme == Enums.HtmlFormat.Online), rd.RecordValue);
+                        sb.AppendFormat(HTML.HTML.RecordTournamentRow, rd.Season, rd.TeamAbbreviation, Player.ShortNameWithLink(SessionState.CurrentLeague.GetExportPlayers() || theme == Enums.HtmlFormat.External), rd.RecordValue);
                     }
                     else
                     {
