@@ -75,24 +75,32 @@ namespace PFS
             layout.Controls.Add(control);
         }
 
-        /// <summary>Stores the choices, and the defaults for the rest, where BuildNewLeague reads them.</summary>
+        /// <summary>Stores the dialog's choices where BuildNewLeague reads them.</summary>
         public void Apply()
         {
-            SessionState.LeagueName = name.Text.Trim();
-            SessionState.LeagueFormatSetting = (LeagueFormat)format.SelectedItem;
-            SessionState.LeagueKind = (LeagueType)type.SelectedItem;
-            SessionState.MaxRosterSize = (int)season.Value;             // the first season
+            Apply(name.Text.Trim(), (LeagueFormat)format.SelectedItem, (LeagueType)type.SelectedItem, (int)season.Value,
+                (PlayerImportType)players.SelectedItem, playerFile.Text, (ScheduleKind)playerFileLayout.SelectedItem, salaryEngine.Checked);
+        }
+
+        /// <summary>Stores a new league's choices, and the defaults for the rest, where BuildNewLeague reads them.</summary>
+        public static void Apply(string leagueName, LeagueFormat leagueFormat, LeagueType leagueType, int firstSeason,
+            PlayerImportType playerSource, string playerFile, ScheduleKind playerFileLayout, bool salaryEngine)
+        {
+            SessionState.LeagueName = leagueName;
+            SessionState.LeagueFormatSetting = leagueFormat;
+            SessionState.LeagueKind = leagueType;
+            SessionState.MaxRosterSize = firstSeason;                   // the first season
             SessionState.WeekCount = 53;                                // the roster size
             SessionState.SeasonCount = 12;                              // the practice squad size
             SessionState.PickTimeLimit = 4;                             // the preseason games
-            SessionState.PlayerImportMode = (PlayerImportType)players.SelectedItem;
-            SessionState.SaveFolder = playerFile.Text;                  // the custom player file
-            SessionState.ScheduleRule = (ScheduleKind)playerFileLayout.SelectedItem; // its layout
-            SessionState.LastSaveSlot = (int)season.Value;              // the season of historical players
+            SessionState.PlayerImportMode = playerSource;
+            SessionState.SaveFolder = playerFile;                       // the custom player file
+            SessionState.ScheduleRule = playerFileLayout;               // its layout
+            SessionState.LastSaveSlot = firstSeason;                    // the season of historical players
             SessionState.PlayoffRule = LeagueMode.None;                 // start with a creation draft
             SessionState.OwnerName = string.Empty;                      // the league password
             SessionState.UseSalaryCap = false;                          // the serpentine draft
-            SessionState.UseWaivers = salaryEngine.Checked;             // the salary engine
+            SessionState.UseWaivers = salaryEngine;                     // the salary engine
             SessionState.ShowHints = false;                             // injuries off
             SessionState.AllowTrades = false;                           // the play display off
             // With the salary engine on, these are the cap, the minimum salaries by rating band and
