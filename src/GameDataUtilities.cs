@@ -716,7 +716,7 @@ public static class GameDataUtilities
 	public static string FormatNumber(double value)
 	{
 		// A fixed culture keeps the number format the same whatever the user's locale.
-		return string.Format(System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.efe(805538983)), StringTable.efe(805538963), value);
+		return string.Format(System.Globalization.CultureInfo.InvariantCulture, StringTable.efe(805538963), value);
 	}
 	
 	public static void CopyDefaultFilesToUserFolder()

@@ -30,7 +30,7 @@ public static partial class PlaySimulator
             {
                 var pct = frequency.BallCarrierPct;
 
-                if (play.Type == "Pass")
+                if (play.Type == StringTable.efe(805550477))
                 {
                     // The flagged target gets +8 only when a target is given; 0 means no target.
                     if (!target.Equals(0)) if (p.PlayerID == target) pct += 8;
@@ -64,7 +64,7 @@ public static partial class PlaySimulator
 
                 // A play counts as a run only when Type is exactly "Run". Pass and run adjustments
                 // never both apply.
-                if (play.Type == "Run")
+                if (play.Type == StringTable.efe(805550470))
                 {
                     // Nerf heavy rushers
                     if (p.GameStats.RushingYards > 135) pct = Math.Max(1, pct - 10);
@@ -293,7 +293,7 @@ public static partial class PlaySimulator
 
         // In the 4th quarter or later, a trailing offense in that state never kicks or punts and
         // always runs or passes.
-        if (quarter >= 4 && hMary != false) playType = (GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing) ? "Run" : "Pass";
+        if (quarter >= 4 && hMary != false) playType = (GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing) ? StringTable.efe(805550470) : StringTable.efe(805550477);
         else if (Down == 4 && BallPosition > longFg)
         {
             // The roll-based 4th-down decision applies only between longFg and 210. Past 210,
@@ -322,7 +322,7 @@ public static partial class PlaySimulator
                 if (roll > goForItProbability)
                     playType = StringTable.efe(805551297);
                 else if (roll > puntProbability || SessionState.CurrentLeague.GetPlayoffOvertimeFormat() == Enums.OvertimeFormat.ModifiedSuddenDeath && quarter > 4 && OvertimeWindowOpen)
-                    playType = (GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing) ? "Run" : "Pass";
+                    playType = (GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing) ? StringTable.efe(805550470) : StringTable.efe(805550477);
                 else
                     playType = StringTable.efe(805551158);
             }
@@ -341,9 +341,9 @@ public static partial class PlaySimulator
                 playType = StringTable.efe(805551158);
             // End of a half, losing with under 90 seconds left
             else if ((quarter == 2 || quarter == 4) && SecondsRemaining < 90 && ScoreDiff < 0)
-                playType = "Run";
+                playType = StringTable.efe(805550470);
             else
-                playType = GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing ? "Run" : "Pass";
+                playType = GameDataUtilities.NextIntBetween(1, 100) > chanceOfPassing ? StringTable.efe(805550470) : StringTable.efe(805550477);
         }
 
         // Returns which playbook?

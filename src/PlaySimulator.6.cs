@@ -264,25 +264,25 @@ public static partial class PlaySimulator
 		}
 		int missThreshold = 90;
 		int baseChance = 85;
-		if (offensivePlay.Type == "Pass" && defensivePlay.Formation == Enums.Formation.Dime)
+		if (offensivePlay.Type == StringTable.efe(805550477) && defensivePlay.Formation == Enums.Formation.Dime)
 		{
 			baseChance = 82;
 		}
 		// A CB or FS in Dime or Nickel against a pass has his rating halved and a base chance of
 		// 65. This replaces the Dime value of 82 set above, and the Tackling-based branches below
 		// are then skipped.
-		if (offensivePlay.Type == "Pass" && (tackler.Position == Position.CB || tackler.Position == Position.FS) && (defensivePlay.Formation == Enums.Formation.Dime || defensivePlay.Formation == Enums.Formation.Nickel))
+		if (offensivePlay.Type == StringTable.efe(805550477) && (tackler.Position == Position.CB || tackler.Position == Position.FS) && (defensivePlay.Formation == Enums.Formation.Dime || defensivePlay.Formation == Enums.Formation.Nickel))
 		{
 			tacklerRating = (int)((double)tacklerRating * 0.5);
 			missThreshold = 80;
 			baseChance = 65;
 		}
-		else if (offensivePlay.Type == "Pass" && tackler.Tackling < 65)
+		else if (offensivePlay.Type == StringTable.efe(805550477) && tackler.Tackling < 65)
 		{
 			tacklerRating = (int)((double)tacklerRating * 0.9);
 			missThreshold = 85;
 		}
-		else if (offensivePlay.Type == "Pass" && tackler.Tackling < 70)
+		else if (offensivePlay.Type == StringTable.efe(805550477) && tackler.Tackling < 70)
 		{
 			tacklerRating = (int)((double)tacklerRating * 0.95);
 			missThreshold = 87;

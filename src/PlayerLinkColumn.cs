@@ -23,7 +23,8 @@ public sealed class PlayerLinkColumn : DataGridViewLinkColumn
         {
             // Whatever value is passed in, LinkColor is set to the theme colour, falling back to
             // blue.
-            LinkColor = GameDataUtilities.GetThemeColor(StringTable.Get(805524199), Color.Blue);
+            // Set on the cell template: under Mono the column's own setter throws until the column joins a grid.
+            ((DataGridViewLinkCell)CellTemplate).LinkColor = GameDataUtilities.GetThemeColor(StringTable.Get(805524199), Color.Blue);
         }
     }
 
@@ -35,7 +36,7 @@ public sealed class PlayerLinkColumn : DataGridViewLinkColumn
         }
         set
         {
-            TrackVisitedState = false;
+            ((DataGridViewLinkCell)CellTemplate).TrackVisitedState = false;
         }
     }
 }

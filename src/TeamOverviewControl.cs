@@ -199,8 +199,8 @@ public sealed class TeamOverviewControl : UserControl {
                 } else {
                     // The display text becomes the dictionary key, so two keys must never collide;
                     // the value stays the bare position name for filtering.
-                    scoutingPositions.Add(string.Format(StringTable.Get(805485387), position, average), position.ToString());
-                    statPositions.Add(string.Format(StringTable.Get(805485387), position, average), position.ToString());
+                    scoutingPositions.Add(string.Format(StringTable.Get(805485387) + " {0} ({1:0.0})", position, average), position.ToString());
+                    statPositions.Add(string.Format(StringTable.Get(805485387) + " {0} ({1:0.0})", position, average), position.ToString());
                 }
             }
 
@@ -1045,7 +1045,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // cboStatPosition
         // 
-        this.cboStatPosition.DisplayMember = StringTable.Get(805487430);
+        this.cboStatPosition.DisplayMember = "Key";
         this.cboStatPosition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cboStatPosition.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
         this.cboStatPosition.FormattingEnabled = true;
@@ -1053,7 +1053,7 @@ public sealed class TeamOverviewControl : UserControl {
         this.cboStatPosition.Name = StringTable.Get(805512847);
         this.cboStatPosition.Size = new System.Drawing.Size(115, 21);
         this.cboStatPosition.TabIndex = 3;
-        this.cboStatPosition.ValueMember = StringTable.Get(805487280);
+        this.cboStatPosition.ValueMember = "Value";
         this.cboStatPosition.SelectedIndexChanged += new System.EventHandler(this.cboStatPosition_SelectedIndexChanged);
         // 
         // teamManagerPnl
@@ -1073,7 +1073,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // cboScouting
         // 
-        this.cboScouting.DisplayMember = StringTable.Get(805487430);
+        this.cboScouting.DisplayMember = "Key";
         this.cboScouting.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cboScouting.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
         this.cboScouting.FormattingEnabled = true;
@@ -1081,7 +1081,7 @@ public sealed class TeamOverviewControl : UserControl {
         this.cboScouting.Name = "cboScouting";
         this.cboScouting.Size = new System.Drawing.Size(126, 21);
         this.cboScouting.TabIndex = 2;
-        this.cboScouting.ValueMember = StringTable.Get(805487280);
+        this.cboScouting.ValueMember = "Value";
         this.cboScouting.SelectedIndexChanged += new System.EventHandler(this.cboScouting_SelectedIndexChanged);
         // 
         // cboRosterPosition
@@ -1252,7 +1252,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // idColumn
         // 
-        this.idColumn.DataPropertyName = "ID";
+        this.idColumn.DataPropertyName = "PlayerID";
         this.idColumn.HeaderText = "ID";
         this.idColumn.Name = StringTable.Get(805529984);
         this.idColumn.ReadOnly = true;
@@ -1282,7 +1282,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn2
         // 
-        this.dataGridViewTextBoxColumn2.DataPropertyName = StringTable.Get(805503941);
+        this.dataGridViewTextBoxColumn2.DataPropertyName = "Position";
         this.dataGridViewTextBoxColumn2.HeaderText = StringTable.Get(805503794);
         this.dataGridViewTextBoxColumn2.Name = StringTable.Get(805503788);
         this.dataGridViewTextBoxColumn2.ReadOnly = true;
@@ -2004,7 +2004,7 @@ public sealed class TeamOverviewControl : UserControl {
         gameTitle = ((ToolStripMenuItem)sender).Text;
         DataTable dataTable = SessionState.CurrentLeague.BuildVersusRecordsTable(_teamID);
         DataView gameResults = new DataView(dataTable);
-        gameResults.Sort = StringTable.Get(805490220);
+        gameResults.Sort = StringTable.Get(805568298);
         dgViewTeam.DataSource = gameResults;
         cboStatPosition.Enabled = false;
 

@@ -670,8 +670,8 @@ namespace PFS
                 TeamOrder.AddRange(SessionState.CurrentLeague.GetTeams().Where(x => x.DivisionChampionshipLoss).OrderByDescending(GetThirdGroupStandings));
                 #endregion
 
-                TeamOrder.AddRange(SessionState.CurrentLeague.GetTeams());
-                TeamOrder.AddRange(SessionState.CurrentLeague.GetTeams());
+                TeamOrder.AddRange(SessionState.CurrentLeague.GetTeams().Where(x => !TeamOrder.Contains(x) && !x.StatsCollection.Exists(PlayedInSuperBowl)).OrderByDescending(GetLastYearStandings));
+                TeamOrder.AddRange(SessionState.CurrentLeague.GetTeams().Where(x => !TeamOrder.Contains(x)));
             }
 
             // TeamOrder is the first-round order. AssignDraftPicks repeats it for later rounds and

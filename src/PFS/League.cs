@@ -65,7 +65,7 @@ namespace PFS
         [ProtoMember(27)]
         private string m_FTPProxy = string.Empty;
 
-        [ProtoMember(28)]
+        [ProtoMember(28, IsRequired = true)] // written even when false: a default false would load back as the initializer's true
         private bool m_FTPPassiveMode = true;
 
         [ProtoMember(32)]

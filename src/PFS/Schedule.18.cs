@@ -486,9 +486,9 @@ namespace PFS
             int divisionOpponentClassIndex;
 
             // The season modulo 3 picks one of three same-conference pairings, so the cycle
-            // repeats every three seasons. A season of 7 gives 1, which pairs East with West and
-            // North with South.
-            divisionOpponentClassIndex = this.GetSeason() % 3;
+            // repeats every three seasons, one season ahead of FindRotatedRival. A season of 7 gives
+            // 2, which pairs East with South and North with West.
+            divisionOpponentClassIndex = (this.GetSeason() + 1) % 3;
 
             // Only remainders 0, 1 and 2 are handled. For a non-negative season these are the only
             // values modulo 3 can produce.

@@ -82,10 +82,10 @@ namespace PFS
                     // clash for either team.
                     var wk = FindOpenWeek(home, away);
 
-                    // The game is placed only if neither team already appears in week wk or among
-                    // the games still at week 0. This keeps any team from playing twice in one
+                    // The game is placed only if neither team already appears in week wk (a wk of
+                    // 0, no open week, matches the game itself). This keeps any team from playing twice in one
                     // week.
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }
@@ -191,7 +191,7 @@ namespace PFS
                     flag = true;
                     var wk = FindOpenWeek(home, away);
 
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }
@@ -275,7 +275,7 @@ namespace PFS
                     flag = true;
                     var wk = FindOpenWeek(home, away);
 
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }
@@ -356,7 +356,7 @@ namespace PFS
                     flag = true;
                     var wk = FindOpenWeek(home, away);
 
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }
@@ -451,7 +451,7 @@ namespace PFS
                     flag = true;
                     var wk = FindOpenWeek(home, away);
 
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }
@@ -588,7 +588,7 @@ namespace PFS
                     flag = true;
                     var wk = FindOpenWeek(home, away);
 
-                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == 0 || g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
+                    var flag1 = GetGames().Where(g1 => g1.WeekNumber == wk).All(g1 => g1.HomeTeamID != home && g1.AwayTeamID != home && g1.HomeTeamID != away && g1.AwayTeamID != away);
                     if (flag1)
                         g.WeekNumber = wk;
                 }

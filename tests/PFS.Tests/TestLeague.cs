@@ -15,11 +15,30 @@ namespace PFS.Tests
         /// <summary>Points the program's data folder at a new empty folder and returns it.</summary>
         public static string UseNewDataFolder()
         {
+            UseProgramResources();
             string folder = Path.Combine(Path.GetTempPath(), "pfs-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             PFS.Properties.Settings.Default.DataStoragePath = folder;
             SessionState.CurrentLeague = null;
             return folder;
+        }
+
+        /// <summary>
+        /// The program finds its data files beside PFS.exe (Application.StartupPath), which under a test
+        /// host is the host's folder; its other place is Application.LocalUserAppDataPath, so the
+        /// files the build copied beside the tests go there.
+        /// </summary>
+        private static void UseProgramResources()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory;
+            string to = System.Windows.Forms.Application.LocalUserAppDataPath;
+            foreach (string folder in Directory.GetDirectories(from))
+                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                {
+                    string target = Path.Combine(to, file.Substring(from.Length).TrimStart(Path.DirectorySeparatorChar));
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target, true);
+                }
         }
 
         /// <summary>A worker like the one ProgressForm hands its tasks.</summary>
