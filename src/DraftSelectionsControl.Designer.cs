@@ -162,7 +162,7 @@ public sealed partial class DraftSelectionsControl : System.Windows.Forms.UserCo
 		//
 		//PlayerNameColumn
 		//
-		this.PlayerNameColumn.DataPropertyName = "PlayerName";
+		this.PlayerNameColumn.DataPropertyName = "Player";
 		this.PlayerNameColumn.HeaderText = "PlayerName";
 		this.PlayerNameColumn.MinimumWidth = 120;
 		this.PlayerNameColumn.Name = "PlayerName";
@@ -170,7 +170,7 @@ public sealed partial class DraftSelectionsControl : System.Windows.Forms.UserCo
 		//
 		//PositionColumn
 		//
-		this.PositionColumn.DataPropertyName = "Position1";
+		this.PositionColumn.DataPropertyName = "Position";
 		this.PositionColumn.FillWeight = 45.57199F;
 		this.PositionColumn.HeaderText = "Position1";
 		this.PositionColumn.Name = "PositionColumn";

@@ -715,8 +715,9 @@ public static class GameDataUtilities
 	
 	public static string FormatNumber(double value)
 	{
-		// A fixed culture keeps the number format the same whatever the user's locale.
-		return string.Format(System.Globalization.CultureInfo.InvariantCulture, StringTable.efe(805538963), value);
+		// A fixed culture keeps the number format the same whatever the user's locale. The format is
+		// a number pattern, not text (its id's token would print no number), so it is written here.
+		return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:N0}", value);
 	}
 	
 	public static void CopyDefaultFilesToUserFolder()
@@ -1259,7 +1260,7 @@ public static class GameDataUtilities
 		// A playbook file in the data folder overrides the bundled one. Playbooks are appended to
 		// the session list, not replacing earlier loads.
 		document.Load(System.IO.File.Exists(System.IO.Path.Combine(dataFolder, StringTable.efe(805539390))) ? System.IO.Path.Combine(dataFolder, StringTable.efe(805539390)) : System.IO.Path.Combine(System.IO.Path.Combine(GetResourceFolder(), StringTable.efe(805510312)), StringTable.efe(805539390)));
-		System.Xml.XmlNodeList playbookNodes = document.SelectNodes(StringTable.efe(805539374));
+		System.Xml.XmlNodeList playbookNodes = document.GetElementsByTagName(StringTable.efe(805539374));
 		if (playbookNodes != null)
 		{
 			foreach (System.Xml.XmlNode playbookNode in playbookNodes)

@@ -1396,6 +1396,8 @@ public sealed class LeagueTasks
                 StringTable.Get(805521706)),
             StringTable.Get(805495081),
             System.IO.SearchOption.AllDirectories).Length;
+        // The token pattern can match no file; the progress divisor stays at least 1.
+        all = System.Math.Max(all, 1);
 
         worker.ReportProgress((100 * (k + 1)) / all, StringTable.Get(805495076));
         System.Windows.Forms.Application.DoEvents();

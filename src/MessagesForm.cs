@@ -260,7 +260,7 @@ public sealed class MessagesForm : DraggableForm
         this.buttonMarkAsRead.Size = new System.Drawing.Size(138, 24);
         this.buttonMarkAsRead.TabIndex = 3;
         this.buttonMarkAsRead.Text = "Mark As Read";
-        this.buttonMarkAsRead.Click += new System.EventHandler(this.btnWriteMessage_Click);
+        this.buttonMarkAsRead.Click += new System.EventHandler(this.buttonMarkAsRead_Click);
         // 
         // buttonMarkUnread
         // 
@@ -271,7 +271,7 @@ public sealed class MessagesForm : DraggableForm
         this.buttonMarkUnread.Size = new System.Drawing.Size(138, 24);
         this.buttonMarkUnread.TabIndex = 4;
         this.buttonMarkUnread.Text = "Mark As Unread";
-        this.buttonMarkUnread.Click += new System.EventHandler(this.buttonMarkAsRead_Click);
+        this.buttonMarkUnread.Click += new System.EventHandler(this.buttonMarkAsUnread_Click);
         // 
         // buttonWriteMessage
         // 
@@ -282,7 +282,7 @@ public sealed class MessagesForm : DraggableForm
         this.buttonWriteMessage.Size = new System.Drawing.Size(138, 24);
         this.buttonWriteMessage.TabIndex = 5;
         this.buttonWriteMessage.Text = "Write Message";
-        this.buttonWriteMessage.Click += new System.EventHandler(this.buttonMarkAsUnread_Click);
+        this.buttonWriteMessage.Click += new System.EventHandler(this.btnWriteMessage_Click);
         // 
         // MessagesForm
         // 

@@ -37,6 +37,16 @@ public sealed class NavigationBrowser : System.Windows.Forms.WebBrowser
 		this.ResumeLayout(false);
 	}
 
+	/// <summary>
+	/// Mono's WebBrowser drops DocumentText when no browser engine (Gecko) is installed and then
+	/// reads back empty, so the page is kept here as well and read back as it was set.
+	/// </summary>
+	public new string DocumentText
+	{
+		get { return _pendingHtml ?? base.DocumentText; }
+		set { _pendingHtml = value; base.DocumentText = value; }
+	}
+
 	public string GetPendingHtml()
 	{
 		return _pendingHtml;
@@ -99,13 +109,13 @@ public sealed class NavigationBrowser : System.Windows.Forms.WebBrowser
 				}
 			}
 		}
-		if (e.Url.ToString().Contains("teamid="))
+		if (e.Url.ToString().Contains(StringTable.efe(805525846)))
 		{
 			int teamId = 0;
 			try
 			{
 				string url = e.Url.ToString().Replace("about:blank", string.Empty).Replace("about:", string.Empty);
-				int start = url.LastIndexOf("=") + 1;
+				int start = url.LastIndexOf(StringTable.efe(805525846)) + StringTable.efe(805525846).Length;
 				string id = url.Substring(start);
 				teamId = int.Parse(id);
 			}
@@ -120,7 +130,7 @@ public sealed class NavigationBrowser : System.Windows.Forms.WebBrowser
 				// with none found, navigation is still cancelled.
 				while (parent != null && parent.GetType() != typeof(Pro_Football_Simulator))
 				{
-					parent = parent.ParentForm;
+					parent = parent.Owner;
 				}
 				if (parent != null)
 				{

@@ -571,7 +571,7 @@ public static partial class PlaySimulator
 				{
 					context.Ballcarrier.GameStats.FumblesLost++;
 					StartPossession(game);
-					AddPoints(game, recoverer, "Fumble.", playData);
+					AddPoints(game, recoverer, StringTable.Get(805550705), playData);
 					return;
 				}
 			}
@@ -581,7 +581,7 @@ public static partial class PlaySimulator
 			// An interception changes possession and returns before ApplyPlayOutcome, so no down
 			// or distance is applied.
 			StartPossession(game);
-			AddPoints(game, defender, ".Int.", playData);
+			AddPoints(game, defender, StringTable.Get(805554162), playData);
 			return;
 		}
 		else if (!reachedEndZone)
@@ -627,7 +627,7 @@ public static partial class PlaySimulator
 				{
 					context.Ballcarrier.GameStats.FumblesLost++;
 					StartPossession(game);
-					AddPoints(game, recoverer, "Fumble.", playData);
+					AddPoints(game, recoverer, StringTable.Get(805550705), playData);
 					return;
 				}
 			}
@@ -664,8 +664,8 @@ public static partial class PlaySimulator
 	}
 
 	/// <summary>
-	/// The ball carrier of the pass play being run, and who may recover his fumble: as in
-	/// PlayOut, a player of either team still engaged in a block.
+	/// The ball carrier of the pass play being run, and who may recover his fumble: a player of
+	/// either team close enough to him (he always is).
 	/// </summary>
 	private sealed class PlayContext
 	{
@@ -673,12 +673,12 @@ public static partial class PlaySimulator
 
 		public bool IsRushFumbleRecoverer(Player a)
 		{
-			return a.EngagedInBlock;
+			return a.CloseEnoughToRecoverFumble(Ballcarrier);
 		}
 
 		public bool IsCatchFumbleRecoverer(Player a)
 		{
-			return a.EngagedInBlock;
+			return a.CloseEnoughToRecoverFumble(Ballcarrier);
 		}
 	}
 }

@@ -544,7 +544,9 @@ public sealed class PlayerDetailForm : DraggableForm
     this.gameLogBrowser.DocumentText = this.player.GameLogHTML( HtmlFormat.Internal );
     this.historyBrowser.DocumentText = this.player.PlayerHistoryHTML( HtmlFormat.Internal );
     this.currentSeasonBrowser.DocumentText = this.player.StatsToHTML( HtmlFormat.Internal, true );
+    try {
     this.LoadProgressionChart();
+    } catch ( System.Collections.Generic.KeyNotFoundException ) { } // Mono: no series could be added (see InitializeComponent)
     this.LoadStreaksAndRecords();
     if ( this.player.PlayerPicture != null )
       this.playerPicture.Image = ( Image ) this.player.PlayerPicture;
@@ -1285,7 +1287,11 @@ public sealed class PlayerDetailForm : DraggableForm
     ( ( System.ComponentModel.ISupportInitialize ) this.streaksBindingSource ).BeginInit();
     this.gameLogTab.SuspendLayout();
     this.progressionTab.SuspendLayout();
+    // Mono: its chart control is unimplemented (BeginInit, EndInit and adding areas, legends or series throw),
+    // so under Mono the progression tab stays empty instead of the form failing.
+    try {
     ( ( System.ComponentModel.ISupportInitialize ) this.progressionChart ).BeginInit();
+    } catch ( NotImplementedException ) { }
     this.awardsTab.SuspendLayout();
     this.historyTab.SuspendLayout();
     ( ( System.ComponentModel.ISupportInitialize ) this.playerPicture ).BeginInit();
@@ -2468,6 +2474,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.progressionTab.Size = new Size( 749, 374 );
     this.progressionTab.TabIndex = 9;
     this.progressionTab.Text = "Progression";
+    try {
     this.progressionChart.BorderSkin.BackColor = Color.FromArgb( 19, 54, 74 );
     this.progressionChart.BorderSkin.SkinStyle = BorderSkinStyle.FrameThin1;
     chartArea.AxisX.LabelAutoFitMaxFontSize = 8;
@@ -2576,6 +2583,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.progressionChart.Series.Add( series10 );
     this.progressionChart.Series.Add( series11 );
     this.progressionChart.Series.Add( series12 );
+    } catch ( Exception ) { } // Mono: see BeginInit above (its chart parts are unset or unimplemented here)
     this.progressionChart.Size = new Size( 743, 368 );
     this.progressionChart.TabIndex = 0;
     this.progressionChart.Text = "ChartAttributes";
@@ -2975,7 +2983,9 @@ public sealed class PlayerDetailForm : DraggableForm
     ( ( System.ComponentModel.ISupportInitialize ) this.streaksBindingSource ).EndInit();
     this.gameLogTab.ResumeLayout( false );
     this.progressionTab.ResumeLayout( false );
+    try {
     ( ( System.ComponentModel.ISupportInitialize ) this.progressionChart ).EndInit();
+    } catch ( NotImplementedException ) { } // Mono: see BeginInit above
     this.awardsTab.ResumeLayout( false );
     this.awardsTab.PerformLayout();
     this.historyTab.ResumeLayout( false );

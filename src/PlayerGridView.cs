@@ -32,7 +32,8 @@ internal sealed class PlayerGridView : DataGridView
         }
         // Fresh styles are passed in, so only the theme colours are kept. Font, alignment and wrap
         // mode set in InitializeComponent are replaced.
-        this.SetDefaultCellStyle(new DataGridViewCellStyle());
+        // The grid's own font goes in too: Mono paints button cells only from a style that has one.
+        this.SetDefaultCellStyle(new DataGridViewCellStyle { Font = this.Font });
         this.SetRowsDefaultCellStyle(new DataGridViewCellStyle());
         this.SetAlternatingRowsDefaultCellStyle(new DataGridViewCellStyle());
     }

@@ -247,7 +247,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // controlNumber
         // 
-        this.controlNumber.DataPropertyName = "ControlNumber";
+        this.controlNumber.DataPropertyName = "PlayerID";
         this.controlNumber.HeaderText = "ControlNumber";
         this.controlNumber.Name = "ControlNumber";
         this.controlNumber.ReadOnly = true;
@@ -264,7 +264,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // playerName
         // 
-        this.playerName.DataPropertyName = "Name";
+        this.playerName.DataPropertyName = "PlayerName";
         this.playerName.HeaderText = "Name";
         this.playerName.MinimumWidth = 100;
         this.playerName.Name = "playerName";
@@ -283,7 +283,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // position
         // 
-        this.position.DataPropertyName = "PositionDescription";
+        this.position.DataPropertyName = "Position";
         this.position.FillWeight = 54.29873F;
         this.position.HeaderText = "PositionDescription";
         this.position.Name = "position";

@@ -1290,7 +1290,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn3
         // 
-        this.dataGridViewTextBoxColumn3.DataPropertyName = StringTable.Get(805503748);
+        this.dataGridViewTextBoxColumn3.DataPropertyName = "Age";
         this.dataGridViewTextBoxColumn3.HeaderText = StringTable.Get(805503748);
         this.dataGridViewTextBoxColumn3.Name = StringTable.Get(805503870);
         this.dataGridViewTextBoxColumn3.ReadOnly = true;
@@ -1314,7 +1314,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn6
         // 
-        this.dataGridViewTextBoxColumn6.DataPropertyName = StringTable.Get(805503653);
+        this.dataGridViewTextBoxColumn6.DataPropertyName = "Strength";
         this.dataGridViewTextBoxColumn6.HeaderText = StringTable.Get(805563157);
         this.dataGridViewTextBoxColumn6.Name = StringTable.Get(805487196);
         this.dataGridViewTextBoxColumn6.ReadOnly = true;
@@ -1322,7 +1322,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn7
         // 
-        this.dataGridViewTextBoxColumn7.DataPropertyName = StringTable.Get(805503629);
+        this.dataGridViewTextBoxColumn7.DataPropertyName = "Agility";
         this.dataGridViewTextBoxColumn7.HeaderText = StringTable.Get(805563151);
         this.dataGridViewTextBoxColumn7.Name = StringTable.Get(805490100);
         this.dataGridViewTextBoxColumn7.ReadOnly = true;
@@ -1330,7 +1330,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn8
         // 
-        this.dataGridViewTextBoxColumn8.DataPropertyName = StringTable.Get(805503730);
+        this.dataGridViewTextBoxColumn8.DataPropertyName = "Arm";
         this.dataGridViewTextBoxColumn8.HeaderText = StringTable.Get(805503730);
         this.dataGridViewTextBoxColumn8.Name = StringTable.Get(805490061);
         this.dataGridViewTextBoxColumn8.ReadOnly = true;
@@ -1338,7 +1338,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn9
         // 
-        this.dataGridViewTextBoxColumn9.DataPropertyName = StringTable.Get(805503695);
+        this.dataGridViewTextBoxColumn9.DataPropertyName = "Speed";
         this.dataGridViewTextBoxColumn9.HeaderText = StringTable.Get(805490158);
         this.dataGridViewTextBoxColumn9.Name = StringTable.Get(805490136);
         this.dataGridViewTextBoxColumn9.ReadOnly = true;
@@ -1346,7 +1346,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn10
         // 
-        this.dataGridViewTextBoxColumn10.DataPropertyName = StringTable.Get(805503518);
+        this.dataGridViewTextBoxColumn10.DataPropertyName = "Hands";
         this.dataGridViewTextBoxColumn10.HeaderText = StringTable.Get(805563251);
         this.dataGridViewTextBoxColumn10.Name = StringTable.Get(805489983);
         this.dataGridViewTextBoxColumn10.ReadOnly = true;
@@ -1354,7 +1354,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn11
         // 
-        this.dataGridViewTextBoxColumn11.DataPropertyName = StringTable.Get(805503538);
+        this.dataGridViewTextBoxColumn11.DataPropertyName = "Intelligence";
         this.dataGridViewTextBoxColumn11.HeaderText = StringTable.Get(805563245);
         this.dataGridViewTextBoxColumn11.Name = StringTable.Get(805489938);
         this.dataGridViewTextBoxColumn11.ReadOnly = true;
@@ -1362,7 +1362,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn12
         // 
-        this.dataGridViewTextBoxColumn12.DataPropertyName = StringTable.Get(805503719);
+        this.dataGridViewTextBoxColumn12.DataPropertyName = "Accuracy";
         this.dataGridViewTextBoxColumn12.HeaderText = StringTable.Get(805563239);
         this.dataGridViewTextBoxColumn12.Name = StringTable.Get(805490030);
         this.dataGridViewTextBoxColumn12.ReadOnly = true;
@@ -1370,7 +1370,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn13
         // 
-        this.dataGridViewTextBoxColumn13.DataPropertyName = StringTable.Get(805503493);
+        this.dataGridViewTextBoxColumn13.DataPropertyName = "RunBlocking";
         this.dataGridViewTextBoxColumn13.HeaderText = StringTable.Get(805489990);
         this.dataGridViewTextBoxColumn13.Name = StringTable.Get(805489840);
         this.dataGridViewTextBoxColumn13.ReadOnly = true;
@@ -1378,7 +1378,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn14
         // 
-        this.dataGridViewTextBoxColumn14.DataPropertyName = StringTable.Get(805503555);
+        this.dataGridViewTextBoxColumn14.DataPropertyName = "PassBlocking";
         this.dataGridViewTextBoxColumn14.HeaderText = StringTable.Get(805489805);
         this.dataGridViewTextBoxColumn14.Name = StringTable.Get(805489799);
         this.dataGridViewTextBoxColumn14.ReadOnly = true;
@@ -1386,7 +1386,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn15
         // 
-        this.dataGridViewTextBoxColumn15.DataPropertyName = StringTable.Get(805506450);
+        this.dataGridViewTextBoxColumn15.DataPropertyName = "Tackling";
         this.dataGridViewTextBoxColumn15.HeaderText = StringTable.Get(805563211);
         this.dataGridViewTextBoxColumn15.Name = StringTable.Get(805489875);
         this.dataGridViewTextBoxColumn15.ReadOnly = true;
@@ -1394,7 +1394,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn16
         // 
-        this.dataGridViewTextBoxColumn16.DataPropertyName = StringTable.Get(805506554);
+        this.dataGridViewTextBoxColumn16.DataPropertyName = "Endurance";
         this.dataGridViewTextBoxColumn16.HeaderText = StringTable.Get(805563205);
         this.dataGridViewTextBoxColumn16.Name = StringTable.Get(805489707);
         this.dataGridViewTextBoxColumn16.ReadOnly = true;
@@ -1402,7 +1402,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn17
         // 
-        this.dataGridViewTextBoxColumn17.DataPropertyName = StringTable.Get(805506533);
+        this.dataGridViewTextBoxColumn17.DataPropertyName = "KickDistance";
         this.dataGridViewTextBoxColumn17.HeaderText = StringTable.Get(805489666);
         this.dataGridViewTextBoxColumn17.Name = StringTable.Get(805489788);
         this.dataGridViewTextBoxColumn17.ReadOnly = true;
@@ -1410,7 +1410,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn18
         // 
-        this.dataGridViewTextBoxColumn18.DataPropertyName = StringTable.Get(805506357);
+        this.dataGridViewTextBoxColumn18.DataPropertyName = "KickAccuracy";
         this.dataGridViewTextBoxColumn18.HeaderText = StringTable.Get(805489736);
         this.dataGridViewTextBoxColumn18.Name = StringTable.Get(805489730);
         this.dataGridViewTextBoxColumn18.ReadOnly = true;
@@ -1530,6 +1530,12 @@ public sealed class TeamOverviewControl : UserControl {
     static DataView CreateView(DataTable dataTable, string rowFilter, string sort) {
         DataView view = new DataView(dataTable);
 
+        // The filters and sorts name the player tables' columns; a team table (one row per team,
+        // its columns named by id) is shown in table order.
+        if (!dataTable.Columns.Contains("PlayerID")) {
+            return view;
+        }
+
         if (rowFilter != null) {
             view.RowFilter = rowFilter;
         }
@@ -1549,30 +1555,30 @@ public sealed class TeamOverviewControl : UserControl {
         String category = gameTitle;
 
         if (category == StringTable.Get(805551408)) {
-            return CreateView(loadStats(StringTable.Get(805551408)), StringTable.Get(805463738), StringTable.Get(805463734));
+            return CreateView(loadStats(StringTable.Get(805551408)), "PassingAttempts > 0", "PassingYards DESC");
         }
         if (category == StringTable.Get(805551406)) {
-            return CreateView(loadStats(StringTable.Get(805551406)), StringTable.Get(805463719), StringTable.Get(805463734));
+            return CreateView(loadStats(StringTable.Get(805551406)), "Catches > 0", "PassingYards DESC");
         }
         if (category == StringTable.Get(805551554)) {
-            return CreateView(loadStats(StringTable.Get(805551554)), StringTable.Get(805463738), StringTable.Get(805463734));
+            return CreateView(loadStats(StringTable.Get(805551554)), "PassingAttempts > 0", "PassingYards DESC");
         }
         if (category == StringTable.Get(805524025)) {
             // This category loads its table under a different key than its menu text and has no
             // sort.
-            return CreateView(loadStats(StringTable.Get(805565396)), StringTable.Get(805463703), null);
+            return CreateView(loadStats(StringTable.Get(805565396)), "PuntRets > 0 OR KRets > 0", null);
         }
         if (category == StringTable.Get(805565241)) {
-            return CreateView(loadStats(StringTable.Get(805565241)), StringTable.Get(805463685), StringTable.Get(805463787));
+            return CreateView(loadStats(StringTable.Get(805565241)), "Punts > 0 OR FGAtt > 0 OR XPAtt > 0", "FGM DESC");
         }
         if (category == StringTable.Get(805565239)) {
-            return CreateView(loadStats(StringTable.Get(805565239)), null, StringTable.Get(805463612));
+            return CreateView(loadStats(StringTable.Get(805565239)), null, "Plays DESC");
         }
         if (category == StringTable.Get(805521609)) {
-            return CreateView(loadStats(StringTable.Get(805521609)), null, StringTable.Get(805463564));
+            return CreateView(loadStats(StringTable.Get(805521609)), null, "Tackling DESC");
         }
         if (category == StringTable.Get(805526682)) {
-            return CreateView(loadStats(StringTable.Get(805526682)), null, StringTable.Get(805463643));
+            return CreateView(loadStats(StringTable.Get(805526682)), null, "Pancakes DESC");
         }
 
         return null;
@@ -1606,7 +1612,7 @@ public sealed class TeamOverviewControl : UserControl {
 
             // Only individual stat grids open player details; the RowID cell must parse as an int.
             if (currentType != null && currentType == "Player") {
-                int playerRowID = int.Parse(dgViewTeam.Rows[e.RowIndex].Cells["RowID"].Value.ToString());
+                int playerRowID = int.Parse(dgViewTeam.Rows[e.RowIndex].Cells["PlayerID"].Value.ToString());
 
                 // Row IDs of zero or below do not stand for a player.
                 if (playerRowID > 0) {

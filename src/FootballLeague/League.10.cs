@@ -1171,14 +1171,14 @@ namespace PFS
 
         public string NameAndFormation
         {
-            get { return string.Format(StringTable.Get(805449421), Formation, Name); }
+            get { return string.Format(StringTable.Get(805449421) + " {0} {1}", Formation, Name); } // the stand-in text has no placeholders; the play must stay told apart
         }
 
         public string DisplayValue
         {
             get
             {
-                return string.Format(StringTable.Get(805449277), Formation, Name, Frequency);
+                return string.Format(StringTable.Get(805449277) + " {0} {1} {2}", Formation, Name, Frequency); // as NameAndFormation
             }
         }
     }
@@ -1281,14 +1281,13 @@ namespace PFS
 
         private static bool IsRunPlay(Play a)
         {
-            // Comparing the lowercased Type against the table string only works if that string is
-            // itself lowercase.
-            return a.Type.ToLower() == StringTable.Get(805449251);
+            // Plays carry the simulator's play types (Constant.PlayTypes); case is ignored.
+            return string.Equals(a.Type, StringTable.Get(805550470), StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsPassPlay(Play a)
         {
-            return a.Type.ToLower() == StringTable.Get(805449245);
+            return string.Equals(a.Type, StringTable.Get(805550477), StringComparison.OrdinalIgnoreCase);
         }
     }
 

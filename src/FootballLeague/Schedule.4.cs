@@ -343,7 +343,7 @@ namespace PFS
                 _doTryAgain = false;
                 foreach (
                     var _o in
-                        GetGames().OrderBy(_o => _o.WeekNumber).Where(_o => _o.WeekNumber == 0))
+                        GetGames().OrderBy(_o => _o.RandomSeed).Where(_o => _o.WeekNumber == 0))
                 {
                     var _htm = _o.HomeTeamID;
                     var _atm = _o.AwayTeamID;

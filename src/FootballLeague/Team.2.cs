@@ -255,11 +255,11 @@ namespace PFS
                     WinFactor = (WinPct * 1.5) + ((PointsFor * 1.0) / (PointsFor + PointsAgainst) * 1.0) +
                                 ((YardsFor * 1.0) / (YardsFor + YardsAgainst) * 1.0);
                     // Each game of the current streak adds or removes 0.1, so W3 raises 2.225 to
-                    // 2.525. A tie streak changes nothing.
+                    // 2.525 (a bare W, one game, counts 1). A tie streak changes nothing.
                     if (Streak.StartsWith("W"))
-                        WinFactor += 0.1 * int.Parse(Streak.Replace("W", string.Empty));
+                        WinFactor += 0.1 * (Streak.Length > 1 ? int.Parse(Streak.Replace("W", string.Empty)) : 1);
                     if (Streak.StartsWith("L"))
-                        WinFactor -= 0.1 * int.Parse(Streak.Replace("L", string.Empty));
+                        WinFactor -= 0.1 * (Streak.Length > 1 ? int.Parse(Streak.Replace("L", string.Empty)) : 1);
                 }
                 return WinFactor;
             }
@@ -591,9 +591,9 @@ namespace PFS
                 // IDs.
                 foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
-                    if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.AwayScore > g.HomeScore)                       
+                    if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)                       
                            wins++;                       
-                    if (g.HomeTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeScore > g.AwayScore)
+                    if (g.HomeTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference && g.HomeScore > g.AwayScore)
                            wins++;
                 }
                 return wins;
@@ -610,7 +610,7 @@ namespace PFS
                 // Each division game is counted once, on whichever side this team played.
                 foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
                 {
-                    if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division)
+                    if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
                         games++;
                         if (g.AwayScore > g.HomeScore)
@@ -618,7 +618,7 @@ namespace PFS
                         if (g.AwayScore == g.HomeScore)
                             ties++;
                     }
-                    else if (g.HomeTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division)
+                    else if (g.HomeTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
                         games++;
                         if (g.HomeScore > g.AwayScore)

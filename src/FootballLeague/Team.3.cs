@@ -21,16 +21,16 @@ namespace PFS
             // Every case below either assigns this or throws, so a returned list is never null.
             List<Player> ReturnList = null;
 
-            if (SortBy.EndsWith(""))
+            if (SortBy.EndsWith(StringTable.GetAsEnglish(805540132)))
             {
-                switch (SortBy.Replace("", string.Empty))
+                switch (SortBy.Replace(StringTable.GetAsEnglish(805540132), string.Empty))
                 {
                     // The Name case sorts on one key only. Players whose keys are equal keep their
                     // input order, because LINQ OrderBy is stable.
                     case "Name":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerNameFilter).ToList());
                         break;
-                    case "Position":
+                    case StringTable.TokenPrefix + "805503941":
                         // Every case after Name follows the same pattern. It sorts on the chosen
                         // key, then on last name and then on first name, so that players who tie
                         // on the key come out in a fixed order. Example: two players with the same
@@ -38,7 +38,7 @@ namespace PFS
                         // ThenBy is dropped, ties fall back to input order.
                         ReturnList = (ListToSearch.OrderByDescending(PositionKey).ThenBy(LastNameOf).ThenBy(FirstNameOf).ToList());
                         break;
-                    case "Height":
+                    case "Overall":
                         // The case label is the public sort name, and the key selector is what is
                         // actually compared. If a sort name is added, renamed or repointed, change
                         // it in both switches so the two branches stay matched.
@@ -47,10 +47,11 @@ namespace PFS
                     case "Weight":
                         ReturnList = (ListToSearch.OrderByDescending(DraftValueOf).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
-                    case "Speed":
+                    case "SheetAll":
+                    case StringTable.TokenPrefix + "805562957":
                         ReturnList = (ListToSearch.OrderByDescending(SalaryOf).ThenBy(LastNameFilter).ThenBy(FirstNameFilter).ToList());
                         break;
-                    case "Age":
+                    case "Injury":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerInjurySeverityKey1).ThenBy(PlayerLastNameKey1).ThenBy(PlayerFirstNameKey1).ToList());
                         break;
                     case "YearsPro":
@@ -68,10 +69,10 @@ namespace PFS
                     case "Arm":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerGameTacklesKey1).ThenBy(PlayerLastNameKey6).ThenBy(PlayerFirstNameKey6).ToList());
                         break;
-                    case "RouteRunning":
+                    case "SortBySeasonPassingYds":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonPassingYardsKey1).ThenBy(PlayerLastNameKey7).ThenBy(PlayerFirstNameKey7).ToList());
                         break;
-                    case "Catching":
+                    case "SortBySeasonRushingYds":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonRushingYardsKey1).ThenBy(PlayerLastNameKey8).ThenBy(PlayerFirstNameKey8).ToList());
                         break;
                     case "RunBlock":
@@ -107,19 +108,20 @@ namespace PFS
                         // As in the descending branch, Name has no tie-breaking keys.
                         ReturnList = (ListToSearch.OrderBy(PlayerFullNameKey).ToList());
                         break;
-                    case "Position":
+                    case StringTable.TokenPrefix + "805503941":
                         ReturnList = (ListToSearch.OrderBy(PlayerPositionKey1).ThenBy(PlayerLastNameKey14).ThenBy(PlayerFirstNameKey14).ToList());
                         break;
-                    case "Height":
+                    case "Overall":
                         ReturnList = (ListToSearch.OrderBy(PlayerValueKey2).ThenBy(PlayerLastNameKey15).ThenBy(PlayerFirstNameKey15).ToList());
                         break;
                     case "Weight":
                         ReturnList = (ListToSearch.OrderBy(PlayerDraftValueKey).ThenBy(PlayerLastNameKey16).ThenBy(PlayerFirstNameKey16).ToList());
                         break;
-                    case "Speed":
+                    case "SheetAll":
+                    case StringTable.TokenPrefix + "805562957":
                         ReturnList = (ListToSearch.OrderBy(PlayerSalaryKey1).ThenBy(PlayerLastNameKey17).ThenBy(PlayerFirstNameKey17).ToList());
                         break;
-                    case "Age":
+                    case "Injury":
                         ReturnList = (ListToSearch.OrderBy(PlayerInjurySeverityKey2).ThenBy(PlayerLastNameKey18).ThenBy(PlayerFirstNameKey18).ToList());
                         break;
                     case "YearsPro":
@@ -137,10 +139,10 @@ namespace PFS
                     case "Arm":
                         ReturnList = (ListToSearch.OrderBy(PlayerGameTacklesKey2).ThenBy(PlayerLastNameKey23).ThenBy(PlayerFirstNameKey23).ToList());
                         break;
-                    case "RouteRunning":
+                    case "SortBySeasonPassingYds":
                         ReturnList = (ListToSearch.OrderBy(PlayerSeasonPassingYardsKey2).ThenBy(PlayerLastNameKey24).ThenBy(PlayerFirstNameKey24).ToList());
                         break;
-                    case "Catching":
+                    case "SortBySeasonRushingYds":
                         ReturnList = (ListToSearch.OrderBy(PlayerSeasonRushingYardsKey2).ThenBy(PlayerLastNameKey25).ThenBy(PlayerFirstNameKey25).ToList());
                         break;
                     case "RunBlock":

@@ -48,7 +48,7 @@ namespace PFS
         {
             public const string FreeAgent = "NO-NAME-VETERAN";
             public const string College = StringTable.TokenPrefix + "805529417";
-            public const string Highschool = "NO-NAME-DRAFTEE";
+            public const string Highschool = StringTable.TokenPrefix + "805529412";
             public const string Generated = "CREATE-A-PLAYER";
         }
 

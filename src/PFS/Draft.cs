@@ -1626,7 +1626,7 @@ namespace PFS
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
             {
-                Player Plyr = new Player("No-Name-Draftee", SalaryCap);
+                Player Plyr = new Player(StringTable.efe(805529412), SalaryCap);
                 Plyr.TeamID = 0;
 
                 if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
@@ -1858,7 +1858,7 @@ namespace PFS
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
             {
-                Player Plyr = new Player("No-Name-Draftee", SalaryCap);
+                Player Plyr = new Player(StringTable.efe(805529412), SalaryCap);
                 Plyr.TeamID = 0;
 
                 if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)
@@ -2131,7 +2131,7 @@ namespace PFS
 
             for(int NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= intPlayersNeeded; NoNamePlayersToAdd++)
             {
-                Player Plyr = new Player("No-Name-Draftee", SalaryCap);
+                Player Plyr = new Player(StringTable.efe(805529412), SalaryCap);
                 Plyr.TeamID = 0;
 
                 if(SessionState.PlayoffRule != Enums.LeagueMode.Roster)

@@ -213,7 +213,7 @@ namespace PFS
 		/// </summary>
 		public System.Data.DataRow ScheduleDataRow(DataRow dr)
 		{
-            dr["GameID"] = GameID;
+            dr[StringTable.Get(805541668)] = GameID;
             dr["Week"] = WeekNumber;
             // Playoff weeks can sit after the regular season. Regular-season weeks + 1 is labelled
             // Championship and + 2 is Superbowl. For example, with 16 regular weeks, week 17 shows
@@ -2106,10 +2106,18 @@ namespace PFS
                         continue;
                     }
                 }
+                // A line without the five fields and a leading team ID (the text of a hidden format
+                // string, the compact run-play line) is printed as one raw cell, as above.
+                int lineTeamId;
+                if (s.Length > 0 && (s.Split('|').Length < 5 || !int.TryParse(s.Replace(Environment.NewLine, string.Empty).Split('|')[0], out lineTeamId)))
+                {
+                    sb.AppendFormat("<td align=\"left\" colspan=\"5\">{0}</td>", s.Replace(Environment.NewLine, string.Empty));
+                    sb.Append("</tr>");
+                    continue;
+                }
                 if(s.Length > 0)
                 {
-                    // Field 0 must parse as an int. Any other non-empty line without a leading
-                    // team ID makes int.Parse throw and aborts the whole render.
+                    // Field 0 must parse as an int; the lines that don't are printed raw above.
                     if (LogoDict.ContainsKey(int.Parse(s.Replace(Environment.NewLine,string.Empty).Split('|')[0]))) {
                         logo = LogoDict[int.Parse(s.Replace(Environment.NewLine, string.Empty).Split('|')[0])];
                     } else if (htmltype == Enums.HtmlFormat.Internal) {

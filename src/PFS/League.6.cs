@@ -22,23 +22,23 @@ namespace PFS
             PlayerFilterState filterState = new PlayerFilterState();
             filterState.PositionCode = pos;
             DataTable table = new DataTable(s);
-            // These six columns come first for every category. Team holds the numeric team id, not
-            // a name.
-            table.Columns.Add("Ovr", typeof(int));
-            table.Columns.Add("#");
-            table.Columns.Add("Name");
-            table.Columns.Add("Age", typeof(int));
-            table.Columns.Add("Team", typeof(int));
-            table.Columns.Add("Pos");
+            // These six columns come first for every category. Team holds the team's abbreviation,
+            // as PlayerStatDataRow fills it.
+            table.Columns.Add("PlayerID", typeof(int));
+            table.Columns.Add("Player");
+            table.Columns.Add("Team");
+            table.Columns.Add("Games", typeof(int));
+            table.Columns.Add("GS", typeof(int));
+            table.Columns.Add("Position");
             Dictionary<string, int> dictionary = new Dictionary<string, int>(8);
-            dictionary.Add("Passing", 0);
-            dictionary.Add("Rushing", 1);
-            dictionary.Add("Receiving", 2);
-            dictionary.Add("Defense", 3);
-            dictionary.Add("Blocking", 4);
-            dictionary.Add("Returning", 5);
-            dictionary.Add("Kicking", 6);
-            dictionary.Add("TeamStats", 7);
+            dictionary.Add(StringTable.Get(805551554), 0);
+            dictionary.Add(StringTable.Get(805551408), 1);
+            dictionary.Add(StringTable.Get(805551406), 2);
+            dictionary.Add(StringTable.Get(805521609), 3);
+            dictionary.Add(StringTable.Get(805565396), 4);
+            dictionary.Add(StringTable.Get(805565241), 5);
+            dictionary.Add(StringTable.Get(805565239), 6);
+            dictionary.Add(StringTable.Get(805526682), 7);
             Dictionary<string, int> dictionary2 = dictionary;
             int num2 = 0;
             // A null or unrecognised s skips this switch, so only the six identity columns exist.
@@ -50,92 +50,92 @@ namespace PFS
                 switch (num2)
                 {
                     case 0:
-                        table.Columns.Add("Pts", typeof(int));
-                        table.Columns.Add("Att", typeof(int));
-                        table.Columns.Add("Cmp", typeof(int));
-                        table.Columns.Add("PCT", typeof(double));
-                        table.Columns.Add("Yds", typeof(int));
+                        table.Columns.Add("PassingAttempts", typeof(int));
+                        table.Columns.Add("PassingCompletions", typeof(int));
+                        table.Columns.Add("Intelligence", typeof(int));
                         table.Columns.Add("TD", typeof(int));
-                        table.Columns.Add("Int", typeof(int));
-                        table.Columns.Add("Sack", typeof(double));
-                        table.Columns.Add("SackYd", typeof(double));
-                        table.Columns.Add("RAtt", typeof(double));
-                        table.Columns.Add("Ryds", typeof(double));
-                        table.Columns.Add("RTD", typeof(double));
-                        table.Columns.Add("PFF", typeof(double));
+                        table.Columns.Add("PassingYards", typeof(int));
+                        table.Columns.Add("PassingRating", typeof(double));
+                        table.Columns.Add("Pct", typeof(double));
+                        table.Columns.Add("Lng", typeof(int));
+                        table.Columns.Add("Y/A", typeof(double));
+                        table.Columns.Add("Y/C", typeof(double));
+                        table.Columns.Add("TD%", typeof(double));
+                        table.Columns.Add("INT%", typeof(double));
+                        table.Columns.Add("SckPct", typeof(double));
                         break;
 
                     case 1:
-                        table.Columns.Add("Pts", typeof(int));
-                        table.Columns.Add("Att", typeof(int));
-                        table.Columns.Add("Yds", typeof(int));
-                        table.Columns.Add("Ypc", typeof(double));
+                        table.Columns.Add("PassingAttempts", typeof(int));
+                        table.Columns.Add("PassingYards", typeof(int));
                         table.Columns.Add("TD", typeof(int));
-                        table.Columns.Add("LG", typeof(int));
+                        table.Columns.Add("Avg", typeof(double));
                         table.Columns.Add("Fmb", typeof(int));
-                        table.Columns.Add("Sack", typeof(int));
+                        table.Columns.Add("Fml", typeof(int));
+                        table.Columns.Add("Lng", typeof(int));
+                        table.Columns.Add("Drp", typeof(int));
                         break;
 
                     case 2:
+                        table.Columns.Add("Catches", typeof(int));
+                        table.Columns.Add("PassingYards", typeof(int));
+                        table.Columns.Add("Avg", typeof(double));
                         table.Columns.Add("TD", typeof(int));
-                        table.Columns.Add("Tar", typeof(int));
-                        table.Columns.Add("Ypc", typeof(double));
-                        table.Columns.Add("Yds", typeof(int));
+                        table.Columns.Add("Lng", typeof(int));
+                        table.Columns.Add("Drp", typeof(int));
                         table.Columns.Add("Fmb", typeof(int));
-                        table.Columns.Add("LG", typeof(int));
-                        table.Columns.Add("YAC", typeof(int));
-                        table.Columns.Add("Rcp", typeof(int));
+                        table.Columns.Add("Fml", typeof(int));
                         break;
 
                     case 3:
-                        table.Columns.Add("Tkl", typeof(int));
-                        table.Columns.Add("Tl/L", typeof(int));
-                        table.Columns.Add("Asst", typeof(int));
-                        table.Columns.Add("Ast/L", typeof(int));
-                        table.Columns.Add("Hit", typeof(int));
-                        table.Columns.Add("Int", typeof(int));
-                        table.Columns.Add("Sack", typeof(int));
-                        table.Columns.Add("Comb", typeof(int));
-                        table.Columns.Add("Tot", typeof(int));
-                        table.Columns.Add("Fmb", typeof(int));
-                        table.Columns.Add("FF", typeof(int));
-                        table.Columns.Add("Blk", typeof(int));
+                        table.Columns.Add("Intelligence", typeof(int));
+                        table.Columns.Add("Tackling", typeof(int));
+                        table.Columns.Add("Sacks", typeof(int));
+                        table.Columns.Add("FFum", typeof(int));
+                        table.Columns.Add("DefTD", typeof(int));
+                        table.Columns.Add("PDef", typeof(int));
+                        table.Columns.Add("MTkl", typeof(int));
+                        table.Columns.Add("TkFL", typeof(int));
+                        table.Columns.Add("S", typeof(int));
+                        table.Columns.Add("BFG", typeof(int));
+                        table.Columns.Add("BPAT", typeof(int));
+                        table.Columns.Add("BPu", typeof(int));
                         break;
 
                     case 4:
-                        table.Columns.Add("Snp", typeof(int));
-                        table.Columns.Add("Pkc", typeof(int));
-                        table.Columns.Add("USnp", typeof(int));
-                        table.Columns.Add("Knk", typeof(double));
-                        table.Columns.Add("Blck", typeof(int));
-                        table.Columns.Add("RuBk", typeof(int));
-                        table.Columns.Add("PsBk", typeof(int));
-                        table.Columns.Add("PBt", typeof(double));
+                        table.Columns.Add("PuntRets", typeof(int));
+                        table.Columns.Add("PuntYards", typeof(int));
+                        table.Columns.Add("PuntRetTD", typeof(int));
+                        table.Columns.Add("PuntRAvg", typeof(double));
+                        table.Columns.Add("KRets", typeof(int));
+                        table.Columns.Add("KRetYards", typeof(int));
+                        table.Columns.Add("KRetTD", typeof(int));
+                        table.Columns.Add("KRAvg", typeof(double));
                         break;
 
                     case 5:
-                        table.Columns.Add("PAtt", typeof(int));
-                        table.Columns.Add("PYds", typeof(int));
-                        table.Columns.Add("PYpc", typeof(double));
-                        table.Columns.Add("PTD", typeof(int));
-                        table.Columns.Add("LgP", typeof(int));
-                        table.Columns.Add("KAtt", typeof(double));
-                        table.Columns.Add("KYds", typeof(int));
-                        table.Columns.Add("KYpc", typeof(int));
-                        table.Columns.Add("KTD", typeof(double));
+                        table.Columns.Add("Punts", typeof(int));
+                        table.Columns.Add("PuntYards", typeof(int));
+                        table.Columns.Add("PI20", typeof(double));
+                        table.Columns.Add("FGAtt", typeof(int));
+                        table.Columns.Add("FGM", typeof(int));
+                        table.Columns.Add("FG%", typeof(double));
+                        table.Columns.Add("XPAtt", typeof(int));
+                        table.Columns.Add("XPM", typeof(int));
+                        table.Columns.Add("XP%", typeof(double));
                         break;
 
                     case 6:
-                        table.Columns.Add("EP", typeof(int));
-                        table.Columns.Add("LP", typeof(int));
-                        table.Columns.Add("FGPct", typeof(int));
+                        table.Columns.Add("Plays", typeof(int));
+                        table.Columns.Add("Pen", typeof(int));
+                        table.Columns.Add("PenYds", typeof(int));
                         break;
 
                     // TeamStats adds columns but has no entry in the qualifying switches below, so
                     // with statFilter on, every player in this category is kept.
                     case 7:
-                        table.Columns.Add("Int", typeof(int));
-                        table.Columns.Add("Sack", typeof(int));
+                        table.Columns.Add("Pancakes", typeof(int));
+                        table.Columns.Add("SckA", typeof(int));
                         break;
                 }
             }
@@ -222,13 +222,13 @@ namespace PFS
                             // TeamStats on purpose of the lookup, so TeamStats falls through with
                             // the flag still true.
                             Dictionary<string, int> dictionary3 = new Dictionary<string, int>(7);
-                            dictionary3.Add("Passing", 0);
-                            dictionary3.Add("Rushing", 1);
-                            dictionary3.Add("Receiving", 2);
-                            dictionary3.Add("Defense", 3);
-                            dictionary3.Add("Blocking", 4);
-                            dictionary3.Add("Returning", 5);
-                            dictionary3.Add("Kicking", 6);
+                            dictionary3.Add(StringTable.Get(805551554), 0);
+                            dictionary3.Add(StringTable.Get(805551408), 1);
+                            dictionary3.Add(StringTable.Get(805551406), 2);
+                            dictionary3.Add(StringTable.Get(805521609), 3);
+                            dictionary3.Add(StringTable.Get(805565396), 4);
+                            dictionary3.Add(StringTable.Get(805565241), 5);
+                            dictionary3.Add(StringTable.Get(805565239), 6);
                             Dictionary<string, int> dictionary4 = dictionary3;
                             int num18 = 0;
                             if ((s != null) && dictionary4.TryGetValue(s, out num18))
@@ -288,13 +288,13 @@ namespace PFS
                             // Same rules as the playoff branch above, applied to regular-season
                             // career totals.
                             Dictionary<string, int> dictionary5 = new Dictionary<string, int>(7);
-                            dictionary5.Add("Passing", 0);
-                            dictionary5.Add("Rushing", 1);
-                            dictionary5.Add("Receiving", 2);
-                            dictionary5.Add("Defense", 3);
-                            dictionary5.Add("Blocking", 4);
-                            dictionary5.Add("Returning", 5);
-                            dictionary5.Add("Kicking", 6);
+                            dictionary5.Add(StringTable.Get(805551554), 0);
+                            dictionary5.Add(StringTable.Get(805551408), 1);
+                            dictionary5.Add(StringTable.Get(805551406), 2);
+                            dictionary5.Add(StringTable.Get(805521609), 3);
+                            dictionary5.Add(StringTable.Get(805565396), 4);
+                            dictionary5.Add(StringTable.Get(805565241), 5);
+                            dictionary5.Add(StringTable.Get(805565239), 6);
                             Dictionary<string, int> dictionary6 = dictionary5;
                             int num19 = 0;
                             if ((s != null) && dictionary6.TryGetValue(s, out num19))
@@ -411,13 +411,13 @@ namespace PFS
                         if (isStats)
                         {
                             Dictionary<string, int> dictionary7 = new Dictionary<string, int>(7);
-                            dictionary7.Add("Passing", 0);
-                            dictionary7.Add("Rushing", 1);
-                            dictionary7.Add("Receiving", 2);
-                            dictionary7.Add("Defense", 3);
-                            dictionary7.Add("Blocking", 4);
-                            dictionary7.Add("Returning", 5);
-                            dictionary7.Add("Kicking", 6);
+                            dictionary7.Add(StringTable.Get(805551554), 0);
+                            dictionary7.Add(StringTable.Get(805551408), 1);
+                            dictionary7.Add(StringTable.Get(805551406), 2);
+                            dictionary7.Add(StringTable.Get(805521609), 3);
+                            dictionary7.Add(StringTable.Get(805565396), 4);
+                            dictionary7.Add(StringTable.Get(805565241), 5);
+                            dictionary7.Add(StringTable.Get(805565239), 6);
                             Dictionary<string, int> dictionary8 = dictionary7;
                             int num20 = 0;
                             if ((s != null) && dictionary8.TryGetValue(s, out num20))
@@ -470,13 +470,13 @@ namespace PFS
                         {
                             // Same rules as the playoff branch, applied to regular-season figures.
                             Dictionary<string, int> dictionary9 = new Dictionary<string, int>(7);
-                            dictionary9.Add("Passing", 0);
-                            dictionary9.Add("Rushing", 1);
-                            dictionary9.Add("Receiving", 2);
-                            dictionary9.Add("Defense", 3);
-                            dictionary9.Add("Blocking", 4);
-                            dictionary9.Add("Returning", 5);
-                            dictionary9.Add("Kicking", 6);
+                            dictionary9.Add(StringTable.Get(805551554), 0);
+                            dictionary9.Add(StringTable.Get(805551408), 1);
+                            dictionary9.Add(StringTable.Get(805551406), 2);
+                            dictionary9.Add(StringTable.Get(805521609), 3);
+                            dictionary9.Add(StringTable.Get(805565396), 4);
+                            dictionary9.Add(StringTable.Get(805565241), 5);
+                            dictionary9.Add(StringTable.Get(805565239), 6);
                             Dictionary<string, int> dictionary10 = dictionary9;
                             int num21 = 0;
                             if ((s != null) && dictionary10.TryGetValue(s, out num21))

@@ -316,8 +316,8 @@ using PFS;
                 if (boolFumble)
                 {
                     // The fumble recoverer is drawn at random from the players of both teams who
-                    // are still engaged in a block.
-                    List<Player> candidates = OffensivePlayers.Concat(DefensivePlayers).Where(x => x.EngagedInBlock).ToList();
+                    // are close enough to the ball carrier (he always is).
+                    List<Player> candidates = OffensivePlayers.Concat(DefensivePlayers).Where(x => x.CloseEnoughToRecoverFumble(Ball)).ToList();
                     Player rec = candidates[GameDataUtilities.NextIntBetween(0, candidates.Count - 1)];
                     rec.GameStats.RecoveredFumbles++;
 
@@ -332,7 +332,7 @@ using PFS;
                         // step.
                         Ball.GameStats.FumblesLost++;
                         StartPossession(G);
-                        AddPoints(G, rec, "FUM", play);
+                        AddPoints(G, rec, StringTable.Get(805550705), play);
                         return;
                     }
                 }

@@ -4125,7 +4125,7 @@ namespace PFS
             dr["Position"] = this.Position;
             switch (type)
             {
-                case "Passing":
+                case StringTable.TokenPrefix + "805551554":
                     dr["PassingAttempts"] = stats.PassingAttempts;
                     dr["PassingCompletions"] = stats.PassingCompletions;
                     // The "Intelligence" and "PassingYards" columns are reused for other stats,
@@ -4142,7 +4142,7 @@ namespace PFS
                     dr["INT%"] = stats.IntPct;
                     dr["SckPct"] = stats.SackPct;
                     break;
-                case "Rushing":
+                case StringTable.TokenPrefix + "805551408":
                     dr["PassingAttempts"] = stats.RushingAttempts;
                     dr["PassingYards"] = stats.RushingYards;
                     dr["TD"] = stats.RushingTouchdowns;
@@ -4152,7 +4152,7 @@ namespace PFS
                     dr["Lng"] = stats.LongestRun;
                     dr["Drp"] = stats.DroppedPasses;
                     break;
-                case "Receiving":
+                case StringTable.TokenPrefix + "805551406":
                     dr["Catches"] = stats.Catches;
                     dr["PassingYards"] = stats.ReceivingYards;
                     dr["Avg"] = stats.ReceivingAverage;
@@ -4162,7 +4162,7 @@ namespace PFS
                     dr["Fmb"] = stats.Fumbles;
                     dr["Fml"] = stats.FumblesLost;
                     break;
-                case "Defensiveback":
+                case StringTable.TokenPrefix + "805521609":
                     dr["Intelligence"] = stats.Interceptions;
                     dr["Tackling"] = stats.Tackles;
                     dr["Sacks"] = stats.Sacks;
@@ -4176,7 +4176,7 @@ namespace PFS
                     dr["BPAT"] = stats.BlockedPAT;
                     dr["BPu"] = stats.BlockedPunt;
                     break;
-                case "Kicking":
+                case StringTable.TokenPrefix + "805565241":
                     dr["Punts"] = stats.Punts;
                     dr["PuntYards"] = stats.PuntYards;
                     dr["PI20"] = stats.PuntAverage;
@@ -4187,7 +4187,7 @@ namespace PFS
                     dr["XPM"] = stats.XPMade;
                     dr["XP%"] = stats.XPPct;
                     break;
-                case "Special Teams":
+                case StringTable.TokenPrefix + "805565396":
                     dr["PuntRets"] = stats.PuntReturns;
                     dr["PuntYards"] = stats.PuntReturnYards;
                     dr["PuntRetTD"] = stats.PuntReturnTouchdowns;
@@ -4197,13 +4197,13 @@ namespace PFS
                     dr["KRetTD"] = stats.KickoffReturnTouchdowns;
                     dr["KRAvg"] = stats.KickoffReturnAverage;
                     break;
-                case "Snaps":
+                case StringTable.TokenPrefix + "805565239":
                     dr["Plays"] = stats.Plays;
                     dr["Pen"] = stats.Penalties;
                     dr["PenYds"] = stats.PenaltyYards;
 
                     break;
-                case "Block":
+                case StringTable.TokenPrefix + "805526682":
                     dr["Pancakes"] = stats.Pancakes;
                     dr["SckA"] = stats.SacksAllowed;
                     break;

@@ -265,18 +265,18 @@ namespace PFS
             DataSet ds = new DataSet();
             DataTable dt = new DataTable("tSchedule");
             ds.Tables.Add(dt);
-            ds.Tables["tSchedule"].Columns.Add("GameID", typeof(int));
-            ds.Tables["tSchedule"].Columns.Add("WeekNumber", typeof(int));
-            ds.Tables["tSchedule"].Columns.Add("ScheduledDate");
+            ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541668), typeof(int));
+            ds.Tables["tSchedule"].Columns.Add("Week", typeof(int));
+            ds.Tables["tSchedule"].Columns.Add("WeekNumber");
             ds.Tables["tSchedule"].Columns.Add("AwayTeamID", typeof(int));
             ds.Tables["tSchedule"].Columns.Add("HomeTeamID", typeof(int));
-            ds.Tables["tSchedule"].Columns.Add("Winner");
-            ds.Tables["tSchedule"].Columns.Add("Location");
-            ds.Tables["tSchedule"].Columns.Add("GameType");
-            ds.Tables["tSchedule"].Columns.Add("Command");
-            ds.Tables["tSchedule"].Columns.Add("AwayTeamRecord");
-            ds.Tables["tSchedule"].Columns.Add("HomeTeamRecord");
-            ds.Tables["tSchedule"].Columns.Add("SeedView");
+            ds.Tables["tSchedule"].Columns.Add("HomeTeamNickname");
+            ds.Tables["tSchedule"].Columns.Add("AwayTeamNickname");
+            ds.Tables["tSchedule"].Columns.Add("HomeTeamName");
+            ds.Tables["tSchedule"].Columns.Add("AwayTeamName");
+            ds.Tables["tSchedule"].Columns.Add("HomeTeamAbbreviation");
+            ds.Tables["tSchedule"].Columns.Add("AwayTeamAbbreviation");
+            ds.Tables["tSchedule"].Columns.Add("ScoreDisplay");
             // During preseason only games of type Preseason are listed. In every other league
             // state all games are listed, including any remaining preseason games.
             if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.PreSeason)

@@ -185,13 +185,13 @@ namespace PFS
 		}
 
 		/// <summary>
-		/// The '+' suffix is passed to GetPlayersSortedList along with the stat name, and the
+		/// The descending-sort suffix is passed to GetPlayersSortedList along with the stat name, and the
 		/// search covers the practice squad and injured reserve too. First() throws if the team has
 		/// no players at all.
 		/// </summary>
 		public Player GetLeader(string SortBy)
 		{
-            List<Player> sortedlist = GetPlayersSortedList(SortBy + '+' , AllPlayers);
+            List<Player> sortedlist = GetPlayersSortedList(SortBy + StringTable.GetAsEnglish(805540132), AllPlayers);
 
 			return sortedlist.First();
 		}

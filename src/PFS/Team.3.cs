@@ -404,8 +404,8 @@ namespace PFS
         /// </summary>
         public System.Data.DataRow TeamStatDataRow(System.Data.DataRow dr, string type, bool Historical, bool Playoffs)
         {
-            dr["OwnerTeamID"] = TeamID;
-            dr["FullName"] = TeamName;
+            dr[StringTable.Get(805539409)] = TeamID;
+            dr[StringTable.Get(805503984)] = TeamName;
             PlayerStats ps;
             if (Playoffs)
             {
@@ -417,99 +417,99 @@ namespace PFS
             }
             switch (type)
             {
-                case "Passing":
-                    dr["PassingAttempts"] = ps.PassingAttempts;
-                    dr["PassingCompletions"] = ps.PassingCompletions;
-                    dr["PassingInterceptions"] = ps.PassingInterceptions;
-                    dr["PassingTDs"] = ps.PassingTouchdowns;
-                    dr["PassingYards"] = ps.PassingYards;
-                    dr["PassingRating"] = ps.PassingRating;
-                    dr["PassCompPct"] = ps.PassCompletionPct;
-                    dr["LongestPass"] = ps.LongestPass;
-                    dr["YDsPerAtt"] = ps.PassingYardsPerAttempt;
-                    dr["YDsPerComp"] = ps.PassingYardsPerCompletion;
-                    dr["PassTDPct"] = ps.TDPct;
-                    dr["PassIntPct"] = ps.IntPct;
-                    dr["PassSackPct"] = ps.SackPct;
+                case StringTable.TokenPrefix + "805551554":
+                    dr[StringTable.Get(805565213)] = ps.PassingAttempts;
+                    dr[StringTable.Get(805565219)] = ps.PassingCompletions;
+                    dr[StringTable.Get(805563245)] = ps.PassingInterceptions;
+                    dr[StringTable.Get(805555228)] = ps.PassingTouchdowns;
+                    dr[StringTable.Get(805565207)] = ps.PassingYards;
+                    dr[StringTable.Get(805565307)] = ps.PassingRating;
+                    dr[StringTable.Get(805539399)] = ps.PassCompletionPct;
+                    dr[StringTable.Get(805565185)] = ps.LongestPass;
+                    dr[StringTable.Get(805565300)] = ps.PassingYardsPerAttempt;
+                    dr[StringTable.Get(805565294)] = ps.PassingYardsPerCompletion;
+                    dr[StringTable.Get(805565272)] = ps.TDPct;
+                    dr[StringTable.Get(805565266)] = ps.IntPct;
+                    dr[StringTable.Get(805565263)] = ps.SackPct;
                     break;
 
-                case "Rushing":
-                    dr["RushingAttempts"] = ps.RushingAttempts;
-                    dr["RushingYards"] = ps.RushingYards;
-                    dr["RushingTDs"] = ps.RushingTouchdowns;
-                    dr["YardsPerCarry"] = ps.RushingAverage;
+                case StringTable.TokenPrefix + "805551408":
+                    dr[StringTable.Get(805565213)] = ps.RushingAttempts;
+                    dr[StringTable.Get(805565207)] = ps.RushingYards;
+                    dr[StringTable.Get(805555228)] = ps.RushingTouchdowns;
+                    dr[StringTable.Get(805565112)] = ps.RushingAverage;
                     // Both the rushing and receiving cases use the team's single fumble total.
-                    dr["RushingFumbles"] = ps.Fumbles;
-                    dr["FumblesLost"] = ps.FumblesLost;
-                    dr["LongestRush"] = ps.LongestRun;
+                    dr[StringTable.Get(805565106)] = ps.Fumbles;
+                    dr[StringTable.Get(805565100)] = ps.FumblesLost;
+                    dr[StringTable.Get(805565185)] = ps.LongestRun;
                     break;
 
-                case "Receiving":
-                    dr["Catches"] = ps.Catches;
-                    dr["ReceivingYards"] = ps.ReceivingYards;
-                    dr["YardsPerCatch"] = ps.ReceivingAverage;
-                    dr["ReceivingTDs"] = ps.ReceivingTouchdowns;
-                    dr["LongestReception"] = ps.LongestCatch;
-                    dr["ReceivingFumbles"] = ps.Fumbles;
-                    dr["FumblesLost"] = ps.FumblesLost;
+                case StringTable.TokenPrefix + "805551406":
+                    dr[StringTable.Get(805565076)] = ps.Catches;
+                    dr[StringTable.Get(805565207)] = ps.ReceivingYards;
+                    dr[StringTable.Get(805565112)] = ps.ReceivingAverage;
+                    dr[StringTable.Get(805555228)] = ps.ReceivingTouchdowns;
+                    dr[StringTable.Get(805565185)] = ps.LongestCatch;
+                    dr[StringTable.Get(805565106)] = ps.Fumbles;
+                    dr[StringTable.Get(805565100)] = ps.FumblesLost;
                     break;
 
-                case "Defense":
-                    dr["Interceptions"] = ps.Interceptions;
-                    dr["Tackles"] = ps.Tackles;
-                    dr["TacklesForLoss"] = ps.TacklesForLoss;
-                    dr["Sacks"] = ps.Sacks;
-                    dr["ForcedFumbles"] = ps.ForcedFumbles;
-                    dr["DefensiveTDs"] = ps.DefensiveTouchdowns;
-                    dr["PassesDefensed"] = ps.PassesDefensed;
-                    dr["Safeties"] = ps.Safeties;
-                    dr["BlockedFG"] = ps.BlockedFG;
-                    dr["BlockedPAT"] = ps.BlockedPAT;
-                    dr["BlockedPunt"] = ps.BlockedPunt;
+                case StringTable.TokenPrefix + "805521609":
+                    dr[StringTable.Get(805563245)] = ps.Interceptions;
+                    dr[StringTable.Get(805563211)] = ps.Tackles;
+                    dr[StringTable.Get(805565058)] = ps.TacklesForLoss;
+                    dr[StringTable.Get(805565180)] = ps.Sacks;
+                    dr[StringTable.Get(805565174)] = ps.ForcedFumbles;
+                    dr[StringTable.Get(805565153)] = ps.DefensiveTouchdowns;
+                    dr[StringTable.Get(805565147)] = ps.PassesDefensed;
+                    dr[StringTable.Get(805565133)] = ps.Safeties;
+                    dr[StringTable.Get(805565127)] = ps.BlockedFG;
+                    dr[StringTable.Get(805564990)] = ps.BlockedPAT;
+                    dr[StringTable.Get(805564968)] = ps.BlockedPunt;
                     break;
 
-                case "Special Teams":
-                    dr["NumPunts"] = ps.Punts;
-                    dr["PuntingYards"] = ps.PuntYards;
-                    dr["PuntAverage"] = ps.PuntAverage;
-                    dr["FGAttempted"] = ps.FGAttempted;
-                    dr["FGMade"] = ps.FGMade;
-                    dr["FGPct"] = ps.FGPct;
-                    dr["XPAttempted"] = ps.XPAttempted;
-                    dr["XPMade"] = ps.XPMade;
-                    dr["XPPct"] = ps.XPPct;
+                case StringTable.TokenPrefix + "805565241":
+                    dr[StringTable.Get(805565001)] = ps.Punts;
+                    dr[StringTable.Get(805564995)] = ps.PuntYards;
+                    dr[StringTable.Get(805567933)] = ps.PuntAverage;
+                    dr[StringTable.Get(805567927)] = ps.FGAttempted;
+                    dr[StringTable.Get(805567905)] = ps.FGMade;
+                    dr[StringTable.Get(805567899)] = ps.FGPct;
+                    dr[StringTable.Get(805567893)] = ps.XPAttempted;
+                    dr[StringTable.Get(805567873)] = ps.XPMade;
+                    dr[StringTable.Get(805567998)] = ps.XPPct;
                     break;
 
-                case "Returns":
-                    dr["PuntReturns"] = ps.PuntReturns;
-                    dr["PuntReturnYards"] = ps.PuntReturnYards;
-                    dr["PuntReturnTDs"] = ps.PuntReturnTouchdowns;
-                    dr["PuntReturnAverage"] = ps.PuntReturnAverage;
-                    dr["KickReturns"] = ps.KickoffReturns;
-                    dr["KickReturnYards"] = ps.KickoffReturnYards;
-                    dr["KickReturnTDs"] = ps.KickoffReturnTouchdowns;
-                    dr["KickReturnAverage"] = ps.KickoffReturnAverage;
+                case StringTable.TokenPrefix + "805565396":
+                    dr[StringTable.Get(805564962)] = ps.PuntReturns;
+                    dr[StringTable.Get(805564957)] = ps.PuntReturnYards;
+                    dr[StringTable.Get(805564936)] = ps.PuntReturnTouchdowns;
+                    dr[StringTable.Get(805564932)] = ps.PuntReturnAverage;
+                    dr[StringTable.Get(805555036)] = ps.KickoffReturns;
+                    dr[StringTable.Get(805565043)] = ps.KickoffReturnYards;
+                    dr[StringTable.Get(805565038)] = ps.KickoffReturnTouchdowns;
+                    dr[StringTable.Get(805565018)] = ps.KickoffReturnAverage;
                     break;
 
-                case "OL Grading":
-                    dr["Penalties"] = ps.Penalties;
-                    dr["PenaltyYards"] = ps.PenaltyYards;
+                case StringTable.TokenPrefix + "805565239":
+                    dr[StringTable.Get(805567963)] = ps.Penalties;
+                    dr[StringTable.Get(805567947)] = ps.PenaltyYards;
                     break;
 
-                case "OL Passing":
-                    dr["Pancakes"] = ps.Pancakes;
-                    dr["SacksAllowed"] = ps.SacksAllowed;
+                case StringTable.TokenPrefix + "805526682":
+                    dr[StringTable.Get(805567943)] = ps.Pancakes;
+                    dr[StringTable.Get(805567796)] = ps.SacksAllowed;
                     break;
 
-                case "Point/Yarads Against":
-                    dr["PointsFor"] = ps.PointsFor;
-                    dr["TotalYards"] = ps.TotalYards;
-                    dr["PassingYards"] = ps.PassingYards;
-                    dr["RushingYards"] = ps.RushingYards;
-                    dr["PointsAgainst"] = ps.PointsAgainst;
-                    dr["TotalYardsAgainst"] = ps.TotalYardsAgainst;
-                    dr["PassingYardsAgainst"] = ps.PassingYardsAgainst;
-                    dr["RushingYardsAgainst"] = ps.RushingYardsAgainst;
+                case StringTable.TokenPrefix + "805567852":
+                    dr[StringTable.Get(805567832)] = ps.PointsFor;
+                    dr[StringTable.Get(805567830)] = ps.TotalYards;
+                    dr[StringTable.Get(805567814)] = ps.PassingYards;
+                    dr[StringTable.Get(805567671)] = ps.RushingYards;
+                    dr[StringTable.Get(805567652)] = ps.PointsAgainst;
+                    dr[StringTable.Get(805567638)] = ps.TotalYardsAgainst;
+                    dr[StringTable.Get(805567742)] = ps.PassingYardsAgainst;
+                    dr[StringTable.Get(805567719)] = ps.RushingYardsAgainst;
 
                     break;
             }

@@ -215,7 +215,7 @@ namespace PFS
         {
             try
             {
-                string path = Path.Combine(GameDataUtilities.GetLeagueDataFolder(), "Export Data");
+                string path = Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.efe(805541085));
                 // Old outputs from an earlier export are removed first so that a failed export
                 // cannot leave a stale archive to be uploaded. Failures to delete are ignored.
                 try
@@ -286,12 +286,12 @@ namespace PFS
                     {
                         // If changing to Team_Uploads fails, the folder is assumed missing,
                         // created, and entered again. A second failure falls to the outer catch.
-                        conn.ChangeWorkingDirectory(remotePath + "/Team_Uploads");
+                        conn.ChangeWorkingDirectory(remotePath + StringTable.efe(805568054));
                     }
                     catch
                     {
-                        conn.CreateDirectory(remotePath + "/Team_Uploads");
-                        conn.ChangeWorkingDirectory(remotePath + "/Team_Uploads");
+                        conn.CreateDirectory(remotePath + StringTable.efe(805568054));
+                        conn.ChangeWorkingDirectory(remotePath + StringTable.efe(805568054));
                     }
                     try
                     {
@@ -324,7 +324,7 @@ namespace PFS
         /// </summary>
         public static void Import(int TeamID)
         {
-            string pathToArchive = Path.Combine(GameDataUtilities.GetLeagueDataFolder(), "Export Data");
+            string pathToArchive = Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.efe(805541085));
             // With no archive for this team, the import records a failure for the team that is
             // already loaded and leaves it unchanged.
             if (!File.Exists(Path.Combine(pathToArchive, TeamID + ".pfsexport")))
@@ -383,9 +383,10 @@ namespace PFS
                                     if (division.Teams()[j].TeamID == TeamID)
                                     {
                                         // The deserialized object takes the slot in the division's
-                                        // list. Any other list that still points to the old Team
-                                        // object keeps the old one.
+                                        // list, and the league's team caches are dropped so that
+                                        // its lookups find the new one.
                                         division.Teams()[j] = team;
+                                        SessionState.CurrentLeague.ClearTeamCache();
                                         flag = true;
                                         break;
                                     }

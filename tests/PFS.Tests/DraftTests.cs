@@ -1,115 +1,202 @@
-using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using Xunit.Abstractions;
 using static PFS.Enums;
 
 namespace PFS.Tests
 {
+    /// <summary>The Draft menu, File > Import > Draft Class and the draft that Season > Next Season sets up.</summary>
     public class DraftTests
     {
-        private readonly ITestOutputHelper output;
-        public DraftTests(ITestOutputHelper output) { this.output = output; }
-        static void Log(string s) { System.IO.File.AppendAllText("/work/scratch/h6/diag.txt", s + "\n"); }
-
-        static void CopyDir(string from, string to)
+        /// <summary>The main window as the program shows it; the message box of its licence check is closed.</summary>
+        internal static Pro_Football_Simulator ShowMainForm()
         {
-            foreach (string d in new[] { "Leagues", "S805510312" })
+            Pro_Football_Simulator main = new Pro_Football_Simulator();
+            using (Timer closer = new Timer { Interval = 50 })
             {
-                if (!System.IO.Directory.Exists(System.IO.Path.Combine(from, d))) continue;
-                foreach (string f in System.IO.Directory.GetFiles(System.IO.Path.Combine(from, d), "*", System.IO.SearchOption.AllDirectories))
-                {
-                    string target = System.IO.Path.Combine(to, f.Substring(from.Length).TrimStart('/'));
-                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
-                    System.IO.File.Copy(f, target, true);
-                }
+                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                closer.Start();
+                main.Show();
+            }
+            return main;
+        }
+
+        /// <summary>
+        /// The computer makes every pick left, as the draft room's Simulate Draft button does (its loop
+        /// without the Application.DoEvents per pick, which costs the test most of its time).
+        /// </summary>
+        internal static void ComputerPicks(Draft draft)
+        {
+            while (draft.CurrentRound() <= draft.DraftRounds())
+                draft.SelectPlayerForPick(draft.GetCurrentPickTeam(), false);
+        }
+
+        /// <summary>
+        /// Draft > Draft Room: the room ends a finished draft as it opens; with picks left, its
+        /// whole-draft simulation (the Simulate Draft button's work without its question box) makes them.
+        /// </summary>
+        internal static void RunDraftRoom()
+        {
+            using (Pro_Football_Simulator main = ShowMainForm())
+            {
+                RosterDraftControl room = new RosterDraftControl();
+                main.ShowView(room);
+                Application.DoEvents();
+                if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() <= SessionState.CurrentLeague.GetCurrentDraft().DraftRounds())
+                    room.EnsurePlayerPool();
             }
         }
 
-        [Fact]
-        public void Diag()
+        /// <summary>A main form command by its menu captions, e.g. Command(main, "&amp;Season", "&amp;Next Season").</summary>
+        internal static ToolStripMenuItem Command(Pro_Football_Simulator main, string menu, string command)
         {
-            List<string> seen = new List<string>();
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
+            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == menu);
+            return top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == command);
+        }
+
+        /// <summary>Season > Next Season, offered once the season's awards are due.</summary>
+        internal static void NextSeason(League league)
+        {
+            using (Pro_Football_Simulator main = new Pro_Football_Simulator())
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is Pro_Football_Simulator || f.GetType().Name == "SplashForm") continue;
-                    seen.Add(f.GetType().Name + ": " + f.Text + " | " + string.Join(" / ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    f.Close();
-                }
-            };
-            CopyDir(AppDomain.CurrentDomain.BaseDirectory, Application.LocalUserAppDataPath);
-            Log("startup " + Application.StartupPath + " local " + Application.LocalUserAppDataPath + " res " + GameDataUtilities.GetResourceFolder());
-            timer.Start();
-            DateTime t0 = DateTime.Now;
-            League league = null;
-            try { league = TestLeague.Create(salaryEngine: true); }
-            catch (Exception ex) { seen.Add("EX " + ex.Message); league = SessionState.CurrentLeague; }
-            timer.Stop();
-            Log("create " + (DateTime.Now - t0));
-            foreach (string s in seen) Log(s);
-            if (league != null)
-            {
-                Draft d = league.GetCurrentDraft();
-                Log("state " + league.GetState() + " rounds " + d.DraftRounds() + " picks " + d.DraftPickList().Count + " pool " + d.DraftPlayers().Count + " teams " + league.GetTeams().Count);
-                var doc = new System.Xml.XmlDocument(); doc.LoadXml("<S805541007 S805535368=\"Injury\" S805449401=\"\">x</S805541007>");
-                SessionState.ContractList.Clear(); SessionState.ContractList.Add(new NewsTemplate(doc.DocumentElement));
-                t0 = DateTime.Now;
-                int n = 0;
-                while (d.CurrentRound() <= d.DraftRounds())
-                {
-                    d.SelectPlayerForPick(d.GetCurrentPickTeam(), false);
-                    n++;
-                    if (n % 200 == 0) Log(n + " picks " + (DateTime.Now - t0));
-                }
-                Log("draft " + n + " picks " + (DateTime.Now - t0));
-                Log("rosters " + string.Join(",", league.GetTeams().Select(t => t.Players.Count)));
-                Log("pool left " + d.DraftPlayers().Count + " selections " + league.GetDraftSelections().Count);
-                var main = new Pro_Football_Simulator();
-                typeof(Pro_Football_Simulator).GetField("licenceChecked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
-                main.Show();
-                var room = new RosterDraftControl();
-                main.ShowView(room);
-                Application.DoEvents();
-                Log("room loaded; state " + league.GetState());
-                Log("ages before " + string.Join(",", league.GetTeams()[0].Players.Take(5).Select(x => x.Age)) + " FA " + league.GetFreeAgents().Count + " sal " + string.Join(",", league.GetTeams()[0].Players.Take(5).Select(x => x.Salary + "/" + x.ContractYears)));
-                Log("after ensure: state " + league.GetState() + " pool " + (d.DraftPlayers() == null ? -1 : d.DraftPlayers().Count) + " FA " + league.GetFreeAgents().Count);
-                foreach (string x in seen) Log(x);
-                seen.Clear();
-                try {
-                league.AdvanceSeason(main);
-                Log("after AdvanceSeason state " + league.GetState() + " ages " + string.Join(",", league.GetTeams()[0].Players.Take(5).Select(x => x.Age)));
-                var worst = league.GetTeams().OrderByDescending(t => t.LastYearOverallStandings).First();
-                Log("worst " + worst.TeamID + " standings " + string.Join(",", league.GetTeams().Select(t => t.LastYearOverallStandings)));
-                t0 = DateTime.Now;
-                league.AdvanceToNextSeason();
-                Log("after AdvanceToNextSeason " + (DateTime.Now - t0) + " state " + league.GetState() + " season " + league.GetCurrentSeason());
-                Draft nd = league.GetCurrentDraft();
-                Log("new draft rounds " + nd.DraftRounds() + " picks " + nd.DraftPickList().Count + " distinct " + nd.DraftPickList().Distinct().Count() + " pool " + nd.DraftPlayers().Count);
-                Log("round1 " + string.Join(",", nd.DraftPickList().Where(p => p.Round == 1).Select(p => p.Pick + ":" + p.OriginalTeamID)));
-                Log("ages after " + string.Join(",", league.GetTeams()[0].Players.Take(5).Select(x => x.Age)) + " sal " + string.Join(",", league.GetTeams()[0].Players.Take(5).Select(x => x.Salary + "/" + x.ContractYears)));
-                Log("roster sizes " + string.Join(",", league.GetTeams().Select(t => t.Players.Count)) + " FA " + league.GetFreeAgents().Count);
-                t0 = DateTime.Now;
-                while (league.GetState().ToString().StartsWith("PreDraftFreeAgencyDay")) league.RunFreeAgencyBidding();
-                Log("FA days " + (DateTime.Now - t0) + " state " + league.GetState() + " upcoming " + league.GetUpcomingDraftPlayers().Count);
-                var room2 = new RosterDraftControl();
-                main.ShowView(room2);
-                Application.DoEvents();
-                Log("room2 round1 " + string.Join(",", nd.DraftPickList().Where(p => p.Round == 1).OrderBy(p => p.Pick).Select(p => p.Pick + ":" + p.OriginalTeamID)));
-                t0 = DateTime.Now;
-                room2.EnsurePlayerPool();
-                Log("draft2 " + (DateTime.Now - t0) + " state " + league.GetState() + " selections " + league.GetDraftSelections().Count);
-                var rookies = league.GetDraftSelections().OrderBy(x => x.Round).ThenBy(x => x.Pick).Select(x => league.FindPlayer(x.PlayerID)).ToList();
-                Log("rookie sal " + string.Join(",", rookies.Take(40).Select(x => (int)(x.Salary/1000) + "/" + x.ContractYears + "/" + x.DraftRound + "." + x.DraftPick + "/" + x.Age)));
-                Log("roster sizes " + string.Join(",", league.GetTeams().Select(t => t.Players.Count)) + " FA " + league.GetFreeAgents().Count);
-                } catch (Exception ex) { Log("EX2 " + ex); }
-                foreach (string x in seen) Log(x);
-                main.Close();
+                league.SetState(LeagueState.EndOfYearAwards);
+                main.UpdateMenu();
+                Command(main, "&Season", "&Next Season").PerformClick();
             }
+        }
+
+        private static IEnumerable<int> TeamsInRound(Draft draft, int round)
+        {
+            return draft.DraftPickList().Where(p => p.Round == round).OrderBy(p => p.Pick).Select(p => p.OriginalTeamID);
+        }
+
+        // A new league starts in its creation draft (roster + practice squad rounds, a pick for every
+        // team in each); the computer makes every pick and the draft room then closes the draft.
+        [Fact]
+        public void CreationDraftFillsEveryRosterWithComputerPicks()
+        {
+            League league = TestLeague.Create();
+            Draft draft = league.GetCurrentDraft();
+            int teams = league.GetTeams().Count;
+            int rounds = league.GetRosterSize() + league.GetPracticeSquadSize();
+            int pool = draft.DraftPlayers().Count;
+            Assert.Equal(LeagueState.CreationDraft, league.GetState());
+            Assert.Equal(rounds, draft.DraftRounds());
+            Assert.Equal(rounds * teams, draft.DraftPickList().Count);
+
+            ComputerPicks(draft);
+            RunDraftRoom();
+
+            Assert.All(league.GetTeams(), t => Assert.Equal(Enumerable.Range(1, rounds), t.Players.Select(p => p.DraftRound).OrderBy(r => r)));
+            DraftPick first = draft.DraftPickList().Single(p => p.Round == 1 && p.Pick == 1);
+            Assert.Equal(first.CurrentTeamID, league.FindPlayer(first.PlayerID).TeamID);
+            Assert.Empty(draft.DraftPlayers());
+            Assert.Equal(pool - rounds * teams, league.GetFreeAgents().Count);
+            Assert.Equal(LeagueState.TrainingCamps, league.GetState());
+        }
+
+        // Draft > Draft Order hands its order to AssignDraftPicks: that is round 1's order, and a
+        // serpentine draft reverses it in every even round.
+        [Fact]
+        public void DraftOrderSetsRoundOneAndSerpentineReversesEvenRounds()
+        {
+            League league = TestLeague.Create();
+            Draft draft = league.GetCurrentDraft();
+            List<Team> order = league.GetTeams().OrderByDescending(t => t.TeamID).ToList();
+            List<int> ids = order.Select(t => t.TeamID).ToList();
+
+            draft.AssignDraftPicks(order);
+            Assert.Equal(ids[0], draft.GetCurrentPickTeam().TeamID);
+            Assert.Equal(ids[1], draft.GetNextUnpickedTeam().TeamID);
+            Assert.Equal(ids, TeamsInRound(draft, 2));
+
+            league.SetSerpentineDraft(true);
+            draft.AssignDraftPicks(order);
+            Assert.Equal(ids, TeamsInRound(draft, 1));
+            Assert.Equal(Enumerable.Reverse(ids), TeamsInRound(draft, 2));
+            Assert.Equal(ids, TeamsInRound(draft, 3));
+            Assert.Equal(draft.DraftRounds() * ids.Count, draft.DraftPickList().Count);
+        }
+
+        // Season > Next Season sets up the coming draft: one pick per team in each round, last
+        // season's worst team first; the draft room then records every selection (Past Drafts).
+        [Fact]
+        public void NextSeasonDraftGoesByLastSeasonsStandings()
+        {
+            League league = TestLeague.Create();
+            Draft creation = league.GetCurrentDraft();
+            int teams = league.GetTeams().Count;
+            for (int pick = 0; pick < teams; pick++)
+                creation.SelectPlayerForPick(creation.GetCurrentPickTeam(), false);
+
+            NextSeason(league);
+
+            Draft draft = league.GetCurrentDraft();
+            Assert.Equal(LeagueState.Draft, league.GetState());
+            Assert.Equal(league.GetDraftRounds() * teams, draft.DraftPickList().Count);
+            for (int round = 1; round <= league.GetDraftRounds(); round++)
+            {
+                Assert.Equal(Enumerable.Range(1, teams), draft.DraftPickList().Where(p => p.Round == round).Select(p => p.Pick).OrderBy(p => p));
+                Assert.Equal(teams, TeamsInRound(draft, round).Distinct().Count());
+            }
+            Team worst = league.GetTeams().OrderByDescending(t => t.LastYearOverallStandings).First();
+            Assert.Equal(worst.TeamID, draft.GetCurrentPickTeam().TeamID);
+
+            RunDraftRoom();
+
+            Assert.Equal(league.GetDraftRounds() * teams, league.GetDraftSelections().Count(s => s.Season == league.GetCurrentSeason()));
+            Assert.Equal(LeagueState.TrainingCamps, league.GetState());
+        }
+
+        // New League with historical players: the creation (dispersal) draft's pool is the bundled
+        // player file's players of the first season, and next season's draft class its rookies.
+        [Fact]
+        public void HistoricalLeagueDraftsFromTheBundledPlayerFile()
+        {
+            TestLeague.UseNewDataFolder();
+            NewLeagueDialog.Apply("Historical", LeagueFormat.NFL, LeagueType.Sandbox, 2026, PlayerImportType.Historical, string.Empty, ScheduleKind.Standard, false);
+            LeagueTasks.BuildNewLeague(TestLeague.Worker());
+            League league = SessionState.CurrentLeague;
+
+            Draft draft = league.GetCurrentDraft();
+            Assert.Equal(new[] { "Catcher", "Kicker", "Passer", "Runner" }, draft.DraftPlayers().Where(p => p.FirstName == "Hist").Select(p => p.LastName).OrderBy(n => n));
+            Player runner = draft.DraftPlayers().Single(p => p.LastName == "Runner");
+            Assert.Equal(new object[] { Position.RB, 70, 22, 4 }, new object[] { runner.Position, runner.Height, runner.Age, runner.Experience });
+            Assert.Equal(league.GetTeams().Count * (league.GetRosterSize() + league.GetPracticeSquadSize() + 15), draft.DraftPlayers().Count);
+            Assert.Equal(new[] { "Rookie", "Scrambler" }, league.GetUpcomingDraftPlayers().Where(p => p.FirstName == "Hist").Select(p => p.LastName).OrderBy(n => n));
+            Assert.Equal(PlayerFlags.RunningQB, league.GetUpcomingDraftPlayers().Single(p => p.LastName == "Scrambler").PlayerFlags);
+        }
+
+        // File > Import > Draft Class, layout "Players" with "replace" ticked (DraftImportForm calls
+        // ImportPlayerCsv): the file's players replace the pool, which is topped up to its size.
+        [Fact]
+        public void DraftClassImportReplacesThePoolWithTheFilesPlayers()
+        {
+            League league = TestLeague.Create();
+            Draft draft = league.GetCurrentDraft();
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[]
+            {
+                "First,Last,No,Pos,Ht,Wt,Age,Exp,College,Team,Str,Agi,Arm,Spd,Hnd,Acc,Rbk,Pbk,Int,End,Tkl,Kdk,Kak,Kd,Ka,Yrs,Sal",
+                "Al,Arm,12,QB,6'3\",220,22,0,College 1,,60,55,91,50,40,88,20,20,70,70,10,10,10,10,10",
+                "Bo,Foot,3,K,70,190,23,0,College 2,,40,40,30,40,30,30,10,10,50,60,10,95,90,20,20",
+            });
+
+            draft.ImportPlayerCsv(file, true, false);
+
+            Assert.Equal(2, SessionState.ImportedItemCount);
+            Player qb = draft.DraftPlayers().Single(p => p.LastName == "Arm");
+            Assert.Equal(new object[] { "Al", Position.QB, 75, 220, 22, 91, 88, 0 },
+                new object[] { qb.FirstName, qb.Position, qb.Height, qb.Weight, qb.Age, qb.Attributes.Arm, qb.Attributes.Accuracy, qb.TeamID });
+            Player k = draft.DraftPlayers().Single(p => p.LastName == "Foot");
+            Assert.Equal(new[] { 95, 90 }, new[] { k.Attributes.KickDistance, k.Attributes.KickAccuracy });
+            int poolSize = league.GetTeams().Count * (draft.DraftRounds() + 5);
+            Assert.Equal(poolSize, draft.DraftPlayers().Count);
+            Assert.Equal(poolSize - 2, SessionState.TotalItemCount);
+            Assert.All(draft.DraftPlayers(), p => Assert.InRange(p.Age, 20, 24));
+            File.Delete(file);
         }
     }
 }
