@@ -164,12 +164,12 @@ public sealed class ExhibitionGameForm : DraggableForm
 		//Bind team combos
 		cmbHomeTeam.DisplayMember = "Display";
 		cmbHomeTeam.ValueMember = "TeamID";
-		cmbHomeTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("IDASC");
+		cmbHomeTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("TeamID");
 		cmbHomeTeam.SelectedItem = cmbHomeTeam.Items[0];
 
 		cmbAwayTeam.DisplayMember = "Display";
 		cmbAwayTeam.ValueMember = "TeamID";
-		cmbAwayTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("IDASC");
+		cmbAwayTeam.DataSource = SessionState.CurrentLeague.GetTeamsSorted("TeamID");
 		// Defaults to the second team so the two combos differ on open; with fewer than two teams,
 		// Items[1] throws.
 		cmbAwayTeam.SelectedItem = cmbAwayTeam.Items[1];

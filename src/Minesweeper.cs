@@ -340,14 +340,14 @@ public sealed class PlayerLeadersForm : DraggableForm
         ddlRookieRushingLeaders.DataSource = _RookieRushingLeaders;
         ddlRookieReceivingLeaders.DataSource = _RookieReceivingLeaders;
 
-        // The stored award ids are restored only after every list is bound, because SelectedValue
-        // needs the ValueMember items already in place.
-        ddlPassingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetMvp();
-        ddlPlayoffPassingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp();
-        ddlRushingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp();
-        ddlReceivingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp();
-        ddlRookieRushingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy();
-        ddlRookieReceivingLeaders.SelectedValue = SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy();
+        // The stored award ids are restored only after every list is bound, by selecting the player
+        // with that id (the hidden value member can't be bound, see the handlers below).
+        ddlPassingLeaders.SelectedItem = _PassingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetMvp());
+        ddlPlayoffPassingLeaders.SelectedItem = _PlayoffPassingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffMvp());
+        ddlRushingLeaders.SelectedItem = _RushingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveMvp());
+        ddlReceivingLeaders.SelectedItem = _ReceivingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveMvp());
+        ddlRookieRushingLeaders.SelectedItem = _RookieRushingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetOffensiveRoy());
+        ddlRookieReceivingLeaders.SelectedItem = _RookieReceivingLeaders.FirstOrDefault(_ => _.PlayerID == SessionState.CurrentLeague.FindFirstSchedule().GetDefensiveRoy());
     }
     #endregion
 
@@ -355,33 +355,35 @@ public sealed class PlayerLeadersForm : DraggableForm
     void ddlPassingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
         // Every selection change writes straight into the current league, so nothing is kept back
-        // until Close. An empty list leaves SelectedValue null and this line throws.
-        SessionState.CurrentLeague.FindFirstSchedule().SetMvp(int.Parse(ddlPassingLeaders.SelectedValue.ToString()));
+        // until Close. An empty list leaves SelectedItem null and this line throws. The id is read
+        // from the selected player itself: the combos' value member is a hidden property name,
+        // which the string table's stand-in tokens can't bind.
+        SessionState.CurrentLeague.FindFirstSchedule().SetMvp(((Player)ddlPassingLeaders.SelectedItem).PlayerID);
     }
 
     void ddlRookieReceivingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveRoy(int.Parse(ddlRookieReceivingLeaders.SelectedValue.ToString()));
+        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveRoy(((Player)ddlRookieReceivingLeaders.SelectedItem).PlayerID);
     }
 
     void ddlRookieRushingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveRoy(int.Parse(ddlRookieRushingLeaders.SelectedValue.ToString()));
+        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveRoy(((Player)ddlRookieRushingLeaders.SelectedItem).PlayerID);
     }
 
     void ddlPlayoffPassingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.FindFirstSchedule().SetPlayoffMvp(int.Parse(ddlPlayoffPassingLeaders.SelectedValue.ToString()));
+        SessionState.CurrentLeague.FindFirstSchedule().SetPlayoffMvp(((Player)ddlPlayoffPassingLeaders.SelectedItem).PlayerID);
     }
 
     void ddlReceivingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveMvp(int.Parse(ddlReceivingLeaders.SelectedValue.ToString()));
+        SessionState.CurrentLeague.FindFirstSchedule().SetDefensiveMvp(((Player)ddlReceivingLeaders.SelectedItem).PlayerID);
     }
 
     void ddlRushingLeaders_SelectedIndexChanged(object sender, EventArgs e)
     {
-        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveMvp(int.Parse(ddlRushingLeaders.SelectedValue.ToString()));
+        SessionState.CurrentLeague.FindFirstSchedule().SetOffensiveMvp(((Player)ddlRushingLeaders.SelectedItem).PlayerID);
     }
 
     void btnClose_Click(object sender, EventArgs e)

@@ -679,6 +679,17 @@ public sealed class PlaybackForm : Form
                 }
             }
 
+            // A line without the five fields and a leading team id (the text of a hidden format
+            // string, the simulator's plain play lines) is shown raw in one cell, as the game's
+            // play-by-play page (Game.PlayByPlayHTML) shows it.
+            int lineTeamId;
+            if (text2.Length > 0 && (text2.Split('|').Length < 5 || !int.TryParse(text2.Replace(Environment.NewLine, string.Empty).Split('|')[0], out lineTeamId)))
+            {
+                collection.AppendFormat("<td style='text-align:left;' colspan='5'>{0}</td>", text2.Replace(Environment.NewLine, string.Empty));
+                collection.Append("</tr>");
+                continue;
+            }
+
             if (text2.Length > 0)
             {
                 string hook;

@@ -155,7 +155,7 @@ public sealed class PlayerRosterForm : DraggableForm
 		this.Age.HeaderText = "年龄";
 		this.Age.Name = "Age";
 		this.Age.ReadOnly = true;
-		this.PositionOne.DataPropertyName = "PositionOne";
+		this.PositionOne.DataPropertyName = "Position";
 		this.PositionOne.FillWeight = 51.09893f;
 		this.PositionOne.HeaderText = "PositionOne";
 		this.PositionOne.Name = "PositionOne";

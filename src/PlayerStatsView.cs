@@ -134,7 +134,7 @@ public sealed class PlayerStatsView : UserControl
         // 
         // PlayerTeamID
         // 
-        this.PlayerTeamID.DataPropertyName = "TeamID";
+        this.PlayerTeamID.DataPropertyName = "PlayerID";
         this.PlayerTeamID.HeaderText = "TeamID";
         this.PlayerTeamID.Name = "TeamID";
         this.PlayerTeamID.ReadOnly = true;
@@ -221,8 +221,8 @@ public sealed class PlayerStatsView : UserControl
     {
         if (this.IsValidGridPlayerCell(e))
         {
-            // Column 0 is the hidden TeamID column. DBNull or "-" there means no usable id, so no
-            // dialog opens. Any other non-numeric text makes Int32.Parse throw.
+            // Column 0 is the hidden id column (the player's id). DBNull or "-" there means no usable
+            // id, so no dialog opens. Any other non-numeric text makes Int32.Parse throw.
             object value = this.dgvInjuries.Rows[e.RowIndex].Cells[0].Value;
             if (value is DBNull)
             {

@@ -56,8 +56,8 @@ namespace PFS
             AddLeagueCommand(league, "&Rating Ranges...", () => ShowDialog(new RangeSettingsForm()));
 
             ToolStripMenuItem season = AddMenu("&Season");
-            AddLeagueCommand(season, "Simulate &Week", () => RunTask(805541651), LeagueState.PreSeason, LeagueState.RegularSeason);
-            AddLeagueCommand(season, "Simulate &Season", () => RunTask(805530072), LeagueState.PreSeason, LeagueState.RegularSeason);
+            AddLeagueCommand(season, "Simulate &Week", () => Simulate(805541651), LeagueState.TrainingCamps, LeagueState.PreSeason, LeagueState.RegularSeason);
+            AddLeagueCommand(season, "Simulate &Season", () => Simulate(805530072), LeagueState.TrainingCamps, LeagueState.PreSeason, LeagueState.RegularSeason);
             AddLeagueCommand(season, "&Exhibition Game...", () => ShowDialog(new ExhibitionGameForm()));
             AddLeagueCommand(season, "&Advance Day / Free Agency...", () => ShowDialog(new TeamPickerForm()),
                 LeagueState.FreeAgencyDay1, LeagueState.FreeAgencyDay2, LeagueState.FreeAgencyDay3, LeagueState.FreeAgencyDay4, LeagueState.FreeAgencyDay5,
@@ -65,8 +65,8 @@ namespace PFS
                 LeagueState.TrainingCamps);
             AddLeagueCommand(season, "&Playoffs", ShowPlayoffs, LeagueState.Playoffs, LeagueState.ProBowl, LeagueState.EndOfYearAwards, LeagueState.EndOfSeason);
             AddLeagueCommand(season, "Pro &Bowl...", ProBowl, LeagueState.ProBowl);
-            AddLeagueCommand(season, "Season A&wards...", SeasonAwards, LeagueState.EndOfYearAwards);
-            AddLeagueCommand(season, "&Next Season", NextSeason, LeagueState.EndOfYearAwards, LeagueState.EndOfSeason);
+            AddLeagueCommand(season, "Season &Records", SeasonAwards, LeagueState.EndOfYearAwards);
+            AddLeagueCommand(season, "&Next Season", NextSeason, LeagueState.EndOfSeason);
 
             ToolStripMenuItem view = AddMenu("&View");
             AddLeagueCommand(view, "&Scores", () => ShowView(new GameWeekView()));
@@ -186,6 +186,17 @@ namespace PFS
             LoadTeamMenu();
         }
 
+        /// <summary>
+        /// Runs a simulation task. The first game played after training camps opens the preseason;
+        /// the week processing then moves the league on to the regular season.
+        /// </summary>
+        private void Simulate(int taskId)
+        {
+            if (SessionState.CurrentLeague.GetState() == LeagueState.TrainingCamps)
+                SessionState.CurrentLeague.SetState(LeagueState.PreSeason);
+            RunTask(taskId);
+        }
+
         /// <summary>Takes the current view away and shows the home screen (the league background).</summary>
         public void ClearScreen()
         {
@@ -290,6 +301,8 @@ namespace PFS
         /// <summary>Shows the playoff bracket that fits the number of playoff games in the league's format.</summary>
         private void ShowPlayoffs()
         {
+            // Seeds the first round from the standings (only while it is still empty).
+            SessionState.CurrentLeague.ActivateLeague();
             switch (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames().Length)
             {
                 case 3:
@@ -307,32 +320,43 @@ namespace PFS
             }
         }
 
-        /// <summary>Picks the Pro Bowl rosters (again while the roster dialog is reset), then plays the game.</summary>
+        /// <summary>
+        /// Picks the Pro Bowl rosters (again while the roster dialog is reset), then plays the game;
+        /// with the session dirty, picking applies the rosters itself.
+        /// </summary>
         private void ProBowl()
         {
             Schedule schedule = SessionState.CurrentLeague.FindFirstSchedule();
             do
             {
+                schedule.SetUpdateFlag(false);
                 schedule.SelectProBowlPlayers();
             }
             while (schedule.GetUpdateFlag());
-            schedule.ApplyProBowlRosters(false);
+            if (!SessionState.IsDirty)
+                schedule.ApplyProBowlRosters(false);
             ClearScreen();
         }
 
-        /// <summary>Records the season's statistics and confirms the season awards.</summary>
+        /// <summary>
+        /// Feeds the season's statistics to the records and ends the season. The awards themselves
+        /// were confirmed when the title game was decided.
+        /// </summary>
         private void SeasonAwards()
         {
-            Schedule schedule = SessionState.CurrentLeague.FindFirstSchedule();
-            schedule.RecordSeasonStatistics();
-            schedule.RecordSeasonEnd();
+            SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonStatistics();
+            SessionState.CurrentLeague.SetState(LeagueState.EndOfSeason);
             ClearScreen();
         }
 
-        /// <summary>Rolls the league into its next season.</summary>
+        /// <summary>
+        /// Rolls the league into its next season: last season's standings and the players' ages,
+        /// then a year of rating progression, then the new season's schedule and draft.
+        /// </summary>
         private void NextSeason()
         {
             SessionState.CurrentLeague.AdvanceSeason(this);
+            SessionState.CurrentLeague.ApplyAnnualProgression();
             SessionState.CurrentLeague.AdvanceToNextSeason();
             ClearScreen();
             LoadTeamMenu();

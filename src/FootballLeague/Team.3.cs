@@ -69,12 +69,16 @@ namespace PFS
                     case "Arm":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerGameTacklesKey1).ThenBy(PlayerLastNameKey6).ThenBy(PlayerFirstNameKey6).ToList());
                         break;
+                    case "Passing":
                     case "SortBySeasonPassingYds":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonPassingYardsKey1).ThenBy(PlayerLastNameKey7).ThenBy(PlayerFirstNameKey7).ToList());
                         break;
+                    case "Rushing":
                     case "SortBySeasonRushingYds":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonRushingYardsKey1).ThenBy(PlayerLastNameKey8).ThenBy(PlayerFirstNameKey8).ToList());
                         break;
+                    case "Receivings":
+                    case "SortBySeasonReceivingYds":
                     case "RunBlock":
                         ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonReceivingYardsKey1).ThenBy(PlayerLastNameKey9).ThenBy(PlayerFirstNameKey9).ToList());
                         break;

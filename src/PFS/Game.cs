@@ -1772,7 +1772,7 @@ namespace PFS
             DataRow h2hmatchup = SessionState.CurrentLeague.SelectStatsRow(HomeTeam.TeamID, AwayTeam.TeamName);
             sb.Append("<tr><td></td></tr>");
             sb.Append("<tr class=\"settings-header\"><td colspan=\"2\">");
-			sb.AppendFormat("{1}-{2}-{3} Record vs {0}", AwayTeam.Mascot, h2hmatchup["Wins"], h2hmatchup["Losses"], h2hmatchup["Ties"]);
+			sb.AppendFormat("{1}-{2}-{3} Record vs {0}", AwayTeam.Mascot, h2hmatchup[StringTable.Get(805547386)], h2hmatchup[StringTable.Get(805547383)], h2hmatchup[StringTable.Get(805547362)]);
 			sb.Append("</td></tr>");
 
             sb.Append("<tr><td></td></tr>");
@@ -1856,7 +1856,7 @@ namespace PFS
             DataRow awaymatchup = SessionState.CurrentLeague.SelectStatsRow(AwayTeam.TeamID, HomeTeam.TeamName);
             sb.Append("<tr><td></td></tr>");
             sb.Append("<tr class=\"settings-header\" ><td colspan='2'>");
-			sb.AppendFormat("{1}-{2}-{3} Record vs {0}", HomeTeam.Mascot, awaymatchup["Wins"], awaymatchup["Losses"], awaymatchup["Ties"]);
+			sb.AppendFormat("{1}-{2}-{3} Record vs {0}", HomeTeam.Mascot, awaymatchup[StringTable.Get(805547386)], awaymatchup[StringTable.Get(805547383)], awaymatchup[StringTable.Get(805547362)]);
 			sb.Append("</td></tr>");
 
             sb.Append("<tr><td></td></tr>");

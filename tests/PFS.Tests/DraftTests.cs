@@ -56,12 +56,12 @@ namespace PFS.Tests
             return top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == command);
         }
 
-        /// <summary>Season > Next Season, offered once the season's awards are due.</summary>
+        /// <summary>Season > Next Season, offered once the season has ended.</summary>
         internal static void NextSeason(League league)
         {
             using (Pro_Football_Simulator main = new Pro_Football_Simulator())
             {
-                league.SetState(LeagueState.EndOfYearAwards);
+                league.SetState(LeagueState.EndOfSeason);
                 main.UpdateMenu();
                 Command(main, "&Season", "&Next Season").PerformClick();
             }

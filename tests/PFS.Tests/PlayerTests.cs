@@ -8,8 +8,8 @@ namespace PFS.Tests
     /// <summary>Players over the seasons: ageing at Next Season, contracts and the cap, records.</summary>
     public class PlayerTests
     {
-        // Season > Next Season: every player on a roster is a year older and more experienced and
-        // gets his stat line for the new season.
+        // Season > Next Season: every player on a roster is a year older and more experienced, has
+        // a year of rating progression recorded, and gets his stat line for the new season.
         [Fact]
         public void NextSeasonAgesEveryRosteredPlayer()
         {
@@ -18,7 +18,7 @@ namespace PFS.Tests
             for (int pick = 0; pick < league.GetTeams().Count; pick++)
                 draft.SelectPlayerForPick(draft.GetCurrentPickTeam(), false);
             List<Player> players = league.GetTeams().SelectMany(t => t.Players).ToList();
-            Dictionary<int, int[]> before = players.ToDictionary(p => p.PlayerID, p => new[] { p.Age, p.Experience });
+            Dictionary<int, int[]> before = players.ToDictionary(p => p.PlayerID, p => new[] { p.Age, p.Experience, p.AttributeProgression.Count });
             int season = league.GetCurrentSeason();
 
             DraftTests.NextSeason(league);
@@ -26,7 +26,7 @@ namespace PFS.Tests
             Assert.Equal(season + 1, league.GetCurrentSeason());
             List<Player> stayed = league.GetTeams().SelectMany(t => t.Players).Where(p => before.ContainsKey(p.PlayerID)).ToList();
             Assert.NotEmpty(stayed);
-            Assert.All(stayed, p => Assert.Equal(new[] { before[p.PlayerID][0] + 1, before[p.PlayerID][1] + 1 }, new[] { p.Age, p.Experience }));
+            Assert.All(stayed, p => Assert.Equal(new[] { before[p.PlayerID][0] + 1, before[p.PlayerID][1] + 1, before[p.PlayerID][2] + 1 }, new[] { p.Age, p.Experience, p.AttributeProgression.Count }));
             Assert.All(stayed, p => Assert.Equal(p.TeamID, p.StatsCollection.Single(s => s.Season == season + 1).Team));
         }
 
