@@ -259,9 +259,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 				}
 
 				string attributeToChange = this.AttributeBox.SelectedItem.ToString();
-				// This path filters with IsSelectedPlayerCopy, not IsSelectedPlayer as the points
-				// path does.
-				foreach (PFS.Player player in System.Linq.Enumerable.Where<PFS.Player>(playerList, filterState.IsSelectedPlayerCopy)) {
+				foreach (PFS.Player player in System.Linq.Enumerable.Where<PFS.Player>(playerList, filterState.IsSelectedPlayer)) {
 					if (attributeToChange == StringTable.efe(805503719)) {
 						player.Attributes.Accuracy = (int)System.Math.Max(1L, System.Math.Min((long)100, (long)((double)player.Attributes.Accuracy * percentage)));
 					} else if (attributeToChange == StringTable.efe(805503629)) {
@@ -356,10 +354,6 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		/// other entry must equal the player's position name.
 		/// </summary>
 		public bool IsSelectedPlayer(PFS.Player a) {
-			return SelectedFilter == StringTable.efe(805503296) || SelectedFilter == a.Position.ToString();
-		}
-
-		public bool IsSelectedPlayerCopy(PFS.Player a) {
 			return SelectedFilter == StringTable.efe(805503296) || SelectedFilter == a.Position.ToString();
 		}
 	}

@@ -560,7 +560,7 @@ public static partial class PlaySimulator
 				// The recoverer is drawn uniformly from both teams' eligible players. If the
 				// defense recovers, possession changes and the method returns before
 				// ApplyPlayOutcome.
-				var candidates = OffensivePlayers.Concat(DefensivePlayers).Where(context.IsRushFumbleRecoverer).ToList();
+				var candidates = OffensivePlayers.Concat(DefensivePlayers).Where(context.IsFumbleRecoverer).ToList();
 				Player recoverer = candidates[GameDataUtilities.NextIntBetween(0, candidates.Count - 1)];
 				recoverer.GameStats.RecoveredFumbles++;
 				if (OffensivePlayers.Contains(recoverer))
@@ -614,7 +614,7 @@ public static partial class PlaySimulator
 
 			if (fumbled)
 			{
-				var candidates = OffensivePlayers.Concat(DefensivePlayers).Where(context.IsCatchFumbleRecoverer).ToList();
+				var candidates = OffensivePlayers.Concat(DefensivePlayers).Where(context.IsFumbleRecoverer).ToList();
 				Player recoverer = candidates[GameDataUtilities.NextIntBetween(0, candidates.Count - 1)];
 
 				recoverer.GameStats.RecoveredFumbles++;
@@ -671,12 +671,7 @@ public static partial class PlaySimulator
 	{
 		public Player Ballcarrier;
 
-		public bool IsRushFumbleRecoverer(Player a)
-		{
-			return a.CloseEnoughToRecoverFumble(Ballcarrier);
-		}
-
-		public bool IsCatchFumbleRecoverer(Player a)
+		public bool IsFumbleRecoverer(Player a)
 		{
 			return a.CloseEnoughToRecoverFumble(Ballcarrier);
 		}

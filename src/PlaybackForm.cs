@@ -103,7 +103,7 @@ public sealed class PlaybackForm : Form
 
     #region constructors
 
-    public PlaybackForm(string title, string filter)
+    private PlaybackForm(string title)
     {
         InitializeComponent();
 
@@ -113,7 +113,10 @@ public sealed class PlaybackForm : Form
             ControlStyles.AllPaintingInWmPaint, true);
 
         this.title = title;
+    }
 
+    public PlaybackForm(string title, string filter) : this(title)
+    {
         plays = new List<PlayData>();
 
         if (filter == "dp")
@@ -137,17 +140,8 @@ public sealed class PlaybackForm : Form
     /// <summary>
     /// Replays one game's own plays (the game center's and the game panels' replay link).
     /// </summary>
-    public PlaybackForm(string title, Game game)
+    public PlaybackForm(string title, Game game) : this(title)
     {
-        InitializeComponent();
-
-        SetStyle(
-            ControlStyles.UserPaint |
-            ControlStyles.OptimizedDoubleBuffer |
-            ControlStyles.AllPaintingInWmPaint, true);
-
-        this.title = title;
-
         plays = new List<PlayData>(game.GamePlayData);
 
         replayGame = game;

@@ -182,35 +182,35 @@ namespace PFS
                     l = new List<Team>();
                     if (StatCategory == StringTable.Get(805547029)) //StatCategories.PointsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).PointsForPerGame descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.PointsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547930)) //StatCategories.PointsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).PointsAgainstPerGame select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.PointsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547124)) //StatCategories.YardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).YardsForPerGame descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.YardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547918)) //StatCategories.YardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).YardsAgainstPerGame select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.YardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547111)) //StatCategories.RushingYardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalRushingYardsForPerGame descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.TotalRushingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805548022)) //StatCategories.RushingYardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalRushingYardsAgainstPerGame select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.TotalRushingYardsAgainstPerGame select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547080)) //StatCategories.PassingYardsFor
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalPassingYardsForPerGame descending select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.TotalPassingYardsForPerGame descending select t).ToList();
                     }
                     else if (StatCategory == StringTable.Get(805547984)) //StatCategories.PassingYardsAgainst
                     {
-                        l = (from t in SessionState.CurrentLeague.GetTeams() where FindRegularSeasonStats(t, Season) != null orderby FindRegularSeasonStats(t, Season).TotalPassingYardsAgainstPerGame select t).ToList();
+                        l = (from t in SessionState.CurrentLeague.GetTeams() let s = FindRegularSeasonStats(t, Season) where s != null orderby s.TotalPassingYardsAgainstPerGame select t).ToList();
                     }
 
                     // FindIndex returns -1 when the team is absent, so the +1 turns "not found"

@@ -52,47 +52,47 @@ namespace PFS
                         ReturnList = (ListToSearch.OrderByDescending(SalaryOf).ThenBy(LastNameFilter).ThenBy(FirstNameFilter).ToList());
                         break;
                     case "Injury":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerInjurySeverityKey1).ThenBy(PlayerLastNameKey1).ThenBy(PlayerFirstNameKey1).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerInjurySeverityKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "YearsPro":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerPassingAttemptsKey1).ThenBy(PlayerLastNameKey2).ThenBy(PlayerFirstNameKey2).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerPassingAttemptsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Strength":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerRushingAttemptsKey1).ThenBy(PlayerLastNameKey3).ThenBy(PlayerFirstNameKey3).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerRushingAttemptsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Agility":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerCatchesKey1).ThenBy(PlayerLastNameKey4).ThenBy(PlayerFirstNameKey4).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerCatchesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Jumping":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerFieldGoalsAttemptedKey1).ThenBy(PlayerLastNameKey5).ThenBy(PlayerFirstNameKey5).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerFieldGoalsAttemptedKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Arm":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerGameTacklesKey1).ThenBy(PlayerLastNameKey6).ThenBy(PlayerFirstNameKey6).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerGameTacklesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Passing":
                     case "SortBySeasonPassingYds":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonPassingYardsKey1).ThenBy(PlayerLastNameKey7).ThenBy(PlayerFirstNameKey7).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonPassingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Rushing":
                     case "SortBySeasonRushingYds":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonRushingYardsKey1).ThenBy(PlayerLastNameKey8).ThenBy(PlayerFirstNameKey8).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonRushingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Receivings":
                     case "SortBySeasonReceivingYds":
                     case "RunBlock":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonReceivingYardsKey1).ThenBy(PlayerLastNameKey9).ThenBy(PlayerFirstNameKey9).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonReceivingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "PassBlock":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonTacklesKey1).ThenBy(PlayerLastNameKey10).ThenBy(PlayerFirstNameKey10).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonTacklesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "PassRush":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonSacksKey1).ThenBy(PlayerLastNameKey11).ThenBy(PlayerFirstNameKey11).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonSacksKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "RunDefense":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonSafetiesKey1).ThenBy(PlayerLastNameKey12).ThenBy(PlayerFirstNameKey12).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonSafetiesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Tackle":
-                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonInterceptionsKey1).ThenBy(PlayerLastNameKey13).ThenBy(PlayerFirstNameKey13).ToList());
+                        ReturnList = (ListToSearch.OrderByDescending(PlayerSeasonInterceptionsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     // Any name not listed above, including an empty one, ends here. The exception
                     // message carries SortBy as it stands at this point, after the adjustments
@@ -110,59 +110,59 @@ namespace PFS
                 {
                     case "Name":
                         // As in the descending branch, Name has no tie-breaking keys.
-                        ReturnList = (ListToSearch.OrderBy(PlayerFullNameKey).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerNameOf).ToList());
                         break;
                     case StringTable.TokenPrefix + "805503941":
-                        ReturnList = (ListToSearch.OrderBy(PlayerPositionKey1).ThenBy(PlayerLastNameKey14).ThenBy(PlayerFirstNameKey14).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PositionKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Overall":
-                        ReturnList = (ListToSearch.OrderBy(PlayerValueKey2).ThenBy(PlayerLastNameKey15).ThenBy(PlayerFirstNameKey15).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerValueKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Weight":
-                        ReturnList = (ListToSearch.OrderBy(PlayerDraftValueKey).ThenBy(PlayerLastNameKey16).ThenBy(PlayerFirstNameKey16).ToList());
+                        ReturnList = (ListToSearch.OrderBy(DraftValueOf).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "SheetAll":
                     case StringTable.TokenPrefix + "805562957":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSalaryKey1).ThenBy(PlayerLastNameKey17).ThenBy(PlayerFirstNameKey17).ToList());
+                        ReturnList = (ListToSearch.OrderBy(SalaryOf).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Injury":
-                        ReturnList = (ListToSearch.OrderBy(PlayerInjurySeverityKey2).ThenBy(PlayerLastNameKey18).ThenBy(PlayerFirstNameKey18).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerInjurySeverityKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "YearsPro":
-                        ReturnList = (ListToSearch.OrderBy(PlayerPassingAttemptsKey2).ThenBy(PlayerLastNameKey19).ThenBy(PlayerFirstNameKey19).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerPassingAttemptsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Strength":
-                        ReturnList = (ListToSearch.OrderBy(PlayerRushingAttemptsKey2).ThenBy(PlayerLastNameKey20).ThenBy(PlayerFirstNameKey20).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerRushingAttemptsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Agility":
-                        ReturnList = (ListToSearch.OrderBy(PlayerCatchesKey2).ThenBy(PlayerLastNameKey21).ThenBy(PlayerFirstNameKey21).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerCatchesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Jumping":
-                        ReturnList = (ListToSearch.OrderBy(PlayerFieldGoalsAttemptedKey2).ThenBy(PlayerLastNameKey22).ThenBy(PlayerFirstNameKey22).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerFieldGoalsAttemptedKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Arm":
-                        ReturnList = (ListToSearch.OrderBy(PlayerGameTacklesKey2).ThenBy(PlayerLastNameKey23).ThenBy(PlayerFirstNameKey23).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerGameTacklesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "SortBySeasonPassingYds":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonPassingYardsKey2).ThenBy(PlayerLastNameKey24).ThenBy(PlayerFirstNameKey24).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonPassingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "SortBySeasonRushingYds":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonRushingYardsKey2).ThenBy(PlayerLastNameKey25).ThenBy(PlayerFirstNameKey25).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonRushingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "RunBlock":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonReceivingYardsKey2).ThenBy(PlayerLastNameKey26).ThenBy(PlayerFirstNameKey26).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonReceivingYardsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "PassBlock":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonTacklesKey2).ThenBy(PlayerLastNameKey27).ThenBy(PlayerFirstNameKey27).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonTacklesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "PassRush":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonSacksKey2).ThenBy(PlayerLastNameKey28).ThenBy(PlayerFirstNameKey28).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonSacksKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "RunDefense":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonSafetiesKey2).ThenBy(PlayerLastNameKey29).ThenBy(PlayerFirstNameKey29).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonSafetiesKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     case "Tackle":
-                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonInterceptionsKey2).ThenBy(PlayerLastNameKey30).ThenBy(PlayerFirstNameKey30).ToList());
+                        ReturnList = (ListToSearch.OrderBy(PlayerSeasonInterceptionsKey).ThenBy(LastNameKey).ThenBy(FirstNameKey).ToList());
                         break;
                     // The message text is the same as in the descending branch, so the text alone
                     // does not show which branch threw.
@@ -175,97 +175,19 @@ namespace PFS
             return ReturnList;
         }
 
-        // Key selectors of the sorts above, one per use.
-        private static string PlayerFullNameKey(Player a) { return a.PlayerName; }
-        private static Enums.Position PlayerPositionKey1(Player a) { return a.Position; }
-        private static double PlayerValueKey2(Player a) { return a.PlayerValue; }
-        private static double PlayerDraftValueKey(Player a) { return a.DraftPlayerValue(a.TeamID); }
-        private static double PlayerSalaryKey1(Player a) { return a.Salary; }
-        private static int PlayerInjurySeverityKey1(Player a) { return a.InjurySeverity; }
-        private static int PlayerInjurySeverityKey2(Player a) { return a.InjurySeverity; }
-        private static int PlayerPassingAttemptsKey1(Player a) { return a.GameStats.PassingAttempts; }
-        private static int PlayerPassingAttemptsKey2(Player a) { return a.GameStats.PassingAttempts; }
-        private static int PlayerRushingAttemptsKey1(Player a) { return a.GameStats.RushingAttempts; }
-        private static int PlayerRushingAttemptsKey2(Player a) { return a.GameStats.RushingAttempts; }
-        private static int PlayerCatchesKey1(Player a) { return a.GameStats.Catches; }
-        private static int PlayerCatchesKey2(Player a) { return a.GameStats.Catches; }
-        private static int PlayerFieldGoalsAttemptedKey1(Player a) { return a.GameStats.FGAttempted; }
-        private static int PlayerFieldGoalsAttemptedKey2(Player a) { return a.GameStats.FGAttempted; }
-        private static int PlayerGameTacklesKey1(Player a) { return a.GameStats.Tackles; }
-        private static int PlayerGameTacklesKey2(Player a) { return a.GameStats.Tackles; }
-        private static int PlayerSeasonPassingYardsKey1(Player a) { return a.SeasonStats.PassingYards; }
-        private static int PlayerSeasonPassingYardsKey2(Player a) { return a.SeasonStats.PassingYards; }
-        private static int PlayerSeasonRushingYardsKey1(Player a) { return a.SeasonStats.RushingYards; }
-        private static int PlayerSeasonRushingYardsKey2(Player a) { return a.SeasonStats.RushingYards; }
-        private static int PlayerSeasonReceivingYardsKey1(Player a) { return a.SeasonStats.ReceivingYards; }
-        private static int PlayerSeasonReceivingYardsKey2(Player a) { return a.SeasonStats.ReceivingYards; }
-        private static int PlayerSeasonTacklesKey1(Player a) { return a.SeasonStats.Tackles; }
-        private static int PlayerSeasonTacklesKey2(Player a) { return a.SeasonStats.Tackles; }
-        private static int PlayerSeasonSacksKey1(Player a) { return a.SeasonStats.Sacks; }
-        private static int PlayerSeasonSacksKey2(Player a) { return a.SeasonStats.Sacks; }
-        private static int PlayerSeasonSafetiesKey1(Player a) { return a.SeasonStats.Safeties; }
-        private static int PlayerSeasonSafetiesKey2(Player a) { return a.SeasonStats.Safeties; }
-        private static int PlayerSeasonInterceptionsKey1(Player a) { return a.SeasonStats.Interceptions; }
-        private static int PlayerSeasonInterceptionsKey2(Player a) { return a.SeasonStats.Interceptions; }
-        private static string PlayerLastNameKey1(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey1(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey2(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey2(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey3(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey3(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey4(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey4(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey5(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey5(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey6(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey6(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey7(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey7(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey8(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey8(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey9(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey9(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey10(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey10(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey11(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey11(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey12(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey12(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey13(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey13(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey14(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey14(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey15(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey15(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey16(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey16(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey17(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey17(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey18(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey18(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey19(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey19(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey20(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey20(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey21(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey21(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey22(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey22(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey23(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey23(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey24(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey24(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey25(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey25(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey26(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey26(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey27(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey27(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey28(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey28(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey29(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey29(Player a) { return a.FirstName; }
-        private static string PlayerLastNameKey30(Player a) { return a.LastName; }
-        private static string PlayerFirstNameKey30(Player a) { return a.FirstName; }
+        // Key selectors of the sorts above.
+        private static int PlayerInjurySeverityKey(Player a) { return a.InjurySeverity; }
+        private static int PlayerPassingAttemptsKey(Player a) { return a.GameStats.PassingAttempts; }
+        private static int PlayerRushingAttemptsKey(Player a) { return a.GameStats.RushingAttempts; }
+        private static int PlayerCatchesKey(Player a) { return a.GameStats.Catches; }
+        private static int PlayerFieldGoalsAttemptedKey(Player a) { return a.GameStats.FGAttempted; }
+        private static int PlayerGameTacklesKey(Player a) { return a.GameStats.Tackles; }
+        private static int PlayerSeasonPassingYardsKey(Player a) { return a.SeasonStats.PassingYards; }
+        private static int PlayerSeasonRushingYardsKey(Player a) { return a.SeasonStats.RushingYards; }
+        private static int PlayerSeasonReceivingYardsKey(Player a) { return a.SeasonStats.ReceivingYards; }
+        private static int PlayerSeasonTacklesKey(Player a) { return a.SeasonStats.Tackles; }
+        private static int PlayerSeasonSacksKey(Player a) { return a.SeasonStats.Sacks; }
+        private static int PlayerSeasonSafetiesKey(Player a) { return a.SeasonStats.Safeties; }
+        private static int PlayerSeasonInterceptionsKey(Player a) { return a.SeasonStats.Interceptions; }
     }
 }

@@ -474,7 +474,7 @@ namespace PFS
             PlayerTeamFilterClosure filter = new PlayerTeamFilterClosure();
             filter.PlayerId = playerId;
             filter.TeamId = teamId;
-            return SessionState.CurrentLeague.GetTeams().Where<Team>(filter.IsNotTeam).Where<Team>(filter.HasPlayerNotOnTeam).Select<Team, int>(TeamIdKey2).FirstOrDefault<int>();
+            return SessionState.CurrentLeague.GetTeams().Where<Team>(filter.IsNotTeam).Where<Team>(filter.HasPlayerNotOnTeam).Select<Team, int>(TeamIdKey).FirstOrDefault<int>();
         }
 
         public static List<Team> GetOrderedTeamList()
@@ -524,7 +524,7 @@ namespace PFS
                 state.ExclusionHolder = filter;
                 // This is a deferred Select over list2, so it reflects every team appended on
                 // earlier passes when it is enumerated.
-                state.TeamIds = list2.Select<Team, int>(TeamRawIdKey);
+                state.TeamIds = list2.Select<Team, int>(TeamIdKey);
                 // First with a predicate throws if every ordered team is already in list2. The
                 // loop condition stops before that can happen as long as list2 holds only teams
                 // from source.
@@ -542,29 +542,29 @@ namespace PFS
                 {
                     list2.AddRange(state.Teams
                         .OrderByDescending<Team, int>(state.WinsAgainstAllTeams)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey1)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey1)
-                        .ThenByDescending<Team, int>(TeamPointsForKey1)
-                        .ThenByDescending<Team, string>(GenerateTeamGuidKey1));
+                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey)
+                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey)
+                        .ThenByDescending<Team, int>(TeamPointsForKey)
+                        .ThenByDescending<Team, string>(GenerateTeamGuidKey));
                 }
                 else if (!isWildcard)
                 {
                     list2.AddRange(state.Teams
                         .OrderByDescending<Team, int>(state.WinsAgainstFilteredTeams)
-                        .ThenByDescending<Team, int>(state.WinsAgainstFilteredTeamsB)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey2)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey2)
-                        .ThenByDescending<Team, int>(TeamPointsForKey2)
-                        .ThenByDescending<Team, string>(GenerateTeamGuidKey2));
+                        .ThenByDescending<Team, int>(state.WinsAgainstAllTeams)
+                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey)
+                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey)
+                        .ThenByDescending<Team, int>(TeamPointsForKey)
+                        .ThenByDescending<Team, string>(GenerateTeamGuidKey));
                 }
                 else
                 {
                     list2.AddRange(state.Teams
-                        .OrderByDescending<Team, int>(state.WinsAgainstFilteredTeamsC)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey3)
-                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey3)
-                        .ThenByDescending<Team, int>(TeamPointsForKey3)
-                        .ThenByDescending<Team, string>(GenerateTeamGuidKey3));
+                        .OrderByDescending<Team, int>(state.WinsAgainstAllTeams)
+                        .ThenByDescending<Team, int>(TeamWinsAgainstDivisionKey)
+                        .ThenByDescending<Team, int>(TeamWinsAgainstConferenceKey)
+                        .ThenByDescending<Team, int>(TeamPointsForKey)
+                        .ThenByDescending<Team, string>(GenerateTeamGuidKey));
                 }
             }
             // The result holds only non-excluded teams, grouped by win percentage and ordered
@@ -992,12 +992,7 @@ namespace PFS
             return a.GetDivisions();
         }
 
-        private static int TeamIdKey2(Team a)
-        {
-            return a.TeamID;
-        }
-
-        private static int TeamRawIdKey(Team a)
+        private static int TeamIdKey(Team a)
         {
             return a.TeamID;
         }
@@ -1007,22 +1002,14 @@ namespace PFS
             return a.WinPct;
         }
 
-        private static int TeamWinsAgainstDivisionKey1(Team a) { return a.WinsAgainstDivision; }
-        private static int TeamWinsAgainstDivisionKey2(Team a) { return a.WinsAgainstDivision; }
-        private static int TeamWinsAgainstDivisionKey3(Team a) { return a.WinsAgainstDivision; }
-        private static int TeamWinsAgainstConferenceKey1(Team a) { return a.WinsAgainstConference; }
-        private static int TeamWinsAgainstConferenceKey2(Team a) { return a.WinsAgainstConference; }
-        private static int TeamWinsAgainstConferenceKey3(Team a) { return a.WinsAgainstConference; }
-        private static int TeamPointsForKey1(Team a) { return a.PointsFor; }
-        private static int TeamPointsForKey2(Team a) { return a.PointsFor; }
-        private static int TeamPointsForKey3(Team a) { return a.PointsFor; }
+        private static int TeamWinsAgainstDivisionKey(Team a) { return a.WinsAgainstDivision; }
+        private static int TeamWinsAgainstConferenceKey(Team a) { return a.WinsAgainstConference; }
+        private static int TeamPointsForKey(Team a) { return a.PointsFor; }
 
         /// <summary>
         /// The last tiebreak is a coin toss: a new Guid per team and per sort.
         /// </summary>
-        private static string GenerateTeamGuidKey1(Team a) { return Guid.NewGuid().ToString(); }
-        private static string GenerateTeamGuidKey2(Team a) { return Guid.NewGuid().ToString(); }
-        private static string GenerateTeamGuidKey3(Team a) { return Guid.NewGuid().ToString(); }
+        private static string GenerateTeamGuidKey(Team a) { return Guid.NewGuid().ToString(); }
 
         /// <summary>
         /// State of FindTeamIdForPlayer: the player looked for and the team to skip.
@@ -1093,16 +1080,6 @@ namespace PFS
             public int WinsAgainstFilteredTeams(Team a)
             {
                 return a.WinsAgainst(Teams.Where(t => t.Division == a.Division).ToList());
-            }
-
-            public int WinsAgainstFilteredTeamsB(Team a)
-            {
-                return a.WinsAgainst(Teams);
-            }
-
-            public int WinsAgainstFilteredTeamsC(Team a)
-            {
-                return a.WinsAgainst(Teams);
             }
         }
     }
