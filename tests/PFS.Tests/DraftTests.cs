@@ -4,25 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static PFS.Enums;
+using static PFS.Tests.Ui;
 
 namespace PFS.Tests
 {
     /// <summary>The Draft menu, File > Import > Draft Class and the draft that Season > Next Season sets up.</summary>
     public class DraftTests
     {
-        /// <summary>The main window as the program shows it; the message box of its licence check is closed.</summary>
-        internal static Pro_Football_Simulator ShowMainForm()
-        {
-            Pro_Football_Simulator main = new Pro_Football_Simulator();
-            using (Timer closer = new Timer { Interval = 50 })
-            {
-                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
-                closer.Start();
-                main.Show();
-            }
-            return main;
-        }
-
         /// <summary>
         /// The computer makes every pick left, as the draft room's Simulate Draft button does (its loop
         /// without the Application.DoEvents per pick, which costs the test most of its time).
@@ -39,7 +27,7 @@ namespace PFS.Tests
         /// </summary>
         internal static void RunDraftRoom()
         {
-            using (Pro_Football_Simulator main = ShowMainForm())
+            using (Pro_Football_Simulator main = ShowMain())
             {
                 RosterDraftControl room = new RosterDraftControl();
                 main.ShowView(room);
@@ -49,13 +37,6 @@ namespace PFS.Tests
             }
         }
 
-        /// <summary>A main form command by its menu captions, e.g. Command(main, "&amp;Season", "&amp;Next Season").</summary>
-        internal static ToolStripMenuItem Command(Pro_Football_Simulator main, string menu, string command)
-        {
-            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == menu);
-            return top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == command);
-        }
-
         /// <summary>Season > Next Season, offered once the season has ended.</summary>
         internal static void NextSeason(League league)
         {
@@ -63,7 +44,7 @@ namespace PFS.Tests
             {
                 league.SetState(LeagueState.EndOfSeason);
                 main.UpdateMenu();
-                Command(main, "&Season", "&Next Season").PerformClick();
+                Command(main, "Season/Next Season").PerformClick();
             }
         }
 

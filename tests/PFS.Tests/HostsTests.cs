@@ -10,6 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+using static PFS.Tests.Ui;
+
 namespace PFS.Tests
 {
     /// <summary>
@@ -193,11 +195,6 @@ namespace PFS.Tests
         static List<string> Users(ChatForm form)
         {
             return Field<ListBox>(form, "lbxUsers").Items.Cast<object>().Select(o => o.ToString()).ToList();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>Runs this thread's messages until the condition holds; false after the time is up.</summary>

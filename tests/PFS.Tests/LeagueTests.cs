@@ -18,26 +18,6 @@ namespace PFS.Tests
             return Path.Combine(GameDataUtilities.GetDataFolder(), StringTable.efe(805525384));
         }
 
-        /// <summary>Runs the action while a timer closes every MessageBox it shows; returns their texts.</summary>
-        static List<string> CloseMessageBoxes(System.Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer closer = new Timer { Interval = 30 })
-            {
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    {
-                        texts.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string);
-                        f.Close();
-                    }
-                };
-                closer.Start();
-                action();
-            }
-            return texts;
-        }
-
         [Fact]
         public void NewLeagueHasItsTeamsScheduleAndCreationDraft()
         {
@@ -121,7 +101,7 @@ namespace PFS.Tests
             Directory.CreateDirectory(Path.Combine(LibraryFolder(), "Empty"));
             SessionState.LeagueName = "Empty";
 
-            List<string> messages = CloseMessageBoxes(() => LeagueTasks.LoadLeague(TestLeague.Worker()));
+            List<string> messages = Modal.Run(() => LeagueTasks.LoadLeague(TestLeague.Worker()));
 
             Assert.Null(SessionState.CurrentLeague);
             Assert.StartsWith(StringTable.efe(805494742), Assert.Single(messages));

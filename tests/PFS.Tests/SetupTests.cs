@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static PFS.Enums;
+using static PFS.Tests.Ui;
 
 namespace PFS.Tests
 {
@@ -64,27 +65,7 @@ namespace PFS.Tests
         /// <summary>Clicks the main form's menu command at <paramref name="path"/> (captions without '&amp;', joined by '/').</summary>
         static List<string> Click(Pro_Football_Simulator main, string path, Type dialogType = null, System.Action<Form> steps = null)
         {
-            return Run(() => MenuItem(main, path).PerformClick(), dialogType, steps);
-        }
-
-        /// <summary>The main form, shown (its start-up licence message closed).</summary>
-        static Pro_Football_Simulator ShowMain()
-        {
-            Pro_Football_Simulator main = new Pro_Football_Simulator();
-            Run(() => { main.Show(); Application.DoEvents(); });
-            return main;
-        }
-
-        /// <summary>The view of type T that the main form shows.</summary>
-        static T View<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? View<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
+            return Run(() => Command(main, path).PerformClick(), dialogType, steps);
         }
 
         /// <summary>Brings the button's tab pages to the front, as the user does, and clicks it.</summary>
@@ -101,33 +82,6 @@ namespace PFS.Tests
         static bool IsMessageBox(Form f)
         {
             return f.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox");
-        }
-
-        static ToolStripMenuItem MenuItem(Pro_Football_Simulator main, string path)
-        {
-            ToolStripItemCollection items = main.MainMenuStrip.Items;
-            ToolStripMenuItem item = null;
-            foreach (string caption in path.Split('/'))
-            {
-                item = items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == caption);
-                items = item.DropDownItems;
-            }
-            return item;
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void SetField(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
-        }
-
-        static void Invoke(object owner, string method)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
         }
 
         // ---- Jobs that need no league ----
@@ -190,7 +144,7 @@ namespace PFS.Tests
             using (Pro_Football_Simulator main = ShowMain())
             {
                 Click(main, "League/Settings");
-                LeagueSettingsControl settings = View<LeagueSettingsControl>(main);
+                LeagueSettingsControl settings = All<LeagueSettingsControl>(main).First();
                 // The load ran to its last line.
                 Assert.Equal(league.GetPlaybookWeightMaximum(), (int)Field<NumericUpDown>(settings, "FirstTotalUpDown").Value);
                 Assert.Equal(league.GetHofCatches().ToString(), Field<TextBox>(settings, "CountTextBox").Text);
@@ -203,7 +157,7 @@ namespace PFS.Tests
                 Assert.NotSame(league, SessionState.CurrentLeague);
                 Assert.Equal(250, SessionState.CurrentLeague.GetHofCatches());
                 Click(main, "League/Settings");
-                Assert.Equal("250", Field<TextBox>(View<LeagueSettingsControl>(main), "CountTextBox").Text);
+                Assert.Equal("250", Field<TextBox>(All<LeagueSettingsControl>(main).First(), "CountTextBox").Text);
             }
         }
 
@@ -217,7 +171,7 @@ namespace PFS.Tests
             using (Pro_Football_Simulator main = ShowMain())
             {
                 Click(main, "League/Settings");
-                LeagueSettingsControl settings = View<LeagueSettingsControl>(main);
+                LeagueSettingsControl settings = All<LeagueSettingsControl>(main).First();
                 string conference = league.GetConferences()[0].GetName();
                 Field<TextBox>(settings, "LeagueNameBox").Text = string.Empty;
                 Field<TextBox>(settings, "RosterTextBoxI").Text = string.Empty;
@@ -245,7 +199,7 @@ namespace PFS.Tests
             using (Pro_Football_Simulator main = ShowMain())
             {
                 Click(main, "League/Team Setup");
-                TeamListPanel panel = View<TeamListPanel>(main);
+                TeamListPanel panel = All<TeamListPanel>(main).First();
                 List<TeamEditorRow> rows = Field<FlowLayoutPanel>(panel, "teamsPanel").Controls.OfType<TeamEditorRow>().ToList();
                 Assert.Equal(league.GetTeams().OrderBy(t => t.City).Select(t => t.City), rows.Select(r => Field<TextBox>(r, "cityTextBox").Text));
                 Team first = league.GetTeams().OrderBy(t => t.City).First();
@@ -262,7 +216,7 @@ namespace PFS.Tests
                 Assert.Equal(new[] { StringTable.efe(805485479) }, Press(save));
                 Assert.Equal("Harbor", first.City);
                 Assert.Equal("Sharks", second.Mascot);
-                List<string> menuTeams = MenuItem(main, "Teams").DropDownItems.OfType<ToolStripMenuItem>()
+                List<string> menuTeams = Command(main, "Teams").DropDownItems.OfType<ToolStripMenuItem>()
                     .SelectMany(c => c.DropDownItems.OfType<ToolStripMenuItem>()).SelectMany(d => d.DropDownItems.OfType<ToolStripMenuItem>()).Select(t => t.Text).ToList();
                 Assert.Contains(first.TeamName, menuTeams);
                 Assert.Contains(second.TeamName, menuTeams);
@@ -280,7 +234,7 @@ namespace PFS.Tests
             using (Pro_Football_Simulator main = ShowMain())
             {
                 Click(main, "League/Settings");
-                LeagueSettingsControl settings = View<LeagueSettingsControl>(main);
+                LeagueSettingsControl settings = All<LeagueSettingsControl>(main).First();
                 List<string> editorMessages = null;
                 List<string> messages = Press(Field<Button>(settings, "RosterButton"), typeof(TeamEditorForm), list =>
                 {
@@ -293,7 +247,7 @@ namespace PFS.Tests
                 });
                 Assert.Equal(new[] { "Success: Team Information has been updated" }, messages.Concat(editorMessages));
                 Assert.Equal("Sharks", team.Mascot);
-                Assert.Contains(MenuItem(main, "Teams").DropDownItems.OfType<ToolStripMenuItem>()
+                Assert.Contains(Command(main, "Teams").DropDownItems.OfType<ToolStripMenuItem>()
                     .SelectMany(c => c.DropDownItems.OfType<ToolStripMenuItem>()).SelectMany(d => d.DropDownItems.OfType<ToolStripMenuItem>()), t => t.Text == team.TeamName);
             }
         }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static PFS.Enums;
+using static PFS.Tests.Ui;
 
 namespace PFS.Tests
 {
@@ -56,7 +57,7 @@ namespace PFS.Tests
                 closer.Start();
                 if (steps != null)
                     driver.Start();
-                ToolStripMenuItem item = DraftTests.Command(main, menu, command);
+                ToolStripMenuItem item = Command(main, menu + "/" + command);
                 Assert.True(item.Enabled, command + " is not offered in " + SessionState.CurrentLeague.GetState());
                 item.PerformClick();
                 Application.DoEvents();
@@ -83,10 +84,10 @@ namespace PFS.Tests
         public void SimulateWeekGivesEveryGameOfTheWeekAFinalScoreAndPlayerStats()
         {
             League league = DraftedLeague();
-            using (Pro_Football_Simulator main = DraftTests.ShowMainForm())
+            using (Pro_Football_Simulator main = ShowMain())
             {
                 int week = league.ProcessWeek();
-                List<string> boxes = Click<Form>(main, "&Season", "Simulate &Week");
+                List<string> boxes = Click<Form>(main, "Season", "Simulate Week");
 
                 Assert.Empty(boxes);
                 List<Game> games = league.FindFirstSchedule().GetGames().Where(g => g.WeekNumber == week).ToList();
@@ -102,9 +103,9 @@ namespace PFS.Tests
         public void SimulateSeasonPlaysEveryRegularSeasonGameIntoTheStandings()
         {
             League league = DraftedLeague();
-            using (Pro_Football_Simulator main = DraftTests.ShowMainForm())
+            using (Pro_Football_Simulator main = ShowMain())
             {
-                Assert.Empty(Click<Form>(main, "&Season", "Simulate &Season"));
+                Assert.Empty(Click<Form>(main, "Season", "Simulate Season"));
 
                 List<Game> season = league.FindFirstSchedule().GetGames().Where(g => g.GameType == GameType.RegularSeason).ToList();
                 Assert.All(season, g => Assert.True(g.Simmed));
@@ -125,10 +126,10 @@ namespace PFS.Tests
         public void ExhibitionGameIsPlayedAndShownButLeavesTheStandingsAlone()
         {
             League league = DraftedLeague();
-            using (Pro_Football_Simulator main = DraftTests.ShowMainForm())
+            using (Pro_Football_Simulator main = ShowMain())
             {
                 int before = league.FindFirstSchedule().GetGames().Count;
-                List<string> shown = Click<ExhibitionGameForm>(main, "&Season", "&Exhibition Game...", form => ((Button)form.Controls.Find("cmdGo", true).Single()).PerformClick());
+                List<string> shown = Click<ExhibitionGameForm>(main, "Season", "Exhibition Game...", form => ((Button)form.Controls.Find("cmdGo", true).Single()).PerformClick());
 
                 Game game = league.FindFirstSchedule().GetGames().Skip(before).Single();
                 Assert.Equal(GameType.Exhibition, game.GameType);

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static PFS.Enums;
+using static PFS.Tests.Ui;
 
 namespace PFS.Tests
 {
@@ -26,13 +27,6 @@ namespace PFS.Tests
             main.ShowView(new RosterDraftControl());
             Application.DoEvents();
             return league;
-        }
-
-        static Pro_Football_Simulator ShowMain()
-        {
-            Pro_Football_Simulator main = new Pro_Football_Simulator();
-            Answering(() => { main.Show(); Application.DoEvents(); });
-            return main;
         }
 
         /// <summary>
@@ -73,44 +67,11 @@ namespace PFS.Tests
             return texts;
         }
 
-        static IEnumerable<T> All<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T t)
-                    yield return t;
-                foreach (T inner in All<T>(c))
-                    yield return inner;
-            }
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
-        static ToolStripMenuItem Command(ToolStrip menu, params string[] path)
-        {
-            ToolStripItemCollection items = menu.Items;
-            ToolStripMenuItem item = null;
-            foreach (string caption in path)
-            {
-                item = items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == caption);
-                items = item.DropDownItems;
-            }
-            return item;
-        }
-
         /// <summary>Teams > conference > division > team, as the main form's Teams menu lists it.</summary>
         static TeamOverviewControl OpenTeamPage(Pro_Football_Simulator main, Team team)
         {
             main.LoadTeamMenu();
-            ToolStripMenuItem teams = Command(main.MainMenuStrip, "Teams");
+            ToolStripMenuItem teams = Command(main, "Teams");
             ToolStripMenuItem item = teams.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(c => c.DropDownItems.OfType<ToolStripMenuItem>())
                 .SelectMany(d => d.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == team.TeamName);
             Answering(() => { item.PerformClick(); Application.DoEvents(); });
@@ -134,7 +95,7 @@ namespace PFS.Tests
             human.LoggedIn = true;
             using (Pro_Football_Simulator main = ShowMain())
             {
-                Answering(() => { Command(main.MainMenuStrip, "Draft", "Draft Room").PerformClick(); Application.DoEvents(); });
+                Answering(() => { Command(main, "Draft/Draft Room").PerformClick(); Application.DoEvents(); });
                 RosterDraftControl room = All<RosterDraftControl>(main).Single();
                 DataGridView grid = Field<DataGridView>(room, "playerGrid");
 
@@ -203,12 +164,12 @@ namespace PFS.Tests
             {
                 league.SetState(LeagueState.EndOfSeason);
                 main.UpdateMenu();
-                Answering(() => Command(main.MainMenuStrip, "Season", "Next Season").PerformClick());
+                Answering(() => Command(main, "Season/Next Season").PerformClick());
                 Draft draft = league.GetCurrentDraft();
                 while (draft.CurrentRound() <= draft.DraftRounds())
                     draft.SelectPlayerForPick(draft.GetCurrentPickTeam(), false);
 
-                Command(main.MainMenuStrip, "Draft", "Past Drafts").PerformClick();
+                Command(main, "Draft/Past Drafts").PerformClick();
                 DraftSelectionsControl past = All<DraftSelectionsControl>(main).Single();
                 DataGridView grid = Field<DataGridView>(past, "DraftGridView");
                 Assert.Equal(league.GetDraftSelections().Count, grid.Rows.Count);
@@ -231,9 +192,9 @@ namespace PFS.Tests
                 Team team = league.GetTeams()[0];
                 // Preseason games count in no season totals: play through the preseason and one regular week.
                 do
-                    Answering(() => Command(main.MainMenuStrip, "Season", "Simulate Week").PerformClick());
+                    Answering(() => Command(main, "Season/Simulate Week").PerformClick());
                 while (league.GetState() == LeagueState.PreSeason);
-                Answering(() => Command(main.MainMenuStrip, "Season", "Simulate Week").PerformClick());
+                Answering(() => Command(main, "Season/Simulate Week").PerformClick());
 
                 TeamOverviewControl page = OpenTeamPage(main, team);
                 Assert.Same(team, page.GetTeam());
@@ -437,7 +398,7 @@ namespace PFS.Tests
                 Assert.Equal(1, bid.Years);
 
                 main.UpdateMenu();
-                Answering(() => Command(main.MainMenuStrip, "Season", "Advance Day / Free Agency...").PerformClick(),
+                Answering(() => Command(main, "Season").DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.StartsWith("&Advance Day")).PerformClick(),
                     picker => Field<Button>(picker, "buttonFreeAgency").PerformClick());
 
                 Assert.Equal(LeagueState.TrainingCamps, league.GetState());
@@ -454,7 +415,7 @@ namespace PFS.Tests
             League league = Drafted(out Pro_Football_Simulator main, salaryEngine: true);
             using (main)
             {
-                Command(main.MainMenuStrip, "Trades", "Trade...").PerformClick();
+                Command(main, "Trades/Trade...").PerformClick();
                 TradeControl trade = All<TradeControl>(main).Single();
                 Team left = (Team)Field<ComboBox>(trade, "cboTeamLeft").SelectedItem;
                 Team right = (Team)Field<ComboBox>(trade, "cboTeamRight").SelectedItem;
@@ -536,7 +497,7 @@ namespace PFS.Tests
             {
                 foreach (string command in new[] { "Free Agents", "Rostered Players", "All Players", "Free Agent Pool", "Draft Prospects" })
                 {
-                    Command(main.MainMenuStrip, "Players", command).PerformClick();
+                    Command(main, "Players/" + command).PerformClick();
                     Application.DoEvents();
                     DataGridView grid = All<DataGridView>(main).First();
                     Assert.True(grid.Rows.Count > 0, command);
@@ -553,7 +514,7 @@ namespace PFS.Tests
                     Assert.EndsWith(first.FullName, title);
                 }
                 foreach (string command in new[] { "Watch List", "Hall of Fame" })
-                    Command(main.MainMenuStrip, "Players", command).PerformClick();
+                    Command(main, "Players/" + command).PerformClick();
             }
         }
 
