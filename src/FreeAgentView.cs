@@ -181,12 +181,12 @@ public sealed class FreeAgentView : System.Windows.Forms.UserControl
         this.dgvPlayers.Size = new System.Drawing.Size(704 , 336);
         this.dgvPlayers.TabIndex = 22;
         this.dgvPlayers.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPlayers_CellContentClick);
-        this.colId.DataPropertyName = "PlayerID";
+        this.colId.DataPropertyName = StringTable.GetString(805503904);
         this.colId.HeaderText = StringTable.GetString(805503904);
         this.colId.Name = StringTable.GetString(805503904);
         this.colId.ReadOnly = true;
         this.colId.Visible = false;
-        this.colPlayer.DataPropertyName = "PlayerName";
+        this.colPlayer.DataPropertyName = StringTable.GetString(805555723);
         this.colPlayer.HeaderText = StringTable.GetString(805503984);
         this.colPlayer.HighlightColor = System.Drawing.Color.Blue;
         this.colPlayer.MinimumWidth = 100;

@@ -116,7 +116,7 @@ public sealed class PlaybookEditorForm : DraggableForm
                     plays.Add(play);
             }
         }
-        available_plays.DisplayMember = "NameAndFormation";
+        available_plays.DisplayMember = StringTable.efe(805526982);
         available_plays.DataSource = plays.OrderBy(x => x.NameAndFormation).ToList();
     }
 
@@ -465,7 +465,7 @@ public sealed class PlaybookEditorForm : DraggableForm
         // 
         // available_plays
         // 
-        this.available_plays.DisplayMember = "NameAndFormation";
+        this.available_plays.DisplayMember = StringTable.efe(805526982);
         this.available_plays.DropDownStyle = ComboBoxStyle.DropDownList;
         this.available_plays.Font = new System.Drawing.Font(StringTable.efe(805504744), 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.available_plays.FormattingEnabled = true;
@@ -491,7 +491,7 @@ public sealed class PlaybookEditorForm : DraggableForm
         // 
         // selected_plays
         // 
-        this.selected_plays.DisplayMember = "DisplayValue";
+        this.selected_plays.DisplayMember = StringTable.efe(805527052);
         this.selected_plays.Font = new System.Drawing.Font(StringTable.efe(805504744), 8.25F);
         this.selected_plays.ItemHeight = 17;
         this.selected_plays.Location = new System.Drawing.Point(4, 33);
@@ -499,7 +499,7 @@ public sealed class PlaybookEditorForm : DraggableForm
         this.selected_plays.Name = StringTable.efe(805527153);
         this.selected_plays.Size = new System.Drawing.Size(479, 242);
         this.selected_plays.TabIndex = 35;
-        this.selected_plays.ValueMember = "DisplayValue";
+        this.selected_plays.ValueMember = StringTable.efe(805527052);
         // 
         // name
         // 

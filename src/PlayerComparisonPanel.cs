@@ -110,8 +110,8 @@ public sealed partial class PlayerComparisonPanel : UserControl
     {
         // DisplayMember and ValueMember are set before DataSource. That way SelectedValue gives
         // the player ID that LoadPlayer parses, not the Player object.
-        this.cbPlayer1.DisplayMember = "ComparePlayersDisplay";
-        this.cbPlayer1.ValueMember = "PlayerID";
+        this.cbPlayer1.DisplayMember = StringTable.efe(805510738);
+        this.cbPlayer1.ValueMember = StringTable.efe(805503904);
 
         var pPlayers = new List<PFS.Player>();
 
@@ -172,8 +172,8 @@ public sealed partial class PlayerComparisonPanel : UserControl
     /// </summary>
     private void LoadPlayers2()
     {
-        this.cbPlayer2.DisplayMember = "ComparePlayersDisplay";
-        this.cbPlayer2.ValueMember = "PlayerID";
+        this.cbPlayer2.DisplayMember = StringTable.efe(805510738);
+        this.cbPlayer2.ValueMember = StringTable.efe(805503904);
 
         var pPlayers = new List<PFS.Player>();
 

@@ -283,7 +283,7 @@ public sealed partial class PlayerGridControl : UserControl {
 		this.dgvData.TabIndex = 22;
 		this.dgvData.CellContentClick += new DataGridViewCellEventHandler(this.Display);
 
-		this.colId.DataPropertyName = "PlayerID";
+		this.colId.DataPropertyName = StringTable.Get(805503904);
 		this.colId.HeaderText = StringTable.Get(805503904);
 		this.colId.Name = StringTable.Get(805503904);
 		this.colId.ReadOnly = true;
@@ -298,7 +298,7 @@ public sealed partial class PlayerGridControl : UserControl {
 		this.colRemove.ToolTipText = StringTable.Get(805532983);
 		this.colRemove.UseColumnTextForButtonValue = true;
 
-		this.colName.DataPropertyName = "PlayerName";
+		this.colName.DataPropertyName = StringTable.Get(805503872);
 		this.colName.FillWeight = 102.1049f;
 		this.colName.HeaderText = StringTable.Get(805503984);
 		this.colName.MinimumWidth = 100;
@@ -308,13 +308,13 @@ public sealed partial class PlayerGridControl : UserControl {
 		this.colName.SortMode = DataGridViewColumnSortMode.Automatic;
 		this.colName.ToolTipText = StringTable.Get(805503984);
 
-		this.colStat01.DataPropertyName = "Position";
+		this.colStat01.DataPropertyName = StringTable.Get(805503941);
 		this.colStat01.FillWeight = 55.44167f;
 		this.colStat01.HeaderText = StringTable.Get(805503794);
 		this.colStat01.Name = StringTable.Get(805503788);
 		this.colStat01.ReadOnly = true;
 
-		this.colStat02.DataPropertyName = "Age";
+		this.colStat02.DataPropertyName = StringTable.Get(805503748);
 		this.colStat02.FillWeight = 55.44167f;
 		this.colStat02.HeaderText = StringTable.Get(805503748);
 		this.colStat02.Name = StringTable.Get(805503870);
@@ -327,91 +327,91 @@ public sealed partial class PlayerGridControl : UserControl {
 		this.colStat03.ReadOnly = true;
 		this.colStat03.ToolTipText = StringTable.Get(805503678);
 
-		this.colStat04.DataPropertyName = "Strength";
+		this.colStat04.DataPropertyName = StringTable.Get(805503653);
 		this.colStat04.FillWeight = 55.44167f;
 		this.colStat04.HeaderText = StringTable.Get(805503634);
 		this.colStat04.Name = StringTable.Get(805503653);
 		this.colStat04.ReadOnly = true;
 		this.colStat04.ToolTipText = StringTable.Get(805503653);
 
-		this.colStat05.DataPropertyName = "Agility";
+		this.colStat05.DataPropertyName = StringTable.Get(805503629);
 		this.colStat05.FillWeight = 55.44167f;
 		this.colStat05.HeaderText = StringTable.Get(805503739);
 		this.colStat05.Name = StringTable.Get(805503629);
 		this.colStat05.ReadOnly = true;
 		this.colStat05.ToolTipText = StringTable.Get(805503629);
 
-		this.colStat06.DataPropertyName = "Arm";
+		this.colStat06.DataPropertyName = StringTable.Get(805503730);
 		this.colStat06.FillWeight = 55.44167f;
 		this.colStat06.HeaderText = StringTable.Get(805503724);
 		this.colStat06.Name = StringTable.Get(805503730);
 		this.colStat06.ReadOnly = true;
 		this.colStat06.ToolTipText = StringTable.Get(805503730);
 
-		this.colStat07.DataPropertyName = "Accuracy";
+		this.colStat07.DataPropertyName = StringTable.Get(805503719);
 		this.colStat07.FillWeight = 55.44167f;
 		this.colStat07.HeaderText = StringTable.Get(805503700);
 		this.colStat07.Name = StringTable.Get(805503719);
 		this.colStat07.ReadOnly = true;
 		this.colStat07.ToolTipText = StringTable.Get(805503719);
 
-		this.colStat08.DataPropertyName = "Speed";
+		this.colStat08.DataPropertyName = StringTable.Get(805503695);
 		this.colStat08.FillWeight = 55.44167f;
 		this.colStat08.HeaderText = StringTable.Get(805503547);
 		this.colStat08.Name = StringTable.Get(805503695);
 		this.colStat08.ReadOnly = true;
 		this.colStat08.ToolTipText = StringTable.Get(805503695);
 
-		this.colStat09.DataPropertyName = "Intelligence";
+		this.colStat09.DataPropertyName = StringTable.Get(805503538);
 		this.colStat09.FillWeight = 55.44167f;
 		this.colStat09.HeaderText = StringTable.Get(805503527);
 		this.colStat09.Name = StringTable.Get(805503538);
 		this.colStat09.ReadOnly = true;
 		this.colStat09.ToolTipText = StringTable.Get(805503538);
 
-		this.colStat10.DataPropertyName = "Hands";
+		this.colStat10.DataPropertyName = StringTable.Get(805503518);
 		this.colStat10.FillWeight = 55.44167f;
 		this.colStat10.HeaderText = StringTable.Get(805503498);
 		this.colStat10.Name = StringTable.Get(805503518);
 		this.colStat10.ReadOnly = true;
 		this.colStat10.ToolTipText = StringTable.Get(805503518);
 
-		this.colStat11.DataPropertyName = "RunBlocking";
+		this.colStat11.DataPropertyName = StringTable.Get(805503493);
 		this.colStat11.FillWeight = 55.44167f;
 		this.colStat11.HeaderText = StringTable.Get(805503607);
 		this.colStat11.Name = StringTable.Get(805503585);
 		this.colStat11.ReadOnly = true;
 		this.colStat11.ToolTipText = StringTable.Get(805503582);
 
-		this.colStat12.DataPropertyName = "PassBlocking";
+		this.colStat12.DataPropertyName = StringTable.Get(805503555);
 		this.colStat12.FillWeight = 55.44167f;
 		this.colStat12.HeaderText = StringTable.Get(805506484);
 		this.colStat12.Name = StringTable.Get(805503555);
 		this.colStat12.ReadOnly = true;
 		this.colStat12.ToolTipText = StringTable.Get(805506478);
 
-		this.colStat13.DataPropertyName = "Tackling";
+		this.colStat13.DataPropertyName = StringTable.Get(805506450);
 		this.colStat13.FillWeight = 55.44167f;
 		this.colStat13.HeaderText = StringTable.Get(805506435);
 		this.colStat13.Name = StringTable.Get(805506450);
 		this.colStat13.ReadOnly = true;
 		this.colStat13.ToolTipText = StringTable.Get(805506450);
 
-		this.colStat14.DataPropertyName = "Endurance";
+		this.colStat14.DataPropertyName = StringTable.Get(805506554);
 		this.colStat14.FillWeight = 55.44167f;
 		this.colStat14.HeaderText = StringTable.Get(805506538);
 		this.colStat14.Name = StringTable.Get(805506554);
 		this.colStat14.ReadOnly = true;
 		this.colStat14.ToolTipText = StringTable.Get(805506554);
 
-		this.colStat15.DataPropertyName = "KickDistance";
+		this.colStat15.DataPropertyName = StringTable.Get(805506533);
 		this.colStat15.FillWeight = 55.44167f;
 		this.colStat15.HeaderText = StringTable.Get(805506518);
 		this.colStat15.Name = StringTable.Get(805506533);
 		this.colStat15.ReadOnly = true;
 		this.colStat15.ToolTipText = StringTable.Get(805506497);
 
-		this.colStat16.DataPropertyName = "KickAccuracy";
+		this.colStat16.DataPropertyName = StringTable.Get(805506357);
 		this.colStat16.FillWeight = 55.44167f;
 		this.colStat16.HeaderText = StringTable.Get(805506342);
 		this.colStat16.Name = StringTable.Get(805506357);

@@ -279,7 +279,7 @@ public sealed class PlayerRosterPanel : UserControl
         dataGridView1.TabIndex = 21;
         dataGridView1.CellContentClick += DataGridView1_CellContentClick;
 
-        column1.DataPropertyName = "PlayerID";
+        column1.DataPropertyName = StringTable.Get(805503904);
         column1.HeaderText = StringTable.Get(805503904);
         column1.Name = StringTable.Get(805503904);
         column1.ReadOnly = true;
@@ -292,7 +292,7 @@ public sealed class PlayerRosterPanel : UserControl
         column2.ReadOnly = true;
         column2.ToolTipText = StringTable.Get(805504724);
 
-        column3.DataPropertyName = "PlayerName";
+        column3.DataPropertyName = StringTable.Get(805503872);
         column3.HeaderText = StringTable.Get(805503984);
         column3.HighlightColor = Color.Blue;
         column3.MinimumWidth = 100;
@@ -303,13 +303,13 @@ public sealed class PlayerRosterPanel : UserControl
         column3.ToolTipText = StringTable.Get(805503984);
         column3.IsTrackingVisited = false;
 
-        column4.DataPropertyName = "Position";
+        column4.DataPropertyName = StringTable.Get(805503941);
         column4.FillWeight = 54.29873f;
         column4.HeaderText = StringTable.Get(805503794);
         column4.Name = StringTable.Get(805503788);
         column4.ReadOnly = true;
 
-        column5.DataPropertyName = "Age";
+        column5.DataPropertyName = StringTable.Get(805503748);
         column5.FillWeight = 54.29873f;
         column5.HeaderText = StringTable.Get(805503748);
         column5.Name = StringTable.Get(805503870);
@@ -322,91 +322,91 @@ public sealed class PlayerRosterPanel : UserControl
         column6.ReadOnly = true;
         column6.ToolTipText = StringTable.Get(805503678);
 
-        column7.DataPropertyName = "Strength";
+        column7.DataPropertyName = StringTable.Get(805503653);
         column7.FillWeight = 54.29873f;
         column7.HeaderText = StringTable.Get(805503634);
         column7.Name = StringTable.Get(805503653);
         column7.ReadOnly = true;
         column7.ToolTipText = StringTable.Get(805503653);
 
-        column8.DataPropertyName = "Agility";
+        column8.DataPropertyName = StringTable.Get(805503629);
         column8.FillWeight = 54.29873f;
         column8.HeaderText = StringTable.Get(805503739);
         column8.Name = StringTable.Get(805503629);
         column8.ReadOnly = true;
         column8.ToolTipText = StringTable.Get(805503629);
 
-        column9.DataPropertyName = "Arm";
+        column9.DataPropertyName = StringTable.Get(805503730);
         column9.FillWeight = 54.29873f;
         column9.HeaderText = StringTable.Get(805503724);
         column9.Name = StringTable.Get(805503730);
         column9.ReadOnly = true;
         column9.ToolTipText = StringTable.Get(805503730);
 
-        column10.DataPropertyName = "Accuracy";
+        column10.DataPropertyName = StringTable.Get(805503719);
         column10.FillWeight = 54.29873f;
         column10.HeaderText = StringTable.Get(805503700);
         column10.Name = StringTable.Get(805503719);
         column10.ReadOnly = true;
         column10.ToolTipText = StringTable.Get(805503719);
 
-        column11.DataPropertyName = "Speed";
+        column11.DataPropertyName = StringTable.Get(805503695);
         column11.FillWeight = 54.29873f;
         column11.HeaderText = StringTable.Get(805503547);
         column11.Name = StringTable.Get(805503695);
         column11.ReadOnly = true;
         column11.ToolTipText = StringTable.Get(805503695);
 
-        column12.DataPropertyName = "Intelligence";
+        column12.DataPropertyName = StringTable.Get(805503538);
         column12.FillWeight = 54.29873f;
         column12.HeaderText = StringTable.Get(805503527);
         column12.Name = StringTable.Get(805503538);
         column12.ReadOnly = true;
         column12.ToolTipText = StringTable.Get(805503538);
 
-        column13.DataPropertyName = "Hands";
+        column13.DataPropertyName = StringTable.Get(805503518);
         column13.FillWeight = 54.29873f;
         column13.HeaderText = StringTable.Get(805503498);
         column13.Name = StringTable.Get(805503518);
         column13.ReadOnly = true;
         column13.ToolTipText = StringTable.Get(805503518);
 
-        column14.DataPropertyName = "RunBlocking";
+        column14.DataPropertyName = StringTable.Get(805503493);
         column14.FillWeight = 54.29873f;
         column14.HeaderText = StringTable.Get(805503607);
         column14.Name = StringTable.Get(805503585);
         column14.ReadOnly = true;
         column14.ToolTipText = StringTable.Get(805503582);
 
-        column15.DataPropertyName = "PassBlocking";
+        column15.DataPropertyName = StringTable.Get(805503555);
         column15.FillWeight = 54.29873f;
         column15.HeaderText = StringTable.Get(805506484);
         column15.Name = StringTable.Get(805503555);
         column15.ReadOnly = true;
         column15.ToolTipText = StringTable.Get(805506478);
 
-        column16.DataPropertyName = "Tackling";
+        column16.DataPropertyName = StringTable.Get(805506450);
         column16.FillWeight = 54.29873f;
         column16.HeaderText = StringTable.Get(805506435);
         column16.Name = StringTable.Get(805506450);
         column16.ReadOnly = true;
         column16.ToolTipText = StringTable.Get(805506450);
 
-        column17.DataPropertyName = "Endurance";
+        column17.DataPropertyName = StringTable.Get(805506554);
         column17.FillWeight = 54.29873f;
         column17.HeaderText = StringTable.Get(805506538);
         column17.Name = StringTable.Get(805506554);
         column17.ReadOnly = true;
         column17.ToolTipText = StringTable.Get(805506554);
 
-        column18.DataPropertyName = "KickDistance";
+        column18.DataPropertyName = StringTable.Get(805506533);
         column18.FillWeight = 54.29873f;
         column18.HeaderText = StringTable.Get(805506518);
         column18.Name = StringTable.Get(805506533);
         column18.ReadOnly = true;
         column18.ToolTipText = StringTable.Get(805506497);
 
-        column19.DataPropertyName = "KickAccuracy";
+        column19.DataPropertyName = StringTable.Get(805506357);
         column19.FillWeight = 54.29873f;
         column19.HeaderText = StringTable.Get(805506342);
         column19.Name = StringTable.Get(805506357);

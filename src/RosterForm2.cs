@@ -271,7 +271,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //positionDataGridViewTextBoxColumn
         //
-        this.positionDataGridViewTextBoxColumn.DataPropertyName = "Position";
+        this.positionDataGridViewTextBoxColumn.DataPropertyName = StringTable.GetString(805503941);
         this.positionDataGridViewTextBoxColumn.FillWeight = 102.7919f;
         this.positionDataGridViewTextBoxColumn.HeaderText = "Pos";
         this.positionDataGridViewTextBoxColumn.MinimumWidth = 10;
@@ -408,7 +408,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //ptAbbvDataGridViewTextBoxColumn
         //
-        this.ptAbbvDataGridViewTextBoxColumn.DataPropertyName = "Position";
+        this.ptAbbvDataGridViewTextBoxColumn.DataPropertyName = StringTable.GetString(805503941);
         this.ptAbbvDataGridViewTextBoxColumn.FillWeight = 102.7919f;
         this.ptAbbvDataGridViewTextBoxColumn.HeaderText = "Pos";
         this.ptAbbvDataGridViewTextBoxColumn.MinimumWidth = 10;
@@ -520,7 +520,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn2
         //
-        this.dataGridViewTextBoxColumn2.DataPropertyName = "Position";
+        this.dataGridViewTextBoxColumn2.DataPropertyName = StringTable.GetString(805503941);
         this.dataGridViewTextBoxColumn2.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn2.HeaderText = "Pos";
         this.dataGridViewTextBoxColumn2.MinimumWidth = 10;
@@ -545,7 +545,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn3
         //
-        this.dataGridViewTextBoxColumn3.DataPropertyName = "Speed";
+        this.dataGridViewTextBoxColumn3.DataPropertyName = StringTable.GetString(805503695);
         this.dataGridViewTextBoxColumn3.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn3.HeaderText = StringTable.GetString(805503547);
         this.dataGridViewTextBoxColumn3.Name = StringTable.GetString(805503695);
@@ -554,7 +554,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn4
         //
-        this.dataGridViewTextBoxColumn4.DataPropertyName = "Agility";
+        this.dataGridViewTextBoxColumn4.DataPropertyName = StringTable.GetString(805503629);
         this.dataGridViewTextBoxColumn4.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn4.HeaderText = StringTable.GetString(805503739);
         this.dataGridViewTextBoxColumn4.Name = StringTable.GetString(805503629);
@@ -563,7 +563,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn5
         //
-        this.dataGridViewTextBoxColumn5.DataPropertyName = "Strength";
+        this.dataGridViewTextBoxColumn5.DataPropertyName = StringTable.GetString(805503653);
         this.dataGridViewTextBoxColumn5.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn5.HeaderText = StringTable.GetString(805503634);
         this.dataGridViewTextBoxColumn5.Name = StringTable.GetString(805503653);
@@ -572,7 +572,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn6
         //
-        this.dataGridViewTextBoxColumn6.DataPropertyName = "Accuracy";
+        this.dataGridViewTextBoxColumn6.DataPropertyName = StringTable.GetString(805503719);
         this.dataGridViewTextBoxColumn6.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn6.HeaderText = StringTable.GetString(805503700);
         this.dataGridViewTextBoxColumn6.Name = StringTable.GetString(805503719);
@@ -581,7 +581,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn7
         //
-        this.dataGridViewTextBoxColumn7.DataPropertyName = "Hands";
+        this.dataGridViewTextBoxColumn7.DataPropertyName = StringTable.GetString(805503518);
         this.dataGridViewTextBoxColumn7.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn7.HeaderText = StringTable.GetString(805503498);
         this.dataGridViewTextBoxColumn7.Name = StringTable.GetString(805503518);
@@ -590,7 +590,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn8
         //
-        this.dataGridViewTextBoxColumn8.DataPropertyName = "Endurance";
+        this.dataGridViewTextBoxColumn8.DataPropertyName = StringTable.GetString(805506554);
         this.dataGridViewTextBoxColumn8.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn8.HeaderText = StringTable.GetString(805506538);
         this.dataGridViewTextBoxColumn8.Name = StringTable.GetString(805506554);
@@ -599,7 +599,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn9
         //
-        this.dataGridViewTextBoxColumn9.DataPropertyName = "Arm";
+        this.dataGridViewTextBoxColumn9.DataPropertyName = StringTable.GetString(805503730);
         this.dataGridViewTextBoxColumn9.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn9.HeaderText = StringTable.GetString(805503724);
         this.dataGridViewTextBoxColumn9.Name = StringTable.GetString(805503730);
@@ -608,7 +608,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn11
         //
-        this.dataGridViewTextBoxColumn11.DataPropertyName = "Tackling";
+        this.dataGridViewTextBoxColumn11.DataPropertyName = StringTable.GetString(805506450);
         this.dataGridViewTextBoxColumn11.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn11.HeaderText = StringTable.GetString(805506435);
         this.dataGridViewTextBoxColumn11.Name = StringTable.GetString(805506450);
@@ -617,7 +617,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn12
         //
-        this.dataGridViewTextBoxColumn12.DataPropertyName = "RunBlocking";
+        this.dataGridViewTextBoxColumn12.DataPropertyName = StringTable.GetString(805503493);
         this.dataGridViewTextBoxColumn12.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn12.HeaderText = StringTable.GetString(805532955);
         this.dataGridViewTextBoxColumn12.Name = StringTable.GetString(805503585);
@@ -626,7 +626,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn13
         //
-        this.dataGridViewTextBoxColumn13.DataPropertyName = "PassBlocking";
+        this.dataGridViewTextBoxColumn13.DataPropertyName = StringTable.GetString(805503555);
         this.dataGridViewTextBoxColumn13.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn13.HeaderText = StringTable.GetString(805532949);
         this.dataGridViewTextBoxColumn13.Name = StringTable.GetString(805503555);
@@ -635,7 +635,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn14
         //
-        this.dataGridViewTextBoxColumn14.DataPropertyName = "Intelligence";
+        this.dataGridViewTextBoxColumn14.DataPropertyName = StringTable.GetString(805503538);
         this.dataGridViewTextBoxColumn14.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn14.HeaderText = StringTable.GetString(805503527);
         this.dataGridViewTextBoxColumn14.Name = StringTable.GetString(805503538);
@@ -644,7 +644,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn18
         //
-        this.dataGridViewTextBoxColumn18.DataPropertyName = "KickAccuracy";
+        this.dataGridViewTextBoxColumn18.DataPropertyName = StringTable.GetString(805506357);
         this.dataGridViewTextBoxColumn18.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn18.HeaderText = StringTable.GetString(805506342);
         this.dataGridViewTextBoxColumn18.Name = StringTable.GetString(805506357);
@@ -653,7 +653,7 @@ public sealed partial class RosterForm2 : DraggableForm
         //
         //dataGridViewTextBoxColumn20
         //
-        this.dataGridViewTextBoxColumn20.DataPropertyName = "KickDistance";
+        this.dataGridViewTextBoxColumn20.DataPropertyName = StringTable.GetString(805506533);
         this.dataGridViewTextBoxColumn20.FillWeight = 99.43266f;
         this.dataGridViewTextBoxColumn20.HeaderText = StringTable.GetString(805506518);
         this.dataGridViewTextBoxColumn20.Name = StringTable.GetString(805506533);

@@ -237,7 +237,7 @@ public sealed class RosterView : System.Windows.Forms.UserControl
         this.dgvPlayers.Size = new System.Drawing.Size(704, 336);
         this.dgvPlayers.TabIndex = 21;
         this.dgvPlayers.CellContentClick += new DataGridViewCellEventHandler(this.dgvPlayers_CellContentClick);
-        this.colId.DataPropertyName = "PlayerID";
+        this.colId.DataPropertyName = StringTable.GetString(805503904);
         this.colId.HeaderText = StringTable.GetString(805503904);
         this.colId.Name = StringTable.GetString(805503904);
         this.colId.ReadOnly = true;
@@ -248,7 +248,7 @@ public sealed class RosterView : System.Windows.Forms.UserControl
         this.colTeam.Name = StringTable.GetString(805503889);
         this.colTeam.ReadOnly = true;
         this.colTeam.ToolTipText = StringTable.GetString(805504724);
-        this.colPlayer.DataPropertyName = "PlayerName";
+        this.colPlayer.DataPropertyName = StringTable.GetString(805503872);
         this.colPlayer.HeaderText = StringTable.GetString(805503984);
         this.colPlayer.MinimumWidth = 100;
         this.colPlayer.Name = StringTable.GetString(805503981);
@@ -256,12 +256,12 @@ public sealed class RosterView : System.Windows.Forms.UserControl
         this.colPlayer.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.colPlayer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
         this.colPlayer.ToolTipText = StringTable.GetString(805503984);
-        this.colPosition.DataPropertyName = "Position";
+        this.colPosition.DataPropertyName = StringTable.GetString(805503941);
         this.colPosition.FillWeight = ( (float)(54.29873F) ) ;
         this.colPosition.HeaderText = StringTable.GetString(805503794);
         this.colPosition.Name = StringTable.GetString(805503788);
         this.colPosition.ReadOnly = true;
-        this.colRating.DataPropertyName = "Age";
+        this.colRating.DataPropertyName = StringTable.GetString(805503748);
         this.colRating.FillWeight = ( (float)(54.29873F) ) ;
         this.colRating.HeaderText = StringTable.GetString(805503748);
         this.colRating.Name = StringTable.GetString(805503870);

@@ -1261,7 +1261,7 @@ public sealed class StrategyForm : DraggableForm {
 		cmbPrimaryReceiver.Name = StringTable.efe(805451303);
 		cmbPrimaryReceiver.Size = new System.Drawing.Size(155, 20);
 		cmbPrimaryReceiver.TabIndex = 69;
-		cmbPrimaryReceiver.ValueMember = "PlayerID";
+		cmbPrimaryReceiver.ValueMember = StringTable.efe(805503904);
 		//
 		//btnEditPlaybooks
 		//
@@ -1278,7 +1278,7 @@ public sealed class StrategyForm : DraggableForm {
 		//cmbTempo
 		//
 		cmbTempo.BackColor = System.Drawing.SystemColors.ControlLight;
-		cmbTempo.DisplayMember = "value";
+		cmbTempo.DisplayMember = StringTable.efe(805525576);
 		cmbTempo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 		cmbTempo.Font = new System.Drawing.Font(StringTable.efe(805504744), 7.2f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
 		cmbTempo.FormattingEnabled = true;
@@ -1286,7 +1286,7 @@ public sealed class StrategyForm : DraggableForm {
 		cmbTempo.Name = StringTable.efe(805451369);
 		cmbTempo.Size = new System.Drawing.Size(155, 20);
 		cmbTempo.TabIndex = 72;
-		cmbTempo.ValueMember = "id";
+		cmbTempo.ValueMember = StringTable.efe(805451366);
 		//
 		//lblTempo
 		//

@@ -1045,7 +1045,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // cboStatPosition
         // 
-        this.cboStatPosition.DisplayMember = "Key";
+        this.cboStatPosition.DisplayMember = StringTable.Get(805487430);
         this.cboStatPosition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cboStatPosition.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
         this.cboStatPosition.FormattingEnabled = true;
@@ -1053,7 +1053,7 @@ public sealed class TeamOverviewControl : UserControl {
         this.cboStatPosition.Name = StringTable.Get(805512847);
         this.cboStatPosition.Size = new System.Drawing.Size(115, 21);
         this.cboStatPosition.TabIndex = 3;
-        this.cboStatPosition.ValueMember = "Value";
+        this.cboStatPosition.ValueMember = StringTable.Get(805487280);
         this.cboStatPosition.SelectedIndexChanged += new System.EventHandler(this.cboStatPosition_SelectedIndexChanged);
         // 
         // teamManagerPnl
@@ -1073,7 +1073,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // cboScouting
         // 
-        this.cboScouting.DisplayMember = "Key";
+        this.cboScouting.DisplayMember = StringTable.Get(805487430);
         this.cboScouting.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cboScouting.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
         this.cboScouting.FormattingEnabled = true;
@@ -1081,7 +1081,7 @@ public sealed class TeamOverviewControl : UserControl {
         this.cboScouting.Name = "cboScouting";
         this.cboScouting.Size = new System.Drawing.Size(126, 21);
         this.cboScouting.TabIndex = 2;
-        this.cboScouting.ValueMember = "Value";
+        this.cboScouting.ValueMember = StringTable.Get(805487280);
         this.cboScouting.SelectedIndexChanged += new System.EventHandler(this.cboScouting_SelectedIndexChanged);
         // 
         // cboRosterPosition
@@ -1282,7 +1282,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn2
         // 
-        this.dataGridViewTextBoxColumn2.DataPropertyName = "Position";
+        this.dataGridViewTextBoxColumn2.DataPropertyName = StringTable.Get(805503941);
         this.dataGridViewTextBoxColumn2.HeaderText = StringTable.Get(805503794);
         this.dataGridViewTextBoxColumn2.Name = StringTable.Get(805503788);
         this.dataGridViewTextBoxColumn2.ReadOnly = true;
@@ -1290,7 +1290,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn3
         // 
-        this.dataGridViewTextBoxColumn3.DataPropertyName = "Age";
+        this.dataGridViewTextBoxColumn3.DataPropertyName = StringTable.Get(805503748);
         this.dataGridViewTextBoxColumn3.HeaderText = StringTable.Get(805503748);
         this.dataGridViewTextBoxColumn3.Name = StringTable.Get(805503870);
         this.dataGridViewTextBoxColumn3.ReadOnly = true;
@@ -1314,7 +1314,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn6
         // 
-        this.dataGridViewTextBoxColumn6.DataPropertyName = "Strength";
+        this.dataGridViewTextBoxColumn6.DataPropertyName = StringTable.Get(805503653);
         this.dataGridViewTextBoxColumn6.HeaderText = StringTable.Get(805563157);
         this.dataGridViewTextBoxColumn6.Name = StringTable.Get(805487196);
         this.dataGridViewTextBoxColumn6.ReadOnly = true;
@@ -1322,7 +1322,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn7
         // 
-        this.dataGridViewTextBoxColumn7.DataPropertyName = "Agility";
+        this.dataGridViewTextBoxColumn7.DataPropertyName = StringTable.Get(805503629);
         this.dataGridViewTextBoxColumn7.HeaderText = StringTable.Get(805563151);
         this.dataGridViewTextBoxColumn7.Name = StringTable.Get(805490100);
         this.dataGridViewTextBoxColumn7.ReadOnly = true;
@@ -1330,7 +1330,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn8
         // 
-        this.dataGridViewTextBoxColumn8.DataPropertyName = "Arm";
+        this.dataGridViewTextBoxColumn8.DataPropertyName = StringTable.Get(805503730);
         this.dataGridViewTextBoxColumn8.HeaderText = StringTable.Get(805503730);
         this.dataGridViewTextBoxColumn8.Name = StringTable.Get(805490061);
         this.dataGridViewTextBoxColumn8.ReadOnly = true;
@@ -1338,7 +1338,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn9
         // 
-        this.dataGridViewTextBoxColumn9.DataPropertyName = "Speed";
+        this.dataGridViewTextBoxColumn9.DataPropertyName = StringTable.Get(805503695);
         this.dataGridViewTextBoxColumn9.HeaderText = StringTable.Get(805490158);
         this.dataGridViewTextBoxColumn9.Name = StringTable.Get(805490136);
         this.dataGridViewTextBoxColumn9.ReadOnly = true;
@@ -1346,7 +1346,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn10
         // 
-        this.dataGridViewTextBoxColumn10.DataPropertyName = "Hands";
+        this.dataGridViewTextBoxColumn10.DataPropertyName = StringTable.Get(805503518);
         this.dataGridViewTextBoxColumn10.HeaderText = StringTable.Get(805563251);
         this.dataGridViewTextBoxColumn10.Name = StringTable.Get(805489983);
         this.dataGridViewTextBoxColumn10.ReadOnly = true;
@@ -1354,7 +1354,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn11
         // 
-        this.dataGridViewTextBoxColumn11.DataPropertyName = "Intelligence";
+        this.dataGridViewTextBoxColumn11.DataPropertyName = StringTable.Get(805503538);
         this.dataGridViewTextBoxColumn11.HeaderText = StringTable.Get(805563245);
         this.dataGridViewTextBoxColumn11.Name = StringTable.Get(805489938);
         this.dataGridViewTextBoxColumn11.ReadOnly = true;
@@ -1362,7 +1362,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn12
         // 
-        this.dataGridViewTextBoxColumn12.DataPropertyName = "Accuracy";
+        this.dataGridViewTextBoxColumn12.DataPropertyName = StringTable.Get(805503719);
         this.dataGridViewTextBoxColumn12.HeaderText = StringTable.Get(805563239);
         this.dataGridViewTextBoxColumn12.Name = StringTable.Get(805490030);
         this.dataGridViewTextBoxColumn12.ReadOnly = true;
@@ -1370,7 +1370,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn13
         // 
-        this.dataGridViewTextBoxColumn13.DataPropertyName = "RunBlocking";
+        this.dataGridViewTextBoxColumn13.DataPropertyName = StringTable.Get(805503493);
         this.dataGridViewTextBoxColumn13.HeaderText = StringTable.Get(805489990);
         this.dataGridViewTextBoxColumn13.Name = StringTable.Get(805489840);
         this.dataGridViewTextBoxColumn13.ReadOnly = true;
@@ -1378,7 +1378,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn14
         // 
-        this.dataGridViewTextBoxColumn14.DataPropertyName = "PassBlocking";
+        this.dataGridViewTextBoxColumn14.DataPropertyName = StringTable.Get(805503555);
         this.dataGridViewTextBoxColumn14.HeaderText = StringTable.Get(805489805);
         this.dataGridViewTextBoxColumn14.Name = StringTable.Get(805489799);
         this.dataGridViewTextBoxColumn14.ReadOnly = true;
@@ -1386,7 +1386,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn15
         // 
-        this.dataGridViewTextBoxColumn15.DataPropertyName = "Tackling";
+        this.dataGridViewTextBoxColumn15.DataPropertyName = StringTable.Get(805506450);
         this.dataGridViewTextBoxColumn15.HeaderText = StringTable.Get(805563211);
         this.dataGridViewTextBoxColumn15.Name = StringTable.Get(805489875);
         this.dataGridViewTextBoxColumn15.ReadOnly = true;
@@ -1394,7 +1394,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn16
         // 
-        this.dataGridViewTextBoxColumn16.DataPropertyName = "Endurance";
+        this.dataGridViewTextBoxColumn16.DataPropertyName = StringTable.Get(805506554);
         this.dataGridViewTextBoxColumn16.HeaderText = StringTable.Get(805563205);
         this.dataGridViewTextBoxColumn16.Name = StringTable.Get(805489707);
         this.dataGridViewTextBoxColumn16.ReadOnly = true;
@@ -1402,7 +1402,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn17
         // 
-        this.dataGridViewTextBoxColumn17.DataPropertyName = "KickDistance";
+        this.dataGridViewTextBoxColumn17.DataPropertyName = StringTable.Get(805506533);
         this.dataGridViewTextBoxColumn17.HeaderText = StringTable.Get(805489666);
         this.dataGridViewTextBoxColumn17.Name = StringTable.Get(805489788);
         this.dataGridViewTextBoxColumn17.ReadOnly = true;
@@ -1410,7 +1410,7 @@ public sealed class TeamOverviewControl : UserControl {
         // 
         // dataGridViewTextBoxColumn18
         // 
-        this.dataGridViewTextBoxColumn18.DataPropertyName = "KickAccuracy";
+        this.dataGridViewTextBoxColumn18.DataPropertyName = StringTable.Get(805506357);
         this.dataGridViewTextBoxColumn18.HeaderText = StringTable.Get(805489736);
         this.dataGridViewTextBoxColumn18.Name = StringTable.Get(805489730);
         this.dataGridViewTextBoxColumn18.ReadOnly = true;
@@ -1518,7 +1518,9 @@ public sealed class TeamOverviewControl : UserControl {
         String position = string.Empty;
 
         if (cboStatPosition.SelectedValue != null) {
-            position = cboStatPosition.SelectedValue.ToString();
+            // The items are KeyValuePairs, a framework type that carries no BindingName, so the
+            // value is read from the item itself.
+            position = ((KeyValuePair<string, string>)cboStatPosition.SelectedItem).Value;
         }
 
         return position;
@@ -1555,30 +1557,30 @@ public sealed class TeamOverviewControl : UserControl {
         String category = gameTitle;
 
         if (category == StringTable.Get(805551408)) {
-            return CreateView(loadStats(StringTable.Get(805551408)), "PassingAttempts > 0", "PassingYards DESC");
+            return CreateView(loadStats(StringTable.Get(805551408)), StringTable.Get(805463738), StringTable.Get(805463734));
         }
         if (category == StringTable.Get(805551406)) {
-            return CreateView(loadStats(StringTable.Get(805551406)), "Catches > 0", "PassingYards DESC");
+            return CreateView(loadStats(StringTable.Get(805551406)), StringTable.Get(805463719), StringTable.Get(805463734));
         }
         if (category == StringTable.Get(805551554)) {
-            return CreateView(loadStats(StringTable.Get(805551554)), "PassingAttempts > 0", "PassingYards DESC");
+            return CreateView(loadStats(StringTable.Get(805551554)), StringTable.Get(805463738), StringTable.Get(805463734));
         }
         if (category == StringTable.Get(805524025)) {
             // This category loads its table under a different key than its menu text and has no
             // sort.
-            return CreateView(loadStats(StringTable.Get(805565396)), "PuntRets > 0 OR KRets > 0", null);
+            return CreateView(loadStats(StringTable.Get(805565396)), StringTable.Get(805463703), null);
         }
         if (category == StringTable.Get(805565241)) {
-            return CreateView(loadStats(StringTable.Get(805565241)), "Punts > 0 OR FGAtt > 0 OR XPAtt > 0", "FGM DESC");
+            return CreateView(loadStats(StringTable.Get(805565241)), StringTable.Get(805463685), StringTable.Get(805463787));
         }
         if (category == StringTable.Get(805565239)) {
-            return CreateView(loadStats(StringTable.Get(805565239)), null, "Plays DESC");
+            return CreateView(loadStats(StringTable.Get(805565239)), null, StringTable.Get(805463612));
         }
         if (category == StringTable.Get(805521609)) {
-            return CreateView(loadStats(StringTable.Get(805521609)), null, "Tackling DESC");
+            return CreateView(loadStats(StringTable.Get(805521609)), null, StringTable.Get(805463564));
         }
         if (category == StringTable.Get(805526682)) {
-            return CreateView(loadStats(StringTable.Get(805526682)), null, "Pancakes DESC");
+            return CreateView(loadStats(StringTable.Get(805526682)), null, StringTable.Get(805463643));
         }
 
         return null;
@@ -2095,6 +2097,6 @@ public sealed class TeamOverviewControl : UserControl {
       // Index 0 is the first entry added in DisplayTeamInfo, the "all" choice, so it matches every
       // player. Other entries carry the bare position name as their value, even when the label
       // shows an average.
-      return cboScouting.SelectedIndex == 0 || a.Position.ToString() == cboScouting.SelectedValue.ToString();
+      return cboScouting.SelectedIndex == 0 || a.Position.ToString() == ((KeyValuePair<string, string>)cboScouting.SelectedItem).Value;
     }
 }

@@ -38,7 +38,7 @@ public sealed class TeamPickerForm : DraggableForm {
     void Load_Teams() {
         comboBoxTeams.Items.Clear();
 
-        comboBoxTeams.DisplayMember = "TeamName";
+        comboBoxTeams.DisplayMember = StringTable.Get(805506828);
         comboBoxTeams.ValueMember = StringTable.Get(805536010);
         comboBoxTeams.Items.AddRange(SessionState.CurrentLeague.GetTeams().OrderBy(m => m.TeamID).ToArray());
 

@@ -116,11 +116,11 @@ public sealed class TeamSelectionForm : DraggableForm
 
     private void TeamSelectionForm_Load(object sender, EventArgs e)
     {
-        TeamComboBox.DisplayMember = "TeamName";
-        TeamComboBox.ValueMember = "TeamID";
+        TeamComboBox.DisplayMember = StringTable.efe(805506828);
+        TeamComboBox.ValueMember = StringTable.efe(805506904);
         // DisplayMember and ValueMember are set before DataSource, so the bound items use them as
         // soon as they are loaded.
-        TeamComboBox.DataSource = SessionState.CurrentLeague.GetTeamsSorted("TeamName");
+        TeamComboBox.DataSource = SessionState.CurrentLeague.GetTeamsSorted(StringTable.efe(805506828));
         TeamComboBox.SelectedItem = TeamComboBox.Items[0];
     }
 }

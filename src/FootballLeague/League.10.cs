@@ -550,17 +550,18 @@ namespace PFS
             public string PropertyName;
 
             /// <summary>
-            /// The property is read by name through reflection. A misspelled or missing property
-            /// throws at run time instead of failing to compile.
+            /// The property is read by name through the type's property descriptors, which also
+            /// know it under its BindingName look-ups. A misspelled or missing property throws at
+            /// run time instead of failing to compile.
             /// </summary>
             public object GetPropertyValue(Team a)
             {
-                return a.GetType().InvokeMember(PropertyName, System.Reflection.BindingFlags.GetProperty, null, a, null);
+                return System.ComponentModel.TypeDescriptor.GetProperties(a)[PropertyName].GetValue(a);
             }
 
             public object GetPropertyValueB(Team a)
             {
-                return a.GetType().InvokeMember(PropertyName, System.Reflection.BindingFlags.GetProperty, null, a, null);
+                return System.ComponentModel.TypeDescriptor.GetProperties(a)[PropertyName].GetValue(a);
             }
         }
 
@@ -627,10 +628,13 @@ namespace PFS
     }
 
 
+    [System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
     public class ListItem
     {
+        [BindingName(805451366)]
         public int id { get; set; }
 
+        [BindingName(805525576)]
         public string value { get; set; }
     }
 
@@ -1105,6 +1109,7 @@ namespace PFS
 
     [Serializable]
     [ProtoContract]
+    [System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
     public class Play
     {
         [ProtoMember(1)]
@@ -1169,11 +1174,13 @@ namespace PFS
             set { m_Frequency = value; }
         }
 
+        [BindingName(805526982)]
         public string NameAndFormation
         {
             get { return string.Format(StringTable.Get(805449421) + " {0} {1}", Formation, Name); } // the stand-in text has no placeholders; the play must stay told apart
         }
 
+        [BindingName(805527052)]
         public string DisplayValue
         {
             get

@@ -102,6 +102,7 @@ namespace PFS
         }
 
         [TagAttribute("TeamID")]
+        [BindingName(805506904)]
         public int TeamID
         {
             get { return teamid; }
@@ -176,6 +177,7 @@ namespace PFS
             set { _ExportVersion = value; }
         }
 
+        [BindingName(805506828)]
         public string TeamName { get { return City + " " + Mascot; } }
         /// <summary>
         /// For example, a 9-6-1 team reads "City Mascot (9-6-1)". Each read rescans the schedule

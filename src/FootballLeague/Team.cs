@@ -5,6 +5,7 @@ namespace PFS {
     using System.Drawing;
 
     [Serializable, ProtoContract]
+    [System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
     public partial class Team {
         /// <summary>
         /// Field numbers are the wire format: changing or reusing one breaks reading previously

@@ -5,6 +5,7 @@ namespace PFS
 {
 	[ProtoBuf.ProtoContractAttribute()]
 	[System.Serializable]
+	[System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
     public class Player
     {
         #region constructors
@@ -905,6 +906,7 @@ namespace PFS
 
         [Label("PlayerID", 28)]
         [Tag("PlayerID")]
+        [BindingName(805503904)]
         public int PlayerID
         {
             get
@@ -918,6 +920,7 @@ namespace PFS
             }
         }
 
+        [BindingName(805503872)]
         public string PlayerName
         {
             get
@@ -934,6 +937,7 @@ namespace PFS
 
         [Label("Jersey", 2)]
         [Tag("Jersey")]
+        [BindingName(805487166)]
         public int Number
         {
             get
@@ -1001,6 +1005,7 @@ namespace PFS
 
         [Label("Age", 6)]
         [Tag("Age")]
+        [BindingName(805503748)]
         public int Age
         {
             get
@@ -1016,6 +1021,7 @@ namespace PFS
 
         [Label("Experience", 7)]
         [Tag("Experience")]
+        [BindingName(805512436)]
         public int Experience
         {
             get
@@ -1775,6 +1781,7 @@ namespace PFS
             return salary;
         }
 
+        [BindingName(805555723)]
         public string FullName
         {
             get
@@ -1872,6 +1879,7 @@ namespace PFS
                 return this.ShortName + ", " + this.Position;
             }
         }
+        [BindingName(805510738)]
         public string ComparePlayersDisplay
         {
             get
@@ -2104,6 +2112,7 @@ namespace PFS
 
 		[Label("Salary", 26)]
 		[Tag("Salary")]
+        [BindingName(805561128)]
         public double Salary
         {
             get
@@ -2192,6 +2201,7 @@ namespace PFS
 
         [Label("ContractYears", 25)]
         [Tag("ContractYears")]
+        [BindingName(805490590)]
         public int ContractYears
         {
             get
@@ -2395,6 +2405,7 @@ namespace PFS
 
 		[Tag("Position")]
 		[Label("PFS Position", 3)]
+        [BindingName(805503941)]
         public PFS.Enums.Position Position
         {
             get
@@ -2597,6 +2608,7 @@ namespace PFS
             }
         }
 
+        [BindingName(805503889)]
         public string TeamMascot
         {
             get
@@ -2770,6 +2782,7 @@ namespace PFS
         }
 
 		[Label("Strength", 10)]
+        [BindingName(805503653)]
         public int Strength
         {
             get
@@ -2779,6 +2792,7 @@ namespace PFS
         }
 
 		[Label("Agility", 11)]
+        [BindingName(805503629)]
         public int Agility
         {
             get
@@ -2788,6 +2802,7 @@ namespace PFS
         }
 
 		[Label("Arm", 12)]
+        [BindingName(805503730)]
         public int Arm
         {
             get
@@ -2797,6 +2812,7 @@ namespace PFS
         }
 
 		[Label("Speed", 13)]
+        [BindingName(805503695)]
         public int Speed
         {
             get
@@ -2806,6 +2822,7 @@ namespace PFS
         }
 
 		[Label("Hands", 14)]
+        [BindingName(805503518)]
         public int Hands
         {
             get
@@ -2815,6 +2832,7 @@ namespace PFS
         }
 
         [Label("Intelligence", 18)]
+        [BindingName(805503538)]
         public int Intelligence
         {
             get
@@ -2824,6 +2842,7 @@ namespace PFS
         }
 
 		[Label("Accuracy", 15)]
+        [BindingName(805503719)]
         public int Accuracy
         {
             get
@@ -2833,6 +2852,7 @@ namespace PFS
         }
 
 		[Label("Run Blocking", 16)]
+        [BindingName(805503493)]
         public int RunBlocking
         {
             get
@@ -2842,6 +2862,7 @@ namespace PFS
         }
 
 		[Label("Pass Blocking", 17)]
+        [BindingName(805503555)]
         public int PassBlocking
         {
             get
@@ -2851,6 +2872,7 @@ namespace PFS
         }
 
 		[Label("Tackling", 20)]
+        [BindingName(805506450)]
         public int Tackling
         {
             get
@@ -2860,6 +2882,7 @@ namespace PFS
         }
 
 		[Label("Endurance", 19)]
+        [BindingName(805506554)]
         public int Endurance
         {
             get
@@ -2869,6 +2892,7 @@ namespace PFS
         }
 
 		[Label("Kick Distance", 21)]
+        [BindingName(805506533)]
         public int KickDistance
         {
             get
@@ -2878,6 +2902,7 @@ namespace PFS
         }
 
 		[Label("Kick Accuracy", 22)]
+        [BindingName(805506357)]
         public int KickAccuracy
         {
             get
@@ -3776,6 +3801,7 @@ namespace PFS
         }
 
         [Label("Overall", 27)]
+        [BindingName(805503827)]
         public int PlayerRating
         {
             get
