@@ -170,7 +170,7 @@ public sealed class PlayerStatsView : UserControl
         // 
         // PlayerOverallRating
         // 
-        this.PlayerOverallRating.DataPropertyName = "PlayerOverall";
+        this.PlayerOverallRating.DataPropertyName = "PlayerRating";
         this.PlayerOverallRating.FillWeight = 54.29873F;
         this.PlayerOverallRating.HeaderText = "PlayerOverall";
         this.PlayerOverallRating.Name = "PlayerOverallRating";
@@ -178,7 +178,7 @@ public sealed class PlayerStatsView : UserControl
         // 
         // InjuryType
         // 
-        this.InjuryType.DataPropertyName = "InjuryDescription";
+        this.InjuryType.DataPropertyName = "InjuryDesc";
         this.InjuryType.HeaderText = "Injury Type";
         this.InjuryType.MinimumWidth = 150;
         this.InjuryType.Name = "InjuryDescription";
