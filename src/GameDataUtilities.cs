@@ -715,9 +715,8 @@ public static class GameDataUtilities
 	
 	public static string FormatNumber(double value)
 	{
-		// A fixed culture keeps the number format the same whatever the user's locale. The format is
-		// a number pattern, not text (its id's token would print no number), so it is written here.
-		return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:N0}", value);
+		// A fixed culture keeps the number format the same whatever the user's locale.
+		return string.Format(System.Globalization.CultureInfo.InvariantCulture, StringTable.efe(805538963), value);
 	}
 	
 	public static void CopyDefaultFilesToUserFolder()

@@ -355,7 +355,7 @@ namespace PFS
         
         /// <summary>
         /// Looks up the versus row for the given team and opponent name by building a
-        /// DataTable.Select filter on the table's team and opponent columns. Returns null when no row matches, so
+        /// DataTable.Select filter from the text pieces. Returns null when no row matches, so
         /// callers must check for it.
         /// </summary>
         public DataRow SelectStatsRow(int TeamID, string DestinationTeamName)
@@ -364,7 +364,7 @@ namespace PFS
             // current records.
             DataTable vs = BuildVersusRecordsTable(TeamID);
 
-            DataRow dr = Enumerable.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805539409), " = ", TeamID, " AND ", StringTable.Get(805568298), " = '", DestinationTeamName, "'" })));
+            DataRow dr = Enumerable.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805568485), TeamID, StringTable.Get(805568465), DestinationTeamName, StringTable.Get(805528014) })));
 
             return dr;
         }

@@ -223,31 +223,31 @@ namespace PFS
 			// These checks run before the switch, so they take priority if a computed week number
 			// ever equals one of the fixed case values.
 			if (WeekNumber == playoffweeknumber) {
-                dr["WeekNumber"] = "Championship";
+                dr[StringTable.Get(805541644)] = "Championship";
             } else if (WeekNumber == superbowlweeknumber) {
-                dr["WeekNumber"] = "Superbowl";
+                dr[StringTable.Get(805541644)] = "Superbowl";
             } else {
                 // Zero and negative week numbers mark playoff rounds, from -4 (Wildcard) up to 0
                 // (Final). Any other value shows as "Week" plus the number, for example "Week3",
                 // with no space.
                 switch (WeekNumber) {
                     case -4:
-                        dr["WeekNumber"] = "Wildcard";
+                        dr[StringTable.Get(805541644)] = "Wildcard";
                         break;
                     case -3:
-                        dr["WeekNumber"] = "Divisional";
+                        dr[StringTable.Get(805541644)] = "Divisional";
                         break;
                     case -2:
-                        dr["WeekNumber"] = "Conference";
+                        dr[StringTable.Get(805541644)] = "Conference";
                         break;
                     case -1:
-                        dr["WeekNumber"] = "Semifinal";
+                        dr[StringTable.Get(805541644)] = "Semifinal";
                         break;
                     case 0:
-                        dr["WeekNumber"] = "Final";
+                        dr[StringTable.Get(805541644)] = "Final";
                         break;
                     default:
-                        dr["WeekNumber"] = "Week" + WeekNumber;
+                        dr[StringTable.Get(805541644)] = "Week" + WeekNumber;
                         break;
                 }
             }
@@ -256,17 +256,17 @@ namespace PFS
 			dr["AwayTeamID"] = AwayTeam.TeamID;
 			dr["HomeTeamNickname"] = HomeTeam.Mascot;
 			dr["AwayTeamNickname"] = AwayTeam.Mascot;
-			dr["HomeTeamName"] = HomeTeam.TeamNameWithRecord;
-			dr["AwayTeamName"] = AwayTeam.TeamNameWithRecord;
+			dr[StringTable.Get(805541511)] = HomeTeam.TeamNameWithRecord;
+			dr[StringTable.Get(805541620)] = AwayTeam.TeamNameWithRecord;
 			dr["HomeTeamAbbreviation"] = HomeTeam.Abbreviation;
 			dr["AwayTeamAbbreviation"] = AwayTeam.Abbreviation;
 			
 			// An unplayed game shows an empty score rather than "0 to 0".
 			if (Simmed)
             {
-                dr["ScoreDisplay"] = HomeTeam.Mascot + " " + HomeScore + " to " + AwayTeam.Mascot + " " + AwayScore;
+                dr[StringTable.Get(805541427)] = HomeTeam.Mascot + " " + HomeScore + " to " + AwayTeam.Mascot + " " + AwayScore;
 			} else {
-                dr["ScoreDisplay"] = string.Empty;
+                dr[StringTable.Get(805541427)] = string.Empty;
             }
 			
 			return dr;

@@ -267,16 +267,16 @@ namespace PFS
             ds.Tables.Add(dt);
             ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541668), typeof(int));
             ds.Tables["tSchedule"].Columns.Add("Week", typeof(int));
-            ds.Tables["tSchedule"].Columns.Add("WeekNumber");
+            ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541644));
             ds.Tables["tSchedule"].Columns.Add("AwayTeamID", typeof(int));
             ds.Tables["tSchedule"].Columns.Add("HomeTeamID", typeof(int));
             ds.Tables["tSchedule"].Columns.Add("HomeTeamNickname");
             ds.Tables["tSchedule"].Columns.Add("AwayTeamNickname");
-            ds.Tables["tSchedule"].Columns.Add("HomeTeamName");
-            ds.Tables["tSchedule"].Columns.Add("AwayTeamName");
+            ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541511));
+            ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541620));
             ds.Tables["tSchedule"].Columns.Add("HomeTeamAbbreviation");
             ds.Tables["tSchedule"].Columns.Add("AwayTeamAbbreviation");
-            ds.Tables["tSchedule"].Columns.Add("ScoreDisplay");
+            ds.Tables["tSchedule"].Columns.Add(StringTable.Get(805541427));
             // During preseason only games of type Preseason are listed. In every other league
             // state all games are listed, including any remaining preseason games.
             if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.PreSeason)

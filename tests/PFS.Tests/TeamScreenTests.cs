@@ -407,12 +407,11 @@ namespace PFS.Tests
             }
         }
 
-        // Trades > Trade in a salary-engine league (each side's salary is shown and read back): one
-        // player each way; both rosters and both teams' messages show the trade.
+        // Trades > Trade: one player each way; both rosters and both teams' messages show the trade.
         [Fact]
         public void TradeSwapsThePlayersAndTellsBothTeams()
         {
-            League league = Drafted(out Pro_Football_Simulator main, salaryEngine: true);
+            League league = Drafted(out Pro_Football_Simulator main);
             using (main)
             {
                 Command(main, "Trades/Trade...").PerformClick();

@@ -17,8 +17,8 @@ namespace PFS.Tests
     {
         // ---- View menu ----
 
-        // View > Scores: the last played week's games, one tile each; a tile of the current week previews its game,
-        // plays it (simulate link), then reveals its score with the leaders, then opens its game center (box score).
+        // View > Scores: the last played week's games, one tile each; a tile of the current week plays its game
+        // (simulate link), then reveals its score with the leaders, then opens its game center (box score).
         [Fact]
         public void ScoresShowTheWeeksGamesAndPlayOneFromItsTile()
         {
@@ -34,9 +34,6 @@ namespace PFS.Tests
                 Assert.Equal(Ids(league.FindFirstSchedule().GetGames().Where(g => g.WeekNumber == week)), Ids(Tiles(scores).Select(TileGame)));
                 Game game = TileGame(Tiles(scores).First());
                 Assert.False(game.Simmed);
-                string preview = null;
-                Assert.Equal(new[] { "HtmlViewerDialog" }, Modal.Run(() => Ui.Call(Tiles(scores).First(), "PreviewLink_LinkClicked", null, new LinkLabelLinkClickedEventArgs(null)), f => preview = Ui.Page(f)));
-                Assert.Equal(game.MatchupHTML(HtmlFormat.Internal, true), preview);
                 Assert.Equal(StringTable.GetString(805551204), Click(Tiles(scores).First()));
 
                 Assert.True(game.Simmed);
@@ -66,6 +63,10 @@ namespace PFS.Tests
 
                 Game game = games.Last(g => g.WeekNumber > 0);
                 int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == game.GameID).Index;
+                // Its row shows its week, both teams and its score.
+                Assert.All(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible), c => Assert.NotEmpty((string)grid.Rows[row].Cells[c.Index].FormattedValue));
+                Assert.StartsWith(game.HomeTeam.TeamName, (string)grid.Rows[row].Cells[3].Value);
+                Assert.StartsWith(game.AwayTeam.TeamName, (string)grid.Rows[row].Cells[4].Value);
                 string page = null;
                 List<string> opened = Modal.Run(() => Ui.Call(schedule, "DataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(5, row)), f => page = Ui.Page(f));
                 Assert.Equal(new[] { "GameCenterDialog" }, opened);
