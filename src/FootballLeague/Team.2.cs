@@ -274,7 +274,7 @@ namespace PFS
                 // read, not stored. Only played games count, and equal scores count as ties, not
                 // as wins or losses.
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore > x.AwayScore).Count();
             }
         }
@@ -285,7 +285,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore < x.AwayScore).Count();
             }
         }
@@ -296,7 +296,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore == x.AwayScore).Count();
             }
         }
@@ -307,7 +307,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore > x.HomeScore).Count();
             }
         }
@@ -318,7 +318,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore < x.HomeScore).Count();
             }
         }
@@ -329,7 +329,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore == x.HomeScore).Count();
             }
         }
@@ -342,7 +342,7 @@ namespace PFS
                 int wins = 0;
                 // Both team objects must resolve, because the conference is read from them. A game
                 // counts once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -361,7 +361,7 @@ namespace PFS
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -381,7 +381,7 @@ namespace PFS
             {
                 // Ties use the same filter as conference wins and losses, so the three always
                 // share one set of games.
-                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
@@ -396,7 +396,7 @@ namespace PFS
                 int wins = 0;
                 // The division is compared through the team objects, in the same way as the
                 // conference records above.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -415,7 +415,7 @@ namespace PFS
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -433,7 +433,7 @@ namespace PFS
         {
             get
             {
-                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
@@ -551,7 +551,7 @@ namespace PFS
                 {
                     // The whole played schedule is rescanned for each team in the list.
                     foreach (Game g in
-                        SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(
+                        SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(
                             x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                     {
                         if (g.HomeTeam.TeamID == t2.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
@@ -572,7 +572,7 @@ namespace PFS
         {
             int wins = 0;
             // Home and away meetings both count, and ties give nothing.
-            foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+            foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
             {
                 if (g.HomeTeam.TeamID == t.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
                     wins++;
@@ -589,7 +589,7 @@ namespace PFS
                int wins = 0;
                 // Counts division wins through the team objects' IDs rather than the game's stored
                 // IDs.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)                       
                            wins++;                       
@@ -608,7 +608,7 @@ namespace PFS
                 int ties = 0;
                 int games = 0;
                 // Each division game is counted once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
@@ -639,7 +639,7 @@ namespace PFS
             get
             {
                 int wins = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)
                         wins++;
@@ -658,7 +658,7 @@ namespace PFS
                 int ties = 0;
                 int games = 0;
                 // Works the same way as the division percentage, with a tie worth half a win.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
@@ -719,7 +719,7 @@ namespace PFS
                 // Walks this team's played games newest week first. Both team objects must
                 // resolve, or the game is skipped. The counter counts every game walked, including
                 // the one that ends the streak.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().OrderByDescending(x => x.WeekNumber).Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().OrderByDescending(x => x.WeekNumber).Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     counter++;
                     // The newest game only sets the bare letter with no count. A count is appended

@@ -84,6 +84,26 @@ namespace PFS.Tests
             Assert.Equal(new[] { y, z }, Team.GetOrderedTeamListByStandings(new List<Team> { z, y }));
         }
 
+        // The record and streak count the regular season only: after the preseason weeks and
+        // the first regular week, played from the main form, each team's record is that one game.
+        [Fact]
+        public void PreseasonGamesStayOutOfTheRecords()
+        {
+            League league = SimulationTests.DraftedLeague();
+            using (Pro_Football_Simulator main = Ui.ShowMain())
+                for (int week = 0; week < league.GetPreseasonGames() + 1; week++)
+                    Modal.Run(() => Ui.Click(main, "Season/Simulate Week"));
+            Assert.Equal(2, league.ProcessWeek());
+            Assert.Contains(league.FindFirstSchedule().GetGames(), g => g.GameType == GameType.Preseason && g.Simmed);
+            foreach (Team team in league.GetTeams())
+            {
+                Game game = Played(team).Single(g => g.Simmed);
+                int own = game.HomeTeamID == team.TeamID ? game.HomeScore : game.AwayScore, other = game.HomeScore + game.AwayScore - own;
+                Assert.Equal(new[] { own > other ? 1 : 0, own < other ? 1 : 0, own == other ? 1 : 0 }, new[] { team.Wins, team.Losses, team.Ties });
+                Assert.DoesNotMatch(@"\d", team.Streak);
+            }
+        }
+
         // At the end of the regular season each conference seeds its division leaders first, by
         // record, then the two best other teams as wild cards, and the wild-card games are set.
         [Fact]
