@@ -276,7 +276,7 @@ namespace PFS
                 // read, not stored. Only played games count, and equal scores count as ties, not
                 // as wins or losses.
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore > x.AwayScore).Count();
             }
         }
@@ -287,7 +287,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore < x.AwayScore).Count();
             }
         }
@@ -298,7 +298,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.HomeTeamID == TeamID && x.HomeScore == x.AwayScore).Count();
             }
         }
@@ -309,7 +309,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore > x.HomeScore).Count();
             }
         }
@@ -320,7 +320,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore < x.HomeScore).Count();
             }
         }
@@ -331,7 +331,7 @@ namespace PFS
             get
             {
                 return
-                    SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed)
+                    SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed)
                         .Where(x => x.AwayTeamID == TeamID && x.AwayScore == x.HomeScore).Count();
             }
         }
@@ -344,7 +344,7 @@ namespace PFS
                 int wins = 0;
                 // Both team objects must resolve, because the conference is read from them. A game
                 // counts once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -363,7 +363,7 @@ namespace PFS
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -383,7 +383,7 @@ namespace PFS
             {
                 // Ties use the same filter as conference wins and losses, so the three always
                 // share one set of games.
-                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Conference == x.AwayTeam.Conference)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
@@ -398,7 +398,7 @@ namespace PFS
                 int wins = 0;
                 // The division is compared through the team objects, in the same way as the
                 // conference records above.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -417,7 +417,7 @@ namespace PFS
             get
             {
                 int losses = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
@@ -435,7 +435,7 @@ namespace PFS
         {
             get
             {
-                return SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.HomeTeam != null && x.AwayTeam != null)
+                return SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.HomeTeam != null && x.AwayTeam != null)
                     .Where(x => x.Simmed && x.HomeTeam.Division == x.AwayTeam.Division)
                     .Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID)
                     .Where(x => x.HomeScore == x.AwayScore).Count();
@@ -553,7 +553,7 @@ namespace PFS
                 {
                     // The whole played schedule is rescanned for each team in the list.
                     foreach (Game g in
-                        SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(
+                        SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(
                             x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                     {
                         if (g.HomeTeam.TeamID == t2.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
@@ -574,7 +574,7 @@ namespace PFS
         {
             int wins = 0;
             // Home and away meetings both count, and ties give nothing.
-            foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+            foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
             {
                 if (g.HomeTeam.TeamID == t.TeamID && g.AwayTeam.TeamID == TeamID && g.AwayScore > g.HomeScore)
                     wins++;
@@ -591,7 +591,7 @@ namespace PFS
                int wins = 0;
                 // Counts division wins through the team objects' IDs rather than the game's stored
                 // IDs.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)                       
                            wins++;                       
@@ -610,7 +610,7 @@ namespace PFS
                 int ties = 0;
                 int games = 0;
                 // Each division game is counted once, on whichever side this team played.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null)) 
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Division == g.AwayTeam.Division && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
@@ -641,7 +641,7 @@ namespace PFS
             get
             {
                 int wins = 0;
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference && g.AwayScore > g.HomeScore)
                         wins++;
@@ -660,7 +660,7 @@ namespace PFS
                 int ties = 0;
                 int games = 0;
                 // Works the same way as the division percentage, with a tie worth half a win.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null))
                 {
                     if (g.AwayTeam.TeamID == TeamID && g.HomeTeam.Conference == g.AwayTeam.Conference)
                     {
@@ -721,7 +721,7 @@ namespace PFS
                 // Walks this team's played games newest week first. Both team objects must
                 // resolve, or the game is skipped. The counter counts every game walked, including
                 // the one that ends the streak.
-                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetGames().OrderByDescending(x => x.WeekNumber).Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
+                foreach (Game g in SessionState.CurrentLeague.FindFirstSchedule().GetFilteredGames1().OrderByDescending(x => x.WeekNumber).Where(x => x.Simmed).Where(x => x.HomeTeam != null && x.AwayTeam != null).Where(x => x.HomeTeamID == TeamID || x.AwayTeamID == TeamID))
                 {
                     counter++;
                     // The newest game only sets the bare letter with no count. A count is appended
