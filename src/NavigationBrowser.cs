@@ -47,6 +47,17 @@ public sealed class NavigationBrowser : System.Windows.Forms.WebBrowser
 		set { _pendingHtml = value; base.DocumentText = value; }
 	}
 
+	/// <summary>
+	/// Mono's Control calls Refresh on each control whose Enabled changes, as when a modal dialog
+	/// disables its owner, and Mono's WebBrowser takes it as a reload. Without a browser engine,
+	/// disposing any browser shuts Mono's stand-in engine down for the browsers not yet shown, so
+	/// their reload finds no navigation and throws; the page kept here is repainted instead.
+	/// </summary>
+	public override void Refresh()
+	{
+		Invalidate();
+	}
+
 	public string GetPendingHtml()
 	{
 		return _pendingHtml;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using static PFS.Enums;
 
@@ -19,6 +20,8 @@ namespace PFS
         private readonly ToolStripMenuItem teamsMenu = new ToolStripMenuItem("&Teams");
         // Commands that need an open league, and the league states each is offered in (null: any).
         private readonly Dictionary<ToolStripMenuItem, LeagueState[]> leagueCommands = new Dictionary<ToolStripMenuItem, LeagueState[]>();
+        // Chat speaks for the logged-in team, so it is offered only while one is.
+        private readonly ToolStripMenuItem chatCommand;
         private bool licenceChecked;
 
         public Pro_Football_Simulator()
@@ -30,6 +33,8 @@ namespace PFS
             content.BackgroundImageLayout = ImageLayout.Stretch;
 
             ToolStripMenuItem file = AddMenu("&File");
+            // A team logs in or out on its team page, so the menu is brought up to date as it opens.
+            file.DropDownOpening += (s, e) => UpdateMenu();
             AddCommand(file, "&New League...", NewLeague);
             AddCommand(file, "&Open League...", OpenLeague);
             AddLeagueCommand(file, "&Save League", () => RunTask(805506715));
@@ -45,7 +50,7 @@ namespace PFS
             ToolStripMenuItem online = AddLeagueCommand(file, "O&nline", null);
             AddLeagueCommand(online, "Upload League", () => RunTask(805472022));
             AddLeagueCommand(online, "Download Team Uploads", () => RunTask(805535753));
-            AddLeagueCommand(online, "Chat...", () => new ChatForm().Show(this));
+            chatCommand = AddLeagueCommand(online, "Chat...", () => new ChatForm().Show(this));
             file.DropDownItems.Add(new ToolStripSeparator());
             AddCommand(file, "T&heme...", () => ShowDialog(new ThemeDialog()));
             AddCommand(file, "E&xit", () => Close());
@@ -58,7 +63,9 @@ namespace PFS
             ToolStripMenuItem season = AddMenu("&Season");
             AddLeagueCommand(season, "Simulate &Week", () => Simulate(805541651), LeagueState.TrainingCamps, LeagueState.PreSeason, LeagueState.RegularSeason);
             AddLeagueCommand(season, "Simulate &Season", () => Simulate(805530072), LeagueState.TrainingCamps, LeagueState.PreSeason, LeagueState.RegularSeason);
-            AddLeagueCommand(season, "&Exhibition Game...", () => ShowDialog(new ExhibitionGameForm()));
+            // Teams have their rosters once the creation draft is over.
+            AddLeagueCommand(season, "&Exhibition Game...", () => ShowDialog(new ExhibitionGameForm()),
+                Enum.GetValues(typeof(LeagueState)).Cast<LeagueState>().Where(s => s != LeagueState.CreationDraft).ToArray());
             AddLeagueCommand(season, "&Advance Day / Free Agency...", () => ShowDialog(new TeamPickerForm()),
                 LeagueState.FreeAgencyDay1, LeagueState.FreeAgencyDay2, LeagueState.FreeAgencyDay3, LeagueState.FreeAgencyDay4, LeagueState.FreeAgencyDay5,
                 LeagueState.PreDraftFreeAgencyDay1, LeagueState.PreDraftFreeAgencyDay2, LeagueState.PreDraftFreeAgencyDay3, LeagueState.PreDraftFreeAgencyDay4, LeagueState.PreDraftFreeAgencyDay5,
@@ -74,11 +81,11 @@ namespace PFS
             AddLeagueCommand(view, "S&tandings", () => ShowView(new ReportBrowserView()));
             AddLeagueCommand(view, "League &Summary", () => ShowView(new SummaryBrowserView()));
             AddLeagueCommand(view, "League S&tats", () => ShowView(new StatsHtmlView(true)));
-            AddLeagueCommand(view, "Team Stats &Table", () => ShowView(new GameSummaryPanel()));
+            AddLeagueCommand(view, "League Stats &Table", () => ShowView(new GameSummaryPanel()));
             AddLeagueCommand(view, "&Playoff Picture", () => ShowView(new HtmlViewPanel()));
             AddLeagueCommand(view, "Team &Rosters", () => ShowView(new DocumentViewer(0)));
             AddLeagueCommand(view, "League &Report...", () => ShowDialog(new HtmlViewForm()));
-            AddLeagueCommand(view, "T&eam Report...", () => ShowDialog(new TeamReportForm(0)));
+            AddLeagueCommand(view, "&News...", () => ShowDialog(new TeamReportForm(0)));
             ToolStripMenuItem records = AddLeagueCommand(view, "Rec&ords", null);
             foreach (RecordType type in new[] { RecordType.Game, RecordType.Season, RecordType.Playoff, RecordType.Career })
             {
@@ -101,7 +108,7 @@ namespace PFS
             AddLeagueCommand(players, "Free Agent &Pool", () => ShowView(new PlayerRosterControl()));
             AddLeagueCommand(players, "&Watch List", () => ShowView(new RosterView()));
             AddLeagueCommand(players, "&Hall of Fame", () => ShowView(new FreeAgentView()));
-            AddLeagueCommand(players, "&Draft Prospects", () => ShowView(new PlayerGridControl()));
+            AddLeagueCommand(players, "All Players by Draft &Value", () => ShowView(new PlayerGridControl()));
 
             ToolStripMenuItem draft = AddMenu("&Draft");
             AddLeagueCommand(draft, "Draft &Room", () => ShowView(new RosterDraftControl()));
@@ -219,6 +226,7 @@ namespace PFS
             Text = league == null ? "Football League" : "Football League - " + league.GetLeagueName() + " (" + league.GetCurrentSeason() + ", " + league.GetState() + ")";
             foreach (KeyValuePair<ToolStripMenuItem, LeagueState[]> command in leagueCommands)
                 command.Key.Enabled = league != null && (command.Value == null || Array.IndexOf(command.Value, league.GetState()) >= 0);
+            chatCommand.Enabled = chatCommand.Enabled && league.GetTeams().Any(t => t.LoggedIn);
         }
 
         /// <summary>Rebuilds the Teams menu, one item per team, grouped by conference and division.</summary>

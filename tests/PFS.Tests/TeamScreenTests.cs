@@ -84,7 +84,8 @@ namespace PFS.Tests
         }
 
         // Draft > Draft Room on a new league: a pick by hand for the team on the clock, the computer to
-        // the human team's turn, its pick from its own ranking, the rest of the round, and the rest of the draft.
+        // the human team's turn, its pick from its own ranking, the rest of the round, and the rest of the draft;
+        // Season > Exhibition Game is offered only once the teams have their rosters.
         [Fact]
         public void DraftRoomPicksByHandAndSimulatesToTheUserTheRoundAndTheDraft()
         {
@@ -95,6 +96,7 @@ namespace PFS.Tests
             human.LoggedIn = true;
             using (Pro_Football_Simulator main = ShowMain())
             {
+                Assert.False(Command(main, "Season/Exhibition Game...").Enabled);
                 Answering(() => { Command(main, "Draft/Draft Room").PerformClick(); Application.DoEvents(); });
                 RosterDraftControl room = All<RosterDraftControl>(main).Single();
                 DataGridView grid = Field<DataGridView>(room, "playerGrid");
@@ -130,6 +132,7 @@ namespace PFS.Tests
                 Assert.True(draft.CurrentRound() > draft.DraftRounds());
                 Assert.Equal(LeagueState.TrainingCamps, league.GetState());
                 Assert.All(league.GetTeams(), t => Assert.Equal(draft.DraftRounds(), t.Players.Count + t.PracticeSquad.Count));
+                Assert.True(Command(main, "Season/Exhibition Game...").Enabled);
             }
         }
 
@@ -465,12 +468,21 @@ namespace PFS.Tests
                 Assert.Equal(11, starters.Count);
                 Assert.All(starters, s => Assert.Contains(s, team.AllPlayers.Select(p => p.FullNameWithPosition)));
 
-                Answering(() => Field<ToolStripMenuItem>(page, "menu_Main_Login").PerformClick(), login =>
+                // Login on the page opened anew, as from another page (the page it replaces is disposed
+                // with its browsers): the dialog disables the main window, and OK gives it back with
+                // the team logged in and Chat offered.
+                page = OpenTeamPage(main, team);
+                Assert.False(Command(main, "File/Online/Chat...").Enabled);
+                Assert.Equal(new[] { "TeamPasswordDialog", StringTable.efe(805510787) }, Answering(() => Field<ToolStripMenuItem>(page, "menu_Main_Login").PerformClick(), login =>
                 {
                     login.Controls.OfType<TextBox>().Single().Text = team.TeamPassword;
                     login.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
-                });
+                }));
                 Assert.True(team.LoggedIn);
+                Assert.True(main.Enabled);
+                Command(main, "File").ShowDropDown();
+                Assert.True(Command(main, "File/Online/Chat...").Enabled);
+                Command(main, "File").HideDropDown();
 
                 Assert.Equal(new[] { "TeamEditorForm2" }, Answering(() => Field<ToolStripMenuItem>(page, "menu_Main_EditTeam").PerformClick()));
 
@@ -495,7 +507,7 @@ namespace PFS.Tests
             League league = Drafted(out Pro_Football_Simulator main);
             using (main)
             {
-                foreach (string command in new[] { "Free Agents", "Rostered Players", "All Players", "Free Agent Pool", "Draft Prospects" })
+                foreach (string command in new[] { "Free Agents", "Rostered Players", "All Players", "Free Agent Pool", "All Players by Draft Value" })
                 {
                     Command(main, "Players/" + command).PerformClick();
                     Application.DoEvents();

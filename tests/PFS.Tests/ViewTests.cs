@@ -73,13 +73,13 @@ namespace PFS.Tests
             }
         }
 
-        // View > Standings, League Summary, League Stats, Team Stats Table, Playoff Picture, Team Rosters: each shows
+        // View > Standings, League Summary, League Stats, League Stats Table, Playoff Picture, Team Rosters: each shows
         // its league page in the content area.
         [Theory]
         [InlineData("View/Standings")]
         [InlineData("View/League Summary")]
         [InlineData("View/League Stats")]
-        [InlineData("View/Team Stats Table")]
+        [InlineData("View/League Stats Table")]
         [InlineData("View/Playoff Picture")]
         [InlineData("View/Team Rosters")]
         public void HtmlViewShowsItsLeaguePage(string command)
@@ -90,7 +90,7 @@ namespace PFS.Tests
                 { "View/Standings", () => league.FormatStandingsTable(HtmlFormat.Internal, true) },
                 { "View/League Summary", () => league.BuildTeamSalaryReport(HtmlFormat.Internal) },
                 { "View/League Stats", () => league.BuildLeadersReport(HtmlFormat.Internal, true) },
-                { "View/Team Stats Table", () => league.BuildLeadersReport(HtmlFormat.Internal, false) },
+                { "View/League Stats Table", () => league.BuildLeadersReport(HtmlFormat.Internal, false) },
                 { "View/Playoff Picture", () => league.BuildPlayoffPicture(HtmlFormat.Internal) },
                 { "View/Team Rosters", () => league.FormatTeamRosters(default(HtmlFormat), true, 0) },
             };
@@ -121,7 +121,7 @@ namespace PFS.Tests
             }
         }
 
-        // View > Team Report...: every team to choose from after the "all teams" entry; the news of the chosen team.
+        // View > News...: every team to choose from after the "all teams" entry; the news of the chosen team.
         [Fact]
         public void TeamReportListsTheTeamsAndShowsTheChosenTeamsNews()
         {
@@ -131,7 +131,7 @@ namespace PFS.Tests
             {
                 List<string> teams = null;
                 string all = null, chosen = null;
-                Modal.Run(() => Ui.Click(main, "View/Team Report..."), f =>
+                Modal.Run(() => Ui.Click(main, "View/News..."), f =>
                 {
                     ComboBox combo = Ui.Field<ComboBox>(f, "teamComboBox");
                     teams = combo.Items.Cast<object>().Select(i => i.ToString()).ToList();
