@@ -437,10 +437,10 @@ namespace PFS.Tests
             }
         }
 
-        // Team page > Trade Block, Depth Chart, Login (team password), Edit Team and Export (a test may
+        // Team page > Trade Block, Login (team password), Edit Team and Export (a test may
         // switch the licence on; without it the command stays off).
         [Fact]
-        public void TeamPageDialogsTradeBlockDepthChartLoginEditAndExport()
+        public void TeamPageDialogsTradeBlockLoginEditAndExport()
         {
             League league = Drafted(out Pro_Football_Simulator main);
             Team team = league.GetTeams()[0];
@@ -457,13 +457,6 @@ namespace PFS.Tests
                 });
                 Assert.True(blocked.TradeBlock);
                 Assert.Equal(1, team.AllPlayers.Count(p => p.TradeBlock));
-
-                team.AutoSetAllDepthCharts(false);
-                List<string> starters = null;
-                Answering(() => Field<ToolStripMenuItem>(page, "menu_Main_DepthChart").PerformClick(), chart =>
-                    starters = Field<DataGridView>(chart, "chartGrid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToList());
-                Assert.Equal(11, starters.Count);
-                Assert.All(starters, s => Assert.Contains(s, team.AllPlayers.Select(p => p.FullNameWithPosition)));
 
                 Answering(() => Field<ToolStripMenuItem>(page, "menu_Main_Login").PerformClick(), login =>
                 {
@@ -485,6 +478,57 @@ namespace PFS.Tests
                     SessionState.AutoPick = false;
                 }
                 Assert.True(System.IO.File.Exists(System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFolder(), StringTable.efe(805541085), team.TeamID + ".pfsexport")));
+            }
+        }
+
+        // Team page > Depth Chart before any game: the charts are filled as a game fills them, and locked
+        // (the league's unlock setting is off). Unlocked, Set puts a player into the selected slot and row
+        // of the formation's DepthChart, each auto-set command refills its own side only, and the chart
+        // comes back from File > Save League and File > Open League.
+        [Fact]
+        public void DepthChartIsEditedWhenUnlockedAndKept()
+        {
+            League league = Drafted(out Pro_Football_Simulator main);
+            Team team = league.GetTeams()[0];
+            Player kicker = team.Players.First(p => p.Position == Position.K);
+            PFS.Formation offense = team.GetFormation(Enums.Formation.ProSet), starting = team.GetFormation(Enums.Formation.IFormation), defense = team.GetFormation(Enums.Formation.D43);
+            using (main)
+            {
+                TeamOverviewControl page = OpenTeamPage(main, team);
+                Modal.Run(() => Field<ToolStripMenuItem>(page, "menu_Main_DepthChart").PerformClick(), chart =>
+                {
+                    Assert.All(Field<DataGridView>(chart, "chartGrid").Rows.Cast<DataGridViewRow>(), r => Assert.NotEqual(string.Empty, r.Cells[1].Value));
+                    Assert.False(Field<FlowLayoutPanel>(chart, "editPanel").Enabled);
+                });
+
+                league.SetUnlockDepthChart(true);
+                Modal.Run(() => Field<ToolStripMenuItem>(page, "menu_Main_DepthChart").PerformClick(), chart =>
+                {
+                    System.Action<PFS.Formation, int> set = (formation, depth) =>
+                    {
+                        Field<ComboBox>(chart, "formationComboBox").SelectedIndex = Field<List<PFS.Formation>>(chart, "formations").IndexOf(formation);
+                        DataGridView grid = Field<DataGridView>(chart, "chartGrid");
+                        grid.CurrentCell = grid.Rows[0].Cells[depth + 1];
+                        Field<ComboBox>(chart, "playerComboBox").SelectedItem = kicker;
+                        Field<Button>(chart, "setButton").PerformClick();
+                        Assert.Equal(kicker.FullNameWithPosition, grid.Rows[0].Cells[depth + 1].Value);
+                    };
+                    set(offense, 0);
+                    Assert.Equal(kicker.PlayerID, offense.DepthChart.Slot_1[0].PlayerID);
+                    Field<Button>(chart, "offenseButton").PerformClick();
+                    Assert.Equal(Position.QB, team.GetPlayerByID(offense.DepthChart.Slot_1[0].PlayerID).Position);
+
+                    set(starting, 2);
+                    set(defense, 0);
+                    Field<Button>(chart, "defenseButton").PerformClick();
+                    Assert.NotEqual(kicker.PlayerID, defense.DepthChart.Slot_1[0].PlayerID);
+                    Assert.Equal(kicker.PlayerID, starting.DepthChart.Slot_1[2].PlayerID);
+                });
+
+                Click(main, "File/Save League");
+                Modal.Run(() => Click(main, "File/Open League..."), open => ((Button)open.AcceptButton).PerformClick());
+                Assert.NotSame(league, SessionState.CurrentLeague);
+                Assert.Equal(kicker.PlayerID, SessionState.CurrentLeague.GetTeams()[0].GetFormation(Enums.Formation.IFormation).DepthChart.Slot_1[2].PlayerID);
             }
         }
 
