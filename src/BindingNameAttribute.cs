@@ -39,13 +39,18 @@ public sealed class BindingNameProvider : TypeDescriptionProvider
 
     public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
     {
-        return new NamedDescriptor(base.GetTypeDescriptor(objectType, instance));
+        return new NamedDescriptor(base.GetTypeDescriptor(objectType, instance), objectType);
     }
+
+    private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, PropertyDescriptorCollection> known = new System.Collections.Concurrent.ConcurrentDictionary<string, PropertyDescriptorCollection>();
 
     private sealed class NamedDescriptor : CustomTypeDescriptor
     {
-        public NamedDescriptor(ICustomTypeDescriptor parent) : base(parent)
+        private readonly Type type;
+
+        public NamedDescriptor(ICustomTypeDescriptor parent, Type type) : base(parent)
         {
+            this.type = type;
         }
 
         public override PropertyDescriptorCollection GetProperties()
@@ -54,6 +59,13 @@ public sealed class BindingNameProvider : TypeDescriptionProvider
         }
 
         public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            // Grids ask for every cell; a type's properties are the same each time.
+            string key = type.FullName + string.Concat((attributes ?? new Attribute[0]).Select(a => "|" + a.GetType().FullName + a.GetHashCode()));
+            return known.GetOrAdd(key, k => WithNames(attributes));
+        }
+
+        private PropertyDescriptorCollection WithNames(Attribute[] attributes)
         {
             PropertyDescriptorCollection own = base.GetProperties(attributes);
             PropertyDescriptor[] named = own.Cast<PropertyDescriptor>()

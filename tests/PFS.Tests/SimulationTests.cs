@@ -173,7 +173,7 @@ namespace PFS.Tests
         [Fact]
         public void ScoringSummaryAccountsForEveryPoint()
         {
-            Assert.True(played.Games.Count >= 6);
+            Assert.True(played.Games.Count >= 6, played.Games.Count + " games, week " + played.League.ProcessWeek() + ", " + played.League.GetState());
             foreach (Game game in played.Games)
             {
                 int home = 0, away = 0;
