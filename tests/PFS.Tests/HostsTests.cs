@@ -257,8 +257,8 @@ namespace PFS.Tests
                     settings.GetType().GetMethod("SaveConnectionSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, new object[] { null, EventArgs.Empty });
                     Assert.Equal(new[] { StringTable.efe(805520882) }, boxes.Texts);
                 }
-                // The screen stores the folder behind a root marker hidden under id 805520890, which a
-                // token can't stand in for (README): the folder would be relative to wherever the
+                // The screen stores the folder behind a look-up (id 805520890) that a token can't
+                // stand in for (README): the folder would be relative to wherever the
                 // session has gone, so the test gives the server's folder as an absolute path.
                 Assert.Equal(StringTable.efe(805520890) + remoteDirectory, SessionState.CurrentLeague.GetFtpRemoteDirectory());
                 SessionState.CurrentLeague.SetFtpRemoteDirectory("/" + remoteDirectory);
