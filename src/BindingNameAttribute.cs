@@ -42,7 +42,8 @@ public sealed class BindingNameProvider : TypeDescriptionProvider
         return new NamedDescriptor(base.GetTypeDescriptor(objectType, instance), objectType);
     }
 
-    private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, PropertyDescriptorCollection> known = new System.Collections.Concurrent.ConcurrentDictionary<string, PropertyDescriptorCollection>();
+    /// <summary>Each type's properties under their binding names, found once: grids ask for every cell.</summary>
+    private static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, PropertyDescriptor[]> named = new System.Collections.Concurrent.ConcurrentDictionary<Type, PropertyDescriptor[]>();
 
     private sealed class NamedDescriptor : CustomTypeDescriptor
     {
@@ -60,18 +61,11 @@ public sealed class BindingNameProvider : TypeDescriptionProvider
 
         public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
         {
-            // Grids ask for every cell; a type's properties are the same each time.
-            string key = type.FullName + string.Concat((attributes ?? new Attribute[0]).Select(a => "|" + a.GetType().FullName + a.GetHashCode()));
-            return known.GetOrAdd(key, k => WithNames(attributes));
-        }
-
-        private PropertyDescriptorCollection WithNames(Attribute[] attributes)
-        {
             PropertyDescriptorCollection own = base.GetProperties(attributes);
-            PropertyDescriptor[] named = own.Cast<PropertyDescriptor>()
+            PropertyDescriptor[] names = named.GetOrAdd(type, t => base.GetProperties().Cast<PropertyDescriptor>()
                 .SelectMany(p => p.Attributes.OfType<BindingNameAttribute>().Select(a => (PropertyDescriptor)new NamedProperty(a.GetName(), p)))
-                .ToArray();
-            return new PropertyDescriptorCollection(own.Cast<PropertyDescriptor>().Concat(named).ToArray(), true);
+                .ToArray());
+            return new PropertyDescriptorCollection(own.Cast<PropertyDescriptor>().Concat(names).ToArray(), true);
         }
     }
 
