@@ -106,10 +106,16 @@ public static partial class PlaySimulator
         var isPlayoffs = a.GameType == GameType.Playoffs;
 
         // With auto-pick off and three or more entries in jbd(), the game does not run. Only a
-        // message is shown.
+        // message is shown, on the UI thread: under Mono a box shown from the simulation's worker
+        // can't be dismissed.
         if (!SessionState.AutoPick && SessionState.CurrentLeague != null && SessionState.CurrentLeague.GetSchedules().Count >= 3)
         {
-            MessageBox.Show(StringTable.efe(805551799));
+            System.Action block = () => MessageBox.Show(StringTable.efe(805551799));
+            Form window = Application.OpenForms.Cast<Form>().FirstOrDefault();
+            if (window != null && window.InvokeRequired)
+                window.Invoke(block);
+            else
+                block();
         }
         else if (SessionState.CurrentLeague != null)
         {

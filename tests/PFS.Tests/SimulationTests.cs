@@ -23,7 +23,7 @@ namespace PFS.Tests
 
         /// <summary>
         /// Clicks a main form command while a timer closes the message boxes and game summaries it shows
-        /// (their captions are returned) and runs <paramref name="steps"/> once on the first dialog of type T, then closes it.
+        /// (their captions are returned, marked when shown off the UI thread) and runs <paramref name="steps"/> once on the first dialog of type T, then closes it.
         /// </summary>
         static List<string> Click<T>(Pro_Football_Simulator main, string menu, string command, System.Action<T> steps = null) where T : Form
         {
@@ -36,7 +36,7 @@ namespace PFS.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (f is GameSummaryForm || f.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox"))).ToList())
                     {
-                        closed.Add(f.GetType().Name + ": " + f.Text);
+                        closed.Add(f.GetType().Name + ": " + f.Text + (f.InvokeRequired ? " (off the UI thread)" : ""));
                         f.DialogResult = DialogResult.Cancel;
                     }
                 };
@@ -138,6 +138,31 @@ namespace PFS.Tests
                 // It is filed two weeks past the current one and counts in no team's record.
                 Assert.Equal(league.ProcessWeek() + 2, game.WeekNumber);
                 Assert.All(league.GetTeams(), t => Assert.Equal(0, t.SeasonStats.Games + t.SeasonStats.Wins + t.SeasonStats.Losses + t.SeasonStats.Ties));
+            }
+        }
+
+        // Unlicensed, the third season's games are blocked: Simulate Week shows the block's message once
+        // per game on the UI thread (a user can't dismiss one shown by the simulation's worker under
+        // Mono), no game is played and the main window is usable again.
+        [Fact]
+        public void ThirdSeasonIsBlockedWithoutALicence()
+        {
+            League league = DraftedLeague();
+            DraftTests.NextSeason(league);
+            DraftTests.NextSeason(league);
+            league.SetState(LeagueState.RegularSeason);
+            using (Pro_Football_Simulator main = ShowMain())
+            {
+                int week = league.ProcessWeek();
+                List<string> boxes = Click<Form>(main, "Season", "Simulate Week");
+
+                List<Game> games = league.FindFirstSchedule().GetGames().Where(g => g.WeekNumber == week).ToList();
+                Assert.NotEmpty(games);
+                Assert.Equal(games.Count, boxes.Count);
+                Assert.All(boxes, b => Assert.DoesNotContain("off the UI thread", b));
+                Assert.All(league.FindFirstSchedule().GetGames(), g => Assert.False(g.Simmed));
+                Assert.True(main.Enabled);
+                Assert.True(Command(main, "Season/Simulate Week").Enabled);
             }
         }
     }
