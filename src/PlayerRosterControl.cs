@@ -299,7 +299,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // yearsPro
         // 
-        this.yearsPro.DataPropertyName = "YearsPro";
+        this.yearsPro.DataPropertyName = "Experience";
         this.yearsPro.FillWeight = 54.29873F;
         this.yearsPro.HeaderText = "YearPro";
         this.yearsPro.Name = "YearsPro";
@@ -362,7 +362,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // run
         // 
-        this.run.DataPropertyName = "RunDefense";
+        this.run.DataPropertyName = "RunDefenseMultiplier";
         this.run.FillWeight = 54.29873F;
         this.run.HeaderText = "Run";
         this.run.Name = "run";
@@ -380,7 +380,7 @@ public sealed class PlayerRosterControl:UserControl
         // 
         // dash
         // 
-        this.dash.DataPropertyName = "RunBlock";
+        this.dash.DataPropertyName = "RunBlocking";
         this.dash.FillWeight = 54.29873F;
         this.dash.HeaderText = "RnBlk";
         this.dash.Name = "RunBlock";

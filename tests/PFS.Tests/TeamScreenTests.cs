@@ -538,7 +538,8 @@ namespace PFS.Tests
             }
         }
 
-        // Players menu: each list shows players by id and name, and a name opens the player's page.
+        // Players menu: each list shows players by id and name (the Free Agent Pool also years pro, run
+        // blocking and run defense), and a name opens the player's page.
         [Fact]
         public void PlayerListsOpenThePlayerPage()
         {
@@ -554,6 +555,8 @@ namespace PFS.Tests
                     int link = grid.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewLinkColumn && c.Visible).Index;
                     Player first = league.FindPlayer((int)grid.Rows[0].Cells[0].Value);
                     Assert.Equal(first.PlayerName, grid.Rows[0].Cells[link].Value);
+                    if (command == "Free Agent Pool")
+                        Assert.Equal(new object[] { first.Experience, first.RunBlocking, first.RunDefenseMultiplier }, new[] { "YearsPro", "RunBlock", "run" }.Select(c => grid.Rows[0].Cells[c].Value));
                     Control view = grid.Parent;
                     while (view.Parent != null && !(view is UserControl))
                         view = view.Parent;
