@@ -81,14 +81,17 @@ public sealed class DepthChartForm : DraggableForm
         team.ResetInvalidDepthCharts();
         foreach (List<Formation> list in new List<Formation>[] { team.OffensiveFormations, team.DefensiveFormations, team.SpecialTeamsFormations })
         {
-            foreach (Formation formation in list)
+            if (list != null)
             {
-                if (!formation.DepthChart.IsSet || !formation.DepthChart.IsValid)
+                foreach (Formation formation in list)
                 {
-                    team.AutoSetDepthCharts(formation, true);
+                    if (!formation.DepthChart.IsSet || !formation.DepthChart.IsValid)
+                    {
+                        team.AutoSetDepthCharts(formation, true);
+                    }
                 }
+                this.formations.AddRange(list);
             }
-            this.formations.AddRange(list);
         }
         foreach (Formation formation in this.formations)
         {
@@ -110,23 +113,26 @@ public sealed class DepthChartForm : DraggableForm
     {
         this.chartGrid.Rows.Clear();
         DepthChart chart = this.formations[this.formationComboBox.SelectedIndex].DepthChart;
+        if (chart == null)
+        {
+            return;
+        }
         for (int slot = 1; slot <= 11; slot++)
         {
             PlayerSlot[] rows = chart.GetSlot(slot);
-            object[] cells = new object[4];
-            cells[0] = !string.IsNullOrEmpty(rows[0].SlotLabel) ? rows[0].SlotLabel : slot + " (" + rows[0].PrimaryPosition + ")";
-            for (int depth = 0; depth < 3; depth++)
+            if (rows == null)
             {
-                cells[depth + 1] = this.PlayerName(rows[depth].PlayerID);
+                continue;
+            }
+            object[] cells = new object[4];
+            cells[0] = rows.Length > 0 && !string.IsNullOrEmpty(rows[0].SlotLabel) ? rows[0].SlotLabel : slot + " (" + (rows.Length > 0 ? rows[0].PrimaryPosition.ToString() : string.Empty) + ")";
+            for (int depth = 0; depth < 3 && depth < rows.Length; depth++)
+            {
+                Player player = this.team.AllPlayers.FirstOrDefault(p => p.PlayerID == rows[depth].PlayerID);
+                cells[depth + 1] = player != null ? player.FullNameWithPosition : string.Empty;
             }
             this.chartGrid.Rows.Add(cells);
         }
-    }
-
-    private string PlayerName(int playerID)
-    {
-        Player player = this.team.AllPlayers.FirstOrDefault(p => p.PlayerID == playerID);
-        return player != null ? player.FullNameWithPosition : string.Empty;
     }
 
     /// <summary>
