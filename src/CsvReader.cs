@@ -21,10 +21,10 @@ public sealed class CsvReader : System.IO.StreamReader
         }
         int position = 0;
         int fieldIndex = 0;
-        while (position < record.Name().Length)
+        while (position <= record.Name().Length)
         {
             string field;
-            if (record.Name()[position] == '"')
+            if (position < record.Name().Length && record.Name()[position] == '"')
             {
                 // Quoted field: a doubled quote stays inside the field, and a single quote ends
                 // it.
@@ -73,12 +73,9 @@ public sealed class CsvReader : System.IO.StreamReader
             {
                 position++;
             }
-            // Consumes the comma. A trailing comma ends the loop, so "a," gives one field, not
-            // two, and an empty line gives zero fields.
-            if (position < record.Name().Length)
-            {
-                position++;
-            }
+            // Consumes the comma, or steps past the end when none is left, so "a," gives two
+            // fields and an empty line gives one empty field.
+            position++;
         }
         // Drops leftover fields from a longer earlier record, so Count always equals the number of
         // fields in this line.

@@ -20,7 +20,7 @@ namespace PFS.Tests
             CsvReader reader = new CsvReader(stream);
             NamedStringList read = new NamedStringList();
             Assert.True(reader.ReadRecord(read));
-            Assert.Equal(new[] { "1", "Smith", "QB" }, read);
+            Assert.Equal(new[] { "1", "Smith", "QB", "" }, read);
             Assert.True(reader.ReadRecord(read));
             Assert.Equal(new[] { "2", "Jones" }, read);
             Assert.False(reader.ReadRecord(read));
