@@ -73,7 +73,7 @@ public sealed class DraftOrderForm : DraggableForm
         this.btnCancel.TabIndex = 4;
         this.btnCancel.Text = "Update Order";
         this.btnCancel.UseVisualStyleBackColor = false;
-        this.btnCancel.Click += new System.EventHandler(this.btnReloadEven_Click);
+        this.btnCancel.Click += new System.EventHandler(this.btnUpdate_Click);
 
         this.btnUpdate.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.btnUpdate.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -95,7 +95,7 @@ public sealed class DraftOrderForm : DraggableForm
         this.btnReloadOdd.TabIndex = 2;
         this.btnReloadOdd.Text = "Reload Odd-Order";
         this.btnReloadOdd.UseVisualStyleBackColor = false;
-        this.btnReloadOdd.Click += new System.EventHandler(this.btnTop_Click);
+        this.btnReloadOdd.Click += new System.EventHandler(this.btnReloadOdd_Click);
         // 
         // btnReloadEven
         // 
@@ -107,7 +107,7 @@ public sealed class DraftOrderForm : DraggableForm
         this.btnReloadEven.TabIndex = 1;
         this.btnReloadEven.Text = "Reload Even-Order";
         this.btnReloadEven.UseVisualStyleBackColor = false;
-        this.btnReloadEven.Click += new System.EventHandler(this.btnBottom_Click);
+        this.btnReloadEven.Click += new System.EventHandler(this.btnReloadEven_Click);
         // 
         // btnBottom
         // 
@@ -119,7 +119,7 @@ public sealed class DraftOrderForm : DraggableForm
         this.btnBottom.TabIndex = 3;
         this.btnBottom.Text = "Move To Bottom";
         this.btnBottom.UseVisualStyleBackColor = false;
-        this.btnBottom.Click += new System.EventHandler(this.btnReloadOdd_Click);
+        this.btnBottom.Click += new System.EventHandler(this.btnTop_Click);
         // 
         // DraftOrderEditor
         // 

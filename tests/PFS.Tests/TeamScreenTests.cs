@@ -156,6 +156,22 @@ namespace PFS.Tests
 
                 Assert.Equal(order.Last(), draft.GetCurrentPickTeam().TeamID);
             }
+
+            // The buttons do what their captions say: Move To Bottom, then Update Order stores the list.
+            using (DraftOrderForm form = new DraftOrderForm())
+            {
+                form.Show();
+                ListBox teams = Field<ListBox>(form, "lstTeams");
+                List<int> order = teams.Items.Cast<Team>().Select(t => t.TeamID).ToList();
+                teams.SelectedIndex = 0;
+                Answering(() =>
+                {
+                    Field<Button>(form, "btnBottom").PerformClick();
+                    Field<Button>(form, "btnCancel").PerformClick();
+                });
+
+                Assert.Equal(order.Skip(1).Concat(order.Take(1)), draft.DraftPickList().Where(p => p.Round == 1).OrderBy(p => p.Pick).Select(p => p.OriginalTeamID));
+            }
         }
 
         // Draft > Past Drafts after a season's draft: every pick is listed with its player, and one
