@@ -108,29 +108,35 @@ namespace PFS {
         }
         /// <summary>
         /// Reveals all games round by round. The Create calls guarantee the next round exists
-        /// before its slots are shown, even if a refresh has already built it.
+        /// before its slots are shown, and are skipped if a refresh has already built it.
         /// </summary>
         public void ShowAllScores() {
             ShowGame(0);
             ShowGame(1);
             ShowGame(2);
             ShowGame(3);
-            CreateSecondRoundGames();
+            if ((SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Valid)) {
+                CreateSecondRoundGames();
+            }
             ShowGame(4);
             ShowGame(5);
             ShowGame(6);
             ShowGame(7);
-            CreateThirdRoundGames();
+            if ((SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].Valid)) {
+                CreateThirdRoundGames();
+            }
             ShowGame(8);
             ShowGame(9);
-            CreateFinalGame();
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[10].Valid) {
+                CreateFinalGame();
+            }
             if (!SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 ShowGame(10);
             }
         }
         /// <summary>
-        /// The four first-round winners meet the four teams from jpk, jpw, jqj and jqk. May run
-        /// twice, through RefreshBracket and then ShowAllScores, rebuilding slots 4-7 each time.
+        /// The four first-round winners meet the four teams from jpk, jpw, jqj and jqk. Reached
+        /// through RefreshBracket or ShowAllScores, each only while slots 4-7 hold no Valid game.
         /// </summary>
         private void CreateSecondRoundGames() {
             if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore)) {
