@@ -856,6 +856,11 @@ namespace PFS
                                                                                orderby (P.PlayerValue)
                                                                                select P).ToList();
 
+                    if (mediocrePlayers.Count == 0)
+                    {
+                        return;
+                    }
+
                     Player playerToCut = mediocrePlayers[0];
 
                     Message teamCutPlayerMessage = new Message();
