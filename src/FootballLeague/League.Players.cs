@@ -15,11 +15,6 @@ namespace PFS {
 
         //auto sort players list
         public List<Player> SortPlayers(string order, List<Player> P) {
-            // A key that already ends in "ASC" gets a second "ASC" appended here, before the check
-            // below. Whatever the key looks like after this line is what the following test and
-            // switch see.
-            if (order.EndsWith("ASC"))
-                order += "ASC";
             var returnlist = new List<Player>();
             // Null or empty input returns a new empty list, never null, so callers can iterate the
             // result without checking it.
