@@ -444,12 +444,14 @@ using System.Windows.Forms;
                 DraftGroup.Visible = SessionState.CurrentLeague.IsUnlocked();
                 // The first entry comes from the string table and comes before every position.
                 // Index 0, selected below, is therefore that entry rather than a position.
+                DraftComboBoxD.Items.Clear();
                 DraftComboBoxD.Items.Add(StringTable.efe(805503296));
                 foreach (PFS.Enums.Position a in GameDataUtilities.AllPositions)
                     DraftComboBoxD.Items.Add(a.ToString());
                 // Setting SelectedIndex to 0 needs at least one item, which the string table entry
                 // added above guarantees.
                 DraftComboBoxD.SelectedIndex = 0;
+                AttributeBox.Items.Clear();
                 foreach (PlayerAttribute a in GameDataUtilities.RatingAttributes)
                     AttributeBox.Items.Add(a.ToString());
                 // This assumes GameDataUtilities.RatingAttributes is not empty; with no items,
