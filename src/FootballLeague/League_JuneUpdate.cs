@@ -672,14 +672,17 @@ namespace PFS
                 // are never considered.
                 if (!(player.HallOfFameMember) && player.CareerStats.GamesStarted > 0 && player.StatsCollection[player.StatsCollection.Count - 1].Season + 5 == SessionState.CurrentLeague.GetCurrentSeason())
                 {
-                    // The message is added whether or not the player is actually eligible.
+                    // The message is added only when the player is actually eligible.
                     player.HallOfFameMember = player.HallOfFameEligible;
 
-                    Message tempTeamMessage2 = new Message();
-                    tempTeamMessage2.Type = Enums.MessageType.PlayerHistory;
-                    tempTeamMessage2.Text = string.Format(StringTable.GetText(805535558), SessionState.CurrentLeague.GetCurrentSeason());
-                    Message tempPlayerMessage = tempTeamMessage2;
-                    player.Messages.Add(tempPlayerMessage);
+                    if (player.HallOfFameMember)
+                    {
+                        Message tempTeamMessage2 = new Message();
+                        tempTeamMessage2.Type = Enums.MessageType.PlayerHistory;
+                        tempTeamMessage2.Text = string.Format(StringTable.GetText(805535558), SessionState.CurrentLeague.GetCurrentSeason());
+                        Message tempPlayerMessage = tempTeamMessage2;
+                        player.Messages.Add(tempPlayerMessage);
+                    }
                 }
             }
 
