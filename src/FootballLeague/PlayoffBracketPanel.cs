@@ -197,18 +197,22 @@ namespace PFS {
             ShowGame(1);
             ShowGame(2);
             ShowGame(3);
-            CreateSecondRoundGames();
+            if ((SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid)) {
+                CreateSecondRoundGames();
+            }
             ShowGame(4);
             ShowGame(5);
-            CreateFinalGame();
+            if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) {
+                CreateFinalGame();
+            }
             // Slot 6 holds no freshly built final when giu() is true, so it is not shown.
             if (!SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 ShowGame(6);
             }
         }
         /// <summary>
-        /// Called again from ShowAllScores even when RefreshBracket already built round two, so it
-        /// rebuilds slots 4 and 5 from the same winners and reruns UpdateInjuries.
+        /// Called from ShowAllScores only while slots 4 and 5 are empty or not Valid, so games that
+        /// RefreshBracket already built are never rebuilt.
         /// </summary>
         private void CreateSecondRoundGames() {
             if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[0].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[1].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].ShowScore)) {
