@@ -2243,6 +2243,8 @@ public sealed class LeagueTasks
         List<PFS.Personality> lstPlayerPers = new List<PFS.Personality>();
         foreach (PFS.Player player in SessionState.CurrentLeague.GetEveryPlayer())
         {
+            if (player.Personality == null)
+                continue;
             player.Personality.PlayerID = player.PlayerID;
             lstPlayerPers.Add(player.Personality);
         }
