@@ -58,6 +58,7 @@ namespace PFS
                     Pos.Add(Enums.Position.CB);
                     break;
                 case 10:
+                    Pos.Add(Enums.Position.FS);
                     Pos.Add(Enums.Position.SS);
                     Pos.Add(Enums.Position.LB);
                     break;
@@ -109,7 +110,7 @@ namespace PFS
                 DepthChart.Slot_9[i].SlotLabel          = "CB Left";
                 DepthChart.Slot_9[i].PrimaryPosition    = Enums.Position.CB;
 
-                // The FS primary position is not in slot 10's allowed list, which only has SS and
+                // The FS primary position is in slot 10's allowed list, along with SS and
                 // OLB.
                 DepthChart.Slot_10[i].SlotLabel         = "FS";
                 DepthChart.Slot_10[i].PrimaryPosition   = Enums.Position.FS;
