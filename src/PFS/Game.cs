@@ -1294,19 +1294,19 @@ namespace PFS
 			
 			isAlternateRow = false;
 			foreach (Player p in this.GetPlayersSortedList("SortByKickerAttempts", m_AwayPlayers)) {
-				// Kickers qualify by attempts on extra points or field goals. The FG column shows
-				// XPAttempted, and the distance columns show made-attempted pairs.
+				// Kickers qualify by attempts on extra points or field goals. The XP, FG and
+				// distance columns show made-attempted pairs.
 				if (p.GameStats.XPAttempted + p.GameStats.FGAttempted > 0) {
 					isAlternateRow = !isAlternateRow;
 					sb.Append(isAlternateRow ? "<tr class=\"alternaterow1\">" : "<tr>");
-					sb.Append("<td>");
+					sb.Append("<td></td><td>");
 					sb.Append(p.ShortNameWithLink(UsePlayerLink));
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
-					sb.Append(p.GameStats.XPMade);
+					sb.Append(p.GameStats.XPMade + "-" + p.GameStats.XPAttempted);
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
-					sb.Append(p.GameStats.XPAttempted);
+					sb.Append(p.GameStats.FGMade + "-" + p.GameStats.FGAttempted);
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
 					sb.Append(p.GameStats.FGM_u20 + "-" + p.GameStats.FGA_u20);
@@ -1341,14 +1341,14 @@ namespace PFS
 				if (p.GameStats.XPAttempted + p.GameStats.FGAttempted > 0) {
 					isAlternateRow = !isAlternateRow;
 					sb.Append(isAlternateRow ? "<tr class=\"alternaterow1\">" : "<tr>");
-					sb.Append("<td>");
+					sb.Append("<td></td><td>");
 					sb.Append(p.ShortNameWithLink(UsePlayerLink));
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
-					sb.Append(p.GameStats.XPMade);
+					sb.Append(p.GameStats.XPMade + "-" + p.GameStats.XPAttempted);
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
-					sb.Append(p.GameStats.XPAttempted);
+					sb.Append(p.GameStats.FGMade + "-" + p.GameStats.FGAttempted);
 					sb.Append("</td>");
 					sb.Append("<td align=\"center\">");
 					sb.Append(p.GameStats.FGM_u20 + "-" + p.GameStats.FGA_u20);

@@ -291,6 +291,9 @@ namespace PFS.Tests
                 Application.DoEvents();
                 Assert.Contains(game.HomeTeam.Mascot, Ui.Page(center));
                 Assert.Contains(game.AwayTeam.Mascot, Ui.Page(center));
+                // A kicker's row lines up with the Kickers header: extra points, then field goals, made-attempted.
+                PlayerStats kicks = game.HomeTeam.Players.Concat(game.AwayTeam.Players).Select(p => p.Games.FirstOrDefault(s => s.ID == game.GameID)).First(s => s != null && s.XPAttempted + s.FGAttempted > 0);
+                Assert.Contains("<td align=\"center\">" + kicks.XPMade + "-" + kicks.XPAttempted + "</td><td align=\"center\">" + kicks.FGMade + "-" + kicks.FGAttempted + "</td>", Ui.Page(center));
 
                 string page = null;
                 Assert.Equal(new[] { "StatsDialog2" }, Modal.Run(() => Ui.Call(center, "ButtonBoxScore_Click", center, EventArgs.Empty), f => page = Ui.Page(f)));
