@@ -90,7 +90,7 @@ namespace PFS
 
                     string Height = row[7].ToString();
                     int HeightInches;
-                    // Only a value with a dash takes this branch. Apostrophes become commas and
+                    // Only a value with a dash takes this branch. Apostrophes and dashes become commas and
                     // the text is split on commas, so it needs two integer parts around a comma.
                     // Anything that doesn't split that way throws, and the catch gives 0 inches.
                     // Feet times 12 plus inches: 6 and 2 gives 74.
@@ -98,7 +98,7 @@ namespace PFS
                     {
                         try
                         {
-                            Height = Height.Replace('\'', ',').Replace("\"", string.Empty);
+                            Height = Height.Replace('\'', ',').Replace('-', ',').Replace("\"", string.Empty);
                             HeightInches = (int.Parse(Height.Split(',')[0]) * 12) + int.Parse(Height.Split(',')[1]);
                         }
                         catch
@@ -361,7 +361,7 @@ namespace PFS
                     {
                         try
                         {
-                            height = height.Replace('\'', ',').Replace("\"", string.Empty);
+                            height = height.Replace('\'', ',').Replace('-', ',').Replace("\"", string.Empty);
                             heightInches = (int.Parse(height.Split(',')[0]) * 12) + int.Parse(height.Split(',')[1]);
                         }
                         catch
