@@ -375,7 +375,7 @@ namespace PFS {
             // Missing winners show the placeholder text, so every award section below is still
             // written. This also means the playoff MVP check further down always passes.
             string mvpdisplay = mvp == null ? "Legacy21.gft.gkm" : mvp.SeasonStats.PerformanceDisplay(mvp, false, true);
-            string pmvpdisplay = pmvp == null ? "Legacy21.gft.gkm" : pmvp.SeasonStats.PerformanceDisplay(pmvp, false, true);
+            string pmvpdisplay = pmvp == null ? "Legacy21.gft.gkm" : pmvp.PlayoffStats.PerformanceDisplay(pmvp, false, true);
             string opoydisplay = opoy == null ? "Legacy21.gft.gkm" : opoy.SeasonStats.PerformanceDisplay(opoy, false, true);
             string dpoydisplay = dpoy == null ? "Legacy21.gft.gkm" : dpoy.SeasonStats.PerformanceDisplay(dpoy, false, true);
             string oroydisplay = oroy == null ? "Legacy21.gft.gkm" : oroy.SeasonStats.PerformanceDisplay(oroy, false, true);
