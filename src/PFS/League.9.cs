@@ -834,7 +834,7 @@ namespace PFS
                         // base plus adjustment, then clamped to 1..100. With base 60 and
                         // adjustment 10, the value falls between 45 and 70.
                         int att31 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att16 + GetDraftValueAdjustment(attr) - 25, att16 + GetDraftValueAdjustment(attr))));
-                        int att32 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att17 + GetDraftValueAdjustment(attr6) - 25, att17 + GetDraftValueAdjustment(attr2))));
+                        int att32 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att17 + GetDraftValueAdjustment(attr2) - 25, att17 + GetDraftValueAdjustment(attr2))));
                         int att33 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att18 + GetDraftValueAdjustment(attr3) - 25, att18 + GetDraftValueAdjustment(attr3))));
                         int att34 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att19 + GetDraftValueAdjustment(attr4) - 25, att19 + GetDraftValueAdjustment(attr4))));
                         int att35 = Math.Max(1, Math.Min(100, GameDataUtilities.NextIntBetween(att20 + GetDraftValueAdjustment(attr5) - 25, att20 + GetDraftValueAdjustment(attr5))));
