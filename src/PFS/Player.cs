@@ -106,6 +106,10 @@ namespace PFS
                     {
                         teamid = SessionState.CurrentLeague.GetTeamById(int.Parse(Team)).TeamID;
                     }
+                    else
+                    {
+                        teamid = 0;
+                    }
                 }
             }
 
@@ -3888,16 +3892,23 @@ namespace PFS
         {
             System.IO.DirectoryInfo players = new System.IO.DirectoryInfo(SessionState.CurrentLeague.GetPlayerPicturePath());
             string positionString = "(Labeled[_-])?{0}.*";
+            string patternValue = this.Position.ToString();
 			
             if (SessionState.CurrentLeague.GetPlayerPhotoAssignmentMethod() == Constant.PhotoTypes.Name)
+            {
                 positionString = "{0}.*";
+                patternValue = System.Text.RegularExpressions.Regex.Escape(this.FullName.Replace(' ', '_'));
+            }
+
+            positionString = "^" + string.Format(positionString, patternValue) + "\\.(jpg|jpeg|png)$";
 			
             // Files are matched by position or name pattern in jpg, jpeg and png. One is picked at
             // random, or an empty string is returned if none are found.
             System.Collections.Generic.List<string> thePhotos =
-                players.GetFiles(positionString + ".jpg").Select(pic => pic.Name).ToList();
-            thePhotos.AddRange(players.GetFiles(positionString + ".jpeg").Select(pic => pic.Name));
-            thePhotos.AddRange(players.GetFiles(positionString + ".png").Select(pic => pic.Name));
+                players.GetFiles("*.jpg").Select(pic => pic.Name).ToList();
+            thePhotos.AddRange(players.GetFiles("*.jpeg").Select(pic => pic.Name));
+            thePhotos.AddRange(players.GetFiles("*.png").Select(pic => pic.Name));
+            thePhotos = thePhotos.Where(name => System.Text.RegularExpressions.Regex.IsMatch(name, positionString, System.Text.RegularExpressions.RegexOptions.IgnoreCase)).ToList();
             if (thePhotos.Count > 0)
             {
                 return thePhotos[GameDataUtilities.NextIntBetween(0, thePhotos.Count - 1)];
