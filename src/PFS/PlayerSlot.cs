@@ -49,6 +49,7 @@ namespace PFS
         }
         public List<Enums.Position> ValidPositions
         {
+            get { return this.m_ValidPositions; }
             set { this.m_ValidPositions = value; }
         }
         public Enums.Position PrimaryPosition
