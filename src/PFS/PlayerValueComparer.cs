@@ -15,8 +15,8 @@ namespace PFS
         {
             double xValue = (double)((Player)x).GamePlayerValue;
             double yValue = (double)((Player)y).GamePlayerValue;
-            // Truncation makes values under one apart equal, e.g. 5.7 and 5.2 give 0.
-            return (int)(xValue - yValue);
+            // CompareTo orders values under one apart too, e.g. 5.7 comes after 5.2.
+            return xValue.CompareTo(yValue);
         }
     }
 }
