@@ -57,7 +57,7 @@ namespace PFS
         {
             while (f.Where<RecordDetail>(a => (a.Record == r)).OrderByDescending<RecordDetail, int>(b => b.Season).Count<RecordDetail>() > 1)
             {
-                f.RemoveAt(1);
+                f.Remove(f.Where<RecordDetail>(a => (a.Record == r)).OrderByDescending<RecordDetail, int>(b => b.Season).ElementAt<RecordDetail>(1));
             }
         }
 
