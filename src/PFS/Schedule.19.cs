@@ -656,16 +656,15 @@ namespace PFS
             game.GameType = GameType.ProBowl;
             game.WeekNumber = SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1;
             Game game1 = game;
-            // The game is added to the first schedule of the league, but the game simulated is the
-            // first Pro Bowl game in this schedule's list. These are the same game only when this
-            // is that schedule and no earlier Pro Bowl game is present.
+            // The game is added to the first schedule of the league, and that same game is the one
+            // simulated.
             SessionState.CurrentLeague.FindFirstSchedule().GetGames().Add(game1);
-            PlaySimulator.SimulateGame(this.GetFirstMatchingGame());
+            PlaySimulator.SimulateGame(game1);
             // The summary dialog appears only when the session is not dirty and the caller passed
             // flag false.
             if (!SessionState.IsDirty && !flag)
             {
-                GameSummaryForm summaryform = new GameSummaryForm(this.GetFirstMatchingGame());
+                GameSummaryForm summaryform = new GameSummaryForm(game1);
                 summaryform.Text = StringTable.GetString(805470827);
                 summaryform.ShowDialog();
                 summaryform.Controls.Clear();
