@@ -85,8 +85,8 @@ namespace PFS
 		{
 			//Update the scrolling
 			_bounds.Inflate(10.0F, 5.0F);
-			Region rgn = new Region(_bounds);
-			this.Invalidate(rgn);
+			using (Region rgn = new Region(_bounds))
+				this.Invalidate(rgn);
 			// Update paints at once instead of waiting for the message queue, keeping motion even.
 			this.Update();
 		}
