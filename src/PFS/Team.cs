@@ -603,7 +603,10 @@ namespace PFS
                 // block, so the file is not held open after this returns.
                 using (FileStream fs = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
-                    toReturn = (Bitmap)System.Drawing.Image.FromStream(fs);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                    {
+                        toReturn = new Bitmap(img);
+                    }
                 }
                 return toReturn;
             }
