@@ -10,6 +10,10 @@ namespace PFS
 	/// </summary>
 	public sealed class TeamStandingsComparer : IComparer<Team>
 	{
+		// The last tiebreak is a coin toss, as in the standings sort: one random key per team for
+		// the life of this comparer, so both orders of a pair agree.
+		private readonly Dictionary<int, Guid> coinToss = new Dictionary<int, Guid>();
+
 		#region IComparer Members
 
 		/// <summary>
@@ -34,7 +38,7 @@ namespace PFS
 						{
 							// total points for
 							if (x.PointsFor == y.PointsFor)
-								return GameDataUtilities.NextIntBetween(0, 100) <= 50 ? 1 : 0;
+								return CoinToss(x).CompareTo(CoinToss(y));
 							else
 								return x.PointsFor.CompareTo(y.PointsFor);
 						}
@@ -47,5 +51,13 @@ namespace PFS
 			else return x.WinPct.CompareTo(y.WinPct);
 		}
 		#endregion
+
+		private Guid CoinToss(Team team)
+		{
+			Guid key;
+			if (!coinToss.TryGetValue(team.TeamID, out key))
+				coinToss[team.TeamID] = key = Guid.NewGuid();
+			return key;
+		}
 	}
 }
