@@ -72,12 +72,12 @@ public sealed class Top10Records
     private void TrimList(Enums.Records record, List<RecordDetail> list)
     {
         // Matches are copied first because removing from the list being enumerated would throw.
-        // details itself never shrinks, so once a type has more than ten entries every entry of
-        // that type is removed from list.
-        List<RecordDetail> details = list.Where(x => x.Record == record).ToList();
+        // details is ordered by ascending value, so the lowest entries are removed first until
+        // ten of that type remain in list.
+        List<RecordDetail> details = list.Where(x => x.Record == record).OrderBy(x => x.RecordValue).ToList();
         foreach (RecordDetail item in details)
         {
-            if (details.Count() <= 10)
+            if (list.Count(x => x.Record == record) <= 10)
             {
                 break;
             }
@@ -232,7 +232,6 @@ public sealed class Top10Records
                         {
                             case Enums.Records.PassingRating:
                             case Enums.Records.PassCompletionPct:
-                            case Enums.Records.LongestRun:
                             case Enums.Records.PassingCompletions:
                             case Enums.Records.PassingInterceptions:
                             case Enums.Records.PassingTouchdowns:
