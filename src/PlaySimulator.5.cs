@@ -641,6 +641,7 @@ public static partial class PlaySimulator
             {
                 returnYards += GameDataUtilities.NextIntBetween(-5, (player.Attributes.Speed + player.Attributes.Agility) / 2);
             }
+            returnYards *= 3;
             returnYards = System.Math.Min(301 - BallPosition, returnYards);
             if (BallPosition + returnYards <= 0)
             {
