@@ -92,6 +92,8 @@ public sealed class PlaybackForm : Form
 
     private Game currentGame;
 
+    private int animationRun;
+
     // Set only by the one-game replay constructor: its plays all belong to this game, which may be
     // a playoff or exhibition game outside the schedule's game list.
     private readonly Game replayGame;
@@ -180,6 +182,8 @@ public sealed class PlaybackForm : Form
             this.BeginInvoke(new BoolAction(PlayAnimation), new object[] { singlePlay });
             return;
         }
+
+        int run = Thread.VolatileRead(ref this.animationRun);
 
         // Once currentPlayIndex equals plays.Count, nothing is drawn, so Count works as the
         // "finished" position.
@@ -275,9 +279,9 @@ public sealed class PlaybackForm : Form
             while (this.frameCount > 0 &&
                 this.currentFrame <= this.frameCount)
             {
-                // Stop, rewind and the navigation buttons signal through CancelAsync, and this
-                // flag is how a running play notices it.
-                if (animationWorker.CancellationPending)
+                // Stop, rewind and the navigation buttons signal through CancelAsync or by starting
+                // a new run, and these checks are how a running play notices it.
+                if (animationWorker.CancellationPending || run != Thread.VolatileRead(ref this.animationRun))
                 {
                     return;
                 }
@@ -289,7 +293,7 @@ public sealed class PlaybackForm : Form
                 Application.DoEvents();
             }
 
-            if (animationWorker.CancellationPending)
+            if (animationWorker.CancellationPending || run != Thread.VolatileRead(ref this.animationRun))
             {
                 return;
             }
@@ -1310,6 +1314,7 @@ public sealed class PlaybackForm : Form
 
     private void AnimationWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
+        Interlocked.Increment(ref this.animationRun);
         this.PlayAnimation(false);
     }
 
