@@ -152,6 +152,9 @@ public sealed class PlaybookEditorForm : DraggableForm
             return;
         }
 
+        if (available_playbooks.SelectedItem == null)
+            return;
+
         Playbook playbook = _team.Playbooks.FirstOrDefault(x => x.Name == available_playbooks.SelectedItem.ToString());
 
         if (playbook == null)
@@ -183,6 +186,9 @@ public sealed class PlaybookEditorForm : DraggableForm
         // Frequency's designer minimum is 1, so zero is not normally reached; the guard still
         // stops a play being added with no weight.
         if (frequency.Value == 0M)
+            return;
+
+        if (available_playbooks.SelectedItem == null)
             return;
 
         playbook = _team.Playbooks.FirstOrDefault(x => x.Name == available_playbooks.SelectedItem.ToString());
