@@ -9,9 +9,12 @@ using static PFS.Enums;
 public sealed partial class PlayerComparisonPanel : UserControl
 {
     #region Constructor(s)
+    private readonly ToolTip ratingToolTip = new ToolTip();
+
     public PlayerComparisonPanel()
     {
         this.InitializeComponent();
+        this.Disposed += (s, e) => this.ratingToolTip.Dispose();
     }
     /// <summary>
     /// Sets WS_EX_COMPOSITED (0x02000000) so Windows paints this control and all its children in
@@ -574,10 +577,9 @@ public sealed partial class PlayerComparisonPanel : UserControl
             pPRGBar.SetBarStartColor(Color.DarkRed);
             pPRGBar.SetBarEndColor(Color.Lime);   
         }
-        // A new ToolTip is made on every call. Each player load adds 14 of them per side.
-        var toolTip1 = new ToolTip();
-        toolTip1.SetToolTip(pPRGBar, pPRGBar.GetValue().ToString());
-        toolTip1.Active = true;
+        // One shared ToolTip serves every bar. SetToolTip replaces the bar's previous text.
+        this.ratingToolTip.SetToolTip(pPRGBar, pPRGBar.GetValue().ToString());
+        this.ratingToolTip.Active = true;
     }
     #endregion
 
