@@ -327,6 +327,13 @@ public sealed class ProgressForm : DraggableForm
 
     private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogResult = DialogResult.Abort;
+            Close();
+            return;
+        }
         Completed.Invoke(this, EventArgs.Empty);
     }
 }

@@ -96,6 +96,11 @@ namespace PFS.Tests
                 Assert.True(SessionState.IsAutoSaveEnabled, ErrorLog());
                 string uploaded = ftp.Find(SessionState.LeagueName + StringTable.Get(805566930)).Single();
                 Assert.Equal(File.ReadAllBytes(Path.Combine(GameDataUtilities.GetLeagueDataFolder(), SessionState.LeagueName + StringTable.Get(805566930))), File.ReadAllBytes(uploaded));
+
+                // From the menu, a folder the server refuses: the progress window shows the server's error.
+                SessionState.CurrentLeague.SetFtpRemoteDirectory("/missing/league");
+                using (Pro_Football_Simulator main = ShowMain())
+                    Assert.Contains("550", Assert.Single(Modal.Run(() => Click(main, "File/Online/Upload League"))));
             }
         }
 
