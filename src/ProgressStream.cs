@@ -157,12 +157,17 @@ public sealed class ProgressStream : Stream
 		{
 			int block = Math.Min(_bufferSize, countRemaining);
 
-			readTotal += _baseStream.Read(buffer, offset + position, block);
+			int read = _baseStream.Read(buffer, offset + position, block);
+			readTotal += read;
 			// Progress counts the requested block, not the bytes the base stream returned.
 			ReportReadProgress(block);
+			if (read == 0)
+			{
+				break;
+			}
 
-			countRemaining -= _bufferSize;
-			position += _bufferSize;
+			countRemaining -= read;
+			position += read;
 		}
 
 		return readTotal;
