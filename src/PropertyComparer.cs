@@ -60,8 +60,12 @@ public sealed class PropertyComparer<T> : IComparer<T>
         int result;
         if (xValue is IComparable)
         {
-            // A null xValue is not IComparable and fails at the Equals call that follows.
+            // A null xValue is not IComparable and is ordered by the null check that follows.
             result = ((IComparable)xValue).CompareTo(yValue);
+        }
+        else if (xValue == null || yValue == null)
+        {
+            result = (xValue == null ? 0 : 1) - (yValue == null ? 0 : 1);
         }
         else if (xValue.Equals(yValue))
         {
