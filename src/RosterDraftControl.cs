@@ -855,8 +855,11 @@ public sealed partial class RosterDraftControl : UserControl {
         if (MessageBox.Show(StringTable.efe(805533588), StringTable.efe(805507440), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) {
             return;
         }
-        // This assumes one selected row. MultiSelect is off, but if nothing is selected
-        // SelectedRows[0] throws.
+        // This assumes one selected row. MultiSelect is off, and if nothing is selected
+        // the handler returns.
+        if (playerGrid.SelectedRows.Count == 0) {
+            return;
+        }
         object cellValue = playerGrid.SelectedRows[0].Cells[0].Value;
         if (cellValue is DBNull) {
             return;
