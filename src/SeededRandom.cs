@@ -76,7 +76,7 @@ public sealed class SeededRandom {
         }
         // Arguments may come in either order. Example: min 1 and max 6 give Floor(6 * u + 1) with
         // u in [0, 1), so each of 1 to 6 has equal weight.
-        return (int)System.Math.Floor((max - min + 1) * NextDoubleHalfOpen() + min);
+        return (int)System.Math.Floor(((long)max - min + 1) * NextDoubleHalfOpen() + min);
     }
     /// <returns>
     /// A pseudo-random, uniformly distributed
