@@ -5,16 +5,16 @@ using static PFS.Enums;
 public sealed partial class StatsHtmlView : UserControl
 {
     /// <summary>
-    /// Static, so every instance shares the most recently requested tree setting.
+    /// Per instance, so each view keeps the tree setting it was built with.
     /// </summary>
-    private static bool treeVisible;
+    private bool treeVisible;
 
     public StatsHtmlView(bool treeVisble)
     {
         InitializeComponent();
 
-        StatsHtmlView.treeVisible = treeVisble;
-        this.ShowStats(StatsHtmlView.treeVisible);
+        this.treeVisible = treeVisble;
+        this.ShowStats(this.treeVisible);
     }
 
     private void ShowStats(bool showTree)
@@ -31,7 +31,7 @@ public sealed partial class StatsHtmlView : UserControl
     {
         if (this.Enabled)
         {
-            this.ShowStats(StatsHtmlView.treeVisible);
+            this.ShowStats(this.treeVisible);
         }
     }
 }
