@@ -672,7 +672,7 @@ public sealed class TeamEditorForm2 : DraggableForm {
             team.TeamAlternateColor = textBox2.BackColor;
             // SelectedItem is the string "Grass" or "Turf". LoadTeam can only preselect it when
             // the stored FieldType equals one of those two items.
-            team.FieldType = ddlField.SelectedItem.ToString();
+            team.FieldType = ddlField.SelectedItem != null ? ddlField.SelectedItem.ToString() : team.FieldType;
 
             try {
                 // The large logo is written as <TeamID>.png in the equipment folder. Any .gif or
@@ -737,7 +737,9 @@ public sealed class TeamEditorForm2 : DraggableForm {
     }
 
     private void btnTeamColor_Click(object sender, System.EventArgs e) {
-        colorDialog1.ShowDialog(this);
+        if (colorDialog1.ShowDialog(this) != DialogResult.OK) {
+            return;
+        }
         // An empty colour falls back to Black for the primary colour. The secondary colour falls
         // back to White. The colour that gets saved is the text box BackColor, not its hex text.
         if (!colorDialog1.Color.IsEmpty) {
@@ -751,7 +753,9 @@ public sealed class TeamEditorForm2 : DraggableForm {
     }
     
     private void btnTeamColor2_Click(object sender, System.EventArgs e) {
-        colorDialog1.ShowDialog(this);
+        if (colorDialog1.ShowDialog(this) != DialogResult.OK) {
+            return;
+        }
         if (!colorDialog1.Color.IsEmpty) {
           textBox2.BackColor = colorDialog1.Color;
           textBox2.Text = System.Drawing.ColorTranslator.ToHtml(colorDialog1.Color);

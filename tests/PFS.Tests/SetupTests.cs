@@ -236,16 +236,22 @@ namespace PFS.Tests
                 Click(main, "League/Settings");
                 LeagueSettingsControl settings = All<LeagueSettingsControl>(main).First();
                 List<string> editorMessages = null;
+                System.Drawing.Color colourBefore = System.Drawing.Color.Empty, colourAfter = System.Drawing.Color.Empty;
                 List<string> messages = Press(Field<Button>(settings, "RosterButton"), typeof(TeamEditorForm), list =>
                 {
                     Field<ListBox>(list, "teamListBox").SelectedItem = team;
                     editorMessages = Run(() => Field<Button>(list, "editButton").PerformClick(), typeof(TeamEditorForm2), editor =>
                     {
+                        // A cancelled colour dialog leaves the team colour as it was.
+                        colourBefore = Field<TextBox>(editor, "textBox1").BackColor;
+                        Modal.Run(() => Field<Button>(editor, "btnTeamColor").PerformClick());
+                        colourAfter = Field<TextBox>(editor, "textBox1").BackColor;
                         Field<TextBox>(editor, "txtTeamName").Text = "Sharks";
                         Field<Button>(editor, "btnChangeTeamInfo").PerformClick();
                     });
                 });
                 Assert.Equal(new[] { "Success: Team Information has been updated" }, messages.Concat(editorMessages));
+                Assert.Equal(colourBefore, colourAfter);
                 Assert.Equal("Sharks", team.Mascot);
                 Assert.Contains(Command(main, "Teams").DropDownItems.OfType<ToolStripMenuItem>()
                     .SelectMany(c => c.DropDownItems.OfType<ToolStripMenuItem>()).SelectMany(d => d.DropDownItems.OfType<ToolStripMenuItem>()), t => t.Text == team.TeamName);
