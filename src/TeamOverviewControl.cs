@@ -36,6 +36,7 @@ public sealed class TeamOverviewControl : UserControl {
     PictureBox picLogo;
     string gameType;
     string gameTitle;
+    bool altStats;
     PlayerGridView dgViewTeam;
     PlayerGridView dgTeamManager;
     NavigationBrowser webBrowserMessages;
@@ -1638,6 +1639,7 @@ public sealed class TeamOverviewControl : UserControl {
         gameType = "Player";
 
         gameTitle = ((ToolStripMenuItem)sender).Text;
+        altStats = false;
         LoadIndividualStatsTable(GetTeam().TeamID);
         cboStatPosition.Enabled = true;
 
@@ -1653,6 +1655,7 @@ public sealed class TeamOverviewControl : UserControl {
         gameType = StringTable.Get(805504724);
 
         gameTitle = ((ToolStripMenuItem)sender).Text;
+        altStats = false;
         LoadTeamStatsTable(GetTeam().TeamID);
         cboStatPosition.Enabled = false;
 
@@ -1806,11 +1809,21 @@ public sealed class TeamOverviewControl : UserControl {
         // so any changes show up.
         if (dgViewTeam.Enabled) {
             if (gameType == "Player") {
-                LoadIndividualStatsTable(_teamID);
+                if (altStats) {
+                    LoadIndividualAltStatsTable(_teamID);
+                } else {
+                    LoadIndividualStatsTable(_teamID);
+                }
                 return;
             }
 
-            LoadTeamStatsTable(_teamID);
+            if (gameType == StringTable.Get(805504724)) {
+                if (altStats) {
+                    LoadTeamAltStatsTable(_teamID);
+                } else {
+                    LoadTeamStatsTable(_teamID);
+                }
+            }
         }
     }
 
@@ -2001,6 +2014,11 @@ public sealed class TeamOverviewControl : UserControl {
     /// gameTitle; CreateStatsView then returns null.
     /// </summary>
     void cboStatPosition_SelectedIndexChanged(object sender, EventArgs e) {
+        if (gameType == "Player" && altStats) {
+            LoadIndividualAltStatsTable(GetTeam().TeamID);
+            return;
+        }
+
         LoadIndividualStatsTable(GetTeam().TeamID);
     }
 
@@ -2049,6 +2067,7 @@ public sealed class TeamOverviewControl : UserControl {
 
         gameType = "Player";
         gameTitle = ((ToolStripMenuItem)sender).Text;
+        altStats = true;
         LoadIndividualAltStatsTable(GetTeam().TeamID);
 
         cboStatPosition.Enabled = true;
@@ -2063,6 +2082,7 @@ public sealed class TeamOverviewControl : UserControl {
 
         gameType = StringTable.Get(805504724);
         gameTitle = ((ToolStripMenuItem)sender).Text;
+        altStats = true;
         LoadTeamAltStatsTable(GetTeam().TeamID);
 
         cboStatPosition.Enabled = false;
