@@ -15,12 +15,14 @@ public sealed class CsvWriter : System.IO.StreamWriter
     public void WriteRecord(NamedStringList record)
     {
         System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+        bool first = true;
         foreach (string value in record)
         {
-            if (stringBuilder.Length > 0)
+            if (!first)
             {
                 stringBuilder.Append(',');
             }
+            first = false;
             // Only fields containing a quote or a comma are wrapped and have their quotes doubled.
             // Fields with line breaks are written bare, and CsvReader cannot read them back.
             if (value.IndexOfAny(new char[]
