@@ -295,15 +295,24 @@ public sealed class NineGamePlayoffsControl : UserControl
     {
         this.RevealGame(0);
         this.RevealGame(1);
-        GenerateWildCardGameDivisional();
+        if ((SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[3].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Valid))
+        {
+            GenerateWildCardGameDivisional();
+        }
         this.RevealGame(2);
         this.RevealGame(3);
         this.RevealGame(4);
         this.RevealGame(5);
-        GenerateDivisionalGames();
+        if ((SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) && (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[7].Valid))
+        {
+            GenerateDivisionalGames();
+        }
         this.RevealGame(6);
         this.RevealGame(7);
-        GenerateChampionshipGame();
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Valid)
+        {
+            GenerateChampionshipGame();
+        }
         if (!SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.RevealGame(8);

@@ -167,7 +167,10 @@ public sealed class ThreeGamePlayoffsControl : UserControl
     {
         this.RevealGame(0);
         this.RevealGame(1);
-        GenerateChampionshipGame();
+        if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[2].Valid)
+        {
+            GenerateChampionshipGame();
+        }
         if (!SessionState.CurrentLeague.GetDisableChampionshipGame())
         {
             this.RevealGame(2);
