@@ -638,7 +638,10 @@ namespace PFS
                 Bitmap toReturn = null;
                 using (FileStream fs = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
-                    toReturn = (Bitmap)System.Drawing.Image.FromStream(fs);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                    {
+                        toReturn = new Bitmap(img);
+                    }
                 }
                 return toReturn;
             }
