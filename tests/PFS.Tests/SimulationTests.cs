@@ -167,7 +167,10 @@ namespace PFS.Tests
         }
     }
 
-    /// <summary>A drafted league with two weeks played, shared by the rule tests below (they only read it).</summary>
+    /// <summary>
+    /// A drafted league with its first weeks played, until six games are in (a preseason week may hold two games
+    /// instead of three), shared by the rule tests below (they only read it).
+    /// </summary>
     public class PlayedWeeks
     {
         public readonly League League;
@@ -176,8 +179,8 @@ namespace PFS.Tests
         public PlayedWeeks()
         {
             League = SimulationTests.DraftedLeague();
-            LeagueTasks.SimulatePendingGames(TestLeague.Worker());
-            LeagueTasks.SimulatePendingGames(TestLeague.Worker());
+            while (League.FindFirstSchedule().GetGames().Count(g => g.Simmed) < 6)
+                LeagueTasks.SimulatePendingGames(TestLeague.Worker());
             Games = League.FindFirstSchedule().GetGames().Where(g => g.Simmed).ToList();
         }
     }
