@@ -119,7 +119,7 @@ public sealed class DraftOrderForm : DraggableForm
         this.btnBottom.TabIndex = 3;
         this.btnBottom.Text = "Move To Bottom";
         this.btnBottom.UseVisualStyleBackColor = false;
-        this.btnBottom.Click += new System.EventHandler(this.btnTop_Click);
+        this.btnBottom.Click += new System.EventHandler(this.btnBottom_Click);
         // 
         // DraftOrderEditor
         // 
@@ -224,7 +224,7 @@ public sealed class DraftOrderForm : DraggableForm
         }
     }
 
-    private void btnBottom_Click(object sender, EventArgs e)
+    private void btnTop_Click(object sender, EventArgs e)
     {
         if (lstTeams.SelectedItem != null)
         {
@@ -235,7 +235,7 @@ public sealed class DraftOrderForm : DraggableForm
         }
     }
 
-    private void btnTop_Click(object sender, EventArgs e)
+    private void btnBottom_Click(object sender, EventArgs e)
     {
         if (lstTeams.SelectedItem != null)
         {

@@ -151,7 +151,7 @@ namespace PFS.Tests
                 Assert.Equal(draft.DraftPickList().Where(p => p.Round == 1).OrderBy(p => p.Pick).Select(p => p.OriginalTeamID), order);
 
                 teams.SelectedIndex = order.Count - 1;
-                Call(form, "btnBottom_Click", form, EventArgs.Empty);
+                Call(form, "btnTop_Click", form, EventArgs.Empty);
                 Answering(() => Call(form, "btnUpdate_Click", form, EventArgs.Empty));
 
                 Assert.Equal(order.Last(), draft.GetCurrentPickTeam().TeamID);
