@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Enums = PFS.Enums;
-using Structure = PFS;
 
 public static partial class PlaySimulator
 {
@@ -20,10 +19,10 @@ public static partial class PlaySimulator
 				s.GameStats.Safeties++;
 			}
 			AddDefensiveScore(a, 2);
-			a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.DefensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555365u), g.FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555333u)));
+			a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.DefensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555365u), g.FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555333u)));
 			FillPlayData(a, string.Format(StringTable.Get(805555452u)), false, t, 0);
-			Structure.Play kickPlay = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551158u));
-			Structure.Play returnPlay = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551158u));
+			PFS.Play kickPlay = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551158u));
+			PFS.Play returnPlay = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551158u));
 			ResolveSafetyFreeKick(a, kickPlay, returnPlay);
 			return;
 		}
@@ -69,38 +68,38 @@ public static partial class PlaySimulator
 				if (g.PlayerID == OffensivePlayers[0].PlayerID)
 				{
 					g.GameStats.RushingTouchdowns++;
-					a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+					a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				}
 				else
 				{
 					g.GameStats.ReceivingTouchdowns++;
 					OffensivePlayers[0].GameStats.PassingTouchdowns++;
-					a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555223u), g.FullName, p, OffensivePlayers[0].FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+					a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555223u), g.FullName, p, OffensivePlayers[0].FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				}
 				break;
 			case 1:
 				g.GameStats.RushingTouchdowns++;
-				a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 2:
 			case 3:
 				g.GameStats.KickoffReturnTouchdowns++;
-				a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555319u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555319u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 4:
 			case 5:
 				g.GameStats.PuntReturnTouchdowns++;
-				a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555286u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555286u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 6:
 				g.GameStats.DefensiveTouchdowns++;
-				a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556148u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556148u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				// Both string keys mapped to 6 and 7 count as a defensive touchdown; only the
 				// summary format differs.
 				break;
 			case 7:
 				g.GameStats.DefensiveTouchdowns++;
-				a.ScoringSummaryItems.Add(new Structure.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556106u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556106u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
 				break;
 			default:
 				throw new Exception(StringTable.Get(805556202u));
@@ -153,8 +152,8 @@ public static partial class PlaySimulator
 				}
 				else
 				{
-					Structure.Play n = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551297u));
-					Structure.Play n2 = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551297u));
+					PFS.Play n = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551297u));
+					PFS.Play n2 = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551297u));
 					KickExtraPoint(a, n, n2);
 				}
 				// A kickoff follows every try, whether it was kicked or run.
@@ -240,9 +239,9 @@ public static partial class PlaySimulator
 			}
 			else if (Down == 4)
 			{
-				Structure.PlayData playData = new Structure.PlayData();
+				PFS.PlayData playData = new PFS.PlayData();
 				a.GamePlayData.Add(playData);
-				FillPlayData(a, string.Format(StringTable.Get(805556181u), a.OffensiveTeam.TeamID, Structure.Game.Time(ClockSnapshot), a.DownAndDistance(Down, BallPosition, FirstDownLine - BallPosition), a.FieldLocation(BallPosition)), true, playData, 0);
+				FillPlayData(a, string.Format(StringTable.Get(805556181u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), a.DownAndDistance(Down, BallPosition, FirstDownLine - BallPosition), a.FieldLocation(BallPosition)), true, playData, 0);
 				StartPossession(a);
 			}
 			else
@@ -258,7 +257,7 @@ public static partial class PlaySimulator
 	/// </summary>
 	public static void RecordKickoff(PFS.Game a)
 	{
-		Structure.PlayData playData = new Structure.PlayData();
+		PFS.PlayData playData = new PFS.PlayData();
 		a.GamePlayData.Add(playData);
 		// A ball at 300 means the try succeeded: 2 points are added, and the score on the last
 		// summary line is updated to match.
@@ -268,12 +267,12 @@ public static partial class PlaySimulator
 			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556012u);
 			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].HomeTeamScore = a.HomeScore;
 			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].AwayTeamScore = a.AwayScore;
-			FillPlayData(a, string.Format(StringTable.Get(805555979u), a.OffensiveTeam.TeamID, Structure.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
+			FillPlayData(a, string.Format(StringTable.Get(805555979u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
 		}
 		else
 		{
 			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556043u);
-			FillPlayData(a, string.Format(StringTable.Get(805555880u), a.OffensiveTeam.TeamID, Structure.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
+			FillPlayData(a, string.Format(StringTable.Get(805555880u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
 		}
 	}
 
@@ -283,7 +282,7 @@ public static partial class PlaySimulator
 	/// </summary>
 	private static void SetStartersForGame(PFS.Team a)
 	{
-		foreach (Structure.Formation item in a.OffensiveFormations.Concat(a.SpecialTeamsFormations))
+		foreach (PFS.Formation item in a.OffensiveFormations.Concat(a.SpecialTeamsFormations))
 		{
 			if (!item.DepthChart.IsSet || !item.DepthChart.IsValid)
 			{
@@ -298,7 +297,7 @@ public static partial class PlaySimulator
 				{
 					for (int i = 0; i < 3; i++)
 					{
-						Structure.Player playerByID = a.GetPlayerByID(item.DepthChart.GetSlot(num)[i].PlayerID);
+						PFS.Player playerByID = a.GetPlayerByID(item.DepthChart.GetSlot(num)[i].PlayerID);
 						if (playerByID == null)
 						{
 							break;
@@ -315,7 +314,7 @@ public static partial class PlaySimulator
 			{
 				for (int j = 0; j < 3; j++)
 				{
-					Structure.Player playerByID2 = a.GetPlayerByID(item.DepthChart.GetSlot(1)[j].PlayerID);
+					PFS.Player playerByID2 = a.GetPlayerByID(item.DepthChart.GetSlot(1)[j].PlayerID);
 					if (playerByID2 == null)
 					{
 						break;
@@ -328,7 +327,7 @@ public static partial class PlaySimulator
 				}
 			}
 		}
-		foreach (Structure.Formation defensiveFormation in a.DefensiveFormations)
+		foreach (PFS.Formation defensiveFormation in a.DefensiveFormations)
 		{
 			if (!defensiveFormation.DepthChart.IsSet || !defensiveFormation.DepthChart.IsValid)
 			{
@@ -342,7 +341,7 @@ public static partial class PlaySimulator
 				{
 					for (int l = 0; l < 3; l++)
 					{
-						Structure.Player playerByID3 = a.GetPlayerByID(defensiveFormation.DepthChart.GetSlot(k)[l].PlayerID);
+						PFS.Player playerByID3 = a.GetPlayerByID(defensiveFormation.DepthChart.GetSlot(k)[l].PlayerID);
 						if (playerByID3 == null)
 						{
 							break;
@@ -435,8 +434,8 @@ public static partial class PlaySimulator
 		UpdatePlayerEnergy(g);
 		OffensivePlayers.Clear();
 		DefensivePlayers.Clear();
-		Structure.DepthChart depthChart = g.OffensiveTeam.GetFormation(a.Formation).DepthChart;
-		Structure.DepthChart depthChart2 = g.DefensiveTeam.GetFormation(f.Formation).DepthChart;
+		PFS.DepthChart depthChart = g.OffensiveTeam.GetFormation(a.Formation).DepthChart;
+		PFS.DepthChart depthChart2 = g.DefensiveTeam.GetFormation(f.Formation).DepthChart;
 		for (int num4 = 1; num4 <= 11; num4++)
 		{
 			bool flag = false;
@@ -459,7 +458,7 @@ public static partial class PlaySimulator
 				int playerID = depthChart.GetSlot(num4)[i].PlayerID;
 				if (playerID > 0)
 				{
-					Structure.Player playerByID = g.OffensiveTeam.GetPlayerByID(playerID);
+					PFS.Player playerByID = g.OffensiveTeam.GetPlayerByID(playerID);
 					// The first pass also requires energy above 80 and removes players who already
 					// have 140 receiving or 160 rushing yards, which rests hot players.
 					if (playerByID.GameStats.ReceivingYards < 140 && playerByID.GameStats.RushingYards < 160 && playerByID.InjurySeverity < 10 && playerByID.Energy > 80 && !OffensivePlayers.Contains(playerByID))
@@ -501,7 +500,7 @@ public static partial class PlaySimulator
 					int playerID2 = depthChart.GetSlot(num4)[j].PlayerID;
 					if (playerID2 > 0)
 					{
-						Structure.Player playerByID2 = g.OffensiveTeam.GetPlayerByID(playerID2);
+						PFS.Player playerByID2 = g.OffensiveTeam.GetPlayerByID(playerID2);
 						if (playerByID2.InjurySeverity < 10 && !OffensivePlayers.Contains(playerByID2))
 						{
 							playerByID2.HasBall = false;
@@ -524,8 +523,8 @@ public static partial class PlaySimulator
 				// GetPlayersByPositionListOrdered ranks players for the position set in this
 				// static field, so the field must be set just before the call.
 				PFS.Player.EvaluationPosition = depthChart.GetSlot(num4)[0].PrimaryPosition;
-				List<Structure.Player> list = g.OffensiveTeam.GetPlayersByPositionListOrdered(g.OffensiveTeam.GetFormation(a.Formation).GetPositionList(num4));
-				foreach (Structure.Player current in list)
+				List<PFS.Player> list = g.OffensiveTeam.GetPlayersByPositionListOrdered(g.OffensiveTeam.GetFormation(a.Formation).GetPositionList(num4));
+				foreach (PFS.Player current in list)
 				{
 					if (current.InjurySeverity >= 10 || OffensivePlayers.Contains(current))
 					{
@@ -547,8 +546,8 @@ public static partial class PlaySimulator
 			if (!flag)
 			{
 				PFS.Player.EvaluationPosition = depthChart.GetSlot(num4)[0].PrimaryPosition;
-				List<Structure.Player> list2 = g.OffensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.OffensivePositions);
-				foreach (Structure.Player current2 in list2)
+				List<PFS.Player> list2 = g.OffensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.OffensivePositions);
+				foreach (PFS.Player current2 in list2)
 				{
 					if (current2.InjurySeverity >= 10 || OffensivePlayers.Contains(current2))
 					{
@@ -571,7 +570,7 @@ public static partial class PlaySimulator
 			// offensive count is not checked afterwards.
 			if (!flag)
 			{
-				foreach (Structure.Player current3 in g.OffensiveTeam.Players)
+				foreach (PFS.Player current3 in g.OffensiveTeam.Players)
 				{
 					if (current3.InjurySeverity < 10 && !OffensivePlayers.Contains(current3))
 					{
@@ -603,7 +602,7 @@ public static partial class PlaySimulator
 				int playerID3 = depthChart2.GetSlot(k)[num5].PlayerID;
 				if (playerID3 > 0)
 				{
-					Structure.Player playerByID3 = g.DefensiveTeam.GetPlayerByID(playerID3);
+					PFS.Player playerByID3 = g.DefensiveTeam.GetPlayerByID(playerID3);
 					if (playerByID3.InjurySeverity < 10 && playerByID3.Energy > 80 && !DefensivePlayers.Contains(playerByID3))
 					{
 						playerByID3.HasBall = false;
@@ -625,7 +624,7 @@ public static partial class PlaySimulator
 						int playerID4 = depthChart2.GetSlot(k)[l].PlayerID;
 						if (playerID4 > 0)
 						{
-							Structure.Player playerByID4 = g.DefensiveTeam.GetPlayerByID(playerID4);
+							PFS.Player playerByID4 = g.DefensiveTeam.GetPlayerByID(playerID4);
 							if (playerByID4.InjurySeverity < 10 && !DefensivePlayers.Contains(playerByID4))
 							{
 								playerByID4.HasBall = false;
@@ -643,8 +642,8 @@ public static partial class PlaySimulator
 			if (!flag2)
 			{
 				PFS.Player.EvaluationPosition = depthChart2.GetSlot(k)[0].PrimaryPosition;
-				List<Structure.Player> list3 = g.DefensiveTeam.GetPlayersByPositionListOrdered(g.DefensiveTeam.GetFormation(f.Formation).GetPositionList(k));
-				foreach (Structure.Player current4 in list3)
+				List<PFS.Player> list3 = g.DefensiveTeam.GetPlayersByPositionListOrdered(g.DefensiveTeam.GetFormation(f.Formation).GetPositionList(k));
+				foreach (PFS.Player current4 in list3)
 				{
 					if (current4.InjurySeverity >= 10 || DefensivePlayers.Contains(current4))
 					{
@@ -662,8 +661,8 @@ public static partial class PlaySimulator
 			if (!flag2)
 			{
 				PFS.Player.EvaluationPosition = depthChart2.GetSlot(k)[0].PrimaryPosition;
-				List<Structure.Player> list4 = g.DefensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.DefensivePositions);
-				foreach (Structure.Player current5 in list4)
+				List<PFS.Player> list4 = g.DefensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.DefensivePositions);
+				foreach (PFS.Player current5 in list4)
 				{
 					if (current5.InjurySeverity >= 10 || DefensivePlayers.Contains(current5))
 					{
@@ -680,7 +679,7 @@ public static partial class PlaySimulator
 			}
 			if (!flag2)
 			{
-				foreach (Structure.Player current6 in g.DefensiveTeam.Players)
+				foreach (PFS.Player current6 in g.DefensiveTeam.Players)
 				{
 					if (current6.InjurySeverity < 10 && !DefensivePlayers.Contains(current6))
 					{
@@ -699,7 +698,7 @@ public static partial class PlaySimulator
 		{
 			throw new Exception(StringTable.Get(805555941u));
 		}
-		foreach (Structure.Player current7 in OffensivePlayers.Concat(DefensivePlayers))
+		foreach (PFS.Player current7 in OffensivePlayers.Concat(DefensivePlayers))
 		{
 			current7.GameStats.Plays++;
 		}
@@ -709,14 +708,14 @@ public static partial class PlaySimulator
 	/// Gives each player the action and route from the play slot at the same index, so the order of
 	/// a must match f.Slots.
 	/// </summary>
-	private static void AssignPlayerActions(IEnumerable<Structure.Player> a, PFS.Play f, PFS.Game g, bool p)
+	private static void AssignPlayerActions(IEnumerable<PFS.Player> a, PFS.Play f, PFS.Game g, bool p)
 	{
 		Enums.ScenarioType scenario = OffensiveScenario(g);
 		Enums.ScenarioType scenario2 = DefensiveScenario(g);
 		GameDataUtilities.GetOffensivePreference(g.OffensiveTeam, scenario);
 		PFS.PlayCallingPreference playCallingForEvaluation = GameDataUtilities.GetDefensivePreference(g.DefensiveTeam, scenario2);
 		int num = 0;
-		foreach (Structure.Player current in a)
+		foreach (PFS.Player current in a)
 		{
 			current.MissedTackle = false;
 			current.BlockedBy = null;
@@ -765,16 +764,16 @@ public static partial class PlaySimulator
 			// (+5, +3) then (−2, +4) at ball 100 give (95, 103) and then (93, 107).
 			float num3 = 90f;
 			float num4 = BallPosition;
-			foreach (Structure.Action item in from x in f.Slots[num].Actions
+			foreach (PFS.Action item in from x in f.Slots[num].Actions
 				orderby x.Order
 				select x)
 			{
-				Structure.Action action = new Structure.Action
+				PFS.Action action = new PFS.Action
 				{
 					Order = item.Order,
 					Type = item.Type
 				};
-				Structure.Action action2 = action;
+				PFS.Action action2 = action;
 				num3 += item.X;
 				num4 += (float)item.Y;
 				action2.X = num3;
@@ -805,7 +804,7 @@ public static partial class PlaySimulator
 	private static void RunPlayerTurn(PFS.Player a, PFS.Player f, int g, PFS.Play p)
 	{
 		bool flag = false;
-		foreach (Structure.Action current in a.Actions.Where((Structure.Action x) => !x.Complete))
+		foreach (PFS.Action current in a.Actions.Where((PFS.Action x) => !x.Complete))
 		{
 			flag = true;
 			a.Block(DefensivePlayers, p);
@@ -831,7 +830,7 @@ public static partial class PlaySimulator
 	private static void UpdatePlayerTurn(PFS.Player a, int f, PFS.Play g)
 	{
 		bool flag = false;
-		foreach (Structure.Action current in a.Actions)
+		foreach (PFS.Action current in a.Actions)
 		{
 			if (current.Complete)
 			{
@@ -848,21 +847,21 @@ public static partial class PlaySimulator
 		a.InternalUpdate();
 	}
 
-	public static Structure.Player FindNearestOffensivePlayer(PFS.Player a)
+	public static PFS.Player FindNearestOffensivePlayer(PFS.Player a)
 	{
-		DefensivePlayers.Where((Structure.Player x) => x.CurrentAction.Equals(StringTable.Get(805550909u), StringComparison.OrdinalIgnoreCase)).ToList();
-		Structure.Player result = null;
+		DefensivePlayers.Where((PFS.Player x) => x.CurrentAction.Equals(StringTable.Get(805550909u), StringComparison.OrdinalIgnoreCase)).ToList();
+		PFS.Player result = null;
 		float num = float.MaxValue;
 		if (result == null)
 		{
-			foreach (Structure.Player item in OffensivePlayers)
+			foreach (PFS.Player item in OffensivePlayers)
 			{
 				if (item.CurrentAction.Equals(StringTable.Get(805555956u), StringComparison.OrdinalIgnoreCase))
 				{
 					// Adding 90 and the ball position to both points cancels out, so only the
 					// first action points' difference counts. Each player must have at least one
 					// action.
-					Structure.Vector2F vector2F = new Structure.Vector2F(item.Actions[0].X + 90f - (a.Actions[0].X + 90f), item.Actions[0].Y + BallPosition - (a.Actions[0].Y + BallPosition));
+					PFS.Vector2F vector2F = new PFS.Vector2F(item.Actions[0].X + 90f - (a.Actions[0].X + 90f), item.Actions[0].Y + BallPosition - (a.Actions[0].Y + BallPosition));
 					if (vector2F.GetLength() < num)
 					{
 						result = item;
@@ -874,20 +873,20 @@ public static partial class PlaySimulator
 		return result;
 	}
 
-	public static Structure.Player FindNearestNonLineman(PFS.Player a)
+	public static PFS.Player FindNearestNonLineman(PFS.Player a)
 	{
 		Enums.Position[] array = new Enums.Position[2]
 		{
 			Enums.Position.DT,
 			Enums.Position.DE
 		};
-		Structure.Player result = null;
+		PFS.Player result = null;
 		float num = float.MaxValue;
-		foreach (Structure.Player item in DefensivePlayers)
+		foreach (PFS.Player item in DefensivePlayers)
 		{
 			if (!array.Contains(item.Position))
 			{
-				Structure.Vector2F vector2F = new Structure.Vector2F(a.Actions[0].X + 90f - (item.Actions[0].X + 90f), a.Actions[0].Y + BallPosition - (item.Actions[0].Y + BallPosition));
+				PFS.Vector2F vector2F = new PFS.Vector2F(a.Actions[0].X + 90f - (item.Actions[0].X + 90f), a.Actions[0].Y + BallPosition - (item.Actions[0].Y + BallPosition));
 				if (vector2F.GetLength() < num)
 				{
 					result = item;
@@ -902,14 +901,14 @@ public static partial class PlaySimulator
 	/// The filter keeps players who are not DT or DE. An empty list returns null; NextIntBetween is
 	/// given an upper bound of Count - 1.
 	/// </summary>
-	public static Structure.Player FindRandomLineman(PFS.Player a)
+	public static PFS.Player FindRandomLineman(PFS.Player a)
 	{
 		Enums.Position[] playerPositions = new Enums.Position[2]
 		{
 			Enums.Position.DT,
 			Enums.Position.DE
 		};
-		List<Structure.Player> list = (from x in DefensivePlayers
+		List<PFS.Player> list = (from x in DefensivePlayers
 			where !playerPositions.Contains(x.Position)
 			select x).ToList();
 		if (list.Count == 0)
@@ -929,7 +928,7 @@ public static partial class PlaySimulator
 		{
 			return;
 		}
-		foreach (Structure.Player current in SessionState.CurrentLeague.GetEveryPlayer())
+		foreach (PFS.Player current in SessionState.CurrentLeague.GetEveryPlayer())
 		{
 			if (current.InjurySeverity > 1)
 			{
@@ -963,17 +962,17 @@ public static partial class PlaySimulator
 		{
 			SessionState.CurrentLeague.GetGameHighlights().RemoveAt(0);
 		}
-		foreach (Structure.Game item in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(IsPlayedGame))
+		foreach (PFS.Game item in SessionState.CurrentLeague.FindFirstSchedule().GetGames().Where(IsPlayedGame))
 		{
 			if (item.GamePlayData == null)
 			{
 				continue;
 			}
 			int gameID = item.GameID;
-			List<Structure.PlayData> gamePlayData = SessionState.CurrentLeague.GetGameHighlights();
-			if (!gamePlayData.Exists((Structure.PlayData x) => x.GameID == gameID))
+			List<PFS.PlayData> gamePlayData = SessionState.CurrentLeague.GetGameHighlights();
+			if (!gamePlayData.Exists((PFS.PlayData x) => x.GameID == gameID))
 			{
-				foreach (Structure.PlayData gamePlayDatum in item.GamePlayData)
+				foreach (PFS.PlayData gamePlayDatum in item.GamePlayData)
 				{
 					if (gamePlayDatum.OffensiveTeam != null)
 					{
@@ -1068,12 +1067,12 @@ public static partial class PlaySimulator
 		return a.CurrentAction.Equals(StringTable.Get(805551062u), StringComparison.OrdinalIgnoreCase);
 	}
 
-	private static bool IsIncomplete(Structure.Action a)
+	private static bool IsIncomplete(PFS.Action a)
 	{
 		return !a.Complete;
 	}
 
-	private static bool IsPlayedGame(Structure.Game a)
+	private static bool IsPlayedGame(PFS.Game a)
 	{
 		return a.Simmed;
 	}
