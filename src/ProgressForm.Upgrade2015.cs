@@ -111,7 +111,7 @@ public sealed class ProgressForm : DraggableForm
         ProgressBar1.SetBarEndColor(Color.FromArgb(180, 94, 18));
         ProgressBar1.SetLabelColor(Color.Black);
         ProgressBar1.Font = new Font(StringTable.efe(805504744), 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-        ProgressBar1.SetLabelStyle((BarLabelStyle)2);
+        ProgressBar1.SetLabelStyle(BarLabelStyle.Text);
         ProgressBar1.Location = new Point(12, 70);
         ProgressBar1.Name = StringTable.efe(805473642);
         ProgressBar1.SetValue(75);

@@ -35,38 +35,38 @@ namespace PFS
                 switch (positionCount)
                 {
                     case 1:
-                        vec.Add((Enums.Position)0);
+                        vec.Add(Enums.Position.QB);
                         break;
                     case 2:
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)2);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.FB);
                         break;
                     // Slot 3 takes the same alternatives as slot 2 but keeps its own case.
                     case 3:
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)2);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.FB);
                         break;
                     // Both receiver slots, 4 and 5, share one list.
                     case 4:
                     case 5:
-                        vec.Add((Enums.Position)7);
-                        vec.Add((Enums.Position)6);
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)2);
+                        vec.Add(Enums.Position.WR);
+                        vec.Add(Enums.Position.TE);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.FB);
                         break;
                     case 6:
-                        vec.Add((Enums.Position)6);
-                        vec.Add((Enums.Position)2);
-                        vec.Add((Enums.Position)7);
+                        vec.Add(Enums.Position.TE);
+                        vec.Add(Enums.Position.FB);
+                        vec.Add(Enums.Position.WR);
                         break;
                     case 7:
                     case 8:
                     case 9:
                     case 10:
                     case 11:
-                        vec.Add((Enums.Position)3);
-                        vec.Add((Enums.Position)4);
-                        vec.Add((Enums.Position)5);
+                        vec.Add(Enums.Position.G);
+                        vec.Add(Enums.Position.T);
+                        vec.Add(Enums.Position.C);
                         break;
                 }
             }

@@ -33,8 +33,8 @@ namespace PFS
                 switch (positionCount)
                 {
                     case 1:
-                        vec.Add((Enums.Position)14);
-                        vec.Add((Enums.Position)15);
+                        vec.Add(Enums.Position.K);
+                        vec.Add(Enums.Position.P);
                         break;
                     case 2:
                     case 3:
@@ -46,15 +46,15 @@ namespace PFS
                     case 9:
                     case 10:
                     case 11:
-                        vec.Add((Enums.Position)8);
-                        vec.Add((Enums.Position)11);
-                        vec.Add((Enums.Position)2);
-                        vec.Add((Enums.Position)12);
-                        vec.Add((Enums.Position)9);
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)13);
-                        vec.Add((Enums.Position)6);
-                        vec.Add((Enums.Position)7);
+                        vec.Add(Enums.Position.CB);
+                        vec.Add(Enums.Position.DE);
+                        vec.Add(Enums.Position.FB);
+                        vec.Add(Enums.Position.FS);
+                        vec.Add(Enums.Position.LB);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.SS);
+                        vec.Add(Enums.Position.TE);
+                        vec.Add(Enums.Position.WR);
                         break;
                 }
             }

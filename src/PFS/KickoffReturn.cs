@@ -33,10 +33,10 @@ namespace PFS
                 {
                     case 1:
                     case 2:
-                        vec.Add((Enums.Position)7);
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)8);
-                        vec.Add((Enums.Position)12);
+                        vec.Add(Enums.Position.WR);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.CB);
+                        vec.Add(Enums.Position.FS);
                         break;
                     case 3:
                     case 4:
@@ -47,15 +47,15 @@ namespace PFS
                     case 9:
                     case 10:
                     case 11:
-                        vec.Add((Enums.Position)8);
-                        vec.Add((Enums.Position)11);
-                        vec.Add((Enums.Position)2);
-                        vec.Add((Enums.Position)12);
-                        vec.Add((Enums.Position)9);
-                        vec.Add((Enums.Position)1);
-                        vec.Add((Enums.Position)13);
-                        vec.Add((Enums.Position)6);
-                        vec.Add((Enums.Position)7);
+                        vec.Add(Enums.Position.CB);
+                        vec.Add(Enums.Position.DE);
+                        vec.Add(Enums.Position.FB);
+                        vec.Add(Enums.Position.FS);
+                        vec.Add(Enums.Position.LB);
+                        vec.Add(Enums.Position.RB);
+                        vec.Add(Enums.Position.SS);
+                        vec.Add(Enums.Position.TE);
+                        vec.Add(Enums.Position.WR);
                         break;
                 }
             }
