@@ -669,8 +669,7 @@ private void cbAccept_Click(object sender, EventArgs e){
         {
             ContractBid YContractBid = new ContractBid(this.team.TeamID, YPlayer.PlayerID, years, num);
             YContractBid.Processed = false;
-            ContractBid item = YContractBid;
-            this.team.ContractBids.Add(item);
+            this.team.ContractBids.Add(YContractBid);
         }
         this.setBids();
     }

@@ -211,13 +211,12 @@ public sealed class DraftImportForm : DraggableForm
 
     private void cmdChooseFile_Click(object sender, EventArgs e)
     {
-        System.Windows.Forms.OpenFileDialog dialog1 = new System.Windows.Forms.OpenFileDialog {
+        System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog {
             Filter = "LEAGUE Files|*.db",
             DefaultExt = "DB",
             CheckFileExists = true,
             AddExtension = true
         };
-        System.Windows.Forms.FileDialog dialog = dialog1;
         if (dialog.ShowDialog(this) != System.Windows.Forms.DialogResult.Cancel)
         {
             // The dialog can return a name without the .db extension when the user types one, so

@@ -1015,23 +1015,20 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.Subject = "Added To Practice Team";
     message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", ( object ) team.TeamName, ( object ) this.player.FullNameWithPosition );
     message1.From = "League Manager";
-    PFS.Message message2 = message1;
-    team.Messages.Add( message2 );
+    team.Messages.Add( message1 );
     if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
       message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
-      PFS.Message message4 = message3;
-      this.player.Messages.Add( message4 );
+      this.player.Messages.Add( message3 );
     }
     else
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
       message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
-      PFS.Message message4 = message3;
-      this.player.Messages.Add( message4 );
+      this.player.Messages.Add( message3 );
     }
     MessageBox.Show( "Player added to the Practice Team." );
     this.RefreshDisplay();
@@ -1068,23 +1065,20 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.Subject = "Added To Practice Team";
     message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", ( object ) team.TeamName, ( object ) this.player.FullNameWithPosition );
     message1.From = "League Manager";
-    PFS.Message message2 = message1;
-    team.Messages.Add( message2 );
+    team.Messages.Add( message1 );
     if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
       message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
-      PFS.Message message4 = message3;
-      this.player.Messages.Add( message4 );
+      this.player.Messages.Add( message3 );
     }
     else
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
       message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
-      PFS.Message message4 = message3;
-      this.player.Messages.Add( message4 );
+      this.player.Messages.Add( message3 );
     }
     MessageBox.Show( "Player added to the Practice Team." );
     this.RefreshDisplay();

@@ -58,15 +58,13 @@ public sealed class QuantityDialog : DraggableForm {
         okButton.UseVisualStyleBackColor = false;
         okButton.Click += new System.EventHandler(OnOkClick);
         quantityUpDown.Location = new System.Drawing.Point(176, 8);
-        System.Windows.Forms.NumericUpDown numericUpDown = quantityUpDown;
         int[] bits = new int[4] { 1, 0, 0, 0 };
-        numericUpDown.Minimum = new decimal(bits);
+        quantityUpDown.Minimum = new decimal(bits);
         quantityUpDown.Name = StringTable.efe(805449486);
         quantityUpDown.Size = new System.Drawing.Size(50, 24);
         quantityUpDown.TabIndex = 6;
-        System.Windows.Forms.NumericUpDown numericUpDown2 = quantityUpDown;
         int[] bits2 = new int[4] { 3, 0, 0, 0 };
-        numericUpDown2.Value = new decimal(bits2);
+        quantityUpDown.Value = new decimal(bits2);
         AcceptButton = okButton;
         BackColor = System.Drawing.SystemColors.Control;
         BackgroundImage = ImageResources.FormBackgroundImage();

@@ -931,9 +931,8 @@ public sealed partial class RosterDraftControl : UserControl {
             this.ParentForm.Enabled = false;
             SplashForm splash = new SplashForm(StringTable.efe(805533340));
             splash.Owner = this.ParentForm;
-            SplashForm progressForm = splash;
-            progressForm.Show(this);
-            progressForm.Location = new Point(this.ParentForm.Location.X + (this.ParentForm.Width / 2) - (progressForm.Width / 2), this.ParentForm.Location.Y + (this.ParentForm.Height / 2) - (progressForm.Height / 2));
+            splash.Show(this);
+            splash.Location = new Point(this.ParentForm.Location.X + (this.ParentForm.Width / 2) - (splash.Width / 2), this.ParentForm.Location.Y + (this.ParentForm.Height / 2) - (splash.Height / 2));
             if (SessionState.CurrentLeague != null) {
                 if (SessionState.CurrentLeague.GetCurrentDraft() != null) {
                     int startRound = (int) SessionState.CurrentLeague.GetCurrentDraft().CurrentRound();
@@ -963,7 +962,7 @@ public sealed partial class RosterDraftControl : UserControl {
             // every error, so a failure in the refresh cannot leave the form enabled or disabled
             // by mistake at that point.
             this.ParentForm.Enabled = true;
-            progressForm.Close();
+            splash.Close();
             this.RefreshPlayerList();
             this.RefreshDraftStatus();
             this.ParentForm.Enabled = true;

@@ -494,10 +494,9 @@ public sealed partial class TradeControl : UserControl
             // The " (Season not known)" suffix is stripped from the pick's text in the notice.
             pickTradeString += "- " + dpc.ToString().Replace(" (Season not known)", String.Empty);
 
-            DraftPick dp = dpc;
-            dp.CurrentTeamID = rightTeamProcessed.TeamID;
-            leftTeamProcessed.DraftPicks.Remove(dp);
-            rightTeamProcessed.DraftPicks.Add(dp);
+            dpc.CurrentTeamID = rightTeamProcessed.TeamID;
+            leftTeamProcessed.DraftPicks.Remove(dpc);
+            rightTeamProcessed.DraftPicks.Add(dpc);
         }
 
         foreach (DraftPick dpc in lstDraftPickRight.CheckedItems)
@@ -505,10 +504,9 @@ public sealed partial class TradeControl : UserControl
             if (pickTradeString2.Length > 0) pickTradeString2 += ", ";
             pickTradeString2 += "- " + dpc.ToString().Replace(" (Season not known)", String.Empty);
 
-            DraftPick dp = dpc;
-            dp.CurrentTeamID = leftTeamProcessed.TeamID;
-            rightTeamProcessed.DraftPicks.Remove(dp);
-            leftTeamProcessed.DraftPicks.Add(dp);
+            dpc.CurrentTeamID = leftTeamProcessed.TeamID;
+            rightTeamProcessed.DraftPicks.Remove(dpc);
+            leftTeamProcessed.DraftPicks.Add(dpc);
         }
 
         //add message to trading teams
@@ -694,10 +692,9 @@ public sealed partial class TradeControl : UserControl
                 if (pickTradeString.Length > 0) pickTradeString += ", ";
                 pickTradeString += "- " + dpc.ToString().Replace(" (Season not known)", String.Empty);
 
-                DraftPick dp = dpc;
-                dp.CurrentTeamID = rightTeamProcessed.TeamID;
-                leftTeamProcessed.DraftPicks.Remove(dp);
-                rightTeamProcessed.DraftPicks.Add(dp);
+                dpc.CurrentTeamID = rightTeamProcessed.TeamID;
+                leftTeamProcessed.DraftPicks.Remove(dpc);
+                rightTeamProcessed.DraftPicks.Add(dpc);
             }
 
             foreach (DraftPick dpc in lstDraftPickRight.CheckedItems)
@@ -705,10 +702,9 @@ public sealed partial class TradeControl : UserControl
                 if (pickTradeString2.Length > 0) pickTradeString2 += ", ";
                 pickTradeString2 += "- " + dpc.ToString().Replace(" (Season not known)", String.Empty);
 
-                DraftPick dp = dpc;
-                dp.CurrentTeamID = leftTeamProcessed.TeamID;
-                rightTeamProcessed.DraftPicks.Remove(dp);
-                leftTeamProcessed.DraftPicks.Add(dp);
+                dpc.CurrentTeamID = leftTeamProcessed.TeamID;
+                rightTeamProcessed.DraftPicks.Remove(dpc);
+                leftTeamProcessed.DraftPicks.Add(dpc);
             }
 
             //add message to trading teams

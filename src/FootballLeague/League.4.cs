@@ -29,8 +29,7 @@ namespace PFS
         public static double GetPositionWeight(Enums.Position position)
         {
             double d = 0;
-            Enums.Position tempPosition = position;
-            switch (tempPosition)
+            switch (position)
             {
                 case Enums.Position.QB:
                     d = 120;
@@ -416,8 +415,7 @@ namespace PFS
                     teamMessage.Subject = "Free Agency Signing";
                     teamMessage.Text = string.Format("The Team {0} has agreed to a contract with {1}, who will play for {2} years at a total of {3:C}. {4}", new object[] { tempTeam.TeamName, player2.FullNameWithPosition, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer), text });
                     teamMessage.From = "Player Personnel Director";
-                    Message _message = teamMessage;
-                    tempTeam.Messages.Add(_message);
+                    tempTeam.Messages.Add(teamMessage);
 
                     Message playerMessage = new Message();
                     playerMessage.TeamID = tempTeam.TeamID;
@@ -427,14 +425,12 @@ namespace PFS
                     playerMessage.From = "Player Personnel Director";
                     // Set only on the Transaction copy of the signing notice.
                     playerMessage.Week = -99;
-                    Message _message1 = playerMessage;
-                    tempTeam.Messages.Add(_message1);
+                    tempTeam.Messages.Add(playerMessage);
 
                     Message transactionMessage1 = new Message();
                     transactionMessage1.Type = Enums.MessageType.PlayerHistory;
                     transactionMessage1.Text = string.Format("{0} signed the free agent for {1} years at {2:C}. Contract signed in week {3}.", new object[] { tempTeam.TeamName, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer), SessionState.CurrentLeague.GetCurrentSeason() });
-                    Message transactionMessage2 = transactionMessage1;
-                    player2.Messages.Add(transactionMessage2);
+                    player2.Messages.Add(transactionMessage1);
 
                     Message emailMessage;
                     if (!tempTeam.CPURun)
@@ -445,8 +441,7 @@ namespace PFS
                         emailMessage.Subject = "Free Agency Signing";
                         emailMessage.Text = string.Format("{0} has agreed to a contract with {1}, who will play for {2} years at a total of {3:C}", new object[] { tempTeam.TeamName, player2.FullNameWithPosition, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer) });
                         emailMessage.From = "Player Personnel Director";
-                        Message message1 = emailMessage;
-                        tempTeam.Messages.Add(message1);
+                        tempTeam.Messages.Add(emailMessage);
                     }
 
                     // League news is generated only for deals longer than 2 years with a salary
@@ -471,8 +466,7 @@ namespace PFS
                                     .Aggregate<Enums.NewsMessagePlaceholder, string>(important_text,
                                     (current, placeholder) => current.Replace(placeholder.ToString(), Convert.ToString(GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, player2))))
                                     .Trim();
-                                NewsMessage _article = newsMessage;
-                                SessionState.CurrentLeague.GetNewsMessages().Add(_article);
+                                SessionState.CurrentLeague.GetNewsMessages().Add(newsMessage);
                             }
                         }
 
@@ -511,8 +505,7 @@ namespace PFS
                                         // so the player's name is not inserted.
                                         emailMessage.Text = string.Format((text + "  But in the end, they decided to sign with {0}, who will play for {2} years at a total of {3:C}"), new object[] { tempTeam.TeamName, player2.FullNameWithPosition, acceptedOffer.Years, GameDataUtilities.FormatNumber(acceptedOffer.Offer) });
                                         emailMessage.From = "Player Personnel Director";
-                                        Message message = emailMessage;
-                                        t.Messages.Add(message);
+                                        t.Messages.Add(emailMessage);
                                     }
                                 }
                                 t.ContractBids.Remove(removeBid);
@@ -869,14 +862,12 @@ namespace PFS
                     teamCutPlayerMessage.Subject = "Player Cut";
                     teamCutPlayerMessage.From = "Player Personnel Director";
                     teamCutPlayerMessage.Text = string.Format("This email is to inform you that {0} has decided to cut {1}", currentTeam.TeamName, playerToCut.FullNameWithPosition);
-                    Message messageForThisTeam3 = teamCutPlayerMessage;
-                    currentTeam.Messages.Add(messageForThisTeam3);
+                    currentTeam.Messages.Add(teamCutPlayerMessage);
 
                     Message playerCutMessage = new Message();
                     playerCutMessage.Type = Enums.MessageType.PlayerHistory;
                     playerCutMessage.Text = string.Format("{0} has cut the player. Cut happened in week {1}.", currentTeam.TeamName, SessionState.CurrentLeague.GetCurrentSeason());
-                    Message cutPlayerMessage = playerCutMessage;
-                    playerToCut.Messages.Add(cutPlayerMessage);
+                    playerToCut.Messages.Add(playerCutMessage);
 
                     // This runs before TeamID is cleared and before the player leaves the roster,
                     // so the team's cut-salary bookkeeping still sees the player as its own.

@@ -680,8 +680,7 @@ namespace PFS
                         Message tempTeamMessage2 = new Message();
                         tempTeamMessage2.Type = Enums.MessageType.PlayerHistory;
                         tempTeamMessage2.Text = string.Format(StringTable.GetText(805535558), SessionState.CurrentLeague.GetCurrentSeason());
-                        Message tempPlayerMessage = tempTeamMessage2;
-                        player.Messages.Add(tempPlayerMessage);
+                        player.Messages.Add(tempTeamMessage2);
                     }
                 }
             }

@@ -582,12 +582,11 @@ namespace PFS
                         int att28 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.KickDistance, Enums.PlayerFlags.None);
                         int att27 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.KickAccuracy, Enums.PlayerFlags.None);
                         int att26 = GameDataUtilities.GetBaseAttributeRating(positionEnum2, Enums.PlayerAttribute.Endurance, Enums.PlayerFlags.None);
-                        Enums.Position positionEnum3 = positionEnum2;
                         // The source columns differ by position group. For example, defenders
                         // reuse column 41 for several inputs, and kickers and punters read the
                         // kicking columns 32 to 37. A position with no case keeps every input at
                         // 375.
-                        switch (positionEnum3)
+                        switch (positionEnum2)
                         {
                             case Enums.Position.QB:
                                 attr = 375;

@@ -88,8 +88,7 @@ namespace PFS
         /// </summary>
         public static void PopulateRecords(Enums.Position pos, Enums.RecordType recordtype, int playerid, List<RecordDetail> list)
         {
-            Enums.Position position = pos;
-            switch (position)
+            switch (pos)
             {
                 case Enums.Position.QB:
                     // Each position group checks one marker record before adding its set. Calling
@@ -1123,8 +1122,7 @@ namespace PFS
         /// </summary>
         public static double GetPropertyValue(Enums.Records record, PlayerStats stats)
         {
-            Enums.Records records = record;
-            switch (records)
+            switch (record)
             {
                 case Enums.Records.PassingAttempts:
                     return (double)stats.PassingAttempts;

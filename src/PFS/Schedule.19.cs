@@ -655,16 +655,15 @@ namespace PFS
             game.AwayTeamID = SessionState.CurrentLeague.GetAfcProBowlTeam().TeamID;
             game.GameType = GameType.ProBowl;
             game.WeekNumber = SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1;
-            Game game1 = game;
             // The game is added to the first schedule of the league, and that same game is the one
             // simulated.
-            SessionState.CurrentLeague.FindFirstSchedule().GetGames().Add(game1);
-            PlaySimulator.SimulateGame(game1);
+            SessionState.CurrentLeague.FindFirstSchedule().GetGames().Add(game);
+            PlaySimulator.SimulateGame(game);
             // The summary dialog appears only when the session is not dirty and the caller passed
             // flag false.
             if (!SessionState.IsDirty && !flag)
             {
-                GameSummaryForm summaryform = new GameSummaryForm(game1);
+                GameSummaryForm summaryform = new GameSummaryForm(game);
                 summaryform.Text = StringTable.GetString(805470827);
                 summaryform.ShowDialog();
                 summaryform.Controls.Clear();

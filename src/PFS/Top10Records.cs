@@ -554,8 +554,7 @@ public sealed class Top10Records
     /// <returns>The records stat value.</returns>
     public static double GetStatValue(Enums.Records r, PlayerStats stats)
     {
-        Enums.Records iRec = r;
-        switch (iRec)
+        switch (r)
         {
             case Enums.Records.RushingAttempts:
                 return stats.RushingAttempts;
