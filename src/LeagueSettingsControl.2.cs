@@ -126,7 +126,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 				t2.Division = d.Name;
 			}
 		}
-		// jew runs before the team menu reloads, so the menu is rebuilt from the state jew leaves
+		// Save runs before the team menu reloads, so the menu is rebuilt from the state Save leaves
 		// behind.
 		SessionState.CurrentLeague.Save();
 		((PFS.Pro_Football_Simulator)(FindForm())).LoadTeamMenu();
@@ -269,7 +269,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 			fTPConnection.ServerAddress = CodeTextBox.Text;
 			fTPConnection.UserName = AbbreviationTextBox.Text;
 			fTPConnection.Password = ShortNameTextBox.Text;
-			// Passive mode is used when jeb() is true. Otherwise active mode is used.
+			// Passive mode is used when GetFtpPassiveMode() is true. Otherwise active mode is used.
 			fTPConnection.ConnectMode = (SessionState.CurrentLeague.GetFtpPassiveMode() ? EnterpriseDT.Net.Ftp.FTPConnectMode.PASV : EnterpriseDT.Net.Ftp.FTPConnectMode.ACTIVE);
 			fTPConnection.Connect();
 			// A Connect call that returns without an exception but leaves IsConnected false is
@@ -489,7 +489,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		SessionState.CurrentLeague.SetPreseasonGames(int.Parse(PositionComboBox.SelectedItem.ToString()));
 		SessionState.CurrentLeague.SetUnlockDepthChart(ActiveCheckBox.Checked);
 		SessionState.CurrentLeague.SetPlayerBubbleText(SalaryCapComboBox.SelectedItem.ToString());
-		// This reads the league flag before git stores the new DraftCheckBox value. Personalities
+		// This reads the league flag before SetPersonalitiesEnabled stores the new DraftCheckBox value. Personalities
 		// are rebuilt only when the option goes from off to on.
 		if (!SessionState.CurrentLeague.GetPersonalitiesEnabled() && DraftCheckBox.Checked)
 		{

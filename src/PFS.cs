@@ -93,7 +93,7 @@ public sealed partial class LeagueSettingsControl : System.Windows.Forms.UserCon
 		return isValid;
 	}
 	/// <summary>
-	/// Photos are assigned only when jcw() matches the expected value; otherwise a message is
+	/// Photos are assigned only when GetPlayerPhotoAssignmentMethod() matches the expected value; otherwise a message is
 	/// shown. The three GetFiles patterns are pooled into one list of file names.
 	/// </summary>
 	private void AssignPlayerPhotos(object sender, System.EventArgs e) {

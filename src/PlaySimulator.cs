@@ -105,7 +105,7 @@ public static partial class PlaySimulator
     {
         var isPlayoffs = a.GameType == GameType.Playoffs;
 
-        // With auto-pick off and three or more entries in jbd(), the game does not run. Only a
+        // With auto-pick off and three or more entries in GetSchedules(), the game does not run. Only a
         // message is shown, on the UI thread: under Mono a box shown from the simulation's worker
         // can't be dismissed.
         if (!SessionState.AutoPick && SessionState.CurrentLeague != null && SessionState.CurrentLeague.GetSchedules().Count >= 3)
@@ -172,7 +172,7 @@ public static partial class PlaySimulator
 
             if (SessionState.CurrentLeague.GetEnableStrictCap() && (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs))
             {
-                // A team with a negative remaining salary is blocked only when git() is set and
+                // A team with a negative remaining salary is blocked only when GetEnableStrictCap() is set and
                 // only in regular-season and playoff games.
                 if (!a.HomeTeam.CPURun && a.HomeTeam.SalaryRemaining < 0.0)
                 {
@@ -242,8 +242,8 @@ public static partial class PlaySimulator
                 switch (a.GameType)
                 {
                     case GameType.Exhibition:
-                        // Exhibition stats are filed under jfq() + 2, Pro Bowl stats under jfq() +
-                        // 1, and every other game type under jfs(). This keeps those games' stats
+                        // Exhibition stats are filed under GetRegularSeasonWeeks() + 2, Pro Bowl stats under GetRegularSeasonWeeks() +
+                        // 1, and every other game type under ProcessWeek(). This keeps those games' stats
                         // apart from the main record.
                         player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 2, player3.PlayerID)
                         {
@@ -415,7 +415,7 @@ public static partial class PlaySimulator
             }
 
             // Overtime starts only if the game is tied after four quarters. Playoff games use
-            // jbt() and all other games use jao().
+            // GetPlayoffOvertimeFormat() and all other games use GetOvertimeFormat().
             if (a.HomeScore == a.AwayScore)
             {
                 if (isPlayoffs)
@@ -679,7 +679,7 @@ public static partial class PlaySimulator
             }
 
             // The non-playoff sudden-death, modified sudden-death and extra-quarter blocks below
-            // mirror the playoff versions but read jao(). Each runs only while the game is still
+            // mirror the playoff versions but read GetOvertimeFormat(). Each runs only while the game is still
             // tied.
             if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.SuddenDeath && a.HomeScore == a.AwayScore)
             {

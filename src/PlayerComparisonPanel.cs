@@ -552,7 +552,7 @@ public sealed partial class PlayerComparisonPanel : UserControl
 
     /// <summary>
     /// This colours a bar by its value in four bands: below 25, below 50, below 75, and 75 or more.
-    /// The bar's value from iug() becomes the tooltip text. For example, 60 gets the Yellow fill
+    /// The bar's value from GetValue() becomes the tooltip text. For example, 60 gets the Yellow fill
     /// and tooltip "60".
     /// </summary>
     private void pbRatingHighlight(RatingBar pPRGBar)

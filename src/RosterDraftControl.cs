@@ -102,9 +102,9 @@ public sealed partial class RosterDraftControl : UserControl {
             ticker.AppendFormat(StringTable.efe(805529763), SessionState.CurrentLeague.GetCurrentDraft().CurrentRound());
             FirstPickCursor cursor = new FirstPickCursor();
             // The ticker lists one entry per team, so it covers only the first team-count picks
-            // returned by iwh, not the whole draft. With 32 teams, picks 1 to 32 are shown.
+            // returned by DraftPickList, not the whole draft. With 32 teams, picks 1 to 32 are shown.
             for (cursor.Index = 0; cursor.Index < SessionState.CurrentLeague.GetTeams().Count; cursor.Index++) {
-                // First throws if no pick matches the cursor, so iwh must hold at least as many
+                // First throws if no pick matches the cursor, so DraftPickList must hold at least as many
                 // picks as there are teams.
                 DraftPick pick = SessionState.CurrentLeague.GetCurrentDraft().DraftPickList().First(cursor.IsPickAtIndex);
                 Team originalTeam = SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID);
@@ -128,18 +128,18 @@ public sealed partial class RosterDraftControl : UserControl {
         }
         draftTicker.SetDisplayText(ticker.ToString());
         // Column 1 is the remove-button column. It and every pick and simulate control depend on
-        // the same giv flag, so a league where giv is false can neither draft here nor remove
+        // the same IsUnlocked flag, so a league where IsUnlocked is false can neither draft here nor remove
         // prospects.
         playerGrid.Columns[1].Visible = simulateToUserButton.Enabled = autoPickButton.Enabled = suggestPickButton.Enabled = draftPlayerButton.Enabled = simulateDraftButton.Enabled = simulateRoundButton.Enabled = SessionState.CurrentLeague.IsUnlocked();
         // Importing a draft class and editing the draft order are offered only before any pick is
-        // made, when both fei and fej equal 1.
+        // made, when both CurrentRound and CurrentPick equal 1.
         importDraftClassButton.Visible = SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == 1 && SessionState.CurrentLeague.GetCurrentDraft().CurrentPick() == 1 && SessionState.CurrentLeague.IsUnlocked();
         draftOrderButton.Visible = SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == 1 && SessionState.CurrentLeague.GetCurrentDraft().CurrentPick() == 1 && SessionState.CurrentLeague.IsUnlocked();
         if (currentTeam != null) {
             teamLogoPictureBox.Image = currentTeam.TeamLogo;
             currentTeamLabel.Text = currentTeam.TeamName;
-            // In an online league the team whose turn it is may pick for itself, even when giv is
-            // false, as long as it is the logged-in team and is either logged in or giv is true.
+            // In an online league the team whose turn it is may pick for itself, even when IsUnlocked is
+            // false, as long as it is the logged-in team and is either logged in or IsUnlocked is true.
             if (SessionState.CurrentLeague.GetLeagueType() == LeagueType.Online && loggedInTeam != null && loggedInTeam.TeamID == currentTeam.TeamID) {
                 if (currentTeam.LoggedIn || SessionState.CurrentLeague.IsUnlocked()) {
                     autoPickButton.Enabled = suggestPickButton.Enabled = draftPlayerButton.Enabled = true;
@@ -170,7 +170,7 @@ public sealed partial class RosterDraftControl : UserControl {
             SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Remove(undraftedPlayer);
         }
         // This runs only after the pool has been emptied into free agency. After that the league
-        // moves to FreeAgencyDay1 or TrainingCamps depending on gip.
+        // moves to FreeAgencyDay1 or TrainingCamps depending on GetUseSalaryEngine.
         SessionState.CurrentLeague.GetCurrentDraft().SetDraftPlayers((List<Player>)null);
         SessionState.CurrentLeague.SetState(SessionState.CurrentLeague.GetUseSalaryEngine()?LeagueState.FreeAgencyDay1:LeagueState.TrainingCamps);
         if (SessionState.CurrentLeague.GetRedraftPlayers() != null) {
@@ -802,7 +802,7 @@ public sealed partial class RosterDraftControl : UserControl {
             detailForm.Dispose();
         }
         if (this.IsButtonCell(e, playerGrid)) {
-            // The pool may not shrink to fek or fewer players. With fek at 224, a pool of 224
+            // The pool may not shrink to CountRoundTeams or fewer players. With CountRoundTeams at 224, a pool of 224
             // prospects refuses any removal.
             if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
                 MessageBox.Show(StringTable.efe(805533041));
@@ -876,7 +876,7 @@ public sealed partial class RosterDraftControl : UserControl {
             return;
         }
         Team draftingTeam = SessionState.CurrentLeague.GetCurrentDraft().GetCurrentPickTeam();
-        // The pick goes to whichever team iwj reports as on the clock, and the list and status are
+        // The pick goes to whichever team GetCurrentPickTeam reports as on the clock, and the list and status are
         // refreshed after it.
         SessionState.CurrentLeague.GetCurrentDraft().MakeDraftPick(draftingTeam, selectedPlayer);
         MessageBox.Show(draftingTeam.Mascot + StringTable.efe(805533657) + selectedPlayer.FullNameWithPosition);
@@ -920,7 +920,7 @@ public sealed partial class RosterDraftControl : UserControl {
         this.SimulateCurrentRound(false);
     }
     /// <summary>
-    /// Makes picks until the round number from fei changes, the draft passes its last round, no
+    /// Makes picks until the round number from CurrentRound changes, the draft passes its last round, no
     /// team is on the clock, or the pick call throws. With stopAtUserTeam set it also stops at the
     /// first human-run team.
     /// </summary>
@@ -938,7 +938,7 @@ public sealed partial class RosterDraftControl : UserControl {
                     int startRound = (int) SessionState.CurrentLeague.GetCurrentDraft().CurrentRound();
                     while ((int) SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() == startRound) {
                         Application.DoEvents();
-                        // Once fei passes feh every round has been drafted, so the loop stops even
+                        // Once CurrentRound passes DraftRounds every round has been drafted, so the loop stops even
                         // if the round number changed in some other way.
                         if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() > SessionState.CurrentLeague.GetCurrentDraft().DraftRounds()) {
                             break;
@@ -970,13 +970,13 @@ public sealed partial class RosterDraftControl : UserControl {
         }
     }
     /// <summary>
-    /// When the pool is at or below fek, it is topped up with generated players before the rest of
-    /// the draft is simulated. The number added is fek minus the pool size plus three per team:
-    /// with fek 224, 200 prospects and 32 teams, that is 24 + 96 = 120 new players.
+    /// When the pool is at or below CountRoundTeams, it is topped up with generated players before the rest of
+    /// the draft is simulated. The number added is CountRoundTeams minus the pool size plus three per team:
+    /// with CountRoundTeams 224, 200 prospects and 32 teams, that is 24 + 96 = 120 new players.
     /// </summary>
     public void EnsurePlayerPool() {
         if (SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() == null || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count == 0 || SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count <= SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams()) {
-            // This reads iwi().Count, so a null pool throws here even though the guard above
+            // This reads DraftPlayers().Count, so a null pool throws here even though the guard above
             // allows for null.
             int missingPlayers = SessionState.CurrentLeague.GetCurrentDraft().CountRoundTeams() - SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Count + (SessionState.CurrentLeague.GetTeams().Count * 3);
             for (int index = 0; index < missingPlayers; index++) {
@@ -1005,8 +1005,8 @@ public sealed partial class RosterDraftControl : UserControl {
         SplashForm progressForm = splash;
         progressForm.Show(this);
         progressForm.Location = new Point(this.ParentForm.Location.X + (this.ParentForm.Width / 2) - (progressForm.Width / 2), this.ParentForm.Location.Y + (this.ParentForm.Height / 2) - (progressForm.Height / 2));
-        // Runs until fei passes feh. There is no check for a null team on the clock, so the pick
-        // call gets whatever iwj returns.
+        // Runs until CurrentRound passes DraftRounds. There is no check for a null team on the clock, so the pick
+        // call gets whatever GetCurrentPickTeam returns.
         while (true) {
             Application.DoEvents();
             if (SessionState.CurrentLeague.GetCurrentDraft().CurrentRound() > SessionState.CurrentLeague.GetCurrentDraft().DraftRounds()) {

@@ -1608,7 +1608,7 @@ public sealed class StrategyForm : DraggableForm {
 	{
 		// Runs once per load, so the team name is appended to the designer title a single time.
 		Text = Text + StringTable.efe(805524210) + team.TeamName;
-		// Playbook editing is turned off when the current league's gin() check is true.
+		// Playbook editing is turned off when the current league's GetDisableCustomPlaybooks() check is true.
 		btnEditPlaybooks.Enabled = !SessionState.CurrentLeague.GetDisableCustomPlaybooks();
 		LoadStrategy(false);
 	}

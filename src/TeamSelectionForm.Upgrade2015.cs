@@ -90,7 +90,7 @@ public sealed class TeamSelectionForm : DraggableForm
 
     /// <summary>
     /// Every team in the current league is first set to computer run and logged out. Then only the
-    /// selected team goes back to user control, and jew is called on the league.
+    /// selected team goes back to user control, and Save is called on the league.
     /// </summary>
     private void OKButton_Click(object sender, EventArgs e)
     {

@@ -36,7 +36,7 @@ public sealed class TeamEditorRow : UserControl
 		ownerTextBox.Text = currentTeam.TeamOwner;
 		aimTextBox.Text = currentTeam.TeamAIM;
 		emailTextBox.Text = currentTeam.TeamEmail;
-		// The owner, email, AIM and password boxes stay editable even when giv() is false. Only
+		// The owner, email, AIM and password boxes stay editable even when IsUnlocked() is false. Only
 		// these four fields are locked.
 		abbreviationTextBox.Enabled = cityTextBox.Enabled = mascotTextBox.Enabled = cpuCheckBox.Enabled = SessionState.CurrentLeague.IsUnlocked();
 	}
@@ -64,7 +64,7 @@ public sealed class TeamEditorRow : UserControl
 		}
 		else
 		{
-			// When giv() is false, every row reports this same error, so nothing can be saved.
+			// When IsUnlocked() is false, every row reports this same error, so nothing can be saved.
 			return StringTable.efe(805484773);
 		}
 	}
@@ -85,7 +85,7 @@ public sealed class TeamEditorRow : UserControl
 			{
 				currentTeam.TeamPassword = passwordTextBox.Text;
 			}
-			// This runs once per saved row. The panel's save calls jew() again after the loop.
+			// This runs once per saved row. The panel's save calls Save() again after the loop.
 			SessionState.CurrentLeague.Save();
 		}
 	}
@@ -354,7 +354,7 @@ public sealed class TeamListPanel : UserControl
 		teamsPanel.Controls.Clear();
 		IEnumerable<Team> teams = SessionState.CurrentLeague.GetTeams();
 
-		// Rows are listed in City order. Two teams with the same city keep the order that jbb()
+		// Rows are listed in City order. Two teams with the same city keep the order that GetTeams()
 		// gave them, because OrderBy is stable.
 		foreach (Team Team in teams.OrderBy(team => team.City))
 		{
@@ -719,7 +719,7 @@ public sealed class ReportWindow : DraggableForm
 	}
 	private void HandleLoad(object sender, EventArgs e)
 	{
-		// reportItem is passed through to ghy() to choose which report to render.
+		// reportItem is passed through to BuildFullReport() to choose which report to render.
 		browser.DocumentText = SessionState.CurrentLeague.BuildFullReport(Enums.HtmlFormat.Internal, true, reportItem, false);
 	}
 }

@@ -35,7 +35,7 @@ namespace PFS {
             }
         }
         private void FullPlayoffBracketPanel_Load(object sender, EventArgs e) {
-            // With giu() true there is no final in this bracket, so the title, the champion label
+            // With GetDisableChampionshipGame() true there is no final in this bracket, so the title, the champion label
             // and the final panel are hidden.
             if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 titleLabel.Visible = championLabel.Visible = finalGamePanel.Visible = false;
@@ -135,7 +135,7 @@ namespace PFS {
             }
         }
         /// <summary>
-        /// The four first-round winners meet the four teams from jpk, jpw, jqj and jqk. Reached
+        /// The four first-round winners meet the four teams from GetNfcDivision1Team, GetNfcDivision2Team, GetAfcDivision1Team and GetAfcDivision2Team. Reached
         /// through RefreshBracket or ShowAllScores, each only while slots 4-7 hold no Valid game.
         /// </summary>
         private void CreateSecondRoundGames() {
@@ -155,7 +155,7 @@ namespace PFS {
             Team seedTeam2 = SessionState.CurrentLeague.FindFirstSchedule().GetNfcDivision2Team();
             Team seedTeam3 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision1Team();
             Team seedTeam4 = SessionState.CurrentLeague.FindFirstSchedule().GetAfcDivision2Team();
-            // With gir() true each half of the bracket is reseeded by standings and paired best
+            // With GetReseedPlayoffs() true each half of the bracket is reseeded by standings and paired best
             // against worst. For example, teams ranked A, B, C, D play A-D and B-C.
             if (SessionState.CurrentLeague.GetReseedPlayoffs()) {
                 List<Team> group1, group2;
@@ -225,7 +225,7 @@ namespace PFS {
             if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[8].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[9].ShowScore)) {
                 return;
             }
-            // With giu() true the season goes to RegularSeasonComplete once round three is done,
+            // With GetDisableChampionshipGame() true the season goes to RegularSeasonComplete once round three is done,
             // and no final is built.
             if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();

@@ -223,7 +223,7 @@ namespace PFS
                             TopPlayers = GetTeamAndDraftPlayers().OrderByDescending(x => GetSeasonPassingTouchdownsSecond(x)).ThenBy(x => GetLastNameBeforeSeasonPassingRatingSecond(x)).ThenBy(x => GetFirstNameBeforeSeasonPassingRatingSecond(x)).ToList();
                             break;
                         case 17:
-                            // This mirrors case 17 above but filters through gnq and the "Second"
+                            // This mirrors case 17 above but filters through HasPassingAttempts and the "Second"
                             // rating accessor. It uses the same seasonCapture, whose Season is 0
                             // whenever the inPablo threshold was not set.
                             TopPlayers = GetTeamAndDraftPlayers().Where(x => seasonCapture.HasPassingAttempts(x)).OrderByDescending(x => GetSeasonPassingRatingSecond(x)).ThenBy(x => GetLastNameBeforeIsNotQuarterbackSecond(x)).ThenBy(x => GetFirstNameBeforeIsNotQuarterbackSecond(x)).ToList();

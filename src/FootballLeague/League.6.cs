@@ -8,7 +8,7 @@ namespace PFS {
         /// <summary>
         /// Renders every team's (or one team's) contract sheet as HTML: a header row of seven
         /// seasons, one row per player, then Cap Hit and Space rows. A teamId of 0 means all teams,
-        /// ordered by city. Any other value keeps only teams whose gcr matches, so an unknown id
+        /// ordered by city. Any other value keeps only teams whose TeamID matches, so an unknown id
         /// leaves just the wrapper text.
         /// </summary>
         public string BuildFullReport(Enums.HtmlFormat format, bool withLinks, int teamId, bool includeHeader) {

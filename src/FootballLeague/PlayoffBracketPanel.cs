@@ -135,7 +135,7 @@ namespace PFS {
             }
         }
         private void PlayoffBracketPanel_Load(object sender, EventArgs e) {
-            // When giu() is true the final game is never created or shown here, so its panel and
+            // When GetDisableChampionshipGame() is true the final game is never created or shown here, so its panel and
             // the champion labels are hidden.
             if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 titleLabel.Visible = championLabel.Visible = finalGamePanel.Visible = false;
@@ -205,7 +205,7 @@ namespace PFS {
             if (SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6] == null || !SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[6].Valid) {
                 CreateFinalGame();
             }
-            // Slot 6 holds no freshly built final when giu() is true, so it is not shown.
+            // Slot 6 holds no freshly built final when GetDisableChampionshipGame() is true, so it is not shown.
             if (!SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 ShowGame(6);
             }
@@ -248,7 +248,7 @@ namespace PFS {
             if (!(SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[4].ShowScore && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].Simmed && SessionState.CurrentLeague.FindFirstSchedule().GetPlayoffGames()[5].ShowScore)) {
                 return;
             }
-            // With giu() true the season goes to RegularSeasonComplete after round two, and no
+            // With GetDisableChampionshipGame() true the season goes to RegularSeasonComplete after round two, and no
             // final game is built.
             if (SessionState.CurrentLeague.GetDisableChampionshipGame()) {
                 SessionState.CurrentLeague.FindFirstSchedule().RecordSeasonEnd();

@@ -49,7 +49,7 @@ namespace PFS
                 html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805444091);
             }
             // These links exist only at EndOfSeason. The second one embeds the GameID taken from
-            // FindFirstSchedule().jph(), so it needs that schedule to be present at this state.
+            // FindFirstSchedule().GetFirstMatchingGame(), so it needs that schedule to be present at this state.
             if (SessionState.CurrentLeague.GetState() == Enums.LeagueState.EndOfSeason)
             {
                 html += StringTable.efe(805445489) + GetWebRootAlias() + StringTable.efe(805444046);
