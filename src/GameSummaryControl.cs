@@ -47,10 +47,10 @@ public sealed class GameSummaryControl : UserControl
   /// The game is stored but not drawn until Load. It must be non-null, since Load and every handler
   /// read it.
   /// </summary>
-  public GameSummaryControl(Game a)
+  public GameSummaryControl(Game game)
   {
     this.InitializeComponent();
-    this.game = a;
+    this.game = game;
   }
 
   /// <summary>
@@ -221,22 +221,22 @@ public sealed class GameSummaryControl : UserControl
   /// The caller's setting can later be overridden by the Load checks, which only ever hide the
   /// link.
   /// </summary>
-  public void SetSimLinkVisible(bool a)
+  public void SetSimLinkVisible(bool visible)
   {
-    this.actionLink.Visible = a;
+    this.actionLink.Visible = visible;
   }
 
   /// <summary>
   /// Only the inner panel keeps the colour. The control itself turns transparent so the parent
   /// shows around the panel's border.
   /// </summary>
-  public void SetPanelBackColor(Color a)
+  public void SetPanelBackColor(Color color)
   {
-    this.mainPanel.BackColor = a;
+    this.mainPanel.BackColor = color;
     this.BackColor = Color.Transparent;
   }
 
-  private void GameSummaryControl_Load(object a, EventArgs f)
+  private void GameSummaryControl_Load(object sender, EventArgs e)
   {
     // For an unplayed game the action link is shown only when the league can simulate and the game
     // is in the current week. Positive week numbers also require the regular season, and negative
@@ -267,7 +267,7 @@ public sealed class GameSummaryControl : UserControl
   /// the text is back to the box-score string, so the simulate branch cannot fire in the same
   /// click.
   /// </summary>
-  private void ActionLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs f)
+  private void ActionLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
     if (this.actionLink.Text.Equals(StringTable.GetString(805551108)))
     {
@@ -299,7 +299,7 @@ public sealed class GameSummaryControl : UserControl
     ((GameWeekView) (object) this.Parent.Parent.Parent.Parent).RefreshScreen();
   }
 
-  private void ReplayLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs f)
+  private void ReplayLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
     // Replay opens only when play data exists; otherwise a message is shown. Either way the score
     // is revealed afterwards.
@@ -315,14 +315,14 @@ public sealed class GameSummaryControl : UserControl
     this.RefreshSummary();
   }
 
-  private void PreviewLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs f)
+  private void PreviewLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
     HtmlViewerDialog previewDialog = new HtmlViewerDialog(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game.MatchupHTML(Enums.HtmlFormat.Internal, true));
     int num = (int) previewDialog.ShowDialog((IWin32Window) this);
     ((Component) previewDialog).Dispose();
   }
 
-  private void StatsLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs f)
+  private void StatsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
     StatsDialog2 statsDialog = new StatsDialog2(this.game.AwayTeam.Mascot + StringTable.GetString(805506873) + this.game.HomeTeam.Mascot, this.game);
     int num = (int) statsDialog.ShowDialog((IWin32Window) this);
@@ -332,11 +332,11 @@ public sealed class GameSummaryControl : UserControl
     this.RefreshSummary();
   }
 
-  protected override void Dispose(bool a)
+  protected override void Dispose(bool disposing)
   {
-    if (a && this.components != null)
+    if (disposing && this.components != null)
       this.components.Dispose();
-    base.Dispose(a);
+    base.Dispose(disposing);
   }
 
   private void InitializeComponent()

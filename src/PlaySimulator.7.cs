@@ -5,7 +5,7 @@ using Enums = PFS.Enums;
 
 public static partial class PlaySimulator
 {
-	public static void ApplyPlayOutcome(PFS.Game a, string f, PFS.Player g, int p, PFS.Player s, PFS.PlayData t)
+	public static void ApplyPlayOutcome(PFS.Game game, string playType, PFS.Player ballCarrier, int yards, PFS.Player tackler, PFS.PlayData playRecord)
 	{
 		// Field position runs from 0 at the offense's own goal line to 300 at the opponent's. At
 		// or below 0 the play is a safety: the defense scores 2 and the offense free-kicks.
@@ -14,25 +14,25 @@ public static partial class PlaySimulator
 			ClockStopped = true;
 			// The tackler may be null; then no player is credited with the safety, but the score
 			// and summary are still recorded.
-			if (s != null)
+			if (tackler != null)
 			{
-				s.GameStats.Safeties++;
+				tackler.GameStats.Safeties++;
 			}
-			AddDefensiveScore(a, 2);
-			a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.DefensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555365u), g.FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555333u)));
-			FillPlayData(a, string.Format(StringTable.Get(805555452u)), false, t, 0);
-			PFS.Play kickPlay = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551158u));
-			PFS.Play returnPlay = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551158u));
-			ResolveSafetyFreeKick(a, kickPlay, returnPlay);
+			AddDefensiveScore(game, 2);
+			game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.DefensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555365u), ballCarrier.FullName), game.HomeScore, game.AwayScore, StringTable.Get(805555333u)));
+			FillPlayData(game, string.Format(StringTable.Get(805555452u)), false, playRecord, 0);
+			PFS.Play kickPlay = FindPlayFromPlaybook(game.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551158u));
+			PFS.Play returnPlay = FindPlayFromPlaybook(game.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551158u));
+			ResolveSafetyFreeKick(game, kickPlay, returnPlay);
 			return;
 		}
-		// At 300 or beyond the offense scores a touchdown; the type string f decides which stat is
+		// At 300 or beyond the offense scores a touchdown; the type string playType decides which stat is
 		// credited.
 		if (BallPosition >= 300)
 		{
 			ClockStopped = true;
-			AddOffensiveScore(a, 6);
-			string text = f;
+			AddOffensiveScore(game, 6);
+			string text = playType;
 			int result = -1;
 			if (text != null)
 			{
@@ -65,41 +65,41 @@ public static partial class PlaySimulator
 			// match is scored as a rushing touchdown, otherwise as a catch with a passing
 			// touchdown credited to that first player.
 			case 0:
-				if (g.PlayerID == OffensivePlayers[0].PlayerID)
+				if (ballCarrier.PlayerID == OffensivePlayers[0].PlayerID)
 				{
-					g.GameStats.RushingTouchdowns++;
-					a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+					ballCarrier.GameStats.RushingTouchdowns++;
+					game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				}
 				else
 				{
-					g.GameStats.ReceivingTouchdowns++;
+					ballCarrier.GameStats.ReceivingTouchdowns++;
 					OffensivePlayers[0].GameStats.PassingTouchdowns++;
-					a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555223u), g.FullName, p, OffensivePlayers[0].FullName), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+					game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555223u), ballCarrier.FullName, yards, OffensivePlayers[0].FullName), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				}
 				break;
 			case 1:
-				g.GameStats.RushingTouchdowns++;
-				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				ballCarrier.GameStats.RushingTouchdowns++;
+				game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555254u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 2:
 			case 3:
-				g.GameStats.KickoffReturnTouchdowns++;
-				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555319u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				ballCarrier.GameStats.KickoffReturnTouchdowns++;
+				game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555319u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 4:
 			case 5:
-				g.GameStats.PuntReturnTouchdowns++;
-				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555286u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				ballCarrier.GameStats.PuntReturnTouchdowns++;
+				game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805555286u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				break;
 			case 6:
-				g.GameStats.DefensiveTouchdowns++;
-				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556148u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				ballCarrier.GameStats.DefensiveTouchdowns++;
+				game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556148u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				// Both string keys mapped to 6 and 7 count as a defensive touchdown; only the
 				// summary format differs.
 				break;
 			case 7:
-				g.GameStats.DefensiveTouchdowns++;
-				a.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(a.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556106u), g.FullName, p), a.HomeScore, a.AwayScore, StringTable.Get(805555228u)));
+				ballCarrier.GameStats.DefensiveTouchdowns++;
+				game.ScoringSummaryItems.Add(new PFS.ScoringSummaryItem(game.OffensiveTeam.TeamID, quarter, (double)ClockSnapshot, string.Format(StringTable.Get(805556106u), ballCarrier.FullName, yards), game.HomeScore, game.AwayScore, StringTable.Get(805555228u)));
 				break;
 			default:
 				throw new Exception(StringTable.Get(805556202u));
@@ -109,12 +109,12 @@ public static partial class PlaySimulator
 			bool flag = false;
 			if (quarter > 3)
 			{
-				if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+				if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 				{
 					// The margin is taken from the scoring team's side. For example, home trailing
 					// 14 to 20 before the touchdown leads 20 to 20 after it, a margin of 0, so the
 					// kick is chosen.
-					switch (a.HomeScore - a.AwayScore)
+					switch (game.HomeScore - game.AwayScore)
 					{
 					case -5:
 					case -10:
@@ -127,7 +127,7 @@ public static partial class PlaySimulator
 				}
 				else
 				{
-					switch (a.AwayScore - a.HomeScore)
+					switch (game.AwayScore - game.HomeScore)
 					{
 					case -5:
 					case -10:
@@ -141,23 +141,23 @@ public static partial class PlaySimulator
 			}
 			// Past quarter 4 the try and kickoff run only when ShouldContinueGame allows it, so
 			// the game can end on the touchdown itself.
-			if (quarter < 5 || ShouldContinueGame(a))
+			if (quarter < 5 || ShouldContinueGame(game))
 			{
 				if (flag)
 				{
 					// A two-point try is placed at 294, six units short of the goal line at 300,
 					// and then resolved by ApplyRandomYardage.
 					BallPosition = 294;
-					ApplyRandomYardage(a);
+					ApplyRandomYardage(game);
 				}
 				else
 				{
-					PFS.Play n = FindPlayFromPlaybook(a.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551297u));
-					PFS.Play n2 = FindPlayFromPlaybook(a.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551297u));
-					KickExtraPoint(a, n, n2);
+					PFS.Play n = FindPlayFromPlaybook(game.OffensiveTeam, StringTable.Get(805526682u), StringTable.Get(805551297u));
+					PFS.Play n2 = FindPlayFromPlaybook(game.DefensiveTeam, StringTable.Get(805521609u), StringTable.Get(805551297u));
+					KickExtraPoint(game, n, n2);
 				}
 				// A kickoff follows every try, whether it was kicked or run.
-				ResolveKickoff(a);
+				ResolveKickoff(game);
 			}
 		}
 		else
@@ -166,70 +166,70 @@ public static partial class PlaySimulator
 			// is recorded even when it fails.
 			if (Down == 3)
 			{
-				if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+				if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 				{
-					a.HomeThirdDownsAtt++;
+					game.HomeThirdDownsAtt++;
 				}
 				else
 				{
-					a.AwayThirdDownsAtt++;
+					game.AwayThirdDownsAtt++;
 				}
 			}
 			if (Down == 4)
 			{
-				if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+				if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 				{
-					a.HomeFourthDownsAtt++;
+					game.HomeFourthDownsAtt++;
 				}
 				else
 				{
-					a.AwayFourthDownsAtt++;
+					game.AwayFourthDownsAtt++;
 				}
 			}
 			// Reaching the line to gain resets the downs. Only the two play types checked below
 			// count as first downs in the stats.
 			if (BallPosition >= FirstDownLine)
 			{
-				if (f == StringTable.Get(805550477u) || f == StringTable.Get(805550470u))
+				if (playType == StringTable.Get(805550477u) || playType == StringTable.Get(805550470u))
 				{
-					if (f == StringTable.Get(805550470u))
+					if (playType == StringTable.Get(805550470u))
 					{
-						g.GameStats.RushFD++;
+						ballCarrier.GameStats.RushFD++;
 					}
-					if (f == StringTable.Get(805550477u))
+					if (playType == StringTable.Get(805550477u))
 					{
 						OffensivePlayers[0].GameStats.PassFD++;
-						g.GameStats.RecFD++;
+						ballCarrier.GameStats.RecFD++;
 					}
 					if (Down == 3)
 					{
-						if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+						if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 						{
-							a.HomeThirdDownsComp++;
+							game.HomeThirdDownsComp++;
 						}
 						else
 						{
-							a.AwayThirdDownsComp++;
+							game.AwayThirdDownsComp++;
 						}
 					}
 					if (Down == 4)
 					{
-						if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+						if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 						{
-							a.HomeFourthDownsComp++;
+							game.HomeFourthDownsComp++;
 						}
 						else
 						{
-							a.AwayFourthDownsComp++;
+							game.AwayFourthDownsComp++;
 						}
 					}
-					if (a.OffensiveTeam.TeamID == a.HomeTeam.TeamID)
+					if (game.OffensiveTeam.TeamID == game.HomeTeam.TeamID)
 					{
-						a.HomeFirstDowns++;
+						game.HomeFirstDowns++;
 					}
 					else
 					{
-						a.AwayFirstDowns++;
+						game.AwayFirstDowns++;
 					}
 				}
 				// The new line to gain is capped at the goal line. For example, from 285 it is
@@ -240,9 +240,9 @@ public static partial class PlaySimulator
 			else if (Down == 4)
 			{
 				PFS.PlayData playData = new PFS.PlayData();
-				a.GamePlayData.Add(playData);
-				FillPlayData(a, string.Format(StringTable.Get(805556181u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), a.DownAndDistance(Down, BallPosition, FirstDownLine - BallPosition), a.FieldLocation(BallPosition)), true, playData, 0);
-				StartPossession(a);
+				game.GamePlayData.Add(playData);
+				FillPlayData(game, string.Format(StringTable.Get(805556181u), game.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), game.DownAndDistance(Down, BallPosition, FirstDownLine - BallPosition), game.FieldLocation(BallPosition)), true, playData, 0);
+				StartPossession(game);
 			}
 			else
 			{
@@ -255,24 +255,24 @@ public static partial class PlaySimulator
 	/// Records the result of the try that follows the latest scoring entry, so ScoringSummaryItems
 	/// must already hold at least one item.
 	/// </summary>
-	public static void RecordKickoff(PFS.Game a)
+	public static void RecordKickoff(PFS.Game game)
 	{
 		PFS.PlayData playData = new PFS.PlayData();
-		a.GamePlayData.Add(playData);
+		game.GamePlayData.Add(playData);
 		// A ball at 300 means the try succeeded: 2 points are added, and the score on the last
 		// summary line is updated to match.
 		if (BallPosition >= 300)
 		{
-			AddOffensiveScore(a, 2);
-			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556012u);
-			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].HomeTeamScore = a.HomeScore;
-			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].AwayTeamScore = a.AwayScore;
-			FillPlayData(a, string.Format(StringTable.Get(805555979u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
+			AddOffensiveScore(game, 2);
+			game.ScoringSummaryItems[game.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556012u);
+			game.ScoringSummaryItems[game.ScoringSummaryItems.Count - 1].HomeTeamScore = game.HomeScore;
+			game.ScoringSummaryItems[game.ScoringSummaryItems.Count - 1].AwayTeamScore = game.AwayScore;
+			FillPlayData(game, string.Format(StringTable.Get(805555979u), game.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
 		}
 		else
 		{
-			a.ScoringSummaryItems[a.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556043u);
-			FillPlayData(a, string.Format(StringTable.Get(805555880u), a.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
+			game.ScoringSummaryItems[game.ScoringSummaryItems.Count - 1].Summary += StringTable.Get(805556043u);
+			FillPlayData(game, string.Format(StringTable.Get(805555880u), game.OffensiveTeam.TeamID, PFS.Game.Time(ClockSnapshot), string.Empty, string.Empty), true, playData, 0);
 		}
 	}
 
@@ -280,14 +280,14 @@ public static partial class PlaySimulator
 	/// Marks starters for the game: in each slot, the first of up to three depth entries with
 	/// injury severity under 10. A null player ends the search for that slot.
 	/// </summary>
-	private static void SetStartersForGame(PFS.Team a)
+	private static void SetStartersForGame(PFS.Team team)
 	{
-		foreach (PFS.Formation item in a.OffensiveFormations.Concat(a.SpecialTeamsFormations))
+		foreach (PFS.Formation item in team.OffensiveFormations.Concat(team.SpecialTeamsFormations))
 		{
 			if (!item.DepthChart.IsSet || !item.DepthChart.IsValid)
 			{
 				// Depth charts that are unset or invalid are rebuilt before they are read.
-				a.AutoSetDepthCharts(item, true);
+				team.AutoSetDepthCharts(item, true);
 			}
 			// Only the default offensive formation gives offensive starters. For the kicking
 			// formations only slot 1 is checked.
@@ -297,7 +297,7 @@ public static partial class PlaySimulator
 				{
 					for (int i = 0; i < 3; i++)
 					{
-						PFS.Player playerByID = a.GetPlayerByID(item.DepthChart.GetSlot(num)[i].PlayerID);
+						PFS.Player playerByID = team.GetPlayerByID(item.DepthChart.GetSlot(num)[i].PlayerID);
 						if (playerByID == null)
 						{
 							break;
@@ -314,7 +314,7 @@ public static partial class PlaySimulator
 			{
 				for (int j = 0; j < 3; j++)
 				{
-					PFS.Player playerByID2 = a.GetPlayerByID(item.DepthChart.GetSlot(1)[j].PlayerID);
+					PFS.Player playerByID2 = team.GetPlayerByID(item.DepthChart.GetSlot(1)[j].PlayerID);
 					if (playerByID2 == null)
 					{
 						break;
@@ -327,11 +327,11 @@ public static partial class PlaySimulator
 				}
 			}
 		}
-		foreach (PFS.Formation defensiveFormation in a.DefensiveFormations)
+		foreach (PFS.Formation defensiveFormation in team.DefensiveFormations)
 		{
 			if (!defensiveFormation.DepthChart.IsSet || !defensiveFormation.DepthChart.IsValid)
 			{
-				a.AutoSetDepthCharts(defensiveFormation, true);
+				team.AutoSetDepthCharts(defensiveFormation, true);
 			}
 			// Defensive starters come only from the D34 and D43 formations; a player in both is
 			// simply marked again.
@@ -341,7 +341,7 @@ public static partial class PlaySimulator
 				{
 					for (int l = 0; l < 3; l++)
 					{
-						PFS.Player playerByID3 = a.GetPlayerByID(defensiveFormation.DepthChart.GetSlot(k)[l].PlayerID);
+						PFS.Player playerByID3 = team.GetPlayerByID(defensiveFormation.DepthChart.GetSlot(k)[l].PlayerID);
 						if (playerByID3 == null)
 						{
 							break;
@@ -362,41 +362,41 @@ public static partial class PlaySimulator
 	/// a rested depth entry, any healthy depth entry, the best at the formation's positions, the
 	/// best at any position on that side, and then any healthy player.
 	/// </summary>
-	private static void PickPlayersForPlay(PFS.Play a, PFS.Play f, PFS.Game g)
+	private static void PickPlayersForPlay(PFS.Play offensivePlay, PFS.Play defensivePlay, PFS.Game game)
 	{
 		// The offensive rest chance starts at 5 percent. Strategy and game type raise it, and
 		// later checks overwrite earlier ones, so their order decides the result.
 		int num = 5;
 		int num2 = 0;
-		if (g.OffensiveTeam.StrategyStarter == 1)
+		if (game.OffensiveTeam.StrategyStarter == 1)
 		{
 			num = 20;
 		}
-		if (g.DefensiveTeam.StrategyStarter == 1)
+		if (game.DefensiveTeam.StrategyStarter == 1)
 		{
 			num2 = 20;
 		}
-		if (g.OffensiveTeam.StrategyStarter == 2)
+		if (game.OffensiveTeam.StrategyStarter == 2)
 		{
 			num = 75;
 		}
-		if (g.DefensiveTeam.StrategyStarter == 2)
+		if (game.DefensiveTeam.StrategyStarter == 2)
 		{
 			num2 = 75;
 		}
-		if (g.GameType == 0 && g.OffensiveTeam.StrategyStarter == 2)
+		if (game.GameType == 0 && game.OffensiveTeam.StrategyStarter == 2)
 		{
 			num = 100;
 		}
-		if (g.GameType == 0 && g.DefensiveTeam.StrategyStarter == 2)
+		if (game.GameType == 0 && game.DefensiveTeam.StrategyStarter == 2)
 		{
 			num2 = 100;
 		}
-		if (g.OffensiveTeam.CPURun && g.GameType == 0)
+		if (game.OffensiveTeam.CPURun && game.GameType == 0)
 		{
 			num = 75;
 		}
-		if (g.DefensiveTeam.CPURun && g.GameType == 0)
+		if (game.DefensiveTeam.CPURun && game.GameType == 0)
 		{
 			num2 = 75;
 		}
@@ -404,22 +404,22 @@ public static partial class PlaySimulator
 		// 75 when ahead by more than 14. This overwrites all earlier settings.
 		if (quarter == 4)
 		{
-			if (g.HomeTeam.TeamID == g.OffensiveTeam.TeamID)
+			if (game.HomeTeam.TeamID == game.OffensiveTeam.TeamID)
 			{
-				if (g.HomeScore > g.AwayScore + 21)
+				if (game.HomeScore > game.AwayScore + 21)
 				{
 					num = 90;
 				}
-				else if (g.HomeScore > g.AwayScore + 14)
+				else if (game.HomeScore > game.AwayScore + 14)
 				{
 					num = 75;
 				}
 			}
-			else if (g.AwayScore > g.HomeScore + 21)
+			else if (game.AwayScore > game.HomeScore + 21)
 			{
 				num = 90;
 			}
-			else if (g.AwayScore > g.HomeScore + 14)
+			else if (game.AwayScore > game.HomeScore + 14)
 			{
 				num = 75;
 			}
@@ -427,15 +427,15 @@ public static partial class PlaySimulator
 		int num3 = 0;
 		// With backfield strategy 1, the first-string running back is skipped 40 percent of the
 		// time so that backups get carries.
-		if (g.OffensiveTeam.StrategyBackfield == 1)
+		if (game.OffensiveTeam.StrategyBackfield == 1)
 		{
 			num3 = 40;
 		}
-		UpdatePlayerEnergy(g);
+		UpdatePlayerEnergy(game);
 		OffensivePlayers.Clear();
 		DefensivePlayers.Clear();
-		PFS.DepthChart depthChart = g.OffensiveTeam.GetFormation(a.Formation).DepthChart;
-		PFS.DepthChart depthChart2 = g.DefensiveTeam.GetFormation(f.Formation).DepthChart;
+		PFS.DepthChart depthChart = game.OffensiveTeam.GetFormation(offensivePlay.Formation).DepthChart;
+		PFS.DepthChart depthChart2 = game.DefensiveTeam.GetFormation(defensivePlay.Formation).DepthChart;
 		for (int num4 = 1; num4 <= 11; num4++)
 		{
 			bool flag = false;
@@ -458,7 +458,7 @@ public static partial class PlaySimulator
 				int playerID = depthChart.GetSlot(num4)[i].PlayerID;
 				if (playerID > 0)
 				{
-					PFS.Player playerByID = g.OffensiveTeam.GetPlayerByID(playerID);
+					PFS.Player playerByID = game.OffensiveTeam.GetPlayerByID(playerID);
 					// The first pass also requires energy above 80 and removes players who already
 					// have 140 receiving or 160 rushing yards, which rests hot players.
 					if (playerByID.GameStats.ReceivingYards < 140 && playerByID.GameStats.RushingYards < 160 && playerByID.InjurySeverity < 10 && playerByID.Energy > 80 && !OffensivePlayers.Contains(playerByID))
@@ -500,7 +500,7 @@ public static partial class PlaySimulator
 					int playerID2 = depthChart.GetSlot(num4)[j].PlayerID;
 					if (playerID2 > 0)
 					{
-						PFS.Player playerByID2 = g.OffensiveTeam.GetPlayerByID(playerID2);
+						PFS.Player playerByID2 = game.OffensiveTeam.GetPlayerByID(playerID2);
 						if (playerByID2.InjurySeverity < 10 && !OffensivePlayers.Contains(playerByID2))
 						{
 							playerByID2.HasBall = false;
@@ -523,7 +523,7 @@ public static partial class PlaySimulator
 				// GetPlayersByPositionListOrdered ranks players for the position set in this
 				// static field, so the field must be set just before the call.
 				PFS.Player.EvaluationPosition = depthChart.GetSlot(num4)[0].PrimaryPosition;
-				List<PFS.Player> list = g.OffensiveTeam.GetPlayersByPositionListOrdered(g.OffensiveTeam.GetFormation(a.Formation).GetPositionList(num4));
+				List<PFS.Player> list = game.OffensiveTeam.GetPlayersByPositionListOrdered(game.OffensiveTeam.GetFormation(offensivePlay.Formation).GetPositionList(num4));
 				foreach (PFS.Player current in list)
 				{
 					if (current.InjurySeverity >= 10 || OffensivePlayers.Contains(current))
@@ -546,7 +546,7 @@ public static partial class PlaySimulator
 			if (!flag)
 			{
 				PFS.Player.EvaluationPosition = depthChart.GetSlot(num4)[0].PrimaryPosition;
-				List<PFS.Player> list2 = g.OffensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.OffensivePositions);
+				List<PFS.Player> list2 = game.OffensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.OffensivePositions);
 				foreach (PFS.Player current2 in list2)
 				{
 					if (current2.InjurySeverity >= 10 || OffensivePlayers.Contains(current2))
@@ -570,7 +570,7 @@ public static partial class PlaySimulator
 			// offensive count is not checked afterwards.
 			if (!flag)
 			{
-				foreach (PFS.Player current3 in g.OffensiveTeam.Players)
+				foreach (PFS.Player current3 in game.OffensiveTeam.Players)
 				{
 					if (current3.InjurySeverity < 10 && !OffensivePlayers.Contains(current3))
 					{
@@ -602,7 +602,7 @@ public static partial class PlaySimulator
 				int playerID3 = depthChart2.GetSlot(k)[num5].PlayerID;
 				if (playerID3 > 0)
 				{
-					PFS.Player playerByID3 = g.DefensiveTeam.GetPlayerByID(playerID3);
+					PFS.Player playerByID3 = game.DefensiveTeam.GetPlayerByID(playerID3);
 					if (playerByID3.InjurySeverity < 10 && playerByID3.Energy > 80 && !DefensivePlayers.Contains(playerByID3))
 					{
 						playerByID3.HasBall = false;
@@ -624,7 +624,7 @@ public static partial class PlaySimulator
 						int playerID4 = depthChart2.GetSlot(k)[l].PlayerID;
 						if (playerID4 > 0)
 						{
-							PFS.Player playerByID4 = g.DefensiveTeam.GetPlayerByID(playerID4);
+							PFS.Player playerByID4 = game.DefensiveTeam.GetPlayerByID(playerID4);
 							if (playerByID4.InjurySeverity < 10 && !DefensivePlayers.Contains(playerByID4))
 							{
 								playerByID4.HasBall = false;
@@ -642,7 +642,7 @@ public static partial class PlaySimulator
 			if (!flag2)
 			{
 				PFS.Player.EvaluationPosition = depthChart2.GetSlot(k)[0].PrimaryPosition;
-				List<PFS.Player> list3 = g.DefensiveTeam.GetPlayersByPositionListOrdered(g.DefensiveTeam.GetFormation(f.Formation).GetPositionList(k));
+				List<PFS.Player> list3 = game.DefensiveTeam.GetPlayersByPositionListOrdered(game.DefensiveTeam.GetFormation(defensivePlay.Formation).GetPositionList(k));
 				foreach (PFS.Player current4 in list3)
 				{
 					if (current4.InjurySeverity >= 10 || DefensivePlayers.Contains(current4))
@@ -661,7 +661,7 @@ public static partial class PlaySimulator
 			if (!flag2)
 			{
 				PFS.Player.EvaluationPosition = depthChart2.GetSlot(k)[0].PrimaryPosition;
-				List<PFS.Player> list4 = g.DefensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.DefensivePositions);
+				List<PFS.Player> list4 = game.DefensiveTeam.GetPlayersByPositionListOrdered(GameDataUtilities.DefensivePositions);
 				foreach (PFS.Player current5 in list4)
 				{
 					if (current5.InjurySeverity >= 10 || DefensivePlayers.Contains(current5))
@@ -679,7 +679,7 @@ public static partial class PlaySimulator
 			}
 			if (!flag2)
 			{
-				foreach (PFS.Player current6 in g.DefensiveTeam.Players)
+				foreach (PFS.Player current6 in game.DefensiveTeam.Players)
 				{
 					if (current6.InjurySeverity < 10 && !DefensivePlayers.Contains(current6))
 					{
@@ -706,35 +706,35 @@ public static partial class PlaySimulator
 
 	/// <summary>
 	/// Gives each player the action and route from the play slot at the same index, so the order of
-	/// a must match f.Slots.
+	/// players must match play.Slots.
 	/// </summary>
-	private static void AssignPlayerActions(IEnumerable<PFS.Player> a, PFS.Play f, PFS.Game g, bool p)
+	private static void AssignPlayerActions(IEnumerable<PFS.Player> players, PFS.Play play, PFS.Game game, bool allowBlitz)
 	{
-		Enums.ScenarioType scenario = OffensiveScenario(g);
-		Enums.ScenarioType scenario2 = DefensiveScenario(g);
-		GameDataUtilities.GetOffensivePreference(g.OffensiveTeam, scenario);
-		PFS.PlayCallingPreference playCallingForEvaluation = GameDataUtilities.GetDefensivePreference(g.DefensiveTeam, scenario2);
+		Enums.ScenarioType scenario = OffensiveScenario(game);
+		Enums.ScenarioType scenario2 = DefensiveScenario(game);
+		GameDataUtilities.GetOffensivePreference(game.OffensiveTeam, scenario);
+		PFS.PlayCallingPreference playCallingForEvaluation = GameDataUtilities.GetDefensivePreference(game.DefensiveTeam, scenario2);
 		int num = 0;
-		foreach (PFS.Player current in a)
+		foreach (PFS.Player current in players)
 		{
 			current.MissedTackle = false;
 			current.BlockedBy = null;
 			current.TargetPlayer = null;
-			if (f.Type == StringTable.Get(805550477u) && current.TeamID == g.OffensiveTeam.TeamID)
+			if (play.Type == StringTable.Get(805550477u) && current.TeamID == game.OffensiveTeam.TeamID)
 			{
 				// On plays of the type from table id 805550477, an offensive slot with a positive
 				// ball-carrier share takes the default ball-carrier action; other slots keep the
 				// slot's route action.
-				current.CurrentAction = ((double)f.Slots[num].BallCarrierPct <= 0.0) ? f.Slots[num].Action : StringTable.Get(805555956u);
+				current.CurrentAction = ((double)play.Slots[num].BallCarrierPct <= 0.0) ? play.Slots[num].Action : StringTable.Get(805555956u);
 			}
 			else
 			{
-				current.CurrentAction = string.IsNullOrEmpty(f.Slots[num].Action) ? current.CurrentAction : f.Slots[num].Action;
+				current.CurrentAction = string.IsNullOrEmpty(play.Slots[num].Action) ? current.CurrentAction : play.Slots[num].Action;
 			}
-			// When p is set, coverage players may turn into blitzers. A first roll against the
+			// When allowBlitz is set, coverage players may turn into blitzers. A first roll against the
 			// coverage/blitz ratio, then a position roll: SS 15, LB 10, CB and FS 5, others 3
 			// percent.
-			if (p)
+			if (allowBlitz)
 			{
 				bool flag = current.CurrentAction == StringTable.Get(805550884u) || current.CurrentAction == StringTable.Get(805551042u) || current.CurrentAction == StringTable.Get(805551062u);
 				if (flag && GameDataUtilities.NextIntBetween(1, 100) < playCallingForEvaluation.CoverBlitzRatio)
@@ -764,7 +764,7 @@ public static partial class PlaySimulator
 			// (+5, +3) then (−2, +4) at ball 100 give (95, 103) and then (93, 107).
 			float num3 = 90f;
 			float num4 = BallPosition;
-			foreach (PFS.Action item in from x in f.Slots[num].Actions
+			foreach (PFS.Action item in from x in play.Slots[num].Actions
 				orderby x.Order
 				select x)
 			{
@@ -799,55 +799,55 @@ public static partial class PlaySimulator
 
 	/// <summary>
 	/// Runs the first unfinished scripted action, blocking beforehand. When the script is done, the
-	/// ball carrier runs and other players block and then chase f.
+	/// ball carrier runs and other players block and then chase ballCarrier.
 	/// </summary>
-	private static void RunPlayerTurn(PFS.Player a, PFS.Player f, int g, PFS.Play p)
+	private static void RunPlayerTurn(PFS.Player player, PFS.Player ballCarrier, int frame, PFS.Play play)
 	{
 		bool flag = false;
-		foreach (PFS.Action current in a.Actions.Where((PFS.Action x) => !x.Complete))
+		foreach (PFS.Action current in player.Actions.Where((PFS.Action x) => !x.Complete))
 		{
 			flag = true;
-			a.Block(DefensivePlayers, p);
-			a.ExecuteAction(current, g, p);
+			player.Block(DefensivePlayers, play);
+			player.ExecuteAction(current, frame, play);
 			break;
 		}
 		if (!flag)
 		{
-			if (a.HasBall)
+			if (player.HasBall)
 			{
-				a.Run(DefensivePlayers, g, p);
+				player.Run(DefensivePlayers, frame, play);
 			}
 			else
 			{
-				a.Block(DefensivePlayers, p);
-				a.TargetPlayer = f;
-				a.Chase(g, p);
+				player.Block(DefensivePlayers, play);
+				player.TargetPlayer = ballCarrier;
+				player.Chase(frame, play);
 			}
 		}
-		a.InternalUpdate();
+		player.InternalUpdate();
 	}
 
-	private static void UpdatePlayerTurn(PFS.Player a, int f, PFS.Play g)
+	private static void UpdatePlayerTurn(PFS.Player player, int frame, PFS.Play play)
 	{
 		bool flag = false;
-		foreach (PFS.Action current in a.Actions)
+		foreach (PFS.Action current in player.Actions)
 		{
 			if (current.Complete)
 			{
 				continue;
 			}
 			flag = true;
-			a.ExecuteAction(current, f, g);
+			player.ExecuteAction(current, frame, play);
 			break;
 		}
 		if (!flag)
 		{
-			a.Chase(f, g);
+			player.Chase(frame, play);
 		}
-		a.InternalUpdate();
+		player.InternalUpdate();
 	}
 
-	public static PFS.Player FindNearestOffensivePlayer(PFS.Player a)
+	public static PFS.Player FindNearestOffensivePlayer(PFS.Player player)
 	{
 		DefensivePlayers.Where((PFS.Player x) => x.CurrentAction.Equals(StringTable.Get(805550909u), StringComparison.OrdinalIgnoreCase)).ToList();
 		PFS.Player result = null;
@@ -861,7 +861,7 @@ public static partial class PlaySimulator
 					// Adding 90 and the ball position to both points cancels out, so only the
 					// first action points' difference counts. Each player must have at least one
 					// action.
-					PFS.Vector2F vector2F = new PFS.Vector2F(item.Actions[0].X + 90f - (a.Actions[0].X + 90f), item.Actions[0].Y + BallPosition - (a.Actions[0].Y + BallPosition));
+					PFS.Vector2F vector2F = new PFS.Vector2F(item.Actions[0].X + 90f - (player.Actions[0].X + 90f), item.Actions[0].Y + BallPosition - (player.Actions[0].Y + BallPosition));
 					if (vector2F.GetLength() < num)
 					{
 						result = item;
@@ -873,7 +873,7 @@ public static partial class PlaySimulator
 		return result;
 	}
 
-	public static PFS.Player FindNearestNonLineman(PFS.Player a)
+	public static PFS.Player FindNearestNonLineman(PFS.Player player)
 	{
 		Enums.Position[] array = new Enums.Position[2]
 		{
@@ -886,7 +886,7 @@ public static partial class PlaySimulator
 		{
 			if (!array.Contains(item.Position))
 			{
-				PFS.Vector2F vector2F = new PFS.Vector2F(a.Actions[0].X + 90f - (item.Actions[0].X + 90f), a.Actions[0].Y + BallPosition - (item.Actions[0].Y + BallPosition));
+				PFS.Vector2F vector2F = new PFS.Vector2F(player.Actions[0].X + 90f - (item.Actions[0].X + 90f), player.Actions[0].Y + BallPosition - (item.Actions[0].Y + BallPosition));
 				if (vector2F.GetLength() < num)
 				{
 					result = item;
@@ -901,7 +901,7 @@ public static partial class PlaySimulator
 	/// The filter keeps players who are not DT or DE. An empty list returns null; NextIntBetween is
 	/// given an upper bound of Count - 1.
 	/// </summary>
-	public static PFS.Player FindRandomLineman(PFS.Player a)
+	public static PFS.Player FindRandomLineman(PFS.Player player)
 	{
 		Enums.Position[] playerPositions = new Enums.Position[2]
 		{

@@ -43,16 +43,16 @@ public static partial class PlaySimulator
     /// </summary>
     /// <param name="a">The game.</param>
     /// <returns></returns>
-    public static bool ShouldContinueGame(Game a)
+    public static bool ShouldContinueGame(Game game)
     {
         // Periods 1 to 4 always continue, and so does any period while the score is tied. The
         // format checks below only matter in overtime with one team ahead.
-        if (quarter < 5 || a.HomeScore == a.AwayScore)
+        if (quarter < 5 || game.HomeScore == game.AwayScore)
         {
             return true;
         }
 
-        var isPlayoffs = a.GameType == GameType.Playoffs;
+        var isPlayoffs = game.GameType == GameType.Playoffs;
         // Playoff and non-playoff games read their overtime format from two separate league
         // settings.
         var format = isPlayoffs ? SessionState.CurrentLeague.GetPlayoffOvertimeFormat() : SessionState.CurrentLeague.GetOvertimeFormat();
@@ -71,7 +71,7 @@ public static partial class PlaySimulator
 
         if (format == OvertimeFormat.ModifiedSuddenDeath)
         {
-            var margin = Math.Abs(a.HomeScore - a.AwayScore);
+            var margin = Math.Abs(game.HomeScore - game.AwayScore);
             // A lead of more than 3 ends modified sudden death at once. For example, a touchdown
             // to take a 27-20 lead gives a margin of 7.
             if (margin > 3)
@@ -88,7 +88,7 @@ public static partial class PlaySimulator
 
             // The window closes when the ball returns to the team that received the overtime
             // kickoff. The game ends there with whatever lead remains.
-            if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId)
+            if (OvertimeWindowOpen && !overtimeFirstPossession && game.OffensiveTeam.TeamID == overtimeFirstTeamId)
             {
                 return false;
             }
@@ -101,9 +101,9 @@ public static partial class PlaySimulator
     /// Starts the game
     /// </summary>
     /// <param name="a">The game.</param>
-    public static void SimulateGame(Game a)
+    public static void SimulateGame(Game game)
     {
-        var isPlayoffs = a.GameType == GameType.Playoffs;
+        var isPlayoffs = game.GameType == GameType.Playoffs;
 
         // With auto-pick off and three or more entries in GetSchedules(), the game does not run. Only a
         // message is shown, on the UI thread: under Mono a box shown from the simulation's worker
@@ -126,29 +126,29 @@ public static partial class PlaySimulator
 
             // Game type default(GameType) is handled here like regular-season and playoff games,
             // but it is left out of the roster and salary checks below.
-            if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs ||
-                a.GameType == default(GameType))
+            if (game.GameType == GameType.RegularSeason || game.GameType == GameType.Playoffs ||
+                game.GameType == default(GameType))
             {
-                SessionState.CurrentLeague.MoveInjuredToReserve(a.HomeTeam, false);
-                SessionState.CurrentLeague.MoveInjuredToReserve(a.AwayTeam, false);
-                SessionState.CurrentLeague.TrimRosterToLimit(a.HomeTeam, false);
-                SessionState.CurrentLeague.TrimRosterToLimit(a.AwayTeam, false);
+                SessionState.CurrentLeague.MoveInjuredToReserve(game.HomeTeam, false);
+                SessionState.CurrentLeague.MoveInjuredToReserve(game.AwayTeam, false);
+                SessionState.CurrentLeague.TrimRosterToLimit(game.HomeTeam, false);
+                SessionState.CurrentLeague.TrimRosterToLimit(game.AwayTeam, false);
             }
 
-            if (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs)
+            if (game.GameType == GameType.RegularSeason || game.GameType == GameType.Playoffs)
             {
                 // Roster and depth checks apply only to teams not run by the CPU, and each check
                 // stops at the first failing team. Nothing has been reset yet at this point, so an
                 // early return leaves players and stats untouched.
-                if (!a.HomeTeam.CPURun && a.HomeTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
+                if (!game.HomeTeam.CPURun && game.HomeTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
                 {
-                    MessageBox.Show(a.HomeTeam.Mascot + StringTable.efe(805551751));
+                    MessageBox.Show(game.HomeTeam.Mascot + StringTable.efe(805551751));
                     return;
                 }
 
-                if (!a.AwayTeam.CPURun && a.AwayTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
+                if (!game.AwayTeam.CPURun && game.AwayTeam.Players.Count > SessionState.CurrentLeague.GetRosterSize())
                 {
-                    MessageBox.Show(a.AwayTeam.Mascot + StringTable.efe(805551751));
+                    MessageBox.Show(game.AwayTeam.Mascot + StringTable.efe(805551751));
                     return;
                 }
             }
@@ -157,54 +157,54 @@ public static partial class PlaySimulator
             // message names the first short position found.
             foreach (var position in GameDataUtilities.AllPositions)
             {
-                if (!a.HomeTeam.CPURun && a.HomeTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
+                if (!game.HomeTeam.CPURun && game.HomeTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
                 {
-                    MessageBox.Show(string.Concat(a.HomeTeam.Mascot, StringTable.efe(805551818), position));
+                    MessageBox.Show(string.Concat(game.HomeTeam.Mascot, StringTable.efe(805551818), position));
                     return;
                 }
 
-                if (!a.AwayTeam.CPURun && a.AwayTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
+                if (!game.AwayTeam.CPURun && game.AwayTeam.PositionCount(position) < Draft.TargetPositionCountPerTeam(position))
                 {
-                    MessageBox.Show(string.Concat(a.AwayTeam.Mascot, StringTable.efe(805551818), position));
+                    MessageBox.Show(string.Concat(game.AwayTeam.Mascot, StringTable.efe(805551818), position));
                     return;
                 }
             }
 
-            if (SessionState.CurrentLeague.GetEnableStrictCap() && (a.GameType == GameType.RegularSeason || a.GameType == GameType.Playoffs))
+            if (SessionState.CurrentLeague.GetEnableStrictCap() && (game.GameType == GameType.RegularSeason || game.GameType == GameType.Playoffs))
             {
                 // A team with a negative remaining salary is blocked only when GetEnableStrictCap() is set and
                 // only in regular-season and playoff games.
-                if (!a.HomeTeam.CPURun && a.HomeTeam.SalaryRemaining < 0.0)
+                if (!game.HomeTeam.CPURun && game.HomeTeam.SalaryRemaining < 0.0)
                 {
-                    MessageBox.Show(a.HomeTeam.Mascot + StringTable.efe(805551648));
+                    MessageBox.Show(game.HomeTeam.Mascot + StringTable.efe(805551648));
                     return;
                 }
 
-                if (!a.AwayTeam.CPURun && a.AwayTeam.SalaryRemaining < 0.0)
+                if (!game.AwayTeam.CPURun && game.AwayTeam.SalaryRemaining < 0.0)
                 {
-                    MessageBox.Show(a.AwayTeam.Mascot + StringTable.efe(805551648));
+                    MessageBox.Show(game.AwayTeam.Mascot + StringTable.efe(805551648));
                     return;
                 }
             }
 
             // Depth charts are repaired before starters are chosen below. PlayerList is set to
             // null, so the two Clear calls after it never run.
-            a.HomeTeam.ResetInvalidDepthCharts();
-            a.AwayTeam.ResetInvalidDepthCharts();
-            a.HomeTeam.PlayerList = null;
-            a.AwayTeam.PlayerList = null;
+            game.HomeTeam.ResetInvalidDepthCharts();
+            game.AwayTeam.ResetInvalidDepthCharts();
+            game.HomeTeam.PlayerList = null;
+            game.AwayTeam.PlayerList = null;
 
-            if (a.HomeTeam.PlayerList != null)
+            if (game.HomeTeam.PlayerList != null)
             {
-                a.HomeTeam.PlayerList.Clear();
+                game.HomeTeam.PlayerList.Clear();
             }
 
-            if (a.AwayTeam.PlayerList != null)
+            if (game.AwayTeam.PlayerList != null)
             {
-                a.AwayTeam.PlayerList.Clear();
+                game.AwayTeam.PlayerList.Clear();
             }
 
-            foreach (Player player in a.HomeTeam.Players)
+            foreach (Player player in game.HomeTeam.Players)
             {
                 player.ResetForGame();
                 // A severity of 100 is never reduced here; lower severities heal by 0 to 3 per
@@ -216,7 +216,7 @@ public static partial class PlaySimulator
                 }
             }
 
-            foreach (Player player2 in a.AwayTeam.Players)
+            foreach (Player player2 in game.AwayTeam.Players)
             {
                 player2.ResetForGame();
                 if (player2.InjurySeverity > 0 && player2.InjurySeverity != 100)
@@ -229,17 +229,17 @@ public static partial class PlaySimulator
             SessionState.ExportFolder = string.Empty;
             // Game stats are cleared before starters are set. Any player still without a GameStats
             // record gets a new one below.
-            a.ClearStats();
-            SetStartersForGame(a.HomeTeam);
-            SetStartersForGame(a.AwayTeam);
+            game.ClearStats();
+            SetStartersForGame(game.HomeTeam);
+            SetStartersForGame(game.AwayTeam);
             // Home players are filtered with IsWithoutGameStats and away players with
             // IsWithoutStats, so the two teams may be filtered differently.
             foreach (Player player3 in
-                from players in a.HomeTeam.Players
+                from players in game.HomeTeam.Players
                 where IsWithoutGameStats(players)
                 select players)
             {
-                switch (a.GameType)
+                switch (game.GameType)
                 {
                     case GameType.Exhibition:
                         // Exhibition stats are filed under GetRegularSeasonWeeks() + 2, Pro Bowl stats under GetRegularSeasonWeeks() +
@@ -247,47 +247,47 @@ public static partial class PlaySimulator
                         // apart from the main record.
                         player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 2, player3.PlayerID)
                         {
-                            Team = a.HomeTeamID
+                            Team = game.HomeTeamID
                         };
                         break;
                     case GameType.ProBowl:
                         player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1, player3.PlayerID)
                         {
-                            Team = a.HomeTeamID
+                            Team = game.HomeTeamID
                         };
                         break;
                     default:
                         player3.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.ProcessWeek(), player3.PlayerID)
                         {
-                            Team = a.HomeTeamID
+                            Team = game.HomeTeamID
                         };
                         break;
                 }
             }
 
             foreach (Player player4 in
-                from alof in a.AwayTeam.Players
+                from alof in game.AwayTeam.Players
                 where IsWithoutStats(alof)
                 select alof)
             {
-                switch (a.GameType)
+                switch (game.GameType)
                 {
                     case GameType.Exhibition:
                         player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 2, player4.PlayerID)
                         {
-                            Team = a.AwayTeamID
+                            Team = game.AwayTeamID
                         };
                         break;
                     case GameType.ProBowl:
                         player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.GetRegularSeasonWeeks() + 1, player4.PlayerID)
                         {
-                            Team = a.AwayTeamID
+                            Team = game.AwayTeamID
                         };
                         break;
                     default:
                         player4.GameStats = new PlayerStats(SessionState.CurrentLeague.GetCurrentSeason(), SessionState.CurrentLeague.ProcessWeek(), player4.PlayerID)
                         {
-                            Team = a.AwayTeamID
+                            Team = game.AwayTeamID
                         };
                         break;
                 }
@@ -295,28 +295,28 @@ public static partial class PlaySimulator
 
             // Stored play-calling preferences are cleared only for CPU-run teams, so each game
             // starts with a fresh set for them. Preferences of human-run teams are kept.
-            if (a.HomeTeam.CPURun)
+            if (game.HomeTeam.CPURun)
             {
-                a.HomeTeam.DefensivePlaycallingPreferences.Clear();
+                game.HomeTeam.DefensivePlaycallingPreferences.Clear();
             }
 
-            if (a.HomeTeam.CPURun)
+            if (game.HomeTeam.CPURun)
             {
-                a.HomeTeam.OffensivePlaycallingPreferences.Clear();
+                game.HomeTeam.OffensivePlaycallingPreferences.Clear();
             }
 
-            if (a.AwayTeam.CPURun)
+            if (game.AwayTeam.CPURun)
             {
-                a.AwayTeam.DefensivePlaycallingPreferences.Clear();
+                game.AwayTeam.DefensivePlaycallingPreferences.Clear();
             }
 
-            if (a.AwayTeam.CPURun)
+            if (game.AwayTeam.CPURun)
             {
-                a.AwayTeam.OffensivePlaycallingPreferences.Clear();
+                game.AwayTeam.OffensivePlaycallingPreferences.Clear();
             }
 
-            a.TmpPlayByPlay = new StringBuilder();
-            a.TmpPlayByPlayData = new StringBuilder();
+            game.TmpPlayByPlay = new StringBuilder();
+            game.TmpPlayByPlayData = new StringBuilder();
             var num = 1;
             while (num <= 4)
             {
@@ -327,20 +327,20 @@ public static partial class PlaySimulator
                 ClockStopped = true;
                 quarter = num;
                 var playData = new PlayData();
-                a.GamePlayData.Add(playData);
+                game.GamePlayData.Add(playData);
                 switch (quarter)
                 {
                     case 1:
-                        FillPlayData(a, StringTable.efe(805551739), true, playData, 0);
+                        FillPlayData(game, StringTable.efe(805551739), true, playData, 0);
                         break;
                     case 2:
-                        FillPlayData(a, StringTable.efe(805551719), true, playData, 0);
+                        FillPlayData(game, StringTable.efe(805551719), true, playData, 0);
                         break;
                     case 3:
-                        FillPlayData(a, StringTable.efe(805551682), true, playData, 0);
+                        FillPlayData(game, StringTable.efe(805551682), true, playData, 0);
                         break;
                     case 4:
-                        FillPlayData(a, StringTable.efe(805550510), true, playData, 0);
+                        FillPlayData(game, StringTable.efe(805550510), true, playData, 0);
                         break;
                 }
 
@@ -349,7 +349,7 @@ public static partial class PlaySimulator
                 // severity of 100 gives 0.
                 if (num == 1)
                 {
-                    foreach (Player player5 in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                    foreach (Player player5 in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
                     {
                         player5.Energy = Math.Min(100, 100 - player5.InjurySeverity);
                     }
@@ -357,55 +357,55 @@ public static partial class PlaySimulator
                     // The home team takes the ball on the opening kickoff and the away team in the
                     // second half. Quarters 2 and 4 carry on the possession, ball position and
                     // down from the quarter before.
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
-                    ResolveKickoff(a);
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
+                    ResolveKickoff(game);
                 }
                 else if (num == 3)
                 {
-                    foreach (Player player6 in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                    foreach (Player player6 in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
                     {
                         player6.Energy = Math.Min(100, 100 - player6.InjurySeverity);
                     }
 
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
-                    ResolveKickoff(a);
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
+                    ResolveKickoff(game);
                 }
 
                 while (SecondsRemaining > 0)
                 {
                     // Time is taken off before each play. A play that starts with a few seconds
                     // left is still run even if the clock reaches zero during it.
-                    ConsumeClockForPlay(a);
+                    ConsumeClockForPlay(game);
                     // Two choices are made per snap, and only the first one's Type selects how the
                     // play is resolved. A null or unknown type makes no play, and the loop simply
                     // runs the clock again.
-                    var action = ChoosePlay(a, StringTable.efe(805526682));
-                    var action2 = ChoosePlay(a, StringTable.efe(805521609));
+                    var action = ChoosePlay(game, StringTable.efe(805526682));
+                    var action2 = ChoosePlay(game, StringTable.efe(805521609));
                     var type = action.Type;
                     if (type != null)
                     {
                         if (type == StringTable.efe(805550477))
                         {
-                            ResolvePlay(a, action, action2);
-                            ProcessInjuries(a);
+                            ResolvePlay(game, action, action2);
+                            ProcessInjuries(game);
                         }
                         else if (type == StringTable.efe(805550470))
                         {
-                            PlayOut(a, action, action2);
-                            ProcessInjuries(a);
+                            PlayOut(game, action, action2);
+                            ProcessInjuries(game);
                         }
                         else if (type == StringTable.efe(805551158))
                         {
                             // Punts and field goals always stop the clock. A change of possession
                             // follows, and the next snap should not run time.
-                            ResolvePunt(a);
+                            ResolvePunt(game);
                             ClockStopped = true;
                         }
                         else if (type == StringTable.efe(805551297))
                         {
-                            ResolveFieldGoal(a);
+                            ResolveFieldGoal(game);
                             ClockStopped = true;
                         }
                     }
@@ -416,7 +416,7 @@ public static partial class PlaySimulator
 
             // Overtime starts only if the game is tied after four quarters. Playoff games use
             // GetPlayoffOvertimeFormat() and all other games use GetOvertimeFormat().
-            if (a.HomeScore == a.AwayScore)
+            if (game.HomeScore == game.AwayScore)
             {
                 if (isPlayoffs)
                 {
@@ -426,43 +426,43 @@ public static partial class PlaySimulator
                             // Playoff sudden death repeats 15-minute periods until someone scores.
                             // The inner loop stops on the first score, so each new period only
                             // begins after one ends scoreless.
-                            while (a.HomeScore == a.AwayScore)
+                            while (game.HomeScore == game.AwayScore)
                             {
                                 SecondsRemaining = 900;
                                 ClockSnapshot = 900;
                                 ClockStopped = true;
                                 quarter = 5;
-                                a.Overtime = true;
+                                game.Overtime = true;
                                 var playData2 = new PlayData();
-                                a.GamePlayData.Add(playData2);
-                                FillPlayData(a, StringTable.efe(805550576), true, playData2, 0);
-                                ResolveKickoff(a);
-                                while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                                game.GamePlayData.Add(playData2);
+                                FillPlayData(game, StringTable.efe(805550576), true, playData2, 0);
+                                ResolveKickoff(game);
+                                while (SecondsRemaining > 0 && game.HomeScore == game.AwayScore)
                                 {
-                                    ConsumeClockForPlay(a);
-                                    var action3 = ChoosePlay(a, StringTable.efe(805526682));
-                                    var action4 = ChoosePlay(a, StringTable.efe(805521609));
+                                    ConsumeClockForPlay(game);
+                                    var action3 = ChoosePlay(game, StringTable.efe(805526682));
+                                    var action4 = ChoosePlay(game, StringTable.efe(805521609));
                                     var type = action3.Type;
                                     if (type != null)
                                     {
                                         if (type == StringTable.efe(805550477))
                                         {
-                                            ResolvePlay(a, action3, action4);
-                                            ProcessInjuries(a);
+                                            ResolvePlay(game, action3, action4);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            PlayOut(a, action3, action4);
-                                            ProcessInjuries(a);
+                                            PlayOut(game, action3, action4);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805551158))
                                         {
-                                            ResolvePunt(a);
+                                            ResolvePunt(game);
                                             ClockStopped = true;
                                         }
                                         else if (type == StringTable.efe(805551297))
                                         {
-                                            ResolveFieldGoal(a);
+                                            ResolveFieldGoal(game);
                                             ClockStopped = true;
                                         }
                                     }
@@ -482,35 +482,35 @@ public static partial class PlaySimulator
                                 ClockSnapshot = 900;
                                 ClockStopped = true;
                                 quarter = 5;
-                                a.Overtime = true;
+                                game.Overtime = true;
                                 var playData3 = new PlayData();
-                                a.GamePlayData.Add(playData3);
-                                FillPlayData(a, StringTable.efe(805550576), true, playData3, 0);
-                                ResolveKickoff(a);
+                                game.GamePlayData.Add(playData3);
+                                FillPlayData(game, StringTable.efe(805550576), true, playData3, 0);
+                                ResolveKickoff(game);
                                 // A score during the overtime kickoff ends the game right away.
                                 // The team that takes possession after the kickoff becomes the
                                 // team tracked as the first to possess.
-                                overtimeDecided = a.HomeScore != a.AwayScore;
-                                overtimeFirstTeamId = a.OffensiveTeam.TeamID;
+                                overtimeDecided = game.HomeScore != game.AwayScore;
+                                overtimeFirstTeamId = game.OffensiveTeam.TeamID;
                                 while (SecondsRemaining > 0 && !overtimeDecided)
                                 {
                                     // These checks run before each snap, so they see the score
                                     // after the previous play. The order matters: a lead of more
                                     // than 3 ends the game first, then any lead once the first
                                     // possession is over.
-                                    if (Math.Abs(a.HomeScore - a.AwayScore) > 3)
+                                    if (Math.Abs(game.HomeScore - game.AwayScore) > 3)
                                     {
                                         overtimeDecided = true;
                                         break;
                                     }
 
-                                    if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                                    if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(game.HomeScore - game.AwayScore) > 0)
                                     {
                                         overtimeDecided = true;
                                         break;
                                     }
 
-                                    if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore != a.AwayScore)
+                                    if (OvertimeWindowOpen && !overtimeFirstPossession && game.OffensiveTeam.TeamID == overtimeFirstTeamId && game.HomeScore != game.AwayScore)
                                     {
                                         overtimeDecided = true;
                                         break;
@@ -518,7 +518,7 @@ public static partial class PlaySimulator
 
                                     // The answering team tied the game and the ball went back to
                                     // the original team. The game is now open sudden death.
-                                    if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                                    if (OvertimeWindowOpen && !overtimeFirstPossession && game.OffensiveTeam.TeamID == overtimeFirstTeamId && game.HomeScore == game.AwayScore)
                                     {
                                         overtimeFirstPossession = false;
                                         OvertimeWindowOpen = false;
@@ -527,7 +527,7 @@ public static partial class PlaySimulator
                                     // The ball changed hands while the score was tied, for example
                                     // after a punt or a turnover. From now on, the next score
                                     // wins.
-                                    if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                                    if (overtimeFirstPossession && game.OffensiveTeam.TeamID != overtimeFirstTeamId && game.HomeScore == game.AwayScore)
                                     {
                                         overtimeFirstPossession = false;
                                         OvertimeWindowOpen = false;
@@ -536,36 +536,36 @@ public static partial class PlaySimulator
                                     // The first team kicked a field goal, so the second team gets
                                     // one possession to answer. A touchdown lead would already
                                     // have ended the game at the first check.
-                                    if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(a.HomeScore - a.AwayScore) == 3)
+                                    if (overtimeFirstPossession && game.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(game.HomeScore - game.AwayScore) == 3)
                                     {
                                         overtimeFirstPossession = false;
                                         OvertimeWindowOpen = true;
                                     }
 
-                                    ConsumeClockForPlay(a);
-                                    var action5 = ChoosePlay(a, StringTable.efe(805526682));
-                                    var action6 = ChoosePlay(a, StringTable.efe(805521609));
+                                    ConsumeClockForPlay(game);
+                                    var action5 = ChoosePlay(game, StringTable.efe(805526682));
+                                    var action6 = ChoosePlay(game, StringTable.efe(805521609));
                                     var type = action5.Type;
                                     if (type != null)
                                     {
                                         if (type == StringTable.efe(805550477))
                                         {
-                                            ResolvePlay(a, action5, action6);
-                                            ProcessInjuries(a);
+                                            ResolvePlay(game, action5, action6);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            PlayOut(a, action5, action6);
-                                            ProcessInjuries(a);
+                                            PlayOut(game, action5, action6);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805551158))
                                         {
-                                            ResolvePunt(a);
+                                            ResolvePunt(game);
                                             ClockStopped = true;
                                         }
                                         else if (type == StringTable.efe(805551297))
                                         {
-                                            ResolveFieldGoal(a);
+                                            ResolveFieldGoal(game);
                                             ClockStopped = true;
                                         }
                                     }
@@ -577,43 +577,43 @@ public static partial class PlaySimulator
                         // score is checked only between periods, so a lead taken mid-period does
                         // not stop play.
                         case OvertimeFormat.UnlimitedExtraQuarters:
-                            while (a.HomeScore == a.AwayScore)
+                            while (game.HomeScore == game.AwayScore)
                             {
                                 SecondsRemaining = 900;
                                 ClockSnapshot = 900;
                                 ClockStopped = true;
                                 quarter = 5;
-                                a.Overtime = true;
+                                game.Overtime = true;
                                 var playData4 = new PlayData();
-                                a.GamePlayData.Add(playData4);
-                                FillPlayData(a, StringTable.efe(805550576), true, playData4, 0);
-                                ResolveKickoff(a);
+                                game.GamePlayData.Add(playData4);
+                                FillPlayData(game, StringTable.efe(805550576), true, playData4, 0);
+                                ResolveKickoff(game);
                                 while (SecondsRemaining > 0)
                                 {
-                                    ConsumeClockForPlay(a);
-                                    var action7 = ChoosePlay(a, StringTable.efe(805526682));
-                                    var action8 = ChoosePlay(a, StringTable.efe(805521609));
+                                    ConsumeClockForPlay(game);
+                                    var action7 = ChoosePlay(game, StringTable.efe(805526682));
+                                    var action8 = ChoosePlay(game, StringTable.efe(805521609));
                                     var type = action7.Type;
                                     if (type != null)
                                     {
                                         if (type == StringTable.efe(805550477))
                                         {
-                                            ResolvePlay(a, action7, action8);
-                                            ProcessInjuries(a);
+                                            ResolvePlay(game, action7, action8);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805550470))
                                         {
-                                            PlayOut(a, action7, action8);
-                                            ProcessInjuries(a);
+                                            PlayOut(game, action7, action8);
+                                            ProcessInjuries(game);
                                         }
                                         else if (type == StringTable.efe(805551158))
                                         {
-                                            ResolvePunt(a);
+                                            ResolvePunt(game);
                                             ClockStopped = true;
                                         }
                                         else if (type == StringTable.efe(805551297))
                                         {
-                                            ResolveFieldGoal(a);
+                                            ResolveFieldGoal(game);
                                             ClockStopped = true;
                                         }
                                     }
@@ -627,51 +627,51 @@ public static partial class PlaySimulator
 
             // A playoff game must not end tied. Reaching this point means the playoff setting is
             // not one of the three overtime formats handled above.
-            if (a.HomeScore == a.AwayScore && isPlayoffs)
+            if (game.HomeScore == game.AwayScore && isPlayoffs)
             {
                 throw new Exception(StringTable.efe(805550553));
             }
 
             // The one-extra-quarter format plays a single 15-minute period that stops at the first
             // score. If no one scores, the game stays tied.
-            if (a.HomeScore == a.AwayScore && !isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.OneExtraQuarter &&
-                a.HomeScore == a.AwayScore)
+            if (game.HomeScore == game.AwayScore && !isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.OneExtraQuarter &&
+                game.HomeScore == game.AwayScore)
             {
                 SecondsRemaining = 900;
                 ClockSnapshot = 900;
                 ClockStopped = true;
                 quarter = 5;
-                a.Overtime = true;
+                game.Overtime = true;
                 var playData5 = new PlayData();
-                a.GamePlayData.Add(playData5);
-                FillPlayData(a, StringTable.efe(805550576), true, playData5, 0);
-                ResolveKickoff(a);
-                while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                game.GamePlayData.Add(playData5);
+                FillPlayData(game, StringTable.efe(805550576), true, playData5, 0);
+                ResolveKickoff(game);
+                while (SecondsRemaining > 0 && game.HomeScore == game.AwayScore)
                 {
-                    ConsumeClockForPlay(a);
-                    var action9 = ChoosePlay(a, StringTable.efe(805526682));
-                    var action10 = ChoosePlay(a, StringTable.efe(805521609));
+                    ConsumeClockForPlay(game);
+                    var action9 = ChoosePlay(game, StringTable.efe(805526682));
+                    var action10 = ChoosePlay(game, StringTable.efe(805521609));
                     var type = action9.Type;
                     if (type != null)
                     {
                         if (type == StringTable.efe(805550477))
                         {
-                            ResolvePlay(a, action9, action10);
-                            ProcessInjuries(a);
+                            ResolvePlay(game, action9, action10);
+                            ProcessInjuries(game);
                         }
                         else if (type == StringTable.efe(805550470))
                         {
-                            PlayOut(a, action9, action10);
-                            ProcessInjuries(a);
+                            PlayOut(game, action9, action10);
+                            ProcessInjuries(game);
                         }
                         else if (type == StringTable.efe(805551158))
                         {
-                            ResolvePunt(a);
+                            ResolvePunt(game);
                             ClockStopped = true;
                         }
                         else if (type == StringTable.efe(805551297))
                         {
-                            ResolveFieldGoal(a);
+                            ResolveFieldGoal(game);
                             ClockStopped = true;
                         }
                     }
@@ -681,45 +681,45 @@ public static partial class PlaySimulator
             // The non-playoff sudden-death, modified sudden-death and extra-quarter blocks below
             // mirror the playoff versions but read GetOvertimeFormat(). Each runs only while the game is still
             // tied.
-            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.SuddenDeath && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.SuddenDeath && game.HomeScore == game.AwayScore)
             {
-                while (a.HomeScore == a.AwayScore)
+                while (game.HomeScore == game.AwayScore)
                 {
                     SecondsRemaining = 900;
                     ClockSnapshot = 900;
                     ClockStopped = true;
                     quarter = 5;
-                    a.Overtime = true;
+                    game.Overtime = true;
                     var playData6 = new PlayData();
-                    a.GamePlayData.Add(playData6);
-                    FillPlayData(a, StringTable.efe(805550576), true, playData6, 0);
-                    ResolveKickoff(a);
-                    while (SecondsRemaining > 0 && a.HomeScore == a.AwayScore)
+                    game.GamePlayData.Add(playData6);
+                    FillPlayData(game, StringTable.efe(805550576), true, playData6, 0);
+                    ResolveKickoff(game);
+                    while (SecondsRemaining > 0 && game.HomeScore == game.AwayScore)
                     {
-                        ConsumeClockForPlay(a);
-                        var action11 = ChoosePlay(a, StringTable.efe(805526682));
-                        var action12 = ChoosePlay(a, StringTable.efe(805521609));
+                        ConsumeClockForPlay(game);
+                        var action11 = ChoosePlay(game, StringTable.efe(805526682));
+                        var action12 = ChoosePlay(game, StringTable.efe(805521609));
                         var type = action11.Type;
                         if (type != null)
                         {
                             if (type == StringTable.efe(805550477))
                             {
-                                ResolvePlay(a, action11, action12);
-                                ProcessInjuries(a);
+                                ResolvePlay(game, action11, action12);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                PlayOut(a, action11, action12);
-                                ProcessInjuries(a);
+                                PlayOut(game, action11, action12);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805551158))
                             {
-                                ResolvePunt(a);
+                                ResolvePunt(game);
                                 ClockStopped = true;
                             }
                             else if (type == StringTable.efe(805551297))
                             {
-                                ResolveFieldGoal(a);
+                                ResolveFieldGoal(game);
                                 ClockStopped = true;
                             }
                         }
@@ -727,7 +727,7 @@ public static partial class PlaySimulator
                 }
             }
 
-            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.ModifiedSuddenDeath && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.ModifiedSuddenDeath && game.HomeScore == game.AwayScore)
             {
                 overtimeDecided = false;
                 overtimeFirstPossession = true;
@@ -738,75 +738,75 @@ public static partial class PlaySimulator
                     ClockSnapshot = 900;
                     ClockStopped = true;
                     quarter = 5;
-                    a.Overtime = true;
+                    game.Overtime = true;
                     var playData7 = new PlayData();
-                    a.GamePlayData.Add(playData7);
-                    FillPlayData(a, StringTable.efe(805550576), true, playData7, 0);
-                    ResolveKickoff(a);
-                    overtimeDecided = a.HomeScore != a.AwayScore;
-                    overtimeFirstTeamId = a.OffensiveTeam.TeamID;
+                    game.GamePlayData.Add(playData7);
+                    FillPlayData(game, StringTable.efe(805550576), true, playData7, 0);
+                    ResolveKickoff(game);
+                    overtimeDecided = game.HomeScore != game.AwayScore;
+                    overtimeFirstTeamId = game.OffensiveTeam.TeamID;
                     while (SecondsRemaining > 0 && !overtimeDecided)
                     {
-                        if (Math.Abs(a.HomeScore - a.AwayScore) > 3)
+                        if (Math.Abs(game.HomeScore - game.AwayScore) > 3)
                         {
                             overtimeDecided = true;
                             break;
                         }
 
-                        if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                        if (!overtimeFirstPossession && !OvertimeWindowOpen && Math.Abs(game.HomeScore - game.AwayScore) > 0)
                         {
                             overtimeDecided = true;
                             break;
                         }
 
-                        if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore != a.AwayScore)
+                        if (OvertimeWindowOpen && !overtimeFirstPossession && game.OffensiveTeam.TeamID == overtimeFirstTeamId && game.HomeScore != game.AwayScore)
                         {
                             overtimeDecided = true;
                             break;
                         }
 
-                        if (OvertimeWindowOpen && !overtimeFirstPossession && a.OffensiveTeam.TeamID == overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                        if (OvertimeWindowOpen && !overtimeFirstPossession && game.OffensiveTeam.TeamID == overtimeFirstTeamId && game.HomeScore == game.AwayScore)
                         {
                             overtimeFirstPossession = false;
                             OvertimeWindowOpen = false;
                         }
 
-                        if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && a.HomeScore == a.AwayScore)
+                        if (overtimeFirstPossession && game.OffensiveTeam.TeamID != overtimeFirstTeamId && game.HomeScore == game.AwayScore)
                         {
                             overtimeFirstPossession = false;
                             OvertimeWindowOpen = false;
                         }
 
-                        if (overtimeFirstPossession && a.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(a.HomeScore - a.AwayScore) == 3)
+                        if (overtimeFirstPossession && game.OffensiveTeam.TeamID != overtimeFirstTeamId && Math.Abs(game.HomeScore - game.AwayScore) == 3)
                         {
                             overtimeFirstPossession = false;
                             OvertimeWindowOpen = true;
                         }
 
-                        ConsumeClockForPlay(a);
-                        var action13 = ChoosePlay(a, StringTable.efe(805526682));
-                        var action14 = ChoosePlay(a, StringTable.efe(805521609));
+                        ConsumeClockForPlay(game);
+                        var action13 = ChoosePlay(game, StringTable.efe(805526682));
+                        var action14 = ChoosePlay(game, StringTable.efe(805521609));
                         var type = action13.Type;
                         if (type != null)
                         {
                             if (type == StringTable.efe(805550477))
                             {
-                                ResolvePlay(a, action13, action14);
-                                ProcessInjuries(a);
+                                ResolvePlay(game, action13, action14);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                PlayOut(a, action13, action14);
-                                ProcessInjuries(a);
+                                PlayOut(game, action13, action14);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805551158))
                             {
-                                ResolvePunt(a);
+                                ResolvePunt(game);
                                 ClockStopped = true;
                             }
                             else if (type == StringTable.efe(805551297))
                             {
-                                ResolveFieldGoal(a);
+                                ResolveFieldGoal(game);
                                 ClockStopped = true;
                             }
                         }
@@ -814,45 +814,45 @@ public static partial class PlaySimulator
                 }
             }
 
-            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.UnlimitedExtraQuarters && a.HomeScore == a.AwayScore)
+            if (!isPlayoffs && SessionState.CurrentLeague.GetOvertimeFormat() == OvertimeFormat.UnlimitedExtraQuarters && game.HomeScore == game.AwayScore)
             {
-                while (a.HomeScore == a.AwayScore)
+                while (game.HomeScore == game.AwayScore)
                 {
                     SecondsRemaining = 900;
                     ClockSnapshot = 900;
                     ClockStopped = true;
                     quarter = 5;
-                    a.Overtime = true;
+                    game.Overtime = true;
                     var playData8 = new PlayData();
-                    a.GamePlayData.Add(playData8);
-                    FillPlayData(a, StringTable.efe(805550576), true, playData8, 0);
-                    ResolveKickoff(a);
+                    game.GamePlayData.Add(playData8);
+                    FillPlayData(game, StringTable.efe(805550576), true, playData8, 0);
+                    ResolveKickoff(game);
                     while (SecondsRemaining > 0)
                     {
-                        ConsumeClockForPlay(a);
-                        var action15 = ChoosePlay(a, StringTable.efe(805526682));
-                        var action16 = ChoosePlay(a, StringTable.efe(805521609));
+                        ConsumeClockForPlay(game);
+                        var action15 = ChoosePlay(game, StringTable.efe(805526682));
+                        var action16 = ChoosePlay(game, StringTable.efe(805521609));
                         var type = action15.Type;
                         if (type != null)
                         {
                             if (type == StringTable.efe(805550477))
                             {
-                                ResolvePlay(a, action15, action16);
-                                ProcessInjuries(a);
+                                ResolvePlay(game, action15, action16);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805550470))
                             {
-                                PlayOut(a, action15, action16);
-                                ProcessInjuries(a);
+                                PlayOut(game, action15, action16);
+                                ProcessInjuries(game);
                             }
                             else if (type == StringTable.efe(805551158))
                             {
-                                ResolvePunt(a);
+                                ResolvePunt(game);
                                 ClockStopped = true;
                             }
                             else if (type == StringTable.efe(805551297))
                             {
-                                ResolveFieldGoal(a);
+                                ResolveFieldGoal(game);
                                 ClockStopped = true;
                             }
                         }
@@ -862,7 +862,7 @@ public static partial class PlaySimulator
 
             // The result is recorded only after regulation and any overtime are done. Every early
             // return above skips this, so a blocked game is never recorded.
-            ApplyGameOutcome(a);
+            ApplyGameOutcome(game);
         }
     }
 }

@@ -212,9 +212,9 @@ namespace PFS
             /// string. Every occurrence of it is replaced with the value resolved for this game and
             /// PlayerOne.
             /// </summary>
-            public string FormatPlaceholder(string a, Enums.NewsMessagePlaceholder f)
+            public string FormatPlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, TeamContext.PlayerOne));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, Game, TeamContext.PlayerOne));
             }
         }
 
@@ -296,34 +296,34 @@ namespace PFS
             /// These six methods differ only in which player is passed to the resolver. Game is
             /// passed as null, so only placeholders that do not need a game resolve meaningfully.
             /// </summary>
-            public string ReplaceWithPlayer5(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer5(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player5));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player5));
             }
 
-            public string ReplaceWithPlayer6(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer6(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player6));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player6));
             }
 
-            public string ReplaceWithPlayer3(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer3(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player3));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player3));
             }
 
-            public string ReplaceWithPlayer4(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer4(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player4));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player4));
             }
 
-            public string ReplaceWithPlayer2(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer2(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player2));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player2));
             }
 
-            public string ReplaceWithPlayer1(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer1(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player1));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player1));
             }
         }
 
@@ -394,9 +394,9 @@ namespace PFS
                 return a.GetSecond().PlayerID == Player.PlayerID;
             }
 
-            public string ReplaceWithPlayer(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceWithPlayer(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.Get(805511256) + ((object)f).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
             }
 
             public bool IsSamePlayer(Player a)
@@ -491,7 +491,7 @@ namespace PFS
             /// The window is closed before it is disposed. Reversing the order would call Close on
             /// an object that is already disposed.
             /// </summary>
-            public void OnClosed(object a, EventArgs f)
+            public void OnClosed(object sender, EventArgs e)
             {
                 Window.Close();
                 Window.Dispose();

@@ -14,12 +14,12 @@ namespace PFS
         /// streaks and immediate rematches. The pairings and home sides never change after they are
         /// added; only the week numbers move.
         /// </summary>
-        private void GenerateSchedule2(int a, League league)
+        private void GenerateSchedule2(int year, League league)
         {
             // The season is set first, and every collection is replaced before any game is added.
             // A second call on the same instance therefore starts from empty lists instead of
             // adding to the previous schedule.
-            SetSeason(a);
+            SetSeason(year);
             SetGames(new List<Game>());
             // Eleven empty playoff game slots are created up front, so that code reading the
             // playoff array by index finds an object rather than null.

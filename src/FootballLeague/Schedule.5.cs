@@ -7,10 +7,10 @@ namespace PFS
     /// </summary>
     public sealed partial class Schedule
     {
-        private void GenerateSchedule3(int a, League f)
+        private void GenerateSchedule3(int year, League league)
         {
             // environment variables
-            this.SetSeason(a); // stash year for which to make schedule
+            this.SetSeason(year); // stash year for which to make schedule
             this.SetGames(new List<Game>()); // starting schedule should be empty
             this.SetPlayoffGames((Game[])GameDataUtilities.CreateInstances(3, typeof(Game), new object[0]));
             this.SetOffensivePlayerOfWeek(new List<int>());
@@ -43,7 +43,7 @@ namespace PFS
             }
             // Swapping whole weeks never changes who hosts whom, so these home/away tallies stay
             // correct after the shuffle below.
-            this.TallyTeamHomeAwayGames(f, 14);
+            this.TallyTeamHomeAwayGames(league, 14);
             // modify schedule until ideal scenario
             for (var i = 0; i < 1000; i++)
             {
@@ -55,8 +55,8 @@ namespace PFS
                 if ((i > 300) && (!this.HasLongHomeStreak(4)) && (!this.HasBackToBackMatchup())) return;
                 if ((i > 600) && (!this.HasLongHomeStreak(5)) && (!this.HasBackToBackMatchup())) return;
                 // swap two random weeks
-                var w1 = GameDataUtilities.NextIntBetween(1, f.GetRegularSeasonWeeks()); // first week
-                var w2 = GameDataUtilities.NextIntBetween(1, f.GetRegularSeasonWeeks()); // second week
+                var w1 = GameDataUtilities.NextIntBetween(1, league.GetRegularSeasonWeeks()); // first week
+                var w2 = GameDataUtilities.NextIntBetween(1, league.GetRegularSeasonWeeks()); // second week
                 foreach (var game in this.GetGames())
                 {
                     // The else-if stops a game just moved into w2 from being moved back in the

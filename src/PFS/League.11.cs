@@ -288,9 +288,9 @@ namespace PFS
             return a.WeekNumber == GetMostRecentWeekProcessed();
         }
 
-        static string ConcatStrings(string a, string f)
+        static string ConcatStrings(string first, string second)
         {
-            return a + f;
+            return first + second;
         }
 
         static bool IsInFirstPositionSet(Player a)
@@ -1005,11 +1005,11 @@ namespace PFS
             return a.Attributes[StringTable.efe(805445710)].Value.ToString().Contains(StringTable.efe(805525775));
         }
 
-        static string ReplaceNodeHtml(string a, HtmlNode f)
+        static string ReplaceNodeHtml(string html, HtmlNode node)
         {
             // Replaces every occurrence of the node's full markup with its plain text, keeping the
             // text but dropping the tags. Used as an Aggregate step over many nodes.
-            return a.Replace(f.OuterHtml, f.InnerText);
+            return html.Replace(node.OuterHtml, node.InnerText);
         }
 
         static bool HasSeasonPerformance(Player a)
@@ -1218,12 +1218,12 @@ namespace PFS
             return a.Mascot;
         }
 
-        string BuildTeamLabel(string a, Team f)
+        string BuildTeamLabel(string label, Team team)
         {
             // Appends an inline logo image and the team mascot to the running label. The image
             // path is built from the web root alias and the team id, e.g. team 7 gives
             // ".../team_logos/T7_logo36.png" followed by TeamLogo_Small_HTML_External.
-            return a + "<img height=\"15\" align=\"middle\" src=\"" + GetWebRootAlias() + "/team_logos/T" + f.TeamID + "_logo36.png" + f.TeamLogo_Small_HTML_External + "\">" + f.Mascot + "</img>";
+            return label + "<img height=\"15\" align=\"middle\" src=\"" + GetWebRootAlias() + "/team_logos/T" + team.TeamID + "_logo36.png" + team.TeamLogo_Small_HTML_External + "\">" + team.Mascot + "</img>";
         }
 
         static string SelectPlayerShortName(Player a)
@@ -1297,12 +1297,12 @@ namespace PFS
                 return a.WeekNumber == Week && (a.HomeTeamID == Context.PlayerTwo.TeamID || a.AwayTeamID == Context.PlayerTwo.TeamID);
             }
 
-            public string ReplaceNewsPlaceholder(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceNewsPlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
             {
                 // The placeholder is the enum name wrapped in the same delimiter string on both
                 // sides. Its value is resolved from the captured game and PlayerTwo, and every
                 // occurrence is replaced.
-                return a.Replace(StringTable.efe(805511256) + f.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, Context.PlayerTwo));
+                return text.Replace(StringTable.efe(805511256) + placeholder.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, Game, Context.PlayerTwo));
             }
         }
 
@@ -1394,11 +1394,11 @@ namespace PFS
         {
             public Player Player;
 
-            public string ReplaceNewsTokens(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceNewsTokens(string text, Enums.NewsMessagePlaceholder placeholder)
             {
                 // Same delimiter form as the game news placeholders. No game is passed, so values
                 // are resolved from the player alone.
-                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return text.Replace(StringTable.efe(805511256) + placeholder + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
             }
         }
 
@@ -1594,15 +1594,15 @@ namespace PFS
         {
             public Player Player;
 
-            public string ReplaceNewsTokensAlt(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceNewsTokensAlt(string text, Enums.NewsMessagePlaceholder placeholder)
             {
                 // Player-only substitution with a null game, identical to ReplaceNewsTokensThird.
-                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return text.Replace(StringTable.efe(805511256) + placeholder + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
             }
 
-            public string ReplaceNewsTokensThird(string a, Enums.NewsMessagePlaceholder f)
+            public string ReplaceNewsTokensThird(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return a.Replace(StringTable.efe(805511256) + f + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, null, Player));
+                return text.Replace(StringTable.efe(805511256) + placeholder + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
             }
         }
 
@@ -1679,9 +1679,9 @@ namespace PFS
                 /// Replaces one placeholder (the enum name between the delimiter strings) with its
                 /// value for the captured game. A game recap names no player.
                 /// </summary>
-                public string ReplacePlaceholder(string a, Enums.NewsMessagePlaceholder f)
+                public string ReplacePlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
                 {
-                    return a.Replace(StringTable.efe(805511256) + f.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(f, Game, null));
+                    return text.Replace(StringTable.efe(805511256) + placeholder.ToString() + StringTable.efe(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, Game, null));
                 }
             }
         }

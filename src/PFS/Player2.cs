@@ -186,12 +186,12 @@ namespace PFS
 
         private sealed class NewsFormatStateB
         {
-            public string ResolvePlaceholder(string a, Enums.NewsMessagePlaceholder f)
+            public string ResolvePlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
             {
                 // Each placeholder is written as the enum name in angle brackets. For a member
                 // named X, every "<X>" in the text is replaced, and text with no such token comes
                 // back unchanged.
-                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, NameMap.GetFirst()));
+                return text.Replace("<" + placeholder.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, NameMap.GetFirst()));
             }
 
             public Pair<Player, string> NameMap;
@@ -199,11 +199,11 @@ namespace PFS
 
         private sealed class NewsFormatStateA
         {
-            public string ResolvePlayerPlaceholder(string a, Enums.NewsMessagePlaceholder f)
+            public string ResolvePlayerPlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
             {
                 // The replacement rule is the same as in NewsFormatStateB. The only difference is
                 // that the name source is taken from PlayerNameMapSource.
-                return a.Replace("<" + f.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(f, null, this.PlayerNameMapSource.GetSecond()));
+                return text.Replace("<" + placeholder.ToString() + ">", GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, this.PlayerNameMapSource.GetSecond()));
             }
 
             public Pair<Pair<Player, string>, Player> PlayerNameMapSource;
