@@ -14,7 +14,7 @@ namespace PFS
         /// streaks and immediate rematches. The pairings and home sides never change after they are
         /// added; only the week numbers move.
         /// </summary>
-        private void GenerateSchedule2(int year, League league)
+        private void BuildCustom32Team16GameSchedule(int year, League league)
         {
             // The season is set first, and every collection is replaced before any game is added.
             // A second call on the same instance therefore starts from empty lists instead of

@@ -10,7 +10,7 @@ namespace PFS
 		/// 1 to 5 are used for every division, and slot 6 only for div2A, so the league must have
 		/// that many teams in each of those places.
 		/// </summary>
-		private void BuildSchedule2(int season, League league)
+		private void BuildCustom31Team16GameSchedule(int season, League league)
 		{
 			this.SetSeason(season);
 			this.SetGames(new List<Game>());

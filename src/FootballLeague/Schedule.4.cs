@@ -13,7 +13,7 @@ namespace PFS
         /// Fills a fixed 16-week template: each of the 20 teams (two conferences of two five-team
         /// divisions) plays exactly once in every week, so the method adds 16 × 10 = 160 games.
         /// </summary>
-        private void BuildFixedSchedule2(int year, League lyear)
+        private void BuildCustom20Team16GameSchedule(int year, League lyear)
         {
 
             // create new season

@@ -7,7 +7,7 @@ namespace PFS
     /// </summary>
     public sealed partial class Schedule
     {
-        private void GenerateSchedule3(int year, League league)
+        private void BuildCustom6Team14GameSchedule(int year, League league)
         {
             // environment variables
             this.SetSeason(year); // stash year for which to make schedule

@@ -14,7 +14,7 @@ namespace PFS
         /// the tally at the end uses the league argument, so both must be the same league or the
         /// counts will not match the games.
         /// </summary>
-        private void BuildFixtures2(int season, League league)
+        private void BuildCustom30Team16GameSchedule(int season, League league)
         {
             // The season number and all lists are reset before any game is added. Calling this
             // again therefore starts from empty lists rather than appending a second copy of the

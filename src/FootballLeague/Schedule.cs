@@ -4,7 +4,7 @@ namespace PFS
 {
     public sealed partial class Schedule
     {
-        private void GenerateSchedule(int year, League l)
+        private void BuildCustom50Team16GameSchedule(int year, League l)
         {
             // The season year is recorded before the game lists are rebuilt.
             this.SetSeason(year);

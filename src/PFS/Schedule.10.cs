@@ -14,7 +14,7 @@ namespace PFS
         /// breaks that one-game-per-week balance for at least two teams unless a matching swap is
         /// made.
         /// </summary>
-        private void BuildFixtures(int season, League league)
+        private void BuildCustom28Team14GameSchedule(int season, League league)
         {
             // The season is set first so that everything rebuilt below belongs to the new season.
             this.SetSeason(season);

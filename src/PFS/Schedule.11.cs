@@ -10,7 +10,7 @@ namespace PFS
         /// divisions from SessionState.CurrentLeague but passes the league parameter to the tally,
         /// so both should refer to the same league.
         /// </summary>
-        private void GenerateFixtures(int season, League league)
+        private void BuildCustom18Team14GameSchedule(int season, League league)
         {
             // Everything after this replaces the season's contents. Calling the method again
             // overwrites the earlier fixtures rather than adding to them.

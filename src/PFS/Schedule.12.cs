@@ -10,7 +10,7 @@ namespace PFS
         /// positions 1 to 4 and the second holds positions 1 to 5. That is 4 + 5 + 4 + 5 = 18
         /// teams, so each week has 9 games and all 18 teams play.
         /// </summary>
-        private void BuildSchedule4(int season, League league)
+        private void BuildCustom18Team16GameSchedule(int season, League league)
         {
             // Set the season before the lists are replaced, so the new lists belong to this season
             // rather than to whatever was loaded before.

@@ -16,7 +16,7 @@ namespace PFS
         /// With 36 teams, 18 games a week means each team plays exactly once per week, so no week
         /// has a bye.
         /// </summary>
-        private void BuildFixtures3(int season, League league)
+        private void BuildCustom36Team18GameSchedule(int season, League league)
         {
             // Set the season before the lists are replaced, so the new lists belong to this
             // season.

@@ -388,7 +388,7 @@ namespace PFS
         /// </summary>
         /// <param name="seasons">The season the schedule belongs to.</param>
         /// <param name="l">The league we are generating games for.</param>
-        private void BuildRegularSeason2(int seasons, League l)
+        private void BuildCustom12Team16GameSchedule(int seasons, League l)
         {
             // Only this method's own setup uses the seasons argument. The home and away
             // alternation below reads the league's current season instead.

@@ -19,7 +19,7 @@ namespace PFS
         /// for the final tally, so both are expected to be the same league. Each Game is built from
         /// the home team, the away team, the game type and the week.
         /// </summary>
-        private void BuildFixtures4(int season, League league)
+        private void BuildAflNfl1967Schedule(int season, League league)
         {
             // The season is set before any list is replaced, so everything built below belongs to
             // this season.

@@ -12,7 +12,7 @@ namespace PFS
         #region Methods
 
         /// <summary>Creates a fixed schedule for the regular season.</summary>
-        private void BuildSchedule5(int year, League league)
+        private void BuildAflNfl1968Schedule(int year, League league)
         {
             this.SetSeason(year);
             this.SetGames(new List<Game>());

@@ -9,7 +9,7 @@ namespace PFS
         /// the streak and repeat-opponent checks pass or 1000 passes run out. All season state is
         /// replaced, so a second call for the same object starts from scratch.
         /// </summary>
-        private void BuildSchedule(int season, League league)
+        private void BuildCustom56Team16GameSchedule(int season, League league)
         {
             SetSeason(season);
             SetGames(new List<Game>());

@@ -30,7 +30,7 @@ namespace PFS
         /// <param name = "league">
         ///   The league.
         /// </param>
-        private void BuildSchedule3(int year, League league)
+        private void BuildCustom72Team14GameSchedule(int year, League league)
         {
             this.SetSeason(year);
             SetGames(new List<Game>());

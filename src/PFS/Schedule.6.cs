@@ -269,7 +269,7 @@ namespace PFS
             }
         }
 
-        private void BuildRoundRobinSchedule2(int year, League Owner)
+        private void BuildUflSchedule(int year, League Owner)
         {
             SetSeason(year);
             SetGames(new List<Game>());

@@ -386,7 +386,7 @@ namespace PFS
         /// Teams come from walking conferences, then divisions, then each division's teams. The
         /// game list follows that nesting order.
         /// </summary>
-        private void BuildInterDivisionSchedule2(int season, League league)
+        private void BuildCustom24Team12GameSchedule(int season, League league)
         {
             SetSeason(season);
 

@@ -113,7 +113,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.UFL:
-                    this.BuildRoundRobinSchedule2(season, league);
+                    this.BuildUflSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.CFL:
@@ -121,7 +121,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom6Team14Game:
-                    this.GenerateSchedule3(season, league);
+                    this.BuildCustom6Team14GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.USFL8:
@@ -129,7 +129,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom12Team16Game:
-                    this.BuildRegularSeason2(season, league);
+                    this.BuildCustom12Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom12Team13Game:
@@ -145,7 +145,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom72Team14Game:
-                    this.BuildSchedule3(season, league);
+                    this.BuildCustom72Team14GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom72Team16Game:
@@ -153,11 +153,11 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom50Team16Game:
-                    this.GenerateSchedule(season, league);
+                    this.BuildCustom50Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom56Team16Game:
-                    this.BuildSchedule(season, league);
+                    this.BuildCustom56Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.AFLNFL:
@@ -169,15 +169,15 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.AFLNFL1967:
-                    this.BuildFixtures4(season, league);
+                    this.BuildAflNfl1967Schedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.AFLNFL1968:
-                    this.BuildSchedule5(season, league);
+                    this.BuildAflNfl1968Schedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom24Team12Game:
-                    this.BuildInterDivisionSchedule2(season, league);
+                    this.BuildCustom24Team12GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom24Team16Game:
@@ -189,7 +189,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom28Team14Game:
-                    this.BuildFixtures(season, league);
+                    this.BuildCustom28Team14GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom24Team26Game:
@@ -201,11 +201,11 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom30Team16Game:
-                    this.BuildFixtures2(season, league);
+                    this.BuildCustom30Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom36Team18Game:
-                    this.BuildFixtures3(season, league);
+                    this.BuildCustom36Team18GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom40Team18Game:
@@ -256,7 +256,7 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom18Team14Game:
-                    this.GenerateFixtures(season, league);
+                    this.BuildCustom18Team14GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom16Team16Game:
@@ -264,19 +264,19 @@ namespace PFS
                     break;
 
                 case Enums.LeagueFormat.Custom18Team16Game:
-                    this.BuildSchedule4(season, league);
+                    this.BuildCustom18Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom20Team16Game:
-                    this.BuildFixedSchedule2(season, league);
+                    this.BuildCustom20Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom32Team16Game:
-                    this.GenerateSchedule2(season, league);
+                    this.BuildCustom32Team16GameSchedule(season, league);
                     break;
 
                 case Enums.LeagueFormat.Custom31Team16Game:
-                    this.BuildSchedule2(season, league);
+                    this.BuildCustom31Team16GameSchedule(season, league);
                     break;
             }
             // This runs after whichever builder was chosen, so it can see the games that builder
