@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PFS
+{
+    [Serializable()]
+    [ProtoBuf.ProtoContract()]
+    public sealed class Cover2 : Formation
+    {
+        public Cover2()
+        {
+        }
+        public Cover2(bool init)
+        {
+            if (init)
+                Init();
+        }
+
+        /// <summary>
+        /// Returns the positions allowed in a formation slot, numbered 1 to 11, in the order they
+        /// are listed. Any other slot number gives an empty list.
+        /// </summary>
+        public override List<Enums.Position> GetPositionList(int slot)
+        {
+            List<Enums.Position> v = new List<Enums.Position>();
+            switch (slot)
+            {
+                case 1:
+                case 2:
+                    v.Add(Enums.Position.DE);
+                    v.Add(Enums.Position.DT);
+                    break;
+                case 3:
+                case 4:
+                    v.Add(Enums.Position.DE);
+                    v.Add(Enums.Position.DT);
+                    break;
+                case 5:
+                case 6:
+                case 7:
+                    v.Add(Enums.Position.LB);
+                    v.Add(Enums.Position.SS);
+                    v.Add(Enums.Position.DE);
+                    break;
+                case 8:
+                case 9:
+                case 10:
+                case 11:
+                    v.Add(Enums.Position.FS);
+                    v.Add(Enums.Position.CB);
+                    v.Add(Enums.Position.SS);
+                    break;
+            }
+            return v;
+        }
+
+        /// <summary>
+        /// Fills every slot's three depth rows with the same label and primary position. This
+        /// relies on DepthChart(true) creating three PlayerSlots per slot.
+        /// </summary>
+        private void Init()
+        {
+            DepthChart = new DepthChart(true);
+            Name = Enums.Formation.Cover2;
+            Type = "Defense";
+
+            int i = 0;
+            for (i = 0; i <= 2; i++)
+            {
+                DepthChart.Slot_1[i].SlotLabel = "DE1";
+                DepthChart.Slot_1[i].PrimaryPosition = Enums.Position.DE;
+
+                DepthChart.Slot_2[i].SlotLabel = "DE2";
+                DepthChart.Slot_2[i].PrimaryPosition = Enums.Position.DE;
+
+                // These slot labels do not match the DT primary position. The label is display
+                // text only, and PrimaryPosition is what carries the position.
+                DepthChart.Slot_3[i].SlotLabel = "RDE";
+                DepthChart.Slot_3[i].PrimaryPosition = Enums.Position.DT;
+
+                DepthChart.Slot_4[i].SlotLabel = "LDE";
+                DepthChart.Slot_4[i].PrimaryPosition = Enums.Position.DT;
+
+                DepthChart.Slot_5[i].SlotLabel = "WOLB";
+                DepthChart.Slot_5[i].PrimaryPosition = Enums.Position.LB;
+
+                DepthChart.Slot_6[i].SlotLabel = "SOLB";
+                DepthChart.Slot_6[i].PrimaryPosition = Enums.Position.LB;
+
+                DepthChart.Slot_7[i].SlotLabel = "MLB";
+                DepthChart.Slot_7[i].PrimaryPosition = Enums.Position.LB;
+
+                DepthChart.Slot_8[i].SlotLabel = "CB";
+                DepthChart.Slot_8[i].PrimaryPosition = Enums.Position.CB;
+
+                DepthChart.Slot_9[i].SlotLabel = "CB";
+                DepthChart.Slot_9[i].PrimaryPosition = Enums.Position.CB;
+
+                DepthChart.Slot_10[i].SlotLabel = "FS";
+                DepthChart.Slot_10[i].PrimaryPosition = Enums.Position.FS;
+
+                DepthChart.Slot_11[i].SlotLabel = "FS";
+                DepthChart.Slot_11[i].PrimaryPosition = Enums.Position.FS;
+            }
+        }
+    }
+}
