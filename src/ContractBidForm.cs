@@ -64,7 +64,7 @@ public ContractBidForm(PFS.Team team){
     this.Text = this.Text + " - " + this.team.TeamName;
     foreach (Enums.Position item in GameDataUtilities.AllPositions)
     {
-        this.posFilter.Items.Add((object)item.ToString(), true);
+        this.posFilter.Items.Add(item.ToString(), true);
     }
     this.setBids();
 }
@@ -81,11 +81,11 @@ void setBids(){
     // With an empty DisplayMember, each list item is shown through the bid's own ToString.
     this.myBids.DisplayMember = "";
     this.myBids.ValueMember = "PlayerID";
-    this.myBids.DataSource = (object)bindingList;
+    this.myBids.DataSource = bindingList;
     ((CurrencyManager)this.myBids.BindingContext[this.myBids.DataSource]).Refresh();
-    this.freeagentyearsCombo.SelectedItem = (object)null;
+    this.freeagentyearsCombo.SelectedItem = null;
     this.freeagentofferTextbox.Text = string.Empty;
-    this.cap.Text = string.Format("Salary Cap : {0}", (object)GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetSalaryCap()));
+    this.cap.Text = string.Format("Salary Cap : {0}", GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetSalaryCap()));
     this.spent.Text = "Spent Most On ";
     // Starts at zero, so if no player has a positive salary the label keeps its bare "Spent Most
     // On " text. On equal top salaries the first player found wins.
@@ -94,12 +94,12 @@ void setBids(){
         if (YPlayer.Salary > num)
         {
             num = YPlayer.Salary;
-            this.spent.Text = string.Format("Spent Most On {0}({1})", (object)YPlayer.FullNameWithPosition, (object)GameDataUtilities.FormatNumber(num));
+            this.spent.Text = string.Format("Spent Most On {0}({1})", YPlayer.FullNameWithPosition, GameDataUtilities.FormatNumber(num));
         }
     }
-    this.tsal.Text = string.Format("Total Team Salaries : {0}", (object)GameDataUtilities.FormatNumber(this.team.TeamSalary));
+    this.tsal.Text = string.Format("Total Team Salaries : {0}", GameDataUtilities.FormatNumber(this.team.TeamSalary));
     // Money available can go negative when team salaries are above the cap.
-    this.opentosign.Text = string.Format("Money Available : {0}", (object)GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetSalaryCap() - this.team.TeamSalary));
+    this.opentosign.Text = string.Format("Money Available : {0}", GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetSalaryCap() - this.team.TeamSalary));
 }
 protected override void Dispose(bool disposing)
 {
@@ -108,7 +108,7 @@ protected override void Dispose(bool disposing)
         this.components.Dispose();
     }
     base.Dispose(disposing);
-    GC.SuppressFinalize((object)this);
+    GC.SuppressFinalize(this);
 }
 void InitializeComponent(){
     this.components = (IContainer)new Container();
@@ -282,7 +282,7 @@ void InitializeComponent(){
     this.freeagentyearsLabel.Text = "Years :";
     this.freeagentyearsCombo.DropDownStyle = ComboBoxStyle.DropDownList;
     this.freeagentyearsCombo.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-    this.freeagentyearsCombo.Items.AddRange(new object[7] {(object)"1", (object)"2", (object)"3", (object)"4", (object)"5", (object)"6", (object)"7"});
+    this.freeagentyearsCombo.Items.AddRange(new object[7] {"1", "2", "3", "4", "5", "6", "7"});
     this.freeagentyearsCombo.Location = new Point(129, 61);
     this.freeagentyearsCombo.Name = "freeagentyearsCombo";
     this.freeagentyearsCombo.Size = new Size(44, 25);
@@ -379,7 +379,7 @@ void InitializeComponent(){
     this.freeagentsGridView.ColumnHeadersDefaultCellStyle = gridViewCellStyle1;
     this.freeagentsGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     this.freeagentsGridView.Columns.AddRange((DataGridViewColumn) this.PlayerID, (DataGridViewColumn) this.playerName, (DataGridViewColumn) this.Position, (DataGridViewColumn) this.age, (DataGridViewColumn) this.overall, (DataGridViewColumn) this.speed, (DataGridViewColumn) this.agility, (DataGridViewColumn) this.strength, (DataGridViewColumn) this.hands, (DataGridViewColumn) this.tackling, (DataGridViewColumn) this.coverage, (DataGridViewColumn) this.passing, (DataGridViewColumn) this.elusiveness, (DataGridViewColumn) this.kicking, (DataGridViewColumn) this.blocking, (DataGridViewColumn) this.ratingColumn1, (DataGridViewColumn) this.ratingColumn2, (DataGridViewColumn) this.ratingColumn3);
-    this.freeagentsGridView.DataSource = (object)this.freeagentBindingSource;
+    this.freeagentsGridView.DataSource = this.freeagentBindingSource;
     gridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
     gridViewCellStyle2.BackColor = Color.White;
     gridViewCellStyle2.Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -520,7 +520,7 @@ void InitializeComponent(){
     this.ratingColumn3.Name = StringTable.efe(805506357);
     this.ratingColumn3.ReadOnly = true;
     this.ratingColumn3.ToolTipText = StringTable.efe(805506321);
-    this.freeagentBindingSource.DataSource = (object)typeof(Player);
+    this.freeagentBindingSource.DataSource = typeof(Player);
     this.clearButton.BackColor = SystemColors.Control;
     this.clearButton.FlatStyle = FlatStyle.System;
     this.clearButton.Font = new Font("Microsoft Sans Serif", 8.25f);
@@ -642,7 +642,7 @@ private void cbAccept_Click(object sender, EventArgs e){
     }
     else if (num > SessionState.CurrentLeague.GetMaxSalary() || num < SessionState.CurrentLeague.GetMinSalaryForPlayer(YPlayer))
     {
-        int num1 = (int) MessageBox.Show(string.Format("Salary Should Be Between {0} and {1} Because These Are The Avgs For This Player Rating And/Or Top Player At Your Position", (object) GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMinSalaryForPlayer(YPlayer)), (object) GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMaxSalary())));
+        int num1 = (int) MessageBox.Show(string.Format("Salary Should Be Between {0} and {1} Because These Are The Avgs For This Player Rating And/Or Top Player At Your Position", GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMinSalaryForPlayer(YPlayer)), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMaxSalary())));
     }
     else if (GameDataUtilities.IsApproximately(num, SessionState.CurrentLeague.GetMinSalaryForPlayer(YPlayer)) && years > 1)
     {
@@ -676,7 +676,7 @@ private void cbAccept_Click(object sender, EventArgs e){
 }
 private void cbDecline_Click(object sender, EventArgs e)
 {
-    this.freeagentyearsCombo.SelectedItem = (object) null;
+    this.freeagentyearsCombo.SelectedItem = null;
     this.freeagentofferTextbox.Text = string.Empty;
 }
 private void removebtn_Click(object sender, EventArgs e)
@@ -714,7 +714,7 @@ private void ApplyPosFilter()
     // Checked items are enum names added with Position.ToString(), so Enum.Parse maps them back.
     // An item outside the enum would throw here.
     List<Enums.Position> list = Enumerable.Select<string, Enums.Position>((IEnumerable<string>) this.posFilter.CheckedItems.Cast<string>(), new Func<string, Enums.Position>(ContractBidForm.choose_enum)).ToList<Enums.Position>();
-    this.freeagentBindingSource.DataSource = (object) SessionState.CurrentLeague.GetPlayersByPosition(list);
+    this.freeagentBindingSource.DataSource = SessionState.CurrentLeague.GetPlayersByPosition(list);
     this.freeagentBindingSource.ResetBindings(false);
 }
 /// <summary>
@@ -723,7 +723,7 @@ private void ApplyPosFilter()
 private void addPosButton_Click(object sender, EventArgs e){
     this.posFilter.Items.Clear();
     foreach(Enums.Position item in GameDataUtilities.AllPositions){
-        this.posFilter.Items.Add((object)item.ToString(), true);
+        this.posFilter.Items.Add(item.ToString(), true);
     }
     this.ApplyPosFilter();
 }
@@ -759,7 +759,7 @@ private bool CheckLinkClicked(DataGridViewCellEventArgs e)
 private void clrPosButton_Click(object sender, EventArgs e){
     this.posFilter.Items.Clear();
     foreach(Enums.Position item in GameDataUtilities.AllPositions){
-        this.posFilter.Items.Add((object)item.ToString(), false);
+        this.posFilter.Items.Add(item.ToString(), false);
     }
     this.ApplyPosFilter();
 }
@@ -787,9 +787,9 @@ private void viewButton_Click(object sender, EventArgs e){
     {
         // Flags positions where the team's roster count is below the draft target count.
         if (this.team.GetPlayersByPosition(YPosition).Count < Draft.TargetPositionCountPerTeam(YPosition))
-            text += string.Format("{0}={1}/{2} But more needed first round\n", (object) YPosition.ToString(), (object) this.team.GetPlayersByPosition(YPosition).Count, (object) Draft.TargetPositionCountPerTeam(YPosition));
+            text += string.Format("{0}={1}/{2} But more needed first round\n", YPosition.ToString(), this.team.GetPlayersByPosition(YPosition).Count, Draft.TargetPositionCountPerTeam(YPosition));
         else
-            text += string.Format("{0}={1}/{2}\n", (object) YPosition.ToString(), (object) this.team.GetPlayersByPosition(YPosition).Count, (object) Draft.TargetPositionCountPerTeam(YPosition));
+            text += string.Format("{0}={1}/{2}\n", YPosition.ToString(), this.team.GetPlayersByPosition(YPosition).Count, Draft.TargetPositionCountPerTeam(YPosition));
     }
     text += "Your Needs For This Offseason Are :\n";
     text += League.BuildReportHeader(Enums.HtmlFormat.Internal);
@@ -809,7 +809,7 @@ private void mainDataGridView_SelectionChanged(object sender, EventArgs e)
         Player YPlayer = Enumerable.FirstOrDefault<Player>((IEnumerable<Player>) SessionState.CurrentLeague.GetFreeAgents(), (Func<Player, bool>) (p => p.PlayerID == playerId));
         if (YPlayer == null)
             return;
-        this.label6.Text = string.Format(StringTable.efe(805537017), (object) GameDataUtilities.FormatNumber(YPlayer.ExpectedSalaryLow), (object) GameDataUtilities.FormatNumber(YPlayer.ExpectedSalaryHigh));
+        this.label6.Text = string.Format(StringTable.efe(805537017), GameDataUtilities.FormatNumber(YPlayer.ExpectedSalaryLow), GameDataUtilities.FormatNumber(YPlayer.ExpectedSalaryHigh));
     }
 }
 private void resetButton_Click(object sender, EventArgs e){
@@ -852,25 +852,25 @@ private void resetButton_Click(object sender, EventArgs e){
     // (125) matches.
     if (topBid.Offer > ownBid.Offer * 1.5)
     {
-        MessageBox.Show(string.Format(StringTable.efe(805537721), (object) topBid.Team.Mascot));
+        MessageBox.Show(string.Format(StringTable.efe(805537721), topBid.Team.Mascot));
         return;
     }
     if (topBid.Offer > ownBid.Offer * 1.25)
     {
-        MessageBox.Show(string.Format(StringTable.efe(805537737), (object) topBid.Team.Mascot));
+        MessageBox.Show(string.Format(StringTable.efe(805537737), topBid.Team.Mascot));
         return;
     }
     if (topBid.Offer > ownBid.Offer * 1.1)
     {
-        MessageBox.Show(string.Format(StringTable.efe(805537466), (object) topBid.Team.Mascot));
+        MessageBox.Show(string.Format(StringTable.efe(805537466), topBid.Team.Mascot));
         return;
     }
     if (topBid.Offer > ownBid.Offer)
     {
-        MessageBox.Show(string.Format(StringTable.efe(805537323), (object) topBid.Team.Mascot));
+        MessageBox.Show(string.Format(StringTable.efe(805537323), topBid.Team.Mascot));
         return;
     }
-    MessageBox.Show(string.Format(StringTable.efe(805537356), (object) topBid.Team.Mascot));
+    MessageBox.Show(string.Format(StringTable.efe(805537356), topBid.Team.Mascot));
 }
 private static Enums.Position choose_enum(string val)
 {

@@ -63,8 +63,8 @@ public sealed class GameSummaryControl : UserControl
     // and the score labels are left as they were.
     if (this.game.ShowScore)
     {
-      this.homeTeamLabel.Text = string.Format(StringTable.GetString(805543340), (object) this.game.HomeTeam.Abbreviation, (object) this.game.HomeTeam.Wins, (object) this.game.HomeTeam.Losses, (object) this.game.HomeTeam.Ties);
-      this.awayTeamLabel.Text = string.Format(StringTable.GetString(805543340), (object) this.game.AwayTeam.Abbreviation, (object) this.game.AwayTeam.Wins, (object) this.game.AwayTeam.Losses, (object) this.game.AwayTeam.Ties);
+      this.homeTeamLabel.Text = string.Format(StringTable.GetString(805543340), this.game.HomeTeam.Abbreviation, this.game.HomeTeam.Wins, this.game.HomeTeam.Losses, this.game.HomeTeam.Ties);
+      this.awayTeamLabel.Text = string.Format(StringTable.GetString(805543340), this.game.AwayTeam.Abbreviation, this.game.AwayTeam.Wins, this.game.AwayTeam.Losses, this.game.AwayTeam.Ties);
       this.homeTotalLabel.Text = this.game.HomeScore.ToString();
       this.homeQ1Label.Text = this.game.HomeScore1Q.ToString();
       this.homeQ2Label.Text = this.game.HomeScore2Q.ToString();
@@ -80,8 +80,8 @@ public sealed class GameSummaryControl : UserControl
     }
     else
     {
-      this.homeTeamLabel.Text = string.Format(StringTable.GetString(805551114), (object) this.game.HomeTeam.Abbreviation);
-      this.awayTeamLabel.Text = string.Format(StringTable.GetString(805551114), (object) this.game.AwayTeam.Abbreviation);
+      this.homeTeamLabel.Text = string.Format(StringTable.GetString(805551114), this.game.HomeTeam.Abbreviation);
+      this.awayTeamLabel.Text = string.Format(StringTable.GetString(805551114), this.game.AwayTeam.Abbreviation);
     }
     this.awayLogoPictureBox.Image = (Image) this.game.AwayTeam.TeamLogo_Small;
     this.homeLogoPictureBox.Image = (Image) this.game.HomeTeam.TeamLogo_Small;
@@ -189,23 +189,23 @@ public sealed class GameSummaryControl : UserControl
       // unchanged when no leader was found.
       if (passingLeader != null)
       {
-        this.passingLeaderLabel.Text = passingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(passingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) passingLeader.GameStats.PassingCompletions + StringTable.GetString(805520890) + (object) passingLeader.GameStats.PassingAttempts + StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingYards + StringTable.GetString(805551246);
+        this.passingLeaderLabel.Text = passingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(passingTeamId).Abbreviation + StringTable.GetString(805551258) + passingLeader.GameStats.PassingCompletions + StringTable.GetString(805520890) + passingLeader.GameStats.PassingAttempts + StringTable.GetString(805551255) + passingLeader.GameStats.PassingYards + StringTable.GetString(805551246);
         if (passingLeader.GameStats.PassingTouchdowns > 0)
-          this.passingLeaderLabel.Text += StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingTouchdowns + StringTable.GetString(805551355);
+          this.passingLeaderLabel.Text += StringTable.GetString(805551255) + passingLeader.GameStats.PassingTouchdowns + StringTable.GetString(805551355);
         if (passingLeader.GameStats.PassingInterceptions > 0)
-          this.passingLeaderLabel.Text += StringTable.GetString(805551255) + (object) passingLeader.GameStats.PassingInterceptions + StringTable.GetString(805551349);
+          this.passingLeaderLabel.Text += StringTable.GetString(805551255) + passingLeader.GameStats.PassingInterceptions + StringTable.GetString(805551349);
       }
       if (rushingLeader != null)
       {
-        this.rushingLeaderLabel.Text = rushingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(rushingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) rushingLeader.GameStats.RushingAttempts + StringTable.GetString(805551342) + (object) rushingLeader.GameStats.RushingYards + StringTable.GetString(805551246);
+        this.rushingLeaderLabel.Text = rushingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(rushingTeamId).Abbreviation + StringTable.GetString(805551258) + rushingLeader.GameStats.RushingAttempts + StringTable.GetString(805551342) + rushingLeader.GameStats.RushingYards + StringTable.GetString(805551246);
         if (rushingLeader.GameStats.RushingTouchdowns > 0)
-          this.rushingLeaderLabel.Text += StringTable.GetString(805551255) + (object) rushingLeader.GameStats.RushingTouchdowns + StringTable.GetString(805551355);
+          this.rushingLeaderLabel.Text += StringTable.GetString(805551255) + rushingLeader.GameStats.RushingTouchdowns + StringTable.GetString(805551355);
       }
       if (receivingLeader != null)
       {
-        this.receivingLeaderLabel.Text = receivingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(receivingTeamId).Abbreviation + StringTable.GetString(805551258) + (object) receivingLeader.GameStats.Catches + StringTable.GetString(805551326) + (object) receivingLeader.GameStats.ReceivingYards + StringTable.GetString(805551246);
+        this.receivingLeaderLabel.Text = receivingLeader.LastName + StringTable.GetString(805551267) + SessionState.CurrentLeague.GetTeamById(receivingTeamId).Abbreviation + StringTable.GetString(805551258) + receivingLeader.GameStats.Catches + StringTable.GetString(805551326) + receivingLeader.GameStats.ReceivingYards + StringTable.GetString(805551246);
         if (receivingLeader.GameStats.ReceivingTouchdowns > 0)
-          this.receivingLeaderLabel.Text += StringTable.GetString(805551255) + (object) receivingLeader.GameStats.ReceivingTouchdowns + StringTable.GetString(805551355);
+          this.receivingLeaderLabel.Text += StringTable.GetString(805551255) + receivingLeader.GameStats.ReceivingTouchdowns + StringTable.GetString(805551355);
       }
     }
     else if (this.game.Simmed && !this.game.ShowScore)
@@ -296,7 +296,7 @@ public sealed class GameSummaryControl : UserControl
       PlaySimulator.ClearOldPlayData();
     }
     SessionState.CurrentLeague.FindFirstSchedule().AdvanceToPlayoffsIfComplete();
-    ((GameWeekView) (object) this.Parent.Parent.Parent.Parent).RefreshScreen();
+    ((GameWeekView) this.Parent.Parent.Parent.Parent).RefreshScreen();
   }
 
   private void ReplayLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

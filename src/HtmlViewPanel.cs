@@ -21,7 +21,7 @@ components.Dispose();
 }
 
 base.Dispose(disposing);
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 
 private void InitializeComponent()

@@ -225,18 +225,18 @@ public sealed class PlayerDetailForm : DraggableForm
       // label.
       if ( str == "0" )
         str = "Draft";
-      this.progressionChart.Series["PlayerRating"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Accuracy );
-      this.progressionChart.Series["Agility"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Agility );
-      this.progressionChart.Series["Arm"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Arm );
-      this.progressionChart.Series["Hands"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Hands );
-      this.progressionChart.Series["Intelligence"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Intelligence );
-      this.progressionChart.Series["PuntAccuracy"].Points.AddXY( ( object ) str, ( object ) playerAttributes.KickAccuracy );
-      this.progressionChart.Series["PuntPower"].Points.AddXY( ( object ) str, ( object ) playerAttributes.KickDistance );
-      this.progressionChart.Series["PassBlockingAbility"].Points.AddXY( ( object ) str, ( object ) playerAttributes.PassBlocking );
-      this.progressionChart.Series["RunBlockingAbility"].Points.AddXY( ( object ) str, ( object ) playerAttributes.RunBlocking );
-      this.progressionChart.Series["Speed"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Speed );
-      this.progressionChart.Series["Strength"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Strength );
-      this.progressionChart.Series["Tackling"].Points.AddXY( ( object ) str, ( object ) playerAttributes.Tackling );
+      this.progressionChart.Series["PlayerRating"].Points.AddXY( str, playerAttributes.Accuracy );
+      this.progressionChart.Series["Agility"].Points.AddXY( str, playerAttributes.Agility );
+      this.progressionChart.Series["Arm"].Points.AddXY( str, playerAttributes.Arm );
+      this.progressionChart.Series["Hands"].Points.AddXY( str, playerAttributes.Hands );
+      this.progressionChart.Series["Intelligence"].Points.AddXY( str, playerAttributes.Intelligence );
+      this.progressionChart.Series["PuntAccuracy"].Points.AddXY( str, playerAttributes.KickAccuracy );
+      this.progressionChart.Series["PuntPower"].Points.AddXY( str, playerAttributes.KickDistance );
+      this.progressionChart.Series["PassBlockingAbility"].Points.AddXY( str, playerAttributes.PassBlocking );
+      this.progressionChart.Series["RunBlockingAbility"].Points.AddXY( str, playerAttributes.RunBlocking );
+      this.progressionChart.Series["Speed"].Points.AddXY( str, playerAttributes.Speed );
+      this.progressionChart.Series["Strength"].Points.AddXY( str, playerAttributes.Strength );
+      this.progressionChart.Series["Tackling"].Points.AddXY( str, playerAttributes.Tackling );
     }
     // Hidden series are reset on every call. A series shown for an earlier position would
     // otherwise stay visible after a position change. Strength, Speed, Agility, Hands and
@@ -322,7 +322,7 @@ public sealed class PlayerDetailForm : DraggableForm
       this.resignButton.Visible = false;
     }
     this.Text = "Player Detail - " + this.player.FullName;
-    this.playerNameLabel.Text = string.Format( "#{0} {1} {2}", ( object ) this.player.Number, ( object ) this.player.FullName, ( object ) this.player.Position );
+    this.playerNameLabel.Text = string.Format( "#{0} {1} {2}", this.player.Number, this.player.FullName, this.player.Position );
     // The free-agent pools are checked in order and the first match wins. A player found in none
     // of them keeps the label text from the previous refresh.
     if ( this.player.TeamID != 0 )
@@ -336,10 +336,10 @@ public sealed class PlayerDetailForm : DraggableForm
     else if ( SessionState.CurrentLeague.GetCurrentDraft() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers() != null && SessionState.CurrentLeague.GetCurrentDraft().DraftPlayers().Exists( ( Predicate<PFS.Player> ) ( p => p.PlayerID == this.player.PlayerID ) ) )
       this.teamNameLabel.Text = "International Free Agent";
     this.collegeLabel.Text = "College: " + this.player.College;
-    this.ageLabel.Text = "Age: " + (object) this.player.Age;
-    this.yearsProLabel.Text = "Years Pro: " + (object) this.player.Experience;
+    this.ageLabel.Text = "Age: " + this.player.Age;
+    this.yearsProLabel.Text = "Years Pro: " + this.player.Experience;
     this.heightLabel.Text = "Height: " + this.player.HeightDisplay;
-    this.weightLabel.Text = "Weight: " + (object) this.player.Weight;
+    this.weightLabel.Text = "Weight: " + this.player.Weight;
     this.flagsLabel.Text = "None";
     // Builds a comma-separated list of the player's flag descriptions. The text starts as "None",
     // and that word is replaced by the first match, not prefixed to it.
@@ -353,11 +353,11 @@ public sealed class PlayerDetailForm : DraggableForm
       {
         if ( this.flagsLabel.Text != "None" )
           this.flagsLabel.Text += ", ";
-        this.flagsLabel.Text += GameDataUtilities.GetEnumValueDescription( ( object ) flag );
+        this.flagsLabel.Text += GameDataUtilities.GetEnumValueDescription( flag );
       }
     }
     if ( this.player.DraftedByTeamID > 0 )
-      this.draftedLabel.Text = string.Format( "Drafted by *{2}* in Round {0} Pick {1} of {3}", ( object ) this.player.DraftRound, ( object ) this.player.DraftPick, ( object ) SessionState.CurrentLeague.GetTeamById( this.player.DraftedByTeamID ).Mascot, ( object ) this.player.DraftSeason );
+      this.draftedLabel.Text = string.Format( "Drafted by *{2}* in Round {0} Pick {1} of {3}", this.player.DraftRound, this.player.DraftPick, SessionState.CurrentLeague.GetTeamById( this.player.DraftedByTeamID ).Mascot, this.player.DraftSeason );
     else
       this.draftedLabel.Text = string.Empty;
     // Resets the contract controls to visible before the branches below hide them. Without this
@@ -370,12 +370,12 @@ public sealed class PlayerDetailForm : DraggableForm
       // The Years/Year split only changes the plural. Zero or negative years show "None".
       if ( this.player.ContractYears > 1 )
       {
-        this.contractLabel.Text = string.Format( "Contract: *{0} Years, {1}*", ( object ) this.player.ContractYears, ( object ) this.player.SalaryDisplay );
+        this.contractLabel.Text = string.Format( "Contract: *{0} Years, {1}*", this.player.ContractYears, this.player.SalaryDisplay );
       }
       else
       {
         if ( this.player.ContractYears > 0 )
-          this.contractLabel.Text = string.Format( "Contract: *{0} Year, {1}*", ( object ) this.player.ContractYears, ( object ) this.player.SalaryDisplay );
+          this.contractLabel.Text = string.Format( "Contract: *{0} Year, {1}*", this.player.ContractYears, this.player.SalaryDisplay );
         else
           this.contractLabel.Text = "Contract: *None*";
       }
@@ -383,12 +383,12 @@ public sealed class PlayerDetailForm : DraggableForm
       // positive length.
       if ( this.player.Resigned && this.player.ResignContractYears > 1 )
       {
-        this.resignedLabel.Text = string.Format( "Resigned: *{0} Years {1}*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay );
+        this.resignedLabel.Text = string.Format( "Resigned: *{0} Years {1}*", this.player.ResignContractYears, this.player.ResignSalaryDisplay );
         this.rescindButton.Visible = this.resignedLabel.Visible = true;
       }
       else if ( this.player.Resigned && this.player.ResignContractYears > 0 )
       {
-        this.resignedLabel.Text = string.Format( "Resigned: *{0} Year {1}*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay );
+        this.resignedLabel.Text = string.Format( "Resigned: *{0} Year {1}*", this.player.ResignContractYears, this.player.ResignSalaryDisplay );
         this.rescindButton.Visible = this.resignedLabel.Visible = true;
       }
       else
@@ -409,23 +409,23 @@ public sealed class PlayerDetailForm : DraggableForm
     // Unsigning is a commissioner-only action. This check overrides the visibility set above.
     if ( !SessionState.CurrentLeague.IsUnlocked() )
       this.rescindButton.Visible = false;
-    this.playerOfGameLabel.Text = "Player Of the Game: " + (object) this.player.CareerStats.PlayerOfGame;
-    this.playerOfWeekLabel.Text = "Player of the Week: " + (object) this.player.CareerStats.PlayerOfWeek;
-    this.playerOfYearLabel.Text = "Player of the Year: " + (object) this.player.CareerStats.PlayerOfYear;
+    this.playerOfGameLabel.Text = "Player Of the Game: " + this.player.CareerStats.PlayerOfGame;
+    this.playerOfWeekLabel.Text = "Player of the Week: " + this.player.CareerStats.PlayerOfWeek;
+    this.playerOfYearLabel.Text = "Player of the Year: " + this.player.CareerStats.PlayerOfYear;
     // Award year lists are appended only when the count is positive, so a zero count shows just
     // the number.
     if ( this.player.CareerStats.PlayerOfYear > 0 )
       this.playerOfYearLabel.Text = this.playerOfYearLabel.Text + " *" + this.player.CareerStats.PlayerOfYear_Years + "*";
-    this.proBowlLabel.Text = "Pro Bowl: " + (object) this.player.CareerStats.ProBowl;
+    this.proBowlLabel.Text = "Pro Bowl: " + this.player.CareerStats.ProBowl;
     if ( this.player.CareerStats.ProBowl > 0 )
       this.proBowlLabel.Text = this.proBowlLabel.Text + " *" + this.player.CareerStats.ProBowl_Years + "*";
-    this.mvpLabel.Text = "Most Valuable Player: " + (object) this.player.CareerStats.MVP;
+    this.mvpLabel.Text = "Most Valuable Player: " + this.player.CareerStats.MVP;
     if ( this.player.CareerStats.MVP > 0 )
       this.mvpLabel.Text = this.mvpLabel.Text + " *" + this.player.CareerStats.MVP_Years + "*";
-    this.playoffMvpLabel.Text = "Playoff Most Valuable Player: " + (object) this.player.CareerStats.PlayoffMVP;
+    this.playoffMvpLabel.Text = "Playoff Most Valuable Player: " + this.player.CareerStats.PlayoffMVP;
     if ( this.player.CareerStats.PlayoffMVP > 0 )
       this.playoffMvpLabel.Text = this.playoffMvpLabel.Text + " *" + this.player.CareerStats.PlayoffMVP_Years + "*";
-    this.rookieOfYearLabel.Text = "Rookie of the Year: " + (object) this.player.CareerStats.RookieOfYear;
+    this.rookieOfYearLabel.Text = "Rookie of the Year: " + this.player.CareerStats.RookieOfYear;
     if ( this.player.CareerStats.RookieOfYear > 0 )
       this.rookieOfYearLabel.Text = this.rookieOfYearLabel.Text + " *" + this.player.CareerStats.RookieOfYear_Years + "*";
     if ( SessionState.CurrentLeague.GetDisableChampionshipGame() )
@@ -434,7 +434,7 @@ public sealed class PlayerDetailForm : DraggableForm
     }
     else
     {
-      this.championshipsLabel.Text = string.Format( "Playoff Championships: {0} - {1}", ( object ) SessionState.CurrentLeague.GetChampionshipGameName(), ( object ) this.player.CareerStats.Championships );
+      this.championshipsLabel.Text = string.Format( "Playoff Championships: {0} - {1}", SessionState.CurrentLeague.GetChampionshipGameName(), this.player.CareerStats.Championships );
       if ( this.player.CareerStats.Championships > 0 )
         this.championshipsLabel.Text = this.championshipsLabel.Text + " *" + this.player.CareerStats.Championships_Years + "*";
     }
@@ -585,83 +585,83 @@ public sealed class PlayerDetailForm : DraggableForm
       this.numberComboBox.Items.Clear();
       // Jersey numbers are offered from 0 to 99 inclusive.
       for ( int index = 0; index <= 99; ++index )
-        this.numberComboBox.Items.Add( ( object ) index.ToString() );
+        this.numberComboBox.Items.Add( index.ToString() );
       // Each list begins with the allowed moves for the current position. The current position is
       // found again below by exact text. For WR, G and K the current code is not in the list, so
       // the selection becomes -1 and no change event writes a position.
       switch ( this.player.Position )
       {
         case Position.QB:
-          this.positionComboBox.Items.Add( ( object ) "QB" );
+          this.positionComboBox.Items.Add( "QB" );
           break;
         case Position.RB:
-          this.positionComboBox.Items.Add( ( object ) "RB" );
-          this.positionComboBox.Items.Add( ( object ) "FB" );
-          this.positionComboBox.Items.Add( ( object ) "RS" );
+          this.positionComboBox.Items.Add( "RB" );
+          this.positionComboBox.Items.Add( "FB" );
+          this.positionComboBox.Items.Add( "RS" );
           break;
         case Position.FB:
-          this.positionComboBox.Items.Add( ( object ) "FB" );
-          this.positionComboBox.Items.Add( ( object ) "RB" );
+          this.positionComboBox.Items.Add( "FB" );
+          this.positionComboBox.Items.Add( "RB" );
           break;
         case Position.TE:
-          this.positionComboBox.Items.Add( ( object ) "TE" );
-          this.positionComboBox.Items.Add( ( object ) "RS" );
+          this.positionComboBox.Items.Add( "TE" );
+          this.positionComboBox.Items.Add( "RS" );
           break;
         case Position.WR:
-          this.positionComboBox.Items.Add( ( object ) "RS" );
-          this.positionComboBox.Items.Add( ( object ) "TE" );
-          this.positionComboBox.Items.Add( ( object ) "RB" );
+          this.positionComboBox.Items.Add( "RS" );
+          this.positionComboBox.Items.Add( "TE" );
+          this.positionComboBox.Items.Add( "RB" );
           break;
         case Position.G:
-          this.positionComboBox.Items.Add( ( object ) "OL" );
-          this.positionComboBox.Items.Add( ( object ) "T" );
-          this.positionComboBox.Items.Add( ( object ) "C" );
+          this.positionComboBox.Items.Add( "OL" );
+          this.positionComboBox.Items.Add( "T" );
+          this.positionComboBox.Items.Add( "C" );
           break;
         case Position.T:
-          this.positionComboBox.Items.Add( ( object ) "T" );
-          this.positionComboBox.Items.Add( ( object ) "OL" );
-          this.positionComboBox.Items.Add( ( object ) "C" );
+          this.positionComboBox.Items.Add( "T" );
+          this.positionComboBox.Items.Add( "OL" );
+          this.positionComboBox.Items.Add( "C" );
           break;
         case Position.C:
-          this.positionComboBox.Items.Add( ( object ) "C" );
-          this.positionComboBox.Items.Add( ( object ) "T" );
-          this.positionComboBox.Items.Add( ( object ) "OL" );
+          this.positionComboBox.Items.Add( "C" );
+          this.positionComboBox.Items.Add( "T" );
+          this.positionComboBox.Items.Add( "OL" );
           break;
         case Position.CB:
-          this.positionComboBox.Items.Add( ( object ) "CB" );
-          this.positionComboBox.Items.Add( ( object ) "FS" );
-          this.positionComboBox.Items.Add( ( object ) "SS" );
+          this.positionComboBox.Items.Add( "CB" );
+          this.positionComboBox.Items.Add( "FS" );
+          this.positionComboBox.Items.Add( "SS" );
           break;
         case Position.DE:
-          this.positionComboBox.Items.Add( ( object ) "DE" );
-          this.positionComboBox.Items.Add( ( object ) "DT" );
-          this.positionComboBox.Items.Add( ( object ) "LB" );
+          this.positionComboBox.Items.Add( "DE" );
+          this.positionComboBox.Items.Add( "DT" );
+          this.positionComboBox.Items.Add( "LB" );
           break;
         case Position.DT:
-          this.positionComboBox.Items.Add( ( object ) "DT" );
-          this.positionComboBox.Items.Add( ( object ) "DE" );
+          this.positionComboBox.Items.Add( "DT" );
+          this.positionComboBox.Items.Add( "DE" );
           break;
         case Position.FS:
-          this.positionComboBox.Items.Add( ( object ) "FS" );
-          this.positionComboBox.Items.Add( ( object ) "CB" );
+          this.positionComboBox.Items.Add( "FS" );
+          this.positionComboBox.Items.Add( "CB" );
           break;
         case Position.LB:
-          this.positionComboBox.Items.Add( ( object ) "LB" );
-          this.positionComboBox.Items.Add( ( object ) "SS" );
-          this.positionComboBox.Items.Add( ( object ) "DE" );
+          this.positionComboBox.Items.Add( "LB" );
+          this.positionComboBox.Items.Add( "SS" );
+          this.positionComboBox.Items.Add( "DE" );
           break;
         case Position.SS:
-          this.positionComboBox.Items.Add( ( object ) "SS" );
-          this.positionComboBox.Items.Add( ( object ) "LB" );
-          this.positionComboBox.Items.Add( ( object ) "FS" );
+          this.positionComboBox.Items.Add( "SS" );
+          this.positionComboBox.Items.Add( "LB" );
+          this.positionComboBox.Items.Add( "FS" );
           break;
         case Position.K:
-          this.positionComboBox.Items.Add( ( object ) "SPEC" );
-          this.positionComboBox.Items.Add( ( object ) "K" );
+          this.positionComboBox.Items.Add( "SPEC" );
+          this.positionComboBox.Items.Add( "K" );
           break;
         case Position.P:
-          this.positionComboBox.Items.Add( ( object ) "K" );
-          this.positionComboBox.Items.Add( ( object ) "SPEC" );
+          this.positionComboBox.Items.Add( "K" );
+          this.positionComboBox.Items.Add( "SPEC" );
           break;
       }
       // The flags are reset before the selections are set, because setting SelectedIndex fires the
@@ -718,8 +718,8 @@ public sealed class PlayerDetailForm : DraggableForm
   {
     // The grid is bound to this player's regular-season streak list. Column 0 is hidden after
     // binding.
-    this.streaksBindingSource.DataSource = ( object ) this.player.RegularSeasonStreaks.GetStreaksList();
-    this.streaksGrid.DataSource = ( object ) this.streaksBindingSource;
+    this.streaksBindingSource.DataSource = this.player.RegularSeasonStreaks.GetStreaksList();
+    this.streaksGrid.DataSource = this.streaksBindingSource;
     this.streaksGrid.Columns[ 0 ].Visible = false;
     this.careerBrowser.DocumentText = this.player.Records.PlayerToHTML( HtmlFormat.Internal, false, 0 );
   }
@@ -808,9 +808,9 @@ public sealed class PlayerDetailForm : DraggableForm
       // when the sum exceeds the cap.
       if ( SessionState.CurrentLeague.GetEnableStrictCap() && this.player.Team.NextYearTeamSalary + this.player.ResignSalary > SessionState.CurrentLeague.GetSalaryCap() )
       {
-        MessageBox.Show( string.Format( "Unable to Resign {0} to a Contract of {1} for {2} Years*\r\nA team's salary + the player's salary will exceed the salary cap.*", ( object ) this.player.FullName, ( object ) this.player.ResignSalaryDisplay, ( object ) this.player.ResignContractYears ) );
+        MessageBox.Show( string.Format( "Unable to Resign {0} to a Contract of {1} for {2} Years*\r\nA team's salary + the player's salary will exceed the salary cap.*", this.player.FullName, this.player.ResignSalaryDisplay, this.player.ResignContractYears ) );
       }
-      else if ( MessageBox.Show( string.Format( "Resign {0} to a Contract of {1} for {2} Years?", ( object ) this.player.FullName, ( object ) this.player.ResignSalaryDisplay, ( object ) this.player.ResignContractYears ), "Resign " + this.player.FullName, MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
+      else if ( MessageBox.Show( string.Format( "Resign {0} to a Contract of {1} for {2} Years?", this.player.FullName, this.player.ResignSalaryDisplay, this.player.ResignContractYears ), "Resign " + this.player.FullName, MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
       {
         PFS.Message message = new PFS.Message();
         message.From = "League Manager";
@@ -818,11 +818,11 @@ public sealed class PlayerDetailForm : DraggableForm
         message.PlayerID = this.player.PlayerID;
         message.TeamID = this.player.TeamID;
         message.Subject = "Resign";
-        message.Text = string.Format( this.player.FullName + " has resigned with the team to a contract of {0} years and {1} per year.*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay );
+        message.Text = string.Format( this.player.FullName + " has resigned with the team to a contract of {0} years and {1} per year.*", this.player.ResignContractYears, this.player.ResignSalaryDisplay );
         this.player.Team.Messages.Add( message );
         PFS.Message message2 = new PFS.Message();
         message2.Type = PFS.Enums.MessageType.PlayerHistory;
-        message2.Text = string.Format( "Resigned by the {0} to a contract of {1} years and {2} per year.*", ( object ) this.player.ResignContractYears, ( object ) this.player.ResignSalaryDisplay, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
+        message2.Text = string.Format( "Resigned by the {0} to a contract of {1} years and {2} per year.*", this.player.ResignContractYears, this.player.ResignSalaryDisplay, SessionState.CurrentLeague.GetCurrentSeason() );
         this.player.Messages.Add( message2 );
         // News is posted only for longer deals (more than 2 years) above 75% of the maximum
         // salary.
@@ -833,7 +833,7 @@ public sealed class PlayerDetailForm : DraggableForm
           {
             string articleText = newsTemplate.GetText();
             NewsMessage newsMessage = new NewsMessage();
-            newsMessage.ArticleHeader = string.Format( "Big Extension For {0} {1} From {2}: ", ( object ) this.player.Position, ( object ) this.player.FullName, ( object ) this.player.TeamAbbreviation );
+            newsMessage.ArticleHeader = string.Format( "Big Extension For {0} {1} From {2}: ", this.player.Position, this.player.FullName, this.player.TeamAbbreviation );
             newsMessage.PlayerID = this.player.PlayerID;
             newsMessage.TeamID = this.player.TeamID;
             newsMessage.Type = NewsMessageType.BigExtension;
@@ -854,22 +854,22 @@ public sealed class PlayerDetailForm : DraggableForm
     }
     else if ( !this.player.Resigned && this.player.ResignContractYears == -1 )
     {
-      MessageBox.Show( string.Format( "{0} has refused to negotiate a new Contract.", ( object ) this.player.FullName ) );
+      MessageBox.Show( string.Format( "{0} has refused to negotiate a new Contract.", this.player.FullName ) );
       this.RefreshDisplay();
     }
     else if ( !this.player.Resigned && this.player.ResignContractYears == -2 )
     {
-      MessageBox.Show( string.Format( "{0} has refused to sign a new Contract.", ( object ) this.player.FullName ) );
+      MessageBox.Show( string.Format( "{0} has refused to sign a new Contract.", this.player.FullName ) );
       this.RefreshDisplay();
     }
     else if ( !this.player.Resigned && this.player.ResignContractYears == -3 )
     {
-      MessageBox.Show( string.Format( "{0} has refused to sign a new Contract due to the {1} losing record.", ( object ) this.player.FullName, ( object ) "Teams" ) );
+      MessageBox.Show( string.Format( "{0} has refused to sign a new Contract due to the {1} losing record.", this.player.FullName, "Teams" ) );
       this.RefreshDisplay();
     }
     else if ( !this.player.Resigned && this.player.ResignContractYears == -4 )
     {
-      MessageBox.Show( string.Format( "{0} has stated the Teams they are interested in view the media.", ( object ) this.player.FullName ) );
+      MessageBox.Show( string.Format( "{0} has stated the Teams they are interested in view the media.", this.player.FullName ) );
       this.RefreshDisplay();
     }
     else
@@ -877,7 +877,7 @@ public sealed class PlayerDetailForm : DraggableForm
       // With no offer and no refusal code, nothing happens.
       if ( !this.player.Resigned )
         return;
-      MessageBox.Show( string.Format( "You have offered {0} and already signed contract.", ( object ) this.player.FullName ) );
+      MessageBox.Show( string.Format( "You have offered {0} and already signed contract.", this.player.FullName ) );
       this.RefreshDisplay();
     }
   }
@@ -1013,21 +1013,21 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.TeamID = team.TeamID;
     message1.Type = PFS.Enums.MessageType.Transaction;
     message1.Subject = "Added To Practice Team";
-    message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", ( object ) team.TeamName, ( object ) this.player.FullNameWithPosition );
+    message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", team.TeamName, this.player.FullNameWithPosition );
     message1.From = "League Manager";
     team.Messages.Add( message1 );
     if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", team.TeamName, this.player.SalaryDisplay, this.player.ContractYears, SessionState.CurrentLeague.GetCurrentSeason() );
       this.player.Messages.Add( message3 );
     }
     else
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", team.TeamName, SessionState.CurrentLeague.GetCurrentSeason() );
       this.player.Messages.Add( message3 );
     }
     MessageBox.Show( "Player added to the Practice Team." );
@@ -1063,21 +1063,21 @@ public sealed class PlayerDetailForm : DraggableForm
     message1.TeamID = team.TeamID;
     message1.Type = PFS.Enums.MessageType.Transaction;
     message1.Subject = "Added To Practice Team";
-    message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", ( object ) team.TeamName, ( object ) this.player.FullNameWithPosition );
+    message1.Text = string.Format( "The {0} have added {1} to the Practice Team via free agent signing.*", team.TeamName, this.player.FullNameWithPosition );
     message1.From = "League Manager";
     team.Messages.Add( message1 );
     if ( SessionState.CurrentLeague.GetUseSalaryEngine() )
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", ( object ) team.TeamName, ( object ) this.player.SalaryDisplay, ( object ) this.player.ContractYears, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0} to a contract of {1} for {2} Years.  Year {3}.*", team.TeamName, this.player.SalaryDisplay, this.player.ContractYears, SessionState.CurrentLeague.GetCurrentSeason() );
       this.player.Messages.Add( message3 );
     }
     else
     {
       PFS.Message message3 = new PFS.Message();
       message3.Type = PFS.Enums.MessageType.PlayerHistory;
-      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", ( object ) team.TeamName, ( object ) SessionState.CurrentLeague.GetCurrentSeason() );
+      message3.Text = string.Format( "Signed by the {0}.  Year {1}.*", team.TeamName, SessionState.CurrentLeague.GetCurrentSeason() );
       this.player.Messages.Add( message3 );
     }
     MessageBox.Show( "Player added to the Practice Team." );
@@ -2397,7 +2397,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.streaksGrid.ColumnHeadersDefaultCellStyle = gridViewCellStyle2;
     this.streaksGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     this.streaksGrid.Columns.AddRange( ( DataGridViewColumn ) this.seasonColumn, ( DataGridViewColumn ) this.detailTypeColumn, ( DataGridViewColumn ) this.seasonValueColumn, ( DataGridViewColumn ) this.currentStreakColumn );
-    this.streaksGrid.DataSource = ( object ) this.streaksBindingSource;
+    this.streaksGrid.DataSource = this.streaksBindingSource;
     gridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
     gridViewCellStyle3.BackColor = Color.White;
     gridViewCellStyle3.Font = new System.Drawing.Font( "Tahoma", 7f );
@@ -2445,7 +2445,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.currentStreakColumn.HeaderText = "Current Streak";
     this.currentStreakColumn.Name = "Current_Streak";
     this.currentStreakColumn.ReadOnly = true;
-    this.streaksBindingSource.DataSource = ( object ) typeof( StreakDetail );
+    this.streaksBindingSource.DataSource = typeof( StreakDetail );
     this.gameLogTab.Controls.Add( ( Control ) this.gameLogBrowser );
     this.gameLogTab.Location = new Point( 4, 21 );
     this.gameLogTab.Name = "Game Log";

@@ -455,7 +455,7 @@ namespace PFS
                             {
                                 string important_text = newsTemplate.GetText();
                                 NewsMessage newsMessage = new NewsMessage();
-                                newsMessage.ArticleHeader = string.Format("Big Contract for {1} {0} with {2}", (object)player2.Position, (object)player2.FullName, (object)player2.TeamAbbreviation);
+                                newsMessage.ArticleHeader = string.Format("Big Contract for {1} {0} with {2}", player2.Position, player2.FullName, player2.TeamAbbreviation);
                                 newsMessage.PlayerID = player2.PlayerID;
                                 newsMessage.TeamID = player2.TeamID;
                                 newsMessage.Type = Enums.NewsMessageType.BigContract;

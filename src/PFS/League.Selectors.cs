@@ -214,7 +214,7 @@ namespace PFS
             /// </summary>
             public string FormatPlaceholder(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, Game, TeamContext.PlayerOne));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, Game, TeamContext.PlayerOne));
             }
         }
 
@@ -298,32 +298,32 @@ namespace PFS
             /// </summary>
             public string ReplaceWithPlayer5(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player5));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player5));
             }
 
             public string ReplaceWithPlayer6(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player6));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player6));
             }
 
             public string ReplaceWithPlayer3(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player3));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player3));
             }
 
             public string ReplaceWithPlayer4(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player4));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player4));
             }
 
             public string ReplaceWithPlayer2(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player2));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player2));
             }
 
             public string ReplaceWithPlayer1(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player1));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player1));
             }
         }
 
@@ -396,7 +396,7 @@ namespace PFS
 
             public string ReplaceWithPlayer(string text, Enums.NewsMessagePlaceholder placeholder)
             {
-                return text.Replace(StringTable.Get(805511256) + ((object)placeholder).ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
+                return text.Replace(StringTable.Get(805511256) + placeholder.ToString() + StringTable.Get(805511256), GameDataUtilities.ResolveNewsPlaceholder(placeholder, null, Player));
             }
 
             public bool IsSamePlayer(Player a)

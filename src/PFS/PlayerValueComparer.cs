@@ -13,8 +13,8 @@ namespace PFS
 
         int IComparer.Compare(object x, object y)
         {
-            double xValue = (double)((Player)x).GamePlayerValue;
-            double yValue = (double)((Player)y).GamePlayerValue;
+            double xValue = ((Player)x).GamePlayerValue;
+            double yValue = ((Player)y).GamePlayerValue;
             // CompareTo orders values under one apart too, e.g. 5.7 comes after 5.2.
             return xValue.CompareTo(yValue);
         }
