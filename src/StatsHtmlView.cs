@@ -9,11 +9,11 @@ public sealed partial class StatsHtmlView : UserControl
     /// </summary>
     private bool treeVisible;
 
-    public StatsHtmlView(bool treeVisble)
+    public StatsHtmlView(bool treeVisible)
     {
         InitializeComponent();
 
-        this.treeVisible = treeVisble;
+        this.treeVisible = treeVisible;
         this.ShowStats(this.treeVisible);
     }
 
