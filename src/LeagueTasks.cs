@@ -234,6 +234,7 @@ public sealed class LeagueTasks
             {
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter =
                     new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                formatter.Binder = new LeagueFileBinder();
                 System.IO.Stream fileStream = new System.IO.FileStream(System.IO.Path.Combine(GameDataUtilities.GetLeagueDataFilePath(), SessionState.LeagueName + StringTable.Get(805483113)),
                     System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 
@@ -2429,6 +2430,41 @@ public sealed class LeagueTasks
         {
             textWriter.Flush();
             textWriter.Close();
+        }
+    }
+
+    /// <summary>
+    /// Lets the legacy league file name only the league's own types, the primitives and the
+    /// generic collections that hold them; any other type in the file stops the load.
+    /// </summary>
+    private sealed class LeagueFileBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName, KnownAssembly, null);
+            if (type == null || !IsLeagueDataType(type))
+            {
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
+            return type;
+        }
+
+        private static System.Reflection.Assembly KnownAssembly(System.Reflection.AssemblyName name)
+        {
+            return new[] { typeof(object).Assembly, typeof(PFS.League).Assembly }.FirstOrDefault(a => a.GetName().Name == name.Name);
+        }
+
+        private static bool IsLeagueDataType(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsLeagueDataType(type.GetElementType());
+            }
+            if (type.IsGenericType)
+            {
+                return type.Namespace == typeof(List<>).Namespace && type.GetGenericArguments().All(IsLeagueDataType);
+            }
+            return type.Assembly == typeof(PFS.League).Assembly || type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid);
         }
     }
 }

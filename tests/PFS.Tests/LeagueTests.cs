@@ -77,6 +77,30 @@ namespace PFS.Tests
             Assert.Equal(77, opened.GetHofSacks());
         }
 
+        // An older league archive holds the whole league written by BinaryFormatter; Open reads it
+        // through the league-types-only binder, teams, players and schedule alike.
+        [Fact]
+        public void OlderBinaryLeagueFileOpensWithItsTeamsAndPlayers()
+        {
+            League league = TestLeague.Create(name: "Older");
+            DraftTests.ComputerPicks(league.GetCurrentDraft());
+            string[] teams = league.GetTeams().Select(t => t.TeamName + " " + t.Players.Count).ToArray();
+            int games = league.FindFirstSchedule().GetGames().Count;
+            string folder = Path.Combine(LibraryFolder(), "Older");
+            string file = "Older" + StringTable.efe(805483113);
+            using (FileStream stream = File.Create(Path.Combine(folder, file)))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, league);
+            new TextCodec(TestLeague.Worker()).ProcessArchive(folder, file, Path.Combine(folder, "Older" + StringTable.efe(805566930)));
+            File.Delete(Path.Combine(folder, file));
+            SessionState.LeagueName = "Older";
+            SessionState.CurrentLeague = null;
+
+            Assert.Empty(Modal.Run(() => LeagueTasks.LoadLeague(TestLeague.Worker())));
+
+            Assert.Equal(teams, SessionState.CurrentLeague.GetTeams().Select(t => t.TeamName + " " + t.Players.Count));
+            Assert.Equal(games, SessionState.CurrentLeague.FindFirstSchedule().GetGames().Count);
+        }
+
         // Save writes under the league's own name even when the session's name is another one;
         // the next save keeps the last file as a backup beside it.
         [Fact]
