@@ -364,7 +364,7 @@ namespace PFS
             // current records.
             DataTable vs = BuildVersusRecordsTable(TeamID);
 
-            DataRow dr = Enumerable.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805568485), TeamID, StringTable.Get(805568465), DestinationTeamName, StringTable.Get(805528014) })));
+            DataRow dr = Enumerable.FirstOrDefault<DataRow>(vs.Select(string.Concat(new object[] { StringTable.Get(805568485), TeamID, StringTable.Get(805568465), DestinationTeamName.Replace("'", "''"), StringTable.Get(805528014) })));
 
             return dr;
         }
