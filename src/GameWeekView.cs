@@ -106,8 +106,12 @@ public sealed partial class GameWeekView : UserControl
         }
 
         // Layout is suspended while the panel is cleared and refilled so it reflows once instead
-        // of once per added control.
+        // of once per added control. The old game tiles are disposed, as nothing shows them again.
         this.gamesPanel.SuspendLayout();
+        foreach (Control tile in this.gamesPanel.Controls.Cast<Control>().ToList())
+        {
+            tile.Dispose();
+        }
         this.gamesPanel.Controls.Clear();
         // Games where either team is not CPU-run sort first, so the user's own games lead; ties
         // are ordered by home city.

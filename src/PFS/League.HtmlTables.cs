@@ -123,8 +123,7 @@ namespace PFS
                     html.Append(StringTable.GetString(805545874));
                     // The header variant depends on the league format. A format in neither list
                     // gets no extra header row. FormatTeamCareerStats adds its wild-card cells
-                    // with its own separate format switch, so the columns only line up where the
-                    // two lists agree.
+                    // for the formats of the first list, so its rows match this header.
                     switch (SessionState.CurrentLeague.GetLeagueFormat()) {
                         case Enums.LeagueFormat.NFL:
                         case Enums.LeagueFormat.Custom24Team26Game:
@@ -196,9 +195,7 @@ namespace PFS
         private static string FormatTeamCareerStats(Team team) {
             PlayerStats careerStats = team.CareerStats;
             PlayerStats playoffStats = team.CareerPlayoffStats;
-            // The builder starts with the same fragment that line 167 may append again for CPU
-            // teams.
-            StringBuilder html = new StringBuilder(StringTable.GetString(805527670));
+            StringBuilder html = new StringBuilder();
             html.Append(team.CPURun ? StringTable.GetString(805527670) : StringTable.GetString(805527591));
             html.AppendFormat(StringTable.GetString(805562451), team.TeamLogo_Small_HTML_Internal);
             html.Append(StringTable.GetString(805563295) + SessionState.CurrentLeague.GetWebRootAlias() + StringTable.GetString(805525846) + team.TeamID + StringTable.GetString(805564153));
@@ -228,6 +225,8 @@ namespace PFS
                 case Enums.LeagueFormat.Custom72Team14Game:
                 case Enums.LeagueFormat.Custom50Team16Game:
                 case Enums.LeagueFormat.Custom56Team16Game:
+                case Enums.LeagueFormat.Custom32Team16Game:
+                case Enums.LeagueFormat.Custom31Team16Game:
                 case Enums.LeagueFormat.Custom72Team16Game:
                     html.AppendFormat(StringTable.GetString(805563371), careerStats.WCWins, careerStats.WCLosses, careerStats.WCWinPct.ToString(StringTable.GetString(805563952)));
                     html.Append(StringTable.GetString(805543517));

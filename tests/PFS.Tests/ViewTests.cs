@@ -29,9 +29,12 @@ namespace PFS.Tests
                 GameWeekView scores = Ui.Show<GameWeekView>(main, "View/Scores");
                 Assert.Equal(Ids(league.FindFirstSchedule().GetGames().Where(g => g.WeekNumber == week - 1)), Ids(Tiles(scores).Select(TileGame)));
 
+                List<GameSummaryControl> lastWeeksTiles = Tiles(scores);
                 TreeView weeks = Ui.Field<TreeView>(scores, "weekTree");
                 weeks.SelectedNode = weeks.Nodes.Cast<TreeNode>().Single(n => n.Text == "Week " + week);
                 Assert.Equal(Ids(league.FindFirstSchedule().GetGames().Where(g => g.WeekNumber == week)), Ids(Tiles(scores).Select(TileGame)));
+                // The tiles of the week shown before are released.
+                Assert.All(lastWeeksTiles, t => Assert.True(t.IsDisposed));
                 Game game = TileGame(Tiles(scores).First());
                 Assert.False(game.Simmed);
                 Assert.Equal(StringTable.GetString(805551204), Click(Tiles(scores).First()));
@@ -105,6 +108,19 @@ namespace PFS.Tests
                 if (command == "View/Team Rosters")
                     Assert.All(league.GetTeams().SelectMany(t => t.AllPlayers), p => Assert.Contains(p.LastName, page));
             }
+        }
+
+        // The division career standings: one row per team, each opened once, and in a wild-card format
+        // (32 teams, 16 games) each row has the wild-card cells that its header names.
+        [Fact]
+        public void DivisionCareerStandingsRowsMatchTheirHeader()
+        {
+            League league = TestLeague.Create(LeagueFormat.Custom32Team16Game);
+            string page = league.FormatDivisionStandings(HtmlFormat.Internal);
+            string[] rows = page.Split(new[] { StringTable.efe(805527670) }, StringSplitOptions.None).Skip(1).ToArray();
+            Assert.Equal(league.GetTeams().Count, rows.Length);
+            Assert.Contains(StringTable.efe(805562824), page);
+            Assert.All(rows, r => Assert.Equal(5, r.Split(new[] { StringTable.efe(805563371) }, StringSplitOptions.None).Length - 1));
         }
 
         // View > League Report...: the league report in a dialog.
