@@ -105,7 +105,8 @@ public sealed class PlayerEditDialog : DraggableForm
 
     /// <summary>
     /// The player object is edited in place on OK. Cancel leaves it untouched, except for Heal and
-    /// Injure, which write to it immediately.
+    /// Injure, which write to it immediately, and the personality that opening gives a player
+    /// without one.
     /// </summary>
     public PlayerEditDialog(PFS.Player player, bool isRookie, bool allowEditInCareer)
     {
@@ -1100,9 +1101,9 @@ public sealed class PlayerEditDialog : DraggableForm
         }
         else
         {
-            // Position is written before the other checks. If a later salary or contract check
-            // returns early, the new position has already been applied to the player even though
-            // the dialog stays open.
+            // Position is written before the other checks, so the salary bounds are those of the
+            // new position; a salary or contract check that fails puts the old position back.
+            PFS.Enums.Position previousPosition = this.player.Position;
             try
             {
                 this.player.Position = (PFS.Enums.Position) Enum.Parse(typeof(PFS.Enums.Position), this.positionComboBox.SelectedItem.ToString());
@@ -1121,6 +1122,7 @@ public sealed class PlayerEditDialog : DraggableForm
                 if (!double.TryParse(this.salaryTextBox.Text, out salary))
                 {
                     MessageBox.Show(StringTable.Get(805535694));
+                    this.player.Position = previousPosition;
                     return;
                 }
                 // Bounds come from the league. The minimum depends on this player, so the error
@@ -1128,11 +1130,13 @@ public sealed class PlayerEditDialog : DraggableForm
                 if ((salary > SessionState.CurrentLeague.GetMaxSalary()) || (salary < SessionState.CurrentLeague.GetMinSalaryForPlayer(this.player)))
                 {
                     MessageBox.Show(string.Format(StringTable.Get(805535514), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMinSalaryForPlayer(this.player)), GameDataUtilities.FormatNumber(SessionState.CurrentLeague.GetMaxSalary())));
+                    this.player.Position = previousPosition;
                     return;
                 }
                 if (this.contractYearsComboBox.SelectedItem == null)
                 {
                     MessageBox.Show(StringTable.Get(805535604));
+                    this.player.Position = previousPosition;
                     return;
                 }
                 this.player.Salary = salary;
@@ -1348,11 +1352,12 @@ public sealed class PlayerEditDialog : DraggableForm
         catch
         {
         }
-        // Unlike the attributes, these assignments are unguarded. A personality value outside its
-        // control's range throws here, and a null Personality throws while personalities are
-        // enabled.
+        // Unlike the attributes, these assignments are unguarded, so a personality value outside
+        // its control's range throws here. A player without a personality gets one, as on his page.
         if (SessionState.CurrentLeague.GetPersonalitiesEnabled())
         {
+            if (this.player.Personality == null)
+                this.player.SetPersonality();
             this.leadershipUpDown.Value = this.player.Personality.Leadership;
             this.workEthicUpDown.Value = this.player.Personality.WorkEthic;
             this.competitivenessUpDown.Value = this.player.Personality.Competitiveness;

@@ -68,6 +68,31 @@ namespace PFS.Tests
             Assert.Equal(LeagueState.PreDraftFreeAgencyDay1, league.GetState());
         }
 
+        // A player's page > Edit: with the salary engine on, OK refuses a salary below the league's
+        // minimum and keeps the editor open; Cancel then leaves the player as he was, his position too.
+        [Fact]
+        public void EditorRefusesASalaryOutOfRangeAndCancelKeepsThePlayer()
+        {
+            League league = TestLeague.Create(salaryEngine: true);
+            DraftTests.ComputerPicks(league.GetCurrentDraft());
+            DraftTests.RunDraftRoom();
+            Player player = league.GetTeams()[0].Players.First(p => p.Position == Position.QB);
+            List<string> refused = null;
+            using (PlayerDetailForm page = new PlayerDetailForm(player.PlayerID, new List<int> { player.PlayerID }))
+            {
+                Modal.Run(page.Show);
+                Modal.Run(() => Ui.Call(page, "EditButton_Click", page, System.EventArgs.Empty), editor =>
+                {
+                    Ui.Field<System.Windows.Forms.ComboBox>(editor, "positionComboBox").SelectedItem = "WR";
+                    Ui.Field<System.Windows.Forms.TextBox>(editor, "salaryTextBox").Text = "0";
+                    refused = Modal.Run(Ui.Field<System.Windows.Forms.Button>(editor, "okButton").PerformClick);
+                    Ui.Field<System.Windows.Forms.Button>(editor, "cancelButton").PerformClick();
+                });
+            }
+            Assert.Single(refused);
+            Assert.Equal(Position.QB, player.Position);
+        }
+
         // Season > Season Awards records the season: a better season takes the league's season and
         // career records (and the player's history tells of it), a lesser one leaves them, and both
         // enter the season and career top-10 boards in order.
