@@ -262,7 +262,7 @@ public sealed class PlayerRosterForm : DraggableForm
 		this.oSButton1.TabIndex = 0;
 		this.oSButton1.Text = "加入所挑选球队的首发阵容";
 		this.oSButton1.UseVisualStyleBackColor = false;
-		this.oSButton1.Click += new EventHandler(this.oSButton1_Click);
+		this.oSButton1.Click += new EventHandler(this.oSButton2_Click);
 		this.oSButton2.FlatStyle = FlatStyle.System;
 		this.oSButton2.Font = new Font("宋体", 8.25f);
 		this.oSButton2.Location = new Point(720, 12);
@@ -271,7 +271,7 @@ public sealed class PlayerRosterForm : DraggableForm
 		this.oSButton2.TabIndex = 1;
 		this.oSButton2.Text = "加入所挑选球队的后备阵容";
 		this.oSButton2.UseVisualStyleBackColor = false;
-		this.oSButton2.Click += new EventHandler(this.oSButton2_Click);
+		this.oSButton2.Click += new EventHandler(this.oSButton1_Click);
 		this.oSButton3.FlatStyle = FlatStyle.System;
 		this.oSButton3.Font = new Font("宋体", 8.25f);
 		this.oSButton3.Location = new Point(780, 310);

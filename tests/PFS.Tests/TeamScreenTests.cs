@@ -259,14 +259,14 @@ namespace PFS.Tests
                 Assert.Contains(team.Messages, m => m.Type == MessageType.Transaction);
                 Assert.Equal(team.Players.Count, active.Rows.Count);
 
-                // Done (PlayerRosterForm) signs a free agent: the released player comes back to the roster.
+                // Done (PlayerRosterForm) signs a free agent: its roster button brings the released player back to the roster.
                 Answering(() => Call(form, "btDone_Click", form, EventArgs.Empty), signing =>
                 {
                     DataGridView agents = Field<DataGridView>(signing, "dataGridView1");
                     DataGridViewRow row = agents.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells[0].Value == player.PlayerID);
                     agents.ClearSelection();
                     row.Selected = true;
-                    Call(signing, "oSButton2_Click", signing, EventArgs.Empty);
+                    Field<Button>(signing, "oSButton1").PerformClick();
                 });
                 Assert.Contains(player, team.Players);
                 Assert.Equal(team.TeamID, player.TeamID);
@@ -274,7 +274,8 @@ namespace PFS.Tests
             }
         }
 
-        // Team page > Strategy: Save stores each situation's playbook, the tempo and the primary receiver.
+        // Team page > Strategy: Save stores each situation's playbook, the tempo and the primary receiver;
+        // a situation whose stored playbook is no longer listed keeps it.
         [Fact]
         public void StrategySaveStoresPlaybooksTempoAndReceiver()
         {
@@ -283,6 +284,7 @@ namespace PFS.Tests
             using (StrategyForm form = new StrategyForm(league.GetTeams()[0]))
             {
                 Team team = league.GetTeams()[0];
+                GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).Playbook = "Deleted";
                 form.Show();
                 ComboBox firstDown = Field<ComboBox>(form, "cmbOffFirstDown");
                 firstDown.SelectedIndex = firstDown.Items.Count - 1;
@@ -295,6 +297,7 @@ namespace PFS.Tests
                 Assert.Equal(firstDown.Items[firstDown.Items.Count - 1], GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen).Playbook);
                 Assert.Equal(((Player)receiver.Items[1]).PlayerID, team.StrategyPrimaryReceiver);
                 Assert.Equal(Tempo.VeryFast, team.Tempo);
+                Assert.Equal("Deleted", GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).Playbook);
             }
         }
 
