@@ -100,7 +100,9 @@ public sealed class ChatForm : DraggableForm
 	private void ChatForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
 		// Disconnect is announced to the hub before the connection is closed, since after closing
-		// no call can reach it.
+		// no call can reach it. A load that failed before connecting has nothing to close.
+		if (_hubHubConnection == null || _hubHubConnection.State != ConnectionState.Connected)
+			return;
 		_chatHubProxy.Invoke("Disconnect", _hubUserId, _hubUserCountryCode).Wait();
 		
 		_hubHubConnection.Stop();

@@ -73,6 +73,15 @@ namespace PFS.Tests
                     b.Close();
                     Assert.True(Pump(() => Users(a).SequenceEqual(new[] { first.Mascot + " (Coach)" })), "closed window still listed");
                     a.Close();
+
+                    // With no coach logged in the window cannot load (its one fault); closing it adds none.
+                    second.LoggedIn = false;
+                    var c = new ChatForm();
+                    c.Show();
+                    c.Close();
+                    Assert.True(c.IsDisposed);
+                    Assert.IsType<InvalidOperationException>(Assert.Single(faults));
+                    faults.Clear();
                 }
             }
             finally
