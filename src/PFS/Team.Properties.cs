@@ -630,7 +630,9 @@ namespace PFS
                     }
                 }
                 // A tie is worth half a win. For example, 4 wins and 1 tie in 6 games gives (4 +
-                // 0.5) / 6 = 0.75.
+                // 0.5) / 6 = 0.75. With no division games played it is 0, as WinPct is.
+                if (games == 0)
+                    return 0.0;
                 return ((wins * 1.0) + (ties * .5)) / (games * 1.0);
             }
         }
@@ -679,6 +681,8 @@ namespace PFS
                             ties++;
                     }
                 }
+                if (games == 0)
+                    return 0.0;
                 return ((wins * 1.0) + (ties * .5)) / games * 1.0;
             }
         }

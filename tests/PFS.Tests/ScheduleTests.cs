@@ -53,6 +53,8 @@ namespace PFS.Tests
             League league = TestLeague.Create();
             Division east = league.GetConferences()[0].GetDivisions()[0];
             Team a = east.Teams[0], b = east.Teams[1], c = east.Teams[2], d = east.Teams[3];
+            // Before any game the division and conference percentages are 0, as the overall one is.
+            Assert.Equal(new[] { 0.0, 0.0 }, new[] { a.WinPctAgainstDivision, a.WinPctAgainstConference });
             Win(a, b);
             Win(d, a);
             Win(b, c);
