@@ -1521,37 +1521,47 @@ public sealed class StrategyForm : DraggableForm {
 	}
 
 	/// <summary>
+	/// Stores the combo's playbook in the preference. A combo with no selection, because the stored
+	/// playbook is not listed, leaves the preference's playbook as it is.
+	/// </summary>
+	private static void StorePlaybook(PlayCallingPreference preference, ComboBox comboBox)
+	{
+		if (comboBox.SelectedItem != null) {
+			preference.Playbook = comboBox.SelectedItem.ToString();
+		}
+	}
+
+	/// <summary>
 	/// The save handler writes every situation back through the Get* lookups, which assume the
 	/// preferences already exist from LoadStrategy. Nothing is written until the user saves, so
-	/// closing the dialog another way discards edits. A situation whose stored playbook is not
-	/// listed, so that its combo has no selection, keeps that playbook.
+	/// closing the dialog another way discards edits.
 	/// </summary>
 	private void OnSaveClick(object sender, System.EventArgs e)
 	{
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook = cmbDefTrailing.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook = cmbDefLeading.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong).Playbook = cmbDefSecondLong.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndShort).Playbook = cmbDefSecondShort.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndShort).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndTen).Playbook = cmbDefFirstDown.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndTen).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.GoalLine).Playbook = cmbDefGoalLine.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.GoalLine).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndShort).Playbook = cmbDefRedZone.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndShort).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndLong).Playbook = cmbDefTwoMinute.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndLong).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndLong).Playbook = cmbDefThirdLong.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndLong).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndShort).Playbook = cmbDefThirdShort.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndShort).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndLong).Playbook = cmbDefFourthLong.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndLong).Playbook;
-		GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndShort).Playbook = cmbDefFourthShort.SelectedItem?.ToString() ?? GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndShort).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook = cmbOffTrailing.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfLosing).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook = cmbOffLeading.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfWinning).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndLong).Playbook = cmbOffSecondLong.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndLong).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndShort).Playbook = cmbOffSecondShort.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndShort).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen).Playbook = cmbOffFirstDown.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).Playbook = cmbOffGoalLine.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndShort).Playbook = cmbOffRedZone.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndShort).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndLong).Playbook = cmbOffTwoMinute.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndLong).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndLong).Playbook = cmbOffThirdLong.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndLong).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndShort).Playbook = cmbOffThirdShort.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndShort).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndLong).Playbook = cmbOffFourthLong.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndLong).Playbook;
-		GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndShort).Playbook = cmbOffFourthShort.SelectedItem?.ToString() ?? GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndShort).Playbook;
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing), cmbDefTrailing);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning), cmbDefLeading);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong), cmbDefSecondLong);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndShort), cmbDefSecondShort);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndTen), cmbDefFirstDown);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.GoalLine), cmbDefGoalLine);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndShort), cmbDefRedZone);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.FirstAndLong), cmbDefTwoMinute);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndLong), cmbDefThirdLong);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.ThirdAndShort), cmbDefThirdShort);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndLong), cmbDefFourthLong);
+		StorePlaybook(GameDataUtilities.GetDefensivePreference(team, ScenarioType.FourthAndShort), cmbDefFourthShort);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfLosing), cmbOffTrailing);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.EndOfHalfWinning), cmbOffLeading);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndLong), cmbOffSecondLong);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.SecondAndShort), cmbOffSecondShort);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndTen), cmbOffFirstDown);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.GoalLine), cmbOffGoalLine);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndShort), cmbOffRedZone);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.FirstAndLong), cmbOffTwoMinute);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndLong), cmbOffThirdLong);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.ThirdAndShort), cmbOffThirdShort);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndLong), cmbOffFourthLong);
+		StorePlaybook(GameDataUtilities.GetOffensivePreference(team, ScenarioType.FourthAndShort), cmbOffFourthShort);
 		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfLosing).CoverBlitzRatio = (int)spnDefTrailing.Value;
 		GameDataUtilities.GetDefensivePreference(team, ScenarioType.EndOfHalfWinning).CoverBlitzRatio = (int)spnDefLeading.Value;
 		GameDataUtilities.GetDefensivePreference(team, ScenarioType.SecondAndLong).CoverBlitzRatio = (int)spnDefSecondLong.Value;
