@@ -324,9 +324,7 @@ public sealed class MessagesForm : DraggableForm
             // guard above ensures.
             CurrencyManager cm = (CurrencyManager)this.BindingContext[dataGridViewMessages.DataSource];
             int iPosition = cm.Position;
-            // The message used below is the one at iPosition, read before the cursor steps back
-            // one row. At row 0 the cursor stays put.
-            if (iPosition > 0) cm.Position = iPosition - 1;
+            // The cursor stays on the message opened, so the next action acts on it too.
             MessageForm formMessage = new MessageForm(m_localMessages[iPosition]);
             formMessage.ShowDialog(this);
             formMessage.Dispose();
@@ -357,7 +355,6 @@ public sealed class MessagesForm : DraggableForm
         {
             CurrencyManager cm = (CurrencyManager)this.BindingContext[dataGridViewMessages.DataSource];
             int iPosition = cm.Position;
-            if (iPosition > 0) cm.Position = iPosition - 1;
             // A FromTeamID of zero or less opens no compose form.
             if (m_localMessages[iPosition].FromTeamID > 0)
             {
@@ -408,7 +405,6 @@ public sealed class MessagesForm : DraggableForm
         {
             CurrencyManager cm = (CurrencyManager)this.BindingContext[dataGridViewMessages.DataSource];
             int iPosition = cm.Position;
-            if (iPosition > 0) cm.Position = iPosition - 1;
             Message message = m_localMessages[iPosition];
             message.Read = readState;
             // The list holds the same instances as team.Messages, so line 396 has already updated
@@ -445,7 +441,6 @@ public sealed class MessagesForm : DraggableForm
         {
             CurrencyManager cm = (CurrencyManager)this.BindingContext[dataGridViewMessages.DataSource];
             int iPosition = cm.Position;
-            if (iPosition > 0) cm.Position = iPosition - 1;
             MessageForm formMessage = new MessageForm(m_localMessages[iPosition]);
             formMessage.ShowDialog(this);
             formMessage.Dispose();

@@ -225,8 +225,10 @@ public static partial class PlaySimulator
                 }
             }
 
+            // The last two offensive play calls start unlike, so no play counts as repeated
+            // before the first call.
             SessionState.ImportFolder = string.Empty;
-            SessionState.ExportFolder = string.Empty;
+            SessionState.ExportFolder = null;
             // Game stats are cleared before starters are set. Any player still without a GameStats
             // record gets a new one below.
             game.ClearStats();

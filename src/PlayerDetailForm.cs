@@ -316,6 +316,8 @@ public sealed class PlayerDetailForm : DraggableForm
         }
         this.resignButton.Visible = flag;
       }
+      else
+        this.resignButton.Visible = false;
     }
     catch
     {
@@ -2029,7 +2031,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.playingTimeBar.TabIndex = 163;
     this.marketSizeLabel.BackColor = Color.Transparent;
     this.marketSizeLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif", 7.2f, FontStyle.Regular, GraphicsUnit.Point, ( byte ) 0 );
-    this.marketSizeLabel.Location = new Point( 6, 340 );
+    this.marketSizeLabel.Location = new Point( 6, 314 );
     this.marketSizeLabel.Name = "lb_lblMarketSize";
     this.marketSizeLabel.Size = new Size( 141, 20 );
     this.marketSizeLabel.TabIndex = 162;
@@ -2037,7 +2039,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.marketSizeLabel.TextAlign = ContentAlignment.MiddleLeft;
     this.closeToHomeLabel.BackColor = Color.Transparent;
     this.closeToHomeLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif", 7.2f, FontStyle.Regular, GraphicsUnit.Point, ( byte ) 0 );
-    this.closeToHomeLabel.Location = new Point( 6, 314 );
+    this.closeToHomeLabel.Location = new Point( 6, 288 );
     this.closeToHomeLabel.Name = "lb_lblClosetoHome";
     this.closeToHomeLabel.Size = new Size( 141, 20 );
     this.closeToHomeLabel.TabIndex = 161;
@@ -2045,7 +2047,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.closeToHomeLabel.TextAlign = ContentAlignment.MiddleLeft;
     this.moraleBonusLabel.BackColor = Color.Transparent;
     this.moraleBonusLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif", 7.2f, FontStyle.Regular, GraphicsUnit.Point, ( byte ) 0 );
-    this.moraleBonusLabel.Location = new Point( 6, 288 );
+    this.moraleBonusLabel.Location = new Point( 6, 340 );
     this.moraleBonusLabel.Name = "lb_lblMoraleBonus";
     this.moraleBonusLabel.Size = new Size( 141, 20 );
     this.moraleBonusLabel.TabIndex = 160;
@@ -2077,7 +2079,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.teamRankLabel.TextAlign = ContentAlignment.MiddleLeft;
     this.sportsmanshipLabel.BackColor = Color.Transparent;
     this.sportsmanshipLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif", 7.2f, FontStyle.Regular, GraphicsUnit.Point, ( byte ) 0 );
-    this.sportsmanshipLabel.Location = new Point( 6, 38 );
+    this.sportsmanshipLabel.Location = new Point( 6, 110 );
     this.sportsmanshipLabel.Name = "lb_lblSportsmanship";
     this.sportsmanshipLabel.Size = new Size( 141, 20 );
     this.sportsmanshipLabel.TabIndex = 151;
@@ -2109,7 +2111,7 @@ public sealed class PlayerDetailForm : DraggableForm
     this.loyaltyLabel.TextAlign = ContentAlignment.MiddleLeft;
     this.workEthicLabel.BackColor = Color.Transparent;
     this.workEthicLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif", 7.2f, FontStyle.Regular, GraphicsUnit.Point, ( byte ) 0 );
-    this.workEthicLabel.Location = new Point( 6, 110 );
+    this.workEthicLabel.Location = new Point( 6, 38 );
     this.workEthicLabel.Name = "lb_lblWorkEthnic";
     this.workEthicLabel.Size = new Size( 141, 20 );
     this.workEthicLabel.TabIndex = 156;

@@ -403,10 +403,13 @@ public sealed class PlayerRosterForm : DraggableForm
 				return;
 			}
 			// In online franchise mode the contract is reset to a computed salary and a one-year
-			// term before the team is assigned. The history message below reads these values, so
-			// this step must come first.
+			// term, with any pending re-sign terms cleared, before the team is assigned. The
+			// history message below reads these values, so this step must come first.
 			if (SessionState.CurrentLeague.GetUseSalaryEngine())
 			{
+				player.Resigned = false;
+				player.ResignSalary = 0.0;
+				player.ResignContractYears = 0;
 				player.Salary = SessionState.CurrentLeague.GetMinSalaryForPlayer(player);
 				player.ContractYears = 1;
 			}

@@ -117,7 +117,9 @@ public sealed class ThemeDialog : DraggableForm
     private void button2_Click(object sender, EventArgs e)
     {
         // SelectedItem is set on load to the current theme name; if that name is not among the
-        // listed themes, nothing is selected and this line throws.
+        // listed themes and none is chosen, nothing is selected and the stored name is kept.
+        if (combobox.SelectedItem == null)
+            return;
         Settings.Default.Theme = combobox.SelectedItem.ToString();
         Settings.Default.Save();
     }

@@ -123,7 +123,7 @@ namespace PFS
                     }
                 }
 
-                for(NoNamePlayersToAdd = 1; NoNamePlayersToAdd <= PlayersNeeded - DraftPlayers().Count; NoNamePlayersToAdd++)
+                for(NoNamePlayersToAdd = DraftPlayers().Count + 1; NoNamePlayersToAdd <= PlayersNeeded; NoNamePlayersToAdd++)
                 {
                     Player Plyr     = new Player(StringTable.efe(805529412), SalaryCap);
                     Plyr.TeamID     = 0;
@@ -3223,7 +3223,7 @@ namespace PFS
 
         /// <summary>
         /// For the two generated draft modes, this gives each team one automatic pick per round in
-        /// league list order and then moves every remaining prospect to free agency. Other modes do
+        /// draft order and then moves every remaining prospect to free agency. Other modes do
         /// nothing.
         /// </summary>
         public void ReleaseUndraftedPlayers(string strMode)
@@ -3232,7 +3232,7 @@ namespace PFS
             {
                 for(int j = 1; j <= DraftRounds(); j++)
                     for(int i = 1; i <= SessionState.CurrentLeague.GetTeams().Count; i++)
-                        SelectPlayerForPick(SessionState.CurrentLeague.GetTeams()[i - 1], false);
+                        SelectPlayerForPick(GetCurrentPickTeam(), false);
 
                 // Players are taken from the front until the pool is empty, so none are left
                 // behind.
@@ -3251,7 +3251,7 @@ namespace PFS
             {
                 for(int j = 1; j <= DraftRounds(); j++)
                     for(int i = 1; i <= SessionState.CurrentLeague.GetTeams().Count; i++)
-                        SelectPlayerForPick(SessionState.CurrentLeague.GetTeams()[i - 1], false);
+                        SelectPlayerForPick(GetCurrentPickTeam(), false);
 
                 while(DraftPlayers().Count > 0)
                 {

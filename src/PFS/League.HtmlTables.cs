@@ -67,7 +67,7 @@ namespace PFS
                 html.Append(StringTable.GetString(805564015));
                 // Picks are collected from every team, not just the filtered ones. Each row then
                 // matches picks by OriginalTeamID, so a pick still shows under its original team
-                // even when another team now holds it.
+                // even when another team now holds it; the cell names the team that holds it.
                 List<DraftPick> picks = new List<DraftPick>();
                 foreach (Team owner in SessionState.CurrentLeague.GetTeams()) {
                     picks.AddRange(owner.DraftPicks);
@@ -92,7 +92,7 @@ namespace PFS
                             if (hasPrevious) {
                                 html.Append(StringTable.GetString(805551255));
                             }
-                            html.AppendFormat(StringTable.GetString(805551114), SessionState.CurrentLeague.GetTeamById(pick.OriginalTeamID).Abbreviation);
+                            html.AppendFormat(StringTable.GetString(805551114), SessionState.CurrentLeague.GetTeamById(pick.CurrentTeamID).Abbreviation);
                             hasPrevious = true;
                         }
                         html.Append(StringTable.GetString(805543316));

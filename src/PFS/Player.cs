@@ -1506,8 +1506,8 @@ namespace PFS
                 }
             }
 
-            // This 15% cut for ball carriers applies whenever the import and export folders are
-            // the same path.
+            // This 15% cut for ball carriers applies whenever the offense has called the same play
+            // twice running (PlaySimulator keeps the last two calls in these two fields).
             if (this.HasBall && SessionState.ImportFolder == SessionState.ExportFolder)
             {
                 speed *= 0.85f;

@@ -68,8 +68,9 @@ namespace PFS.Tests
             Assert.Equal(LeagueState.PreDraftFreeAgencyDay1, league.GetState());
         }
 
-        // A player's page > Edit: with the salary engine on, OK refuses a salary below the league's
-        // minimum and keeps the editor open; Cancel then leaves the player as he was, his position too.
+        // A player's page offers re-sign in a contract's last year and shows each personality trait by
+        // its name; Edit, with the salary engine on, refuses a salary below the league's minimum and
+        // keeps the editor open; Cancel then leaves the player as he was, his position too.
         [Fact]
         public void EditorRefusesASalaryOutOfRangeAndCancelKeepsThePlayer()
         {
@@ -77,10 +78,21 @@ namespace PFS.Tests
             DraftTests.ComputerPicks(league.GetCurrentDraft());
             DraftTests.RunDraftRoom();
             Player player = league.GetTeams()[0].Players.First(p => p.Position == Position.QB);
+            player.ContractYears = 1;
+            league.GetTeams()[0].CPURun = false;
             List<string> refused = null;
-            using (PlayerDetailForm page = new PlayerDetailForm(player.PlayerID, new List<int> { player.PlayerID }))
+            using (PlayerDetailForm page = new PlayerDetailForm(player.PlayerID, new List<int> { player.PlayerID, league.GetFreeAgents()[0].PlayerID }))
             {
                 Modal.Run(page.Show);
+                // Re-sign is offered in a contract's last year, and not on the next page's free agent.
+                System.Windows.Forms.Button resign = Ui.Field<System.Windows.Forms.Button>(page, "resignButton");
+                Assert.True(resign.Visible);
+                Ui.Call(page, "NextButton_Click", page, System.EventArgs.Empty);
+                Assert.False(resign.Visible);
+                Ui.Call(page, "PreviousButton_Click", page, System.EventArgs.Empty);
+                // The personality tab names each value and bar on its row.
+                foreach (string trait in new[] { "leadership", "workEthic", "competitiveness", "sportsmanship", "socialDisposition", "money", "security", "loyalty", "winning", "playingTime", "closeToHome", "marketSize", "morale" })
+                    Assert.Equal(Ui.Field<System.Windows.Forms.Control>(page, trait + "Value").Top, Ui.Field<System.Windows.Forms.Control>(page, trait + (trait == "morale" ? "BonusLabel" : "Label")).Top);
                 Modal.Run(() => Ui.Call(page, "EditButton_Click", page, System.EventArgs.Empty), editor =>
                 {
                     Ui.Field<System.Windows.Forms.ComboBox>(editor, "positionComboBox").SelectedItem = "WR";

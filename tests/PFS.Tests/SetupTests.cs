@@ -99,7 +99,7 @@ namespace PFS.Tests
         }
 
         // File > Theme: the shipped themes are listed with the current one selected; OK stores the chosen theme
-        // and the grids take its colours.
+        // and the grids take its colours, or keeps an unlisted one when none is chosen.
         [Fact]
         public void ThemeChosenInTheDialogColoursTheGrids()
         {
@@ -124,6 +124,12 @@ namespace PFS.Tests
                 }
                 Assert.Equal("Night", PFS.Properties.Settings.Default.Theme);
                 Assert.Equal(System.Drawing.Color.FromArgb(0x20, 0x20, 0x20).ToArgb(), GameDataUtilities.GetThemeColor("Cells_Normal_bgColor", System.Drawing.Color.White).ToArgb());
+
+                // A stored theme that is no longer listed is kept when OK is pressed with none chosen.
+                PFS.Properties.Settings.Default.Theme = "Gone";
+                using (Pro_Football_Simulator main = new Pro_Football_Simulator())
+                    Click(main, "File/Theme...", typeof(ThemeDialog), dialog => Field<Button>(dialog, "button2").PerformClick());
+                Assert.Equal("Gone", PFS.Properties.Settings.Default.Theme);
             }
             finally
             {

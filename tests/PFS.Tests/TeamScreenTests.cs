@@ -236,11 +236,12 @@ namespace PFS.Tests
         }
 
         // Team page > Team Management: releasing a player takes him off the roster and, in a league
-        // without a commissioner lock, makes him a free agent; Done's signing form signs him again.
+        // without a commissioner lock, makes him a free agent; Done's signing form signs him again,
+        // and another to the practice squad.
         [Fact]
         public void RosterReleaseMakesThePlayerAFreeAgentAndSigningBringsHimBack()
         {
-            League league = Drafted(out Pro_Football_Simulator main);
+            League league = Drafted(out Pro_Football_Simulator main, salaryEngine: true);
             using (main)
             using (RosterForm2 form = new RosterForm2(league.GetTeams()[0]))
             {
@@ -271,6 +272,20 @@ namespace PFS.Tests
                 Assert.Contains(player, team.Players);
                 Assert.Equal(team.TeamID, player.TeamID);
                 Assert.DoesNotContain(player, league.GetFreeAgents());
+
+                // The reserve button signs to the practice squad, on a fresh contract with no re-sign terms left.
+                Player reserve = league.GetFreeAgents()[0];
+                reserve.Resigned = true;
+                reserve.ResignContractYears = 3;
+                Answering(() => Call(form, "btDone_Click", form, EventArgs.Empty), signing =>
+                {
+                    DataGridView agents = Field<DataGridView>(signing, "dataGridView1");
+                    agents.ClearSelection();
+                    agents.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells[0].Value == reserve.PlayerID).Selected = true;
+                    Field<Button>(signing, "oSButton2").PerformClick();
+                });
+                Assert.Contains(reserve, team.PracticeSquad);
+                Assert.Equal(new object[] { 1, false, 0 }, new object[] { reserve.ContractYears, reserve.Resigned, reserve.ResignContractYears });
             }
         }
 
@@ -337,8 +352,8 @@ namespace PFS.Tests
             }
         }
 
-        // Team page > Messages: a message written to another team reaches its inbox and can be marked
-        // read; Free Agents (AddNewsDialog) posts a team news article.
+        // Team page > Messages: a message written to another team reaches its inbox and can be opened and
+        // marked read; Free Agents (AddNewsDialog) posts a team news article.
         [Fact]
         public void MessagesReachTheOtherTeamAndNewsIsPosted()
         {
@@ -359,14 +374,22 @@ namespace PFS.Tests
                 Assert.Equal(team.TeamID, mail.FromTeamID);
                 Assert.Equal("Trade?", mail.Subject);
 
+                PFS.Message second = new PFS.Message { Type = MessageType.EMail, FromTeamID = team.TeamID, Subject = "Again?" };
+                other.Messages.Add(second);
                 using (MessagesForm inbox = new MessagesForm(other))
                 {
                     inbox.Show();
-                    Assert.Equal(1, Field<DataGridView>(inbox, "dataGridViewMessages").Rows.Count);
+                    DataGridView rows = Field<DataGridView>(inbox, "dataGridViewMessages");
+                    Assert.Equal(2, rows.Rows.Count);
                     Field<Button>(inbox, "buttonMarkAsRead").PerformClick();
                     Assert.True(mail.Read);
                     Field<Button>(inbox, "buttonMarkUnread").PerformClick();
                     Assert.False(mail.Read);
+                    // Open then Mark As Read both act on the message picked.
+                    rows.CurrentCell = rows.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Assert.Equal(new[] { "MessageForm" }, Answering(() => Field<Button>(inbox, "buttonOpen").PerformClick()));
+                    Field<Button>(inbox, "buttonMarkAsRead").PerformClick();
+                    Assert.Equal(new[] { false, true }, new[] { mail.Read, second.Read });
                     Assert.Equal(new[] { "MessageComposeForm" }, Answering(() => Field<Button>(inbox, "buttonWriteMessage").PerformClick()));
                 }
 
